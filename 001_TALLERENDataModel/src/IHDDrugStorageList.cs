@@ -1,0 +1,11 @@
+using System.Runtime.Serialization; 
+
+namespace TALLEREN.DataModel
+{
+    /// <summary>
+    /// Collection contract for IHDDrugStorage.
+    /// </summary>
+    [CollectionDataContract]
+    public class IHDDrugStorageList : IHDList<IHDDrugStorage>
+    { }
+}

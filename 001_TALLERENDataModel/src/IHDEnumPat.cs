@@ -1,0 +1,121 @@
+using System;
+using System.Runtime.Serialization; //引用系统程序集
+
+namespace TALLEREN.DataModel
+{
+    #region 在院病人
+    //患者状态  
+    [Flags]
+    [DataContract]
+    public enum IHDEnumPatientStatus
+    {
+        /// <summary>
+        /// Digit codes from '1' (49) to '3' (51). These are the same codes as the first three of
+        /// IHDEnumPatAdmCondition. This type has no '0' member.
+        /// </summary>
+        [EnumMember]
+        DANGER = '1',  // 危
+        [EnumMember]
+        INTENSIVE = '2',   // 急
+        [EnumMember]
+        NORMAL = '3'   // 正常
+    }
+    [Flags]
+    [DataContract]
+    public enum IHDEnumPatStatusChg
+    {
+        #region 病人状态
+        [EnumMember]
+        REPORT_DIEING = 'A',  //病危
+        [EnumMember]
+        REPORT_SERIOUS = 'B', //病重
+        [EnumMember]
+        ADMISSION = 'C',//入院
+        [EnumMember]
+        ADMISSION_DEPT = 'D', //入科
+        [EnumMember]
+        TRANSFER_DEPT = 'E', //转科
+        [EnumMember]
+        DISMISSION = 'F', //出院
+        [EnumMember]
+        TRANSFER_HOSPITAL = 'G', //转院
+        [EnumMember]
+        DEAD = 'H', //死亡
+        [EnumMember]
+        CANCEL_DIEING = 'I', //取消病危
+        [EnumMember]
+        CANCEL_SERIOUS = 'J', //取消病重
+        [EnumMember]
+        CANCEL_ADMISSION = 'K', //取消入院
+        [EnumMember]
+        CANCEL_ADMISSION_DEPT = 'L', //撤销入科
+        [EnumMember]
+        CANCEL_TRANSFER_DEPT = 'M', //撤销转科
+        [EnumMember]
+        CANCEL_DISMISSION = 'N' //撤销出院
+        #endregion
+    }
+
+    #endregion
+
+    #region 门诊
+    /// <summary>
+    /// Plain 0 and 1. An unset field reads as ORDINARY.
+    /// </summary>
+    [Flags]
+    [DataContract]
+    public enum IHDEnumPatExamAppoPriIndi
+    {
+        [EnumMember]
+        ORDINARY = 0,
+        [EnumMember]
+        EMERGENCY = 1
+    }
+
+    /// <summary>
+    /// Digit codes: NOT_CHARGE '0' is 48. An unset field (0) matches no member.
+    /// </summary>
+    [Flags]
+    [DataContract]
+    public enum IHDEnumOPCharge
+    {
+        [EnumMember]
+        NOT_CHARGE = '0',
+        [EnumMember]
+        CHARGE = '1'
+    }
+
+    /// <summary>
+    /// Digit codes from '1' (49) to '3' (51).
+    /// </summary>
+    [Flags]
+    [DataContract]
+    public enum IHDEnumPatientClass
+    {
+        [EnumMember]
+        CLINIC = '1',
+        [EnumMember]
+        EMERGENCY = '2',
+        [EnumMember]
+        TRANSFER = '3'
+    }
+
+    /// <summary>
+    /// Digit codes from '1' (49) to '4' (52). This IN_HOSPITAL is 50, while
+    /// IHDEnumPosition.IN_HOSPITAL is 2.
+    /// </summary>
+    [Flags]
+    [DataContract]
+    public enum IHDEnumPatientSource
+    {
+        [EnumMember]
+        OUT_HOSPITAL = '1',
+        [EnumMember]
+        IN_HOSPITAL = '2',
+        [EnumMember]
+        OUT_COME = '3',
+        [EnumMember]
+        EMERGENCY_TREATMENT = '4'
+    }
+    #endregion
+}

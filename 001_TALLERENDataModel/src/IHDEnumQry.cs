@@ -1,0 +1,34 @@
+using System.Runtime.Serialization; //引用系统程序集
+
+namespace TALLEREN.DataModel
+{
+    #region 查询
+    /// <summary>
+    /// Plain 0 to 2. OUT_IN_PATIENT is its own value, not a mix of the other two.
+    /// </summary>
+    [DataContract]
+    public enum IHDEnumQryType
+    {
+        [EnumMember]
+        OUT_PATIENT = 0,
+        [EnumMember]
+        IN_PATIENT = 1,
+        [EnumMember]
+        OUT_IN_PATIENT = 2
+    }
+    /// <summary>
+    /// 传到代码中的参数
+    /// </summary>
+    [DataContract]
+    public enum IHDEnumQryDate
+    {
+        /// <summary>
+        /// Plain 0 and 1. An unset field reads as EXAM.
+        /// </summary>
+        [EnumMember]
+        EXAM = 0,
+        [EnumMember]
+        OPERATION = 1
+    }
+    #endregion
+}
