@@ -8,7 +8,7 @@ namespace TALLEREN.DataModel
     /// Reminder query criteria; lists and scalar filters can be combined in one request.
     /// </summary>
     [DataContract]
-    public class LANNEVELRemindQry
+    public class IHDRemindQry
     {
         /// <summary>
         /// Starts as an empty list so callers can add reminder types without creating the list

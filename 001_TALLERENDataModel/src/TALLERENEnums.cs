@@ -1968,6 +1968,8 @@ namespace TALLEREN.DataModel
     #endregion
 
     #region IHDEnumOrderStatus 医嘱申请单执行状态标识
+    // IHDEnumOrderStatus is built from IHDEnumCommon.cs (the doctor orders' codes); this copy stays out.
+#if IHDENUMORDERSTATUS_APPLY_COPY
 
     /// <summary>
     /// 医嘱申请单执行状态标识
@@ -2000,6 +2002,7 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL = 51
     }
+#endif
     #endregion
 
     #region IHDEnumEvtHandleStatus 提示处理状态标识

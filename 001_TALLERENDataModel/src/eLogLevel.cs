@@ -33,6 +33,18 @@ namespace TALLEREN.DataModel
         /// </summary>
         [EnumMember]
         All = 0x09,
+
+        /// <summary>
+        /// 写错误日志（服务的 LogLevel 设定）
+        /// </summary>
+        [EnumMember]
+        ERROR = 0x03,
+
+        /// <summary>
+        /// 写错误和调试（计时）日志
+        /// </summary>
+        [EnumMember]
+        DEBUG = 0x04,
     }
    
 }

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// ChargeTypeDictValidate：参数校验
+    /// </summary>
+    public partial class ChargeTypeDictValidate : ValidateBase
+    {
+    }
+}

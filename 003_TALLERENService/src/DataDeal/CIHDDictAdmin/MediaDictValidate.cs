@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// MediaDictValidate：参数校验
+    /// </summary>
+    public partial class MediaDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// ClinicMasterValidate：参数校验
+    /// </summary>
+    public partial class ClinicMasterValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDoctorAdmin
+{
+    public partial class StaffGroupClassDictDAO
+    {
+        /// <summary>
+        /// 全部员工组类，按序号
+        /// </summary>
+        public int GetStaffGroupClassList(ref IHDStaffGroupClassList clsListStaffGroupClass)
+        {
+            return Fill(clsListStaffGroupClass, Sql("SELECT serial_no, group_class FROM staff_group_class_dict ORDER BY serial_no"), r =>
+            {
+                LANNEVELStaffGroupClassDict cls = new LANNEVELStaffGroupClassDict();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strGroupClass = S(r, "group_class");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDTemplet
+{
+    /// <summary>
+    /// OutpPrescClassValidate：参数校验
+    /// </summary>
+    public partial class OutpPrescClassValidate : ValidateBase
+    {
+    }
+}

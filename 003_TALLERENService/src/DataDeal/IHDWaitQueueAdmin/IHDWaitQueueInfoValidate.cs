@@ -1,0 +1,9 @@
+namespace DataDeal.IHDWaitQueueAdmin
+{
+    /// <summary>
+    /// IHDWaitQueueInfoValidate：参数校验
+    /// </summary>
+    public partial class IHDWaitQueueInfoValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDWaitQueueAdmin
+{
+    public partial class OutpWaitQueueDAO
+    {
+        /// <summary>
+        /// 候诊队列的查询条件（别名 q）；未填的条件不参与
+        /// </summary>
+        internal static string Where(IHDWaitQueueQry clsQry)
+        {
+            StringBuilder sb = new StringBuilder(" WHERE 1 = 1");
+            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) sb.Append(" AND q.clinic_label IN (:clinic_labels)");
+            if (clsQry.dtVisitDateFrom != null) sb.Append(" AND q.visit_date >= :visit_date_from");
+            if (clsQry.dtVisitDateTo != null) sb.Append(" AND q.visit_date <= :visit_date_to");
+            if (clsQry.strRegisterDept != null) sb.Append(" AND q.register_dept = :register_dept");
+            if (clsQry.strDoctor != null) sb.Append(" AND q.doctor = :doctor");
+            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) sb.Append(" AND q.state IN (:states)");
+            if (clsQry.nVisitNO != null) sb.Append(" AND q.visit_no = :visit_no");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// 设定 Where 的参数
+        /// </summary>
+        internal static ISQLQuery Bind(ISQLQuery q, IHDWaitQueueQry clsQry)
+        {
+            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) q.SetParameterList("clinic_labels", clsQry.strListClinicLabel);
+            if (clsQry.dtVisitDateFrom != null) q.P("visit_date_from", clsQry.dtVisitDateFrom);
+            if (clsQry.dtVisitDateTo != null) q.P("visit_date_to", clsQry.dtVisitDateTo);
+            if (clsQry.strRegisterDept != null) q.P("register_dept", clsQry.strRegisterDept);
+            if (clsQry.strDoctor != null) q.P("doctor", clsQry.strDoctor);
+            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) q.SetParameterList("states", clsQry.eListWaitQueueState.ConvertAll(e => (int)e));
+            if (clsQry.nVisitNO != null) q.P("visit_no", clsQry.nVisitNO);
+            return q;
+        }
+
+        /// <summary>
+        /// 符合条件的候诊人数
+        /// </summary>
+        public int GetWaitQueueNum(IHDWaitQueueQry clsWaitQueueQry, ref int nRecNum)
+        {
+            nRecNum = System.Convert.ToInt32(Scalar(Bind(Sql("SELECT COUNT(*) FROM outp_wait_queue q" + Where(clsWaitQueueQry)), clsWaitQueueQry)));
+            return nRecNum;
+        }
+
+        /// <summary>
+        /// 按就诊日期和就诊号改候诊状态和医生
+        /// </summary>
+        public int UpdateWaitQueueStatusAndDoctor(IHDWaitQueueInfo clsWaitQueueInfo)
+        {
+            return Execute(Sql("UPDATE outp_wait_queue SET state = :state, doctor = :doctor WHERE visit_date = :visit_date AND visit_no = :visit_no")
+                .P("state", clsWaitQueueInfo.eState).P("doctor", clsWaitQueueInfo.strDoctor)
+                .P("visit_date", clsWaitQueueInfo.dtVisitDate).P("visit_no", clsWaitQueueInfo.nVisitNO));
+        }
+    }
+}

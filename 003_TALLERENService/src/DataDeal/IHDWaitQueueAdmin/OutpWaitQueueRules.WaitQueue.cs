@@ -1,0 +1,27 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDWaitQueueAdmin
+{
+    public partial class OutpWaitQueueRules
+    {
+        /// <summary>
+        /// 候诊人数
+        /// </summary>
+        public int GetWaitQueueNum(IHDWaitQueueQry clsWaitQueueQry, ref int nRecNum)
+        {
+            m_clsValidate.CheckRequired(clsWaitQueueQry, "clsWaitQueueQry");
+            return m_clsDAO.GetWaitQueueNum(clsWaitQueueQry, ref nRecNum);
+        }
+
+        /// <summary>
+        /// 改候诊状态和医生
+        /// </summary>
+        public int UpdateWaitQueueStatusAndDoctor(IHDWaitQueueInfo clsWaitQueueInfo)
+        {
+            m_clsValidate.CheckRequired(clsWaitQueueInfo, "clsWaitQueueInfo");
+            m_clsValidate.CheckRequired(clsWaitQueueInfo.dtVisitDate, "clsWaitQueueInfo.dtVisitDate");
+            m_clsValidate.CheckRequired(clsWaitQueueInfo.nVisitNO, "clsWaitQueueInfo.nVisitNO");
+            return m_clsDAO.UpdateWaitQueueStatusAndDoctor(clsWaitQueueInfo);
+        }
+    }
+}

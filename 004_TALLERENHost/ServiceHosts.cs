@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using TALLEREN.Service;
+
+namespace TALLEREN.Host
+{
+    /// <summary>
+    /// 为每个服务类开一个 ServiceHost：BasicHttpBinding，地址 基地址 + 类名.svc
+    /// </summary>
+    public static class ServiceHosts
+    {
+        /// <summary>
+        /// 已纳入构建的服务类
+        /// </summary>
+        public static readonly Type[] SERVICES = new Type[]
+        {
+            typeof(TemplateAdminService),
+            typeof(DataSyncService),
+            typeof(DoctorService),
+            typeof(WaitQueueAdminService),
+        };
+
+        /// <summary>
+        /// 服务的地址
+        /// </summary>
+        public static Uri Address(string strBaseAddress, Type tService)
+        {
+            return new Uri(new Uri(strBaseAddress), tService.Name + ".svc");
+        }
+
+        /// <summary>
+        /// 供服务使用的绑定
+        /// </summary>
+        public static BasicHttpBinding Binding()
+        {
+            BasicHttpBinding clsBinding = new BasicHttpBinding();
+            clsBinding.MaxReceivedMessageSize = int.MaxValue;
+            clsBinding.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
+            clsBinding.SendTimeout = TimeSpan.FromMinutes(5);
+            return clsBinding;
+        }
+
+        /// <summary>
+        /// 打开全部服务，返回打开的 ServiceHost
+        /// </summary>
+        public static List<ServiceHost> Open(string strBaseAddress)
+        {
+            List<ServiceHost> listHost = new List<ServiceHost>();
+            foreach (Type tService in SERVICES)
+            {
+                ServiceHost clsHost = new ServiceHost(tService, Address(strBaseAddress, tService));
+                foreach (Type tContract in tService.GetInterfaces())
+                {
+                    if (tContract.Namespace == "TALLEREN.IService")
+                    {
+                        clsHost.AddServiceEndpoint(tContract, Binding(), "");
+                    }
+                }
+                clsHost.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                clsHost.Open();
+                listHost.Add(clsHost);
+            }
+            return listHost;
+        }
+    }
+}
