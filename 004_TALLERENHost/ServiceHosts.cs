@@ -12,15 +12,29 @@ namespace TALLEREN.Host
     public static class ServiceHosts
     {
         /// <summary>
-        /// 已纳入构建的服务类
+        /// 已纳入构建的服务类：服务程序集中实现 TALLEREN.IService 契约的类
         /// </summary>
-        public static readonly Type[] SERVICES = new Type[]
+        public static List<Type> Services()
         {
-            typeof(TemplateAdminService),
-            typeof(DataSyncService),
-            typeof(DoctorService),
-            typeof(WaitQueueAdminService),
-        };
+            List<Type> listService = new List<Type>();
+            foreach (Type t in typeof(IHDWSBase).Assembly.GetTypes())
+            {
+                if (t.IsClass && !t.IsAbstract && Contracts(t).Count > 0)
+                {
+                    listService.Add(t);
+                }
+            }
+            listService.Sort((x, y) => string.CompareOrdinal(x.Name, y.Name));
+            return listService;
+        }
+
+        /// <summary>
+        /// 服务类实现的契约
+        /// </summary>
+        public static List<Type> Contracts(Type tService)
+        {
+            return new List<Type>(tService.GetInterfaces()).FindAll(t => t.Namespace == "TALLEREN.IService");
+        }
 
         /// <summary>
         /// 服务的地址
@@ -48,15 +62,12 @@ namespace TALLEREN.Host
         public static List<ServiceHost> Open(string strBaseAddress)
         {
             List<ServiceHost> listHost = new List<ServiceHost>();
-            foreach (Type tService in SERVICES)
+            foreach (Type tService in Services())
             {
                 ServiceHost clsHost = new ServiceHost(tService, Address(strBaseAddress, tService));
-                foreach (Type tContract in tService.GetInterfaces())
+                foreach (Type tContract in Contracts(tService))
                 {
-                    if (tContract.Namespace == "TALLEREN.IService")
-                    {
-                        clsHost.AddServiceEndpoint(tContract, Binding(), "");
-                    }
+                    clsHost.AddServiceEndpoint(tContract, Binding(), "");
                 }
                 clsHost.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
                 clsHost.Open();

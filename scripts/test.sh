@@ -4,7 +4,7 @@
 . "$(dirname "$0")/common.sh"
 install_deps
 start_postgres
-make_db talleren_test fresh
+make_db "${TALLEREN_TEST_DB:-talleren_test}" fresh
 build
 STUB_PIDS=""
 trap 'kill $STUB_PIDS 2>/dev/null || true' EXIT
