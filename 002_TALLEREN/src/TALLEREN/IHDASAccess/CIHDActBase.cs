@@ -41,6 +41,11 @@ namespace TALLEREN.IHDASAccess
             {
                 return m_strConfigPath;
             }
+            set
+            {
+                m_strConfigPath = value;
+                m_clsSettings = null;
+            }
         }
 
         /// <summary>

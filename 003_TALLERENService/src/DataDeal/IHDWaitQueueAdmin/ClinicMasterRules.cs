@@ -1,5 +1,3 @@
-using NHibernate;
-
 namespace DataDeal.IHDWaitQueueAdmin
 {
     /// <summary>
@@ -8,20 +6,5 @@ namespace DataDeal.IHDWaitQueueAdmin
     public class ClinicMasterRules : DataDeal.IHDDiagTreatAdmin.ClinicMasterRules
     {
         public ClinicMasterRules(ClinicMasterDAO clsDAO) : base(clsDAO) { }
-    }
-
-    /// <summary>
-    /// 候诊管理所用的就诊记录数据访问
-    /// </summary>
-    public class ClinicMasterDAO : DataDeal.IHDDiagTreatAdmin.ClinicMasterDAO
-    {
-        public ClinicMasterDAO(ISession session) : base(session) { }
-    }
-
-    /// <summary>
-    /// 候诊管理所用的就诊记录参数校验
-    /// </summary>
-    public class ClinicMasterValidate : DataDeal.IHDDiagTreatAdmin.ClinicMasterValidate
-    {
     }
 }
