@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// AdministrationDictValidate：参数校验
+    /// </summary>
+    public partial class AdministrationDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// AnaesthesiaDictValidate：参数校验
+    /// </summary>
+    public partial class AnaesthesiaDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class AreaDictDAO
+    {
+        /// <summary>
+        /// 地区编码对应的地区名称，编码必填
+        /// </summary>
+        public int GetAreaNameByCode(string strAreaCode, ref string strAreaName)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT area_name FROM area_dict WHERE area_code = :code").P("code", strAreaCode));
+            if (list.Count > 0)
+            {
+                strAreaName = S(list[0], "area_name");
+            }
+            return list.Count;
+        }
+    }
+}

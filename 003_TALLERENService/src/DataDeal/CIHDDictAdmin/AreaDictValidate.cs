@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// AreaDictValidate：参数校验
+    /// </summary>
+    public partial class AreaDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class BedApprovedTypeDictDAO
+    {
+        /// <summary>
+        /// 床位编制类型字典，按序号排序
+        /// </summary>
+        public int GetBedApprovedTypeList(ref IHDBedApprovedTypeList clsListBedApprovedType)
+        {
+            return Fill(clsListBedApprovedType, Sql("SELECT serial_no, bed_approved_type, bed_approved_type_name, input_code FROM bed_approved_type_dict ORDER BY serial_no"), r =>
+            {
+                IHDBedApprovedType cls = new IHDBedApprovedType();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.eBedApprovedType = E<IHDEnumBedApprovedType>(r, "bed_approved_type");
+                cls.strBedApprovedTypeName = S(r, "bed_approved_type_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

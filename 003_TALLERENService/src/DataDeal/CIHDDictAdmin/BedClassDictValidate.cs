@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// BedClassDictValidate：参数校验
+    /// </summary>
+    public partial class BedClassDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// BedTypeDictValidate：参数校验
+    /// </summary>
+    public partial class BedTypeDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class BillUnitsDictDAO
+    {
+        /// <summary>
+        /// 计价单位字典，按序号排序
+        /// </summary>
+        public int GetBillUnitsList(ref IHBillUnitsList clsListBillUnits)
+        {
+            return Fill(clsListBillUnits, Sql("SELECT serial_no, bill_units_code, bill_units_name, input_code FROM bill_units_dict ORDER BY serial_no"), r =>
+            {
+                IHBillUnits cls = new IHBillUnits();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strBillUnitsCode = S(r, "bill_units_code");
+                cls.strBillUnitsName = S(r, "bill_units_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class BloodTypeDictDAO
+    {
+        /// <summary>
+        /// 血型字典，按序号排序
+        /// </summary>
+        public int GetBloodTypeList(ref IHDBloodTypeList clsListBloodType)
+        {
+            return Fill(clsListBloodType, Sql("SELECT serial_no, blood_type_code, blood_type_name FROM blood_type_dict ORDER BY serial_no"), r =>
+            {
+                LANNEVELBloodType cls = new LANNEVELBloodType();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strBloodTypeCode = S(r, "blood_type_code");
+                cls.strBloodTypeName = S(r, "blood_type_name");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// BloodTypeDictValidate：参数校验
+    /// </summary>
+    public partial class BloodTypeDictValidate : ValidateBase
+    {
+    }
+}

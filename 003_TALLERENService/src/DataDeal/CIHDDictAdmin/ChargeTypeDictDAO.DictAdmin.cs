@@ -1,0 +1,39 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class ChargeTypeDictDAO
+    {
+        /// <summary>
+        /// 费别字典，按序号排序
+        /// </summary>
+        public int GetChargeTypeList(ref IHDChargeTypeList clsListChargeType)
+        {
+            return Fill(clsListChargeType, Sql("SELECT serial_no, charge_type_code, charge_type_name, charge_price_indicator FROM charge_type_dict ORDER BY serial_no, charge_type_code"), r =>
+            {
+                LANNEVELChargeType cls = new LANNEVELChargeType();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strChargeTypeCode = S(r, "charge_type_code");
+                cls.strChargeTypeName = S(r, "charge_type_name");
+                cls.nChargePriceIndicator = N(r, "charge_price_indicator");
+                return cls;
+            });
+        }
+
+        /// <summary>
+        /// 费别的医保对码类型
+        /// </summary>
+        public int GetCheckDrug(string strChargeType, ref char strMedType)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT med_type FROM charge_type_dict WHERE charge_type_name = :name").P("name", strChargeType));
+            char? ch = list.Count > 0 ? C(list[0], "med_type") : null;
+            if (ch != null)
+            {
+                strMedType = ch.Value;
+            }
+            return list.Count;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class DeptDictDAO
+    {
+        /// <summary>
+        /// 按条件查科室，条件中为空的项不限
+        /// </summary>
+        public int SearchDeptList(IHDDeptInfoQry clsDeptInfoQry, ref IHDDeptInfoList clsListDeptInfo)
+        {
+            return Fill(clsListDeptInfo, Sql("SELECT dept_code, dept_name, dept_alias, clinic_attr, outp_or_inp, internal_or_sergery, input_code FROM dept_dict"
+                + " WHERE (:dept_code IS NULL OR dept_code = :dept_code) AND (:ios IS NULL OR internal_or_sergery = :ios)"
+                + " AND (:attr IS NULL OR clinic_attr = :attr) AND (:outp IS NULL OR outp_or_inp = :outp) ORDER BY dept_code")
+                .P("dept_code", clsDeptInfoQry.strDeptCode).P("ios", clsDeptInfoQry.nInteralOrSergery)
+                .P("attr", clsDeptInfoQry.eDeptClinicAttr).P("outp", clsDeptInfoQry.eDeptOutpOrInp), r =>
+            {
+                IHDDeptInfo cls = new IHDDeptInfo();
+                cls.strDeptCode = S(r, "dept_code");
+                cls.strDeptName = S(r, "dept_name");
+                cls.strDeptAlias = S(r, "dept_alias");
+                cls.eClinicAttr = E<IHDEnumDeptClinicAttr>(r, "clinic_attr");
+                cls.eOutpOrInp = E<IHDEnumDeptOutpOrInp>(r, "outp_or_inp");
+                cls.nInternalOrSergery = N(r, "internal_or_sergery");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DiagCorrDictValidate：参数校验
+    /// </summary>
+    public partial class DiagCorrDictValidate : ValidateBase
+    {
+    }
+}

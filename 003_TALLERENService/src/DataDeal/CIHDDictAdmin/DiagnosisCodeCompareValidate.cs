@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DiagnosisCodeCompareValidate：参数校验
+    /// </summary>
+    public partial class DiagnosisCodeCompareValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DiagnosisDictValidate：参数校验
+    /// </summary>
+    public partial class DiagnosisDictValidate : ValidateBase
+    {
+    }
+}

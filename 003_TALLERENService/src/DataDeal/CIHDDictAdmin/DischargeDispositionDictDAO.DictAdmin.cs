@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class DischargeDispositionDictDAO
+    {
+        /// <summary>
+        /// 出院方式字典，按序号排序
+        /// </summary>
+        public int GetDischargeDispositionDictList(ref IHDDischargeTypeList clsListDischargeType)
+        {
+            return Fill(clsListDischargeType, Sql("SELECT serial_no, discharge_type_code, discharge_type_name, input_code FROM discharge_disposition_dict ORDER BY serial_no"), r =>
+            {
+                IHDDischargeType cls = new IHDDischargeType();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.chDischargeTypeCode = C(r, "discharge_type_code");
+                cls.strDischargeTypeName = S(r, "discharge_type_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class DrugNameDictDAO
+    {
+        /// <summary>
+        /// 药品的医保甲乙类标志
+        /// </summary>
+        public int GetYBApply(string strDrugCode, ref char strYBApply)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT yb_apply FROM drug_name_dict WHERE drug_code = :code").P("code", strDrugCode));
+            char? ch = list.Count > 0 ? C(list[0], "yb_apply") : null;
+            if (ch != null)
+            {
+                strYBApply = ch.Value;
+            }
+            return list.Count;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DrugNameDictValidate：参数校验
+    /// </summary>
+    public partial class DrugNameDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DrugStorageDeptValidate：参数校验
+    /// </summary>
+    public partial class DrugStorageDeptValidate : ValidateBase
+    {
+    }
+}

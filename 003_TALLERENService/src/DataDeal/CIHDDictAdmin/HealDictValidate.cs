@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// HealDictValidate：参数校验
+    /// </summary>
+    public partial class HealDictValidate : ValidateBase
+    {
+    }
+}

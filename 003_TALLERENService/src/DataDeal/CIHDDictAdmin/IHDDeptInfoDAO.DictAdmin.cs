@@ -1,0 +1,75 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class IHDDeptInfoDAO
+    {
+        /// <summary>
+        /// 科室与病区对照，按科室、病区排序
+        /// </summary>
+        public int GetDeptVsWardList(ref IHDDeptVsWardList clsListDeptVsWard)
+        {
+            return Fill(clsListDeptVsWard, Sql("SELECT v.dept_code, d.dept_name, v.ward_code, w.dept_name AS ward_name FROM dept_vs_ward v"
+                + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_code LEFT JOIN dept_dict w ON w.dept_code = v.ward_code ORDER BY v.dept_code, v.ward_code"), r =>
+            {
+                IHDDeptVsWard cls = new IHDDeptVsWard();
+                cls.DeptCode = S(r, "dept_code");
+                cls.DeptName = S(r, "dept_name");
+                cls.WardCode = S(r, "ward_code");
+                cls.WardName = S(r, "ward_name");
+                return cls;
+            });
+        }
+
+        /// <summary>
+        /// 设有手术间的科室
+        /// </summary>
+        public int GetDeptOperationRoomList(ref IHDDeptInfoList clsListDeptInfo)
+        {
+            return Fill(clsListDeptInfo, Sql("SELECT dept_code, dept_name, dept_alias, clinic_attr, outp_or_inp, internal_or_sergery, input_code FROM dept_dict WHERE dept_code IN (SELECT dept_code FROM operating_room) ORDER BY dept_code"), r =>
+            {
+                IHDDeptInfo cls = new IHDDeptInfo();
+                cls.strDeptCode = S(r, "dept_code");
+                cls.strDeptName = S(r, "dept_name");
+                cls.strDeptAlias = S(r, "dept_alias");
+                cls.eClinicAttr = E<IHDEnumDeptClinicAttr>(r, "clinic_attr");
+                cls.eOutpOrInp = E<IHDEnumDeptOutpOrInp>(r, "outp_or_inp");
+                cls.nInternalOrSergery = N(r, "internal_or_sergery");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+
+        /// <summary>
+        /// 某类工作组所在的科室及各科室的组，按科室、组排序
+        /// </summary>
+        public int GetStaffGroupDeptList(string strGroupClass, ref IHDGroupDeptInfoList clsGroupDeptInfoList)
+        {
+            IList<IDictionary> listRow = Select(Sql("SELECT g.dept_code, d.dept_name, g.group_code, g.group_name, g.ward_code, w.dept_name AS ward_name FROM staff_group_dict g"
+                + " LEFT JOIN dept_dict d ON d.dept_code = g.dept_code LEFT JOIN dept_dict w ON w.dept_code = g.ward_code"
+                + " WHERE g.group_class = :group_class ORDER BY g.dept_code, g.group_code").P("group_class", strGroupClass));
+            foreach (IDictionary r in listRow)
+            {
+                string strDeptCode = S(r, "dept_code");
+                IHDGroupDeptInfo clsDept = clsGroupDeptInfoList.Find(x => x.strDeptCode == strDeptCode);
+                if (clsDept == null)
+                {
+                    clsDept = new IHDGroupDeptInfo();
+                    clsDept.strDeptCode = strDeptCode;
+                    clsDept.strDeptName = S(r, "dept_name");
+                    clsDept.clsListGroupInfo = new IHDGroupInfoList();
+                    clsGroupDeptInfoList.Add(clsDept);
+                }
+                IHDGroupInfo clsGroup = new IHDGroupInfo();
+                clsGroup.strGroupCode = S(r, "group_code");
+                clsGroup.strGroupName = S(r, "group_name");
+                clsGroup.strWardCode = S(r, "ward_code");
+                clsGroup.strWardName = S(r, "ward_name");
+                clsDept.clsListGroupInfo.Add(clsGroup);
+            }
+            return listRow.Count;
+        }
+    }
+}

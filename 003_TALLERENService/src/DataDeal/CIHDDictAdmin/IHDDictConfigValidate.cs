@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// IHDDictConfigValidate：参数校验
+    /// </summary>
+    public partial class IHDDictConfigValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class IHDListDrugSpecDAO
+    {
+        /// <summary>
+        /// 药品在库房（未给库房时在各库房）库存中的医保类型，不重复
+        /// </summary>
+        public int GetDrugStockCount(string strDrugCode, string strStorage, ref List<string> strListMedType)
+        {
+            return Fill(strListMedType, Sql("SELECT DISTINCT med_type FROM drug_stock WHERE drug_code = :drug_code AND (:storage IS NULL OR storage = :storage) ORDER BY med_type")
+                .P("drug_code", strDrugCode).P("storage", strStorage), r => S(r, "med_type"));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// IHDListICDValidate：参数校验
+    /// </summary>
+    public partial class IHDListICDValidate : ValidateBase
+    {
+    }
+}

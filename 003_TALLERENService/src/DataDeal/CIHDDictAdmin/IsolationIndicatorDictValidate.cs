@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// IsolationIndicatorDictValidate：参数校验
+    /// </summary>
+    public partial class IsolationIndicatorDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// MediaTypeDictValidate：参数校验
+    /// </summary>
+    public partial class MediaTypeDictValidate : ValidateBase
+    {
+    }
+}

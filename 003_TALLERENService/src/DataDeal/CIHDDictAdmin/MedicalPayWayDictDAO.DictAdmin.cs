@@ -1,0 +1,22 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class MedicalPayWayDictDAO
+    {
+        /// <summary>
+        /// 医疗付款方式字典，按序号排序
+        /// </summary>
+        public int GetMedicalPayWayDictList(ref IHDMedicalPayWayList clsListMedicalPayWay)
+        {
+            return Fill(clsListMedicalPayWay, Sql("SELECT serial_no, pay_way_name, input_code FROM medical_pay_way_dict ORDER BY serial_no"), r =>
+            {
+                IHDMedicalPayWay cls = new IHDMedicalPayWay();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strPayWayName = S(r, "pay_way_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

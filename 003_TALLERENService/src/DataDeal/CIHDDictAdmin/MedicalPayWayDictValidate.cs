@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// MedicalPayWayDictValidate：参数校验
+    /// </summary>
+    public partial class MedicalPayWayDictValidate : ValidateBase
+    {
+    }
+}

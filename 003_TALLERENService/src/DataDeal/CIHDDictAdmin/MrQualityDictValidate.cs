@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// MrQualityDictValidate：参数校验
+    /// </summary>
+    public partial class MrQualityDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class MrValueDictDAO
+    {
+        /// <summary>
+        /// 病案价值字典，按序号排序
+        /// </summary>
+        public int GetMRValueList(ref IHDMRValueList clsListMRValue)
+        {
+            return Fill(clsListMRValue, Sql("SELECT serial_no, mr_value_code, mr_value_name, input_code FROM mr_value_dict ORDER BY serial_no"), r =>
+            {
+                IHDMRValue cls = new IHDMRValue();
+                cls.nSerialNO = N(r, "serial_no");
+                cls.chMRValueCode = C(r, "mr_value_code");
+                cls.strMrValueName = S(r, "mr_value_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class OperationDictDAO
+    {
+        /// <summary>
+        /// 手术名称对应的手术编码，名称必填
+        /// </summary>
+        public int GetOpCodeByOpName(string strOperationName, ref string strOperationCode)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT operation_code FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").P("name", strOperationName));
+            if (list.Count > 0)
+            {
+                strOperationCode = S(list[0], "operation_code");
+            }
+            return list.Count;
+        }
+
+        /// <summary>
+        /// 手术编码对应的手术等级，编码必填
+        /// </summary>
+        public int GetOpScaleByOpCode(string strOperationCode, ref string strOperationScale)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_code = :code").P("code", strOperationCode));
+            if (list.Count > 0)
+            {
+                strOperationScale = S(list[0], "operation_scale");
+            }
+            return list.Count;
+        }
+
+        /// <summary>
+        /// 手术名称对应的手术等级，名称必填
+        /// </summary>
+        public int GetOperationScaleByName(string strOperationName, ref string strOperationScale)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").P("name", strOperationName));
+            if (list.Count > 0)
+            {
+                strOperationScale = S(list[0], "operation_scale");
+            }
+            return list.Count;
+        }
+    }
+}

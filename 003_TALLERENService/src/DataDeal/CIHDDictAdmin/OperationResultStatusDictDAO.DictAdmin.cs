@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class OperationResultStatusDictDAO
+    {
+        /// <summary>
+        /// 手术结果状态字典，按序号排序
+        /// </summary>
+        public int GetOperationResultStatus(ref IHDOperationResultStatusList clsListOperationResultStatus)
+        {
+            return Fill(clsListOperationResultStatus, Sql("SELECT serial_no, operation_s_result_status, operation_result_status_name, input_code FROM operation_result_status_dict ORDER BY serial_no"), r =>
+            {
+                IHDOperationResultStatus cls = new IHDOperationResultStatus();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.eOperationSResultStatus = E<IHDEnumOperationResultStatus>(r, "operation_s_result_status");
+                cls.strOperationResultStatusName = S(r, "operation_result_status_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class PatAdmConditionDictDAO
+    {
+        /// <summary>
+        /// 入院病情字典，按序号排序
+        /// </summary>
+        public int GetPatAdmConditionList(ref IHDPatAdmConditionList clsListPatAdmCondition)
+        {
+            return Fill(clsListPatAdmCondition, Sql("SELECT serial_no, pat_adm_condition, patient_status_name, input_code FROM pat_adm_condition_dict ORDER BY serial_no"), r =>
+            {
+                IHDPatAdmCondition cls = new IHDPatAdmCondition();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.ePatAdmCondition = E<IHDEnumPatAdmCondition>(r, "pat_adm_condition");
+                cls.strPatientStatusName = S(r, "patient_status_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

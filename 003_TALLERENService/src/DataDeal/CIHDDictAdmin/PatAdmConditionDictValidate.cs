@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// PatAdmConditionDictValidate：参数校验
+    /// </summary>
+    public partial class PatAdmConditionDictValidate : ValidateBase
+    {
+    }
+}

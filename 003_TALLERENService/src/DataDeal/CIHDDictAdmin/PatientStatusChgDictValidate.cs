@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// PatientStatusChgDictValidate：参数校验
+    /// </summary>
+    public partial class PatientStatusChgDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// PatientStatusDictValidate：参数校验
+    /// </summary>
+    public partial class PatientStatusDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class PrintNoticeDAO
+    {
+        /// <summary>
+        /// 某类别某种类的打印提示文字，类别与种类必填
+        /// </summary>
+        public int GetPrintNotice(string strNoticeClass, string strNoticeType, ref string strNoticeText)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT notice_text FROM print_notice WHERE notice_class = :class AND notice_type = :type").P("class", strNoticeClass).P("type", strNoticeType));
+            if (list.Count > 0)
+            {
+                strNoticeText = S(list[0], "notice_text");
+            }
+            return list.Count;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class ReckItemClassDictDAO
+    {
+        /// <summary>
+        /// 核算项目分类字典，按序号排序
+        /// </summary>
+        public int GetReckItemClassDictList(ref IHDReckItemClassDictInfoList clsListReckItemClassDictInfo)
+        {
+            return Fill(clsListReckItemClassDictInfo, Sql("SELECT serial_no, class_code, class_name, input_code FROM reck_item_class_dict ORDER BY serial_no"), r =>
+            {
+                IHDReckItemClassDictInfo cls = new IHDReckItemClassDictInfo();
+                cls.nSerialNo = N(r, "serial_no");
+                cls.strClassCode = S(r, "class_code");
+                cls.strClassName = S(r, "class_name");
+                cls.strInputCode = S(r, "input_code");
+                return cls;
+            });
+        }
+    }
+}

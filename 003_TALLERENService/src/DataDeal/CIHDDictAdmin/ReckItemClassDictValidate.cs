@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// ReckItemClassDictValidate：参数校验
+    /// </summary>
+    public partial class ReckItemClassDictValidate : ValidateBase
+    {
+    }
+}

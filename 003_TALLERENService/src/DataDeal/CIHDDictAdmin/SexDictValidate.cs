@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// SexDictValidate：参数校验
+    /// </summary>
+    public partial class SexDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// TreatingResultDictValidate：参数校验
+    /// </summary>
+    public partial class TreatingResultDictValidate : ValidateBase
+    {
+    }
+}
