@@ -21,7 +21,7 @@ ALTER TABLE blood_component ADD COLUMN IF NOT EXISTS blood_type_name varchar, AD
 CREATE TABLE IF NOT EXISTS blood_type_dict (serial_no integer);
 ALTER TABLE blood_type_dict ADD COLUMN IF NOT EXISTS blood_type_code varchar, ADD COLUMN IF NOT EXISTS blood_type_name varchar;
 CREATE TABLE IF NOT EXISTS bzdm_vs_ybdm (charge_type varchar);
-ALTER TABLE bzdm_vs_ybdm ADD COLUMN IF NOT EXISTS bzdm varchar, ADD COLUMN IF NOT EXISTS ybmc varchar, ADD COLUMN IF NOT EXISTS zfbl varchar, ADD COLUMN IF NOT EXISTS mc varchar, ADD COLUMN IF NOT EXISTS gg varchar, ADD COLUMN IF NOT EXISTS dw varchar, ADD COLUMN IF NOT EXISTS memo varchar;
+ALTER TABLE bzdm_vs_ybdm ADD COLUMN IF NOT EXISTS dm varchar, ADD COLUMN IF NOT EXISTS ybmc varchar, ADD COLUMN IF NOT EXISTS zfbl varchar, ADD COLUMN IF NOT EXISTS mc varchar, ADD COLUMN IF NOT EXISTS gg varchar, ADD COLUMN IF NOT EXISTS dw varchar, ADD COLUMN IF NOT EXISTS memo varchar;
 CREATE TABLE IF NOT EXISTS charge_type_dict (
     charge_type_code integer PRIMARY KEY,
     charge_type_name varchar(40) NOT NULL

@@ -73,7 +73,7 @@ namespace TALLEREN.Tests
         [Fact]
         public void Perform_frequencies()
         {
-            IHDPerformFreqList l = Read("perform_freq_dict", "VALUES (2, 'BID', 2, 1, '日'), (1, 'QD', 1, 1, '日')", (ref IHDPerformFreqList x) => C.GetPerfromFreqList(ref x));
+            IHDPerformFreqList l = Read("perform_freq_dict", "(serial_no, freq_desc, freq_counter, freq_interval, freq_interval_units) VALUES (2, 'BID', 2, 1, '日'), (1, 'QD', 1, 1, '日')", (ref IHDPerformFreqList x) => C.GetPerfromFreqList(ref x));
             Assert.Equal(new[] { "QD", "BID" }, l.ConvertAll(x => x.strFreqDesc));
             Assert.Equal(2, l[1].nFreqCounter);
             Assert.Equal("日", l[1].strFreqIntervalUnits);
@@ -82,7 +82,7 @@ namespace TALLEREN.Tests
         [Fact]
         public void Dosage_units()
         {
-            IHDDosageUnitList l = Read("dosage_units_dict", "VALUES (1, 'MG', 'mg', 0.001, 'g')", (ref IHDDosageUnitList x) => C.GetDosageUnitList(ref x));
+            IHDDosageUnitList l = Read("dosage_units_dict", "(serial_no, input_code, dosage_units, conversion_ratio, base_unit) VALUES (1, 'MG', 'mg', 0.001, 'g')", (ref IHDDosageUnitList x) => C.GetDosageUnitList(ref x));
             Assert.Equal("mg", l[0].strDosageUnits);
             Assert.Equal(0.001m, l[0].decConversionRatio);
             Assert.Equal("g", l[0].strbaseUnit);
@@ -91,7 +91,7 @@ namespace TALLEREN.Tests
         [Fact]
         public void Drug_administrations()
         {
-            IHDDrugAdminList l = Read("administration_dict", "VALUES (2, '02', '静滴', 'JD'), (1, '01', '口服', 'KF')", (ref IHDDrugAdminList x) => C.GetDrugAdminList(ref x));
+            IHDDrugAdminList l = Read("administration_dict", "(serial_no, administration_code, administration_name, input_code) VALUES (2, '02', '静滴', 'JD'), (1, '01', '口服', 'KF')", (ref IHDDrugAdminList x) => C.GetDrugAdminList(ref x));
             Assert.Equal(new[] { "01", "02" }, l.ConvertAll(x => x.strAdministrationCode));
             Assert.Equal("静滴", l[1].strAdministrationName);
         }
@@ -99,7 +99,7 @@ namespace TALLEREN.Tests
         [Fact]
         public void Sexes()
         {
-            IHDSexList l = Read("sex_dict", "VALUES (1, '1', '男', 'N'), (2, '2', '女', 'N')", (ref IHDSexList x) => C.GetSexList(ref x));
+            IHDSexList l = Read("sex_dict", "(serial_no, sex_code, sex_name, input_code) VALUES (1, '1', '男', 'N'), (2, '2', '女', 'N')", (ref IHDSexList x) => C.GetSexList(ref x));
             Assert.Equal(new[] { "男", "女" }, l.ConvertAll(x => x.strSexName));
         }
 
@@ -114,14 +114,14 @@ namespace TALLEREN.Tests
         [Fact]
         public void Blood_types()
         {
-            IHDBloodTypeList l = Read("blood_type_dict", "VALUES (1, 'A', 'A型')", (ref IHDBloodTypeList x) => C.GetBloodTypeList(ref x));
+            IHDBloodTypeList l = Read("blood_type_dict", "(serial_no, blood_type_code, blood_type_name) VALUES (1, 'A', 'A型')", (ref IHDBloodTypeList x) => C.GetBloodTypeList(ref x));
             Assert.Equal("A型", Assert.Single(l).strBloodTypeName);
         }
 
         [Fact]
         public void Identities()
         {
-            IHDIdentityList l = Read("identity_dict", "VALUES (1, 'J', '军人', 'JR', 1, 1), (2, 'G', '干部', 'GB', 0, NULL)", (ref IHDIdentityList x) => C.GetIdentityList(ref x));
+            IHDIdentityList l = Read("identity_dict", "(serial_no, identity_code, identity_name, input_code, priority_indicator, military_indicator) VALUES (1, 'J', '军人', 'JR', 1, 1), (2, 'G', '干部', 'GB', 0, NULL)", (ref IHDIdentityList x) => C.GetIdentityList(ref x));
             Assert.Equal('J', l[0].chIdentityCode);
             Assert.Equal(IHDEnumMilitaryIndicator.Military, l[0].eMilitaryIndicator);
             Assert.Equal(IHDEnumPriorityIndicator.Common, l[1].ePriorityIndicator);
@@ -131,21 +131,21 @@ namespace TALLEREN.Tests
         [Fact]
         public void Nursing_classes()
         {
-            IHDNursingClassList l = Read("nursing_class_dict", "VALUES (1, 49, '一级护理', 'YJ')", (ref IHDNursingClassList x) => C.GetNursingClassList(ref x));
+            IHDNursingClassList l = Read("nursing_class_dict", "(serial_no, nursing_class_code, nursing_class_name, input_code) VALUES (1, 49, '一级护理', 'YJ')", (ref IHDNursingClassList x) => C.GetNursingClassList(ref x));
             Assert.Equal(IHDEnumNursingClass.FIRST_CLASS, l[0].eNursingClassCode);
         }
 
         [Fact]
         public void Patient_statuses()
         {
-            IHDPatientStatusList l = Read("patient_status_dict", "VALUES (1, 49, '病危', 'BW')", (ref IHDPatientStatusList x) => C.GetPatientStatusList(ref x));
+            IHDPatientStatusList l = Read("patient_status_dict", "(serial_no, patient_status_code, patient_status_name, input_code) VALUES (1, 49, '病危', 'BW')", (ref IHDPatientStatusList x) => C.GetPatientStatusList(ref x));
             Assert.Equal(IHDEnumPatientStatus.DANGER, l[0].ePatientStatusCode);
         }
 
         [Fact]
         public void Discharge_types()
         {
-            IHDDischargeTypeList l = Read("discharge_disposition_dict", "VALUES (1, '1', '正常出院', 'ZC')", (ref IHDDischargeTypeList x) => C.GetDischargeTypeList(ref x));
+            IHDDischargeTypeList l = Read("discharge_disposition_dict", "(serial_no, discharge_type_code, discharge_type_name, input_code) VALUES (1, '1', '正常出院', 'ZC')", (ref IHDDischargeTypeList x) => C.GetDischargeTypeList(ref x));
             Assert.Equal('1', l[0].chDischargeTypeCode);
             Assert.Equal("正常出院", l[0].strDischargeTypeName);
         }
@@ -153,16 +153,16 @@ namespace TALLEREN.Tests
         [Fact]
         public void Patient_status_changes()
         {
-            IHDPatStatusChgList l = Read("patient_status_chg_dict", "VALUES (1, 67, '入院', 'RY')", (ref IHDPatStatusChgList x) => C.GetPatStatusChgList(ref x));
+            IHDPatStatusChgList l = Read("patient_status_chg_dict", "(serial_no, pat_status_chg_code, pat_status_chg_name, input_code) VALUES (1, 67, '入院', 'RY')", (ref IHDPatStatusChgList x) => C.GetPatStatusChgList(ref x));
             Assert.Equal(IHDEnumPatStatusChg.ADMISSION, l[0].ePatStatusChgCode);
         }
 
         [Fact]
         public void Bill_and_reckoning_item_classes()
         {
-            IHDBillItemClassDictInfoList b = Read("bill_item_class_dict", "VALUES (1, 'A', '西药费', 'XY')", (ref IHDBillItemClassDictInfoList x) => C.GetBillItemClassDictList(ref x));
+            IHDBillItemClassDictInfoList b = Read("bill_item_class_dict", "(serial_no, class_code, class_name, input_code) VALUES (1, 'A', '西药费', 'XY')", (ref IHDBillItemClassDictInfoList x) => C.GetBillItemClassDictList(ref x));
             Assert.Equal('A', b[0].strClassCode);
-            IHDReckItemClassDictInfoList r = Read("reck_item_class_dict", "VALUES (1, 'B1', '检查', 'JC')", (ref IHDReckItemClassDictInfoList x) => C.GetReckItemClassDictList(ref x));
+            IHDReckItemClassDictInfoList r = Read("reck_item_class_dict", "(serial_no, class_code, class_name, input_code) VALUES (1, 'B1', '检查', 'JC')", (ref IHDReckItemClassDictInfoList x) => C.GetReckItemClassDictList(ref x));
             Assert.Equal("B1", r[0].strClassCode);
         }
 
@@ -177,21 +177,21 @@ namespace TALLEREN.Tests
         [Fact]
         public void Record_front_page_code_lists()
         {
-            Assert.Equal('1', Read("diag_comp_group_dict", "VALUES (1, '1', '并发症', 'BF')", (ref IHDDiagCompList x) => C.GetDiagCompList(ref x))[0].chDiagCompGroupCode);
-            Assert.Equal("甲", Read("mr_value_dict", "VALUES (1, 'A', '甲', 'J')", (ref IHDMRValueList x) => C.GetMRValueList(ref x))[0].strMrValueName);
-            Assert.Equal('2', Read("mr_quality_dict", "VALUES (1, '2', '乙', 'Y')", (ref IHDMRQualityList x) => C.GetMRQualityList(ref x))[0].chQualityCode);
-            Assert.Equal("全麻", Read("anaesthesia_dict", "VALUES (1, 'Q', '全麻', 'QM')", (ref IHDAnaesthesiaList x) => C.GetAnaesthesiaList(ref x))[0].strAnaesthesiaName);
-            Assert.Equal('3', Read("wound_grade_dict", "VALUES (1, '3', 'III', 'S')", (ref IHDWoundGradeList x) => C.GetWoundGradeList(ref x))[0].chWoundGradeCode);
-            Assert.Equal("甲级愈合", Read("heal_dict", "VALUES (1, '1', '甲级愈合', 'JJ')", (ref IHDHealList x) => C.GetHealList(ref x))[0].strHealName);
-            Assert.Equal('1', Read("treating_result_dict", "VALUES (1, '1', '治愈', 'ZY')", (ref IHDTreatingResultList x) => C.GetTreatingResultList(ref x))[0].chTreatingResultCode);
-            Assert.Equal("符合", Read("diag_corr_dict", "VALUES (1, '1', '符合', 'FH')", (ref IHDDiagCorrList x) => C.GetDiagCorrList(ref x))[0].strDiagCorrName);
+            Assert.Equal('1', Read("diag_comp_group_dict", "(serial_no, diag_comp_group_code, diag_comp_group_name, input_code) VALUES (1, '1', '并发症', 'BF')", (ref IHDDiagCompList x) => C.GetDiagCompList(ref x))[0].chDiagCompGroupCode);
+            Assert.Equal("甲", Read("mr_value_dict", "(serial_no, mr_value_code, mr_value_name, input_code) VALUES (1, 'A', '甲', 'J')", (ref IHDMRValueList x) => C.GetMRValueList(ref x))[0].strMrValueName);
+            Assert.Equal('2', Read("mr_quality_dict", "(serial_no, quality_code, quality_name, input_code) VALUES (1, '2', '乙', 'Y')", (ref IHDMRQualityList x) => C.GetMRQualityList(ref x))[0].chQualityCode);
+            Assert.Equal("全麻", Read("anaesthesia_dict", "(serial_no, anaesthesia_code, anaesthesia_name, input_code) VALUES (1, 'Q', '全麻', 'QM')", (ref IHDAnaesthesiaList x) => C.GetAnaesthesiaList(ref x))[0].strAnaesthesiaName);
+            Assert.Equal('3', Read("wound_grade_dict", "(serial_no, wound_grade_code, wound_grade_name, input_code) VALUES (1, '3', 'III', 'S')", (ref IHDWoundGradeList x) => C.GetWoundGradeList(ref x))[0].chWoundGradeCode);
+            Assert.Equal("甲级愈合", Read("heal_dict", "(serial_no, heal_code, heal_name, input_code) VALUES (1, '1', '甲级愈合', 'JJ')", (ref IHDHealList x) => C.GetHealList(ref x))[0].strHealName);
+            Assert.Equal('1', Read("treating_result_dict", "(serial_no, treating_result_code, treating_result_name, input_code) VALUES (1, '1', '治愈', 'ZY')", (ref IHDTreatingResultList x) => C.GetTreatingResultList(ref x))[0].chTreatingResultCode);
+            Assert.Equal("符合", Read("diag_corr_dict", "(serial_no, diag_corr_code, diag_corr_name, input_code) VALUES (1, '1', '符合', 'FH')", (ref IHDDiagCorrList x) => C.GetDiagCorrList(ref x))[0].strDiagCorrName);
         }
 
         [Fact]
         public void Operation_code_and_scale_lookups()
         {
             T.Sql("DELETE FROM operation_dict");
-            T.Sql("INSERT INTO operation_dict VALUES ('OP1', '阑尾切除术', '3'), ('OP2', '心脏搭桥术', '1')");
+            T.Sql("INSERT INTO operation_dict (operation_code, operation_name, operation_scale) VALUES ('OP1', '阑尾切除术', '3'), ('OP2', '心脏搭桥术', '1')");
             IDictAdminService c = C;
             string s = null;
             Assert.Equal(0, c.GetOpCodeByOpName("心脏搭桥术", ref s));
@@ -220,7 +220,7 @@ namespace TALLEREN.Tests
         [Fact]
         public void Diagnosis_types()
         {
-            IHDDiagnosisTypeList l = Read("diagnosis_type_dict", "VALUES (1, 51, '出院诊断', 'CY')", (ref IHDDiagnosisTypeList x) => C.GetDiagnosisTypeList(ref x));
+            IHDDiagnosisTypeList l = Read("diagnosis_type_dict", "(serial_no, diagnosis_type, diagnosis_type_name, input_code) VALUES (1, 51, '出院诊断', 'CY')", (ref IHDDiagnosisTypeList x) => C.GetDiagnosisTypeList(ref x));
             Assert.Equal(IHDEnumDiagnosisType.DISCHARGE_DIAGNOSIS, l[0].eDiagnosisType);
         }
 
@@ -231,7 +231,7 @@ namespace TALLEREN.Tests
             IDictAdminService c = C;
             IHDDrugStorageDeptList all = new IHDDrugStorageDeptList();
             Assert.Equal(1, c.GetDrugStorageDeptInfo(ref all));
-            T.Sql("INSERT INTO drug_storage_dept VALUES ('K1', '西药库', '2', NULL), ('F1', '门诊药房', '1', 'K1'), ('F2', '住院药房', '1', 'K1')");
+            T.Sql("INSERT INTO drug_storage_dept (storage_code, storage_name, storage_type, upper_storage_code) VALUES ('K1', '西药库', '2', NULL), ('F1', '门诊药房', '1', 'K1'), ('F2', '住院药房', '1', 'K1')");
             IHDDrugStorage s = null;
             Assert.Equal(0, c.GetDrugStorageDept("F1", ref s));
             Assert.Equal("门诊药房", s.strStorageName);
@@ -248,10 +248,10 @@ namespace TALLEREN.Tests
         [Fact]
         public void Patient_classes_and_area_name()
         {
-            IHDPatClassList l = Read("patient_class_dict", "VALUES (1, 'P', '普通', 'PT')", (ref IHDPatClassList x) => C.GetPatClassList(ref x));
+            IHDPatClassList l = Read("patient_class_dict", "(serial_no, pat_class, pat_class_name, input_code) VALUES (1, 'P', '普通', 'PT')", (ref IHDPatClassList x) => C.GetPatClassList(ref x));
             Assert.Equal('P', l[0].chPatClass);
             T.Sql("DELETE FROM area_dict");
-            T.Sql("INSERT INTO area_dict VALUES ('110000', '北京市')");
+            T.Sql("INSERT INTO area_dict (area_code, area_name) VALUES ('110000', '北京市')");
             string s = null;
             Assert.Equal(0, C.GetAreaNameByCode("110000", ref s));
             Assert.Equal("北京市", s);
@@ -262,24 +262,24 @@ namespace TALLEREN.Tests
         [Fact]
         public void Isolation_indicators_operation_scales_and_admission_conditions()
         {
-            Assert.Equal(IHDEnumIsolationIndicator.ISOLATION, Read("isolation_indicator_dict", "VALUES (1, 2, '隔离')", (ref IHDIsolationIndicatorList x) => C.GetIsolationIndicatorList(ref x))[0].eIsolationIndicator);
-            Assert.Equal(IHDEnumOperationScale.LARGE, Read("operation_scale_dict", "VALUES (1, 50, '大', 'D')", (ref IHDOperationScaleList x) => C.GetOperationScaleList(ref x))[0].eOperationScale);
-            Assert.Equal(IHDEnumPatAdmCondition.ERGENT, Read("pat_adm_condition_dict", "VALUES (1, 50, '急', 'J')", (ref IHDPatAdmConditionList x) => C.GetPatAdmConditionList(ref x))[0].ePatAdmCondition);
+            Assert.Equal(IHDEnumIsolationIndicator.ISOLATION, Read("isolation_indicator_dict", "(serial_no, isolation_indicator, isolation_indicator_name) VALUES (1, 2, '隔离')", (ref IHDIsolationIndicatorList x) => C.GetIsolationIndicatorList(ref x))[0].eIsolationIndicator);
+            Assert.Equal(IHDEnumOperationScale.LARGE, Read("operation_scale_dict", "(serial_no, operation_scale, operation_scale_name, input_code) VALUES (1, 50, '大', 'D')", (ref IHDOperationScaleList x) => C.GetOperationScaleList(ref x))[0].eOperationScale);
+            Assert.Equal(IHDEnumPatAdmCondition.ERGENT, Read("pat_adm_condition_dict", "(serial_no, pat_adm_condition, patient_status_name, input_code) VALUES (1, 50, '急', 'J')", (ref IHDPatAdmConditionList x) => C.GetPatAdmConditionList(ref x))[0].ePatAdmCondition);
         }
 
         [Fact]
         public void Bed_classes_types_and_approved_types()
         {
-            Assert.Equal("A", Read("bed_class_dict", "VALUES (1, 'A', '普通床', 'PT')", (ref IHDBedClassList x) => C.GetBedClassList(ref x))[0].strBedClassCode);
-            Assert.Equal(IHDEnumBedType.FEMALE, Read("bed_type_dict", "VALUES (1, 50, '女床', 'NC')", (ref IHDBedTypeList x) => C.GetBedTypeList(ref x))[0].eBedType);
-            Assert.Equal(IHDEnumBedApprovedType.TEMPORAL, Read("bed_approved_type_dict", "VALUES (1, 50, '加床', 'JC')", (ref IHDBedApprovedTypeList x) => C.GetBedApprovedTypeList(ref x))[0].eBedApprovedType);
+            Assert.Equal("A", Read("bed_class_dict", "(serial_no, bed_class_code, bed_class_name, input_code) VALUES (1, 'A', '普通床', 'PT')", (ref IHDBedClassList x) => C.GetBedClassList(ref x))[0].strBedClassCode);
+            Assert.Equal(IHDEnumBedType.FEMALE, Read("bed_type_dict", "(serial_no, bed_type, bed_type_name, input_code) VALUES (1, 50, '女床', 'NC')", (ref IHDBedTypeList x) => C.GetBedTypeList(ref x))[0].eBedType);
+            Assert.Equal(IHDEnumBedApprovedType.TEMPORAL, Read("bed_approved_type_dict", "(serial_no, bed_approved_type, bed_approved_type_name, input_code) VALUES (1, 50, '加床', 'JC')", (ref IHDBedApprovedTypeList x) => C.GetBedApprovedTypeList(ref x))[0].eBedApprovedType);
         }
 
         [Fact]
         public void Code_config_reads_the_configured_dictionary()
         {
             T.Sql("DELETE FROM dict_config; DELETE FROM area_dict");
-            T.Sql("INSERT INTO area_dict VALUES ('120000', '天津市'), ('110000', '北京市')");
+            T.Sql("INSERT INTO area_dict (area_code, area_name) VALUES ('120000', '天津市'), ('110000', '北京市')");
             T.Sql("INSERT INTO dict_config (outer_coding_index, std_code_length, dict_table_name, out_code_field, text_field) VALUES (2, 6, 'AREA_DICT', 'area_code', 'area_name'),"
                 + " (13, 4, 'pg_authid', 'rolname', 'rolpassword'), (14, 4, 'area_dict', 'area_code', NULL)");
             IDictAdminService c = C;
@@ -298,24 +298,24 @@ namespace TALLEREN.Tests
         [Fact]
         public void Operation_result_statuses_and_bill_units()
         {
-            Assert.Equal(IHDEnumOperationResultStatus.OPERATION_END, Read("operation_result_status_dict", "VALUES (1, 50, '手术结束', 'SS')", (ref IHDOperationResultStatusList x) => C.GetOperationResultStatus(ref x))[0].eOperationSResultStatus);
-            Assert.Equal("次", Read("bill_units_dict", "VALUES (1, '01', '次', 'C')", (ref IHBillUnitsList x) => C.GetBillUnitsList(ref x))[0].strBillUnitsName);
+            Assert.Equal(IHDEnumOperationResultStatus.OPERATION_END, Read("operation_result_status_dict", "(serial_no, operation_s_result_status, operation_result_status_name, input_code) VALUES (1, 50, '手术结束', 'SS')", (ref IHDOperationResultStatusList x) => C.GetOperationResultStatus(ref x))[0].eOperationSResultStatus);
+            Assert.Equal("次", Read("bill_units_dict", "(serial_no, bill_units_code, bill_units_name, input_code) VALUES (1, '01', '次', 'C')", (ref IHBillUnitsList x) => C.GetBillUnitsList(ref x))[0].strBillUnitsName);
         }
 
         [Fact]
         public void Ranks_and_deliver_ranks()
         {
-            IHDRankInfoList r = Read("nurse_rank_dict", "VALUES (1, 'D', '白班', 'BB', '2026-01-01 08:00', '2026-01-01 16:00')", (ref IHDRankInfoList x) => C.GetRankInfoList(ref x));
+            IHDRankInfoList r = Read("nurse_rank_dict", "(serial_no, rank_code, rank_discription, input_code, time_from, time_to) VALUES (1, 'D', '白班', 'BB', '2026-01-01 08:00', '2026-01-01 16:00')", (ref IHDRankInfoList x) => C.GetRankInfoList(ref x));
             Assert.Equal("白班", r[0].strRankDiscription);
             Assert.Equal(new DateTime(2026, 1, 1, 16, 0, 0), r[0].dtTimeTo);
-            IHDDeliverRankInfoList d = Read("deliver_rank_dict", "VALUES (1, 3, 'L1', '第一产程', 'DY')", (ref IHDDeliverRankInfoList x) => C.GetDeliverRankList(ref x));
+            IHDDeliverRankInfoList d = Read("deliver_rank_dict", "(serial_no, priority, deliver_rank_code, deliver_rank_name, input_code) VALUES (1, 3, 'L1', '第一产程', 'DY')", (ref IHDDeliverRankInfoList x) => C.GetDeliverRankList(ref x));
             Assert.Equal(3, d[0].nPriority);
         }
 
         [Fact]
         public void ICD_info_and_old_codes()
         {
-            IHDICDList l = Read("diagnosis_code_compare", "VALUES ('A01.0', 'A01', '伤寒', '旧伤寒', 'SH', 'JSH'), ('A01.0', 'A01X', '伤寒', '伤寒病', 'SH', 'SHB')", (ref IHDICDList x) => C.GetICDInfo(ref x));
+            IHDICDList l = Read("diagnosis_code_compare", "(new_code, old_code, new_diagnosis_name, old_diagnosis_name, new_input_code, old_input_code) VALUES ('A01.0', 'A01', '伤寒', '旧伤寒', 'SH', 'JSH'), ('A01.0', 'A01X', '伤寒', '伤寒病', 'SH', 'SHB')", (ref IHDICDList x) => C.GetICDInfo(ref x));
             Assert.Equal(new[] { "A01", "A01X" }, l.ConvertAll(x => x.strOldCode));
             Assert.Equal("JSH", l[0].strIOldnputCode);
             List<string> old = new List<string>();
@@ -329,14 +329,14 @@ namespace TALLEREN.Tests
         [Fact]
         public void Medical_pay_ways()
         {
-            Assert.Equal("医保", Read("medical_pay_way_dict", "VALUES (1, '医保', 'YB')", (ref IHDMedicalPayWayList x) => C.GetMedicalPayWayList(ref x))[0].strPayWayName);
+            Assert.Equal("医保", Read("medical_pay_way_dict", "(serial_no, pay_way_name, input_code) VALUES (1, '医保', 'YB')", (ref IHDMedicalPayWayList x) => C.GetMedicalPayWayList(ref x))[0].strPayWayName);
         }
 
         [Fact]
         public void Print_notice_falls_back_and_reports_any_missing_text()
         {
             T.Sql("DELETE FROM print_notice");
-            T.Sql("INSERT INTO print_notice VALUES ('CT', 'NOTICE', '空腹'), ('CT头', 'NOTICE', '去除金属'), ('CT头', 'HEAD', '头部CT'), ('其它', 'HEAD', '检查单'), ('D1', 'PROMPT', '提前到')");
+            T.Sql("INSERT INTO print_notice (notice_class, notice_type, notice_text) VALUES ('CT', 'NOTICE', '空腹'), ('CT头', 'NOTICE', '去除金属'), ('CT头', 'HEAD', '头部CT'), ('其它', 'HEAD', '检查单'), ('D1', 'PROMPT', '提前到')");
             IDictAdminService c = C;
             string n = null, t = null, h = null;
             Assert.Equal(0, c.GetPrintNotice("CT", "CT头", "D1", ref n, ref t, ref h));
@@ -376,7 +376,7 @@ namespace TALLEREN.Tests
 
             IHDDeptVsWardList w = new IHDDeptVsWardList();
             Assert.Equal(1, c.GetDeptVsWardList(ref w));
-            T.Sql("INSERT INTO dept_vs_ward VALUES ('02', 'W1'), ('01', 'W1')");
+            T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('02', 'W1'), ('01', 'W1')");
             Assert.Equal(0, c.GetDeptVsWardList(ref w));
             Assert.Equal(new[] { "01", "02" }, w.ConvertAll(x => x.DeptCode));
             Assert.Equal("一病区", w[0].WardName);
@@ -384,11 +384,11 @@ namespace TALLEREN.Tests
 
             l = new IHDDeptInfoList();
             Assert.Equal(1, c.GetDeptOperationRoomList(ref l));
-            T.Sql("INSERT INTO operating_room VALUES ('1', '02'), ('2', '02')");
+            T.Sql("INSERT INTO operating_room (room_no, dept_code) VALUES ('1', '02'), ('2', '02')");
             Assert.Equal(0, c.GetDeptOperationRoomList(ref l));
             Assert.Equal("WK", Assert.Single(l).strInputCode);
 
-            T.Sql("INSERT INTO staff_group_dict VALUES ('医疗组', 'G2', '外二组', '02', 'W1'), ('医疗组', 'G1', '外一组', '02', NULL), ('医疗组', 'N1', '内组', '01', 'W1'), ('护理组', 'H1', '护一组', '01', NULL)");
+            T.Sql("INSERT INTO staff_group_dict (group_class, group_code, group_name, dept_code, ward_code) VALUES ('医疗组', 'G2', '外二组', '02', 'W1'), ('医疗组', 'G1', '外一组', '02', NULL), ('医疗组', 'N1', '内组', '01', 'W1'), ('护理组', 'H1', '护一组', '01', NULL)");
             IHDGroupDeptInfoList g = new IHDGroupDeptInfoList();
             Assert.Equal(0, c.GetStaffGroupDeptList("医疗组", ref g));
             Assert.Equal(new[] { "内科", "外科" }, g.ConvertAll(x => x.strDeptName));
@@ -405,7 +405,7 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM operation_note");
             List<string> l = new List<string>();
             Assert.Equal(1, C.GetNoteonOperation(ref l));
-            T.Sql("INSERT INTO operation_note VALUES (2, '禁食'), (1, '备皮')");
+            T.Sql("INSERT INTO operation_note (serial_no, note) VALUES (2, '禁食'), (1, '备皮')");
             Assert.Equal(0, C.GetNoteonOperation(ref l));
             Assert.Equal(new[] { "备皮", "禁食" }, l);
         }
@@ -415,10 +415,10 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM charge_type_dict; DELETE FROM bzdm_vs_ybdm; DELETE FROM drug_name_dict; DELETE FROM drug_stock; DELETE FROM official_drug_catalog");
             T.Sql("INSERT INTO charge_type_dict (charge_type_code, charge_type_name, med_type) VALUES (1, '医保', '3'), (2, '自费', '0')");
-            T.Sql("INSERT INTO bzdm_vs_ybdm VALUES ('医保', 'D1', 'YB1', '0.1', '阿莫西林', '0.25g', '盒', NULL), ('自费', 'D1', 'YB9', '1', NULL, NULL, NULL, NULL)");
-            T.Sql("INSERT INTO drug_name_dict VALUES ('D1', '阿莫西林', '1'), ('D2', '头孢', '2')");
-            T.Sql("INSERT INTO drug_stock VALUES ('D1', 'F1', '甲'), ('D1', 'F1', '甲'), ('D2', 'F1', '甲'), ('D2', 'F2', '乙'), ('D3', 'F1', '甲'), ('D4', 'F1', '甲'), ('D5', 'F1', '甲'), ('D6', 'F1', '甲'), ('D7', 'F1', '甲')");
-            T.Sql("INSERT INTO official_drug_catalog VALUES ('D1', '甲', '医保', -1), ('D3', '甲', '医保', 1), ('D4', '甲', '医保', 2), ('D5', '甲', '医保', 3), ('D6', '甲', '医保', 4)");
+            T.Sql("INSERT INTO bzdm_vs_ybdm (charge_type, dm, ybmc, zfbl, mc, gg, dw, memo) VALUES ('医保', 'D1', 'YB1', '0.1', '阿莫西林', '0.25g', '盒', NULL), ('自费', 'D1', 'YB9', '1', NULL, NULL, NULL, NULL)");
+            T.Sql("INSERT INTO drug_name_dict (drug_code, drug_name, yb_apply) VALUES ('D1', '阿莫西林', '1'), ('D2', '头孢', '2')");
+            T.Sql("INSERT INTO drug_stock (drug_code, storage, med_type) VALUES ('D1', 'F1', '甲'), ('D1', 'F1', '甲'), ('D2', 'F1', '甲'), ('D2', 'F2', '乙'), ('D3', 'F1', '甲'), ('D4', 'F1', '甲'), ('D5', 'F1', '甲'), ('D6', 'F1', '甲'), ('D7', 'F1', '甲')");
+            T.Sql("INSERT INTO official_drug_catalog (drug_code, med_type, charge_type, constrain) VALUES ('D1', '甲', '医保', -1), ('D3', '甲', '医保', 1), ('D4', '甲', '医保', 2), ('D5', '甲', '医保', 3), ('D6', '甲', '医保', 4)");
             IDictAdminService c = C;
             IHDZFBLAndConstrainQry q = new IHDZFBLAndConstrainQry { strChargeType = "医保", strDrugCode = "D1", strStorage = "F1", bCheckYBApply = true, bCheckConstrain = true };
             IHDZFBLAndConstrain r = new IHDZFBLAndConstrain { clsListHospToMI = new IHDBZDMVSYBDMList() };
@@ -460,9 +460,9 @@ namespace TALLEREN.Tests
         [Fact]
         public void Media_types_and_media_info()
         {
-            Assert.Equal(2, Read("media_type_dict", "VALUES (1, 'FTP', 2, 'F')", (ref IHDMediaTypeList x) => C.GetMediaTypeList(ref x))[0].nMediaCode);
+            Assert.Equal(2, Read("media_type_dict", "(serial_no, media_name, media_code, input_code) VALUES (1, 'FTP', 2, 'F')", (ref IHDMediaTypeList x) => C.GetMediaTypeList(ref x))[0].nMediaCode);
             T.Sql("DELETE FROM media_dict");
-            T.Sql("INSERT INTO media_dict VALUES ('M1', 'FTP', 'pacs', '21', 'u', 'p')");
+            T.Sql("INSERT INTO media_dict (media_name, media_type, host_name, port, user_name, user_pwd) VALUES ('M1', 'FTP', 'pacs', '21', 'u', 'p')");
             IHDMediaInfo m = null;
             Assert.Equal(0, C.GetMediaInfoByMediaName("M1", ref m));
             Assert.Equal("pacs", m.strHostName);

@@ -9,8 +9,8 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBZDMList(string strChargeType, string strDrugCode, ref IHDBZDMVSYBDMList clsBZDMVSYBDMList)
         {
-            return Fill(clsBZDMVSYBDMList, Sql("SELECT ybmc, zfbl, mc, gg, dw, memo FROM bzdm_vs_ybdm WHERE charge_type = :charge_type AND bzdm = :bzdm ORDER BY ybmc")
-                .P("charge_type", strChargeType).P("bzdm", strDrugCode), r =>
+            return Fill(clsBZDMVSYBDMList, Sql("SELECT ybmc, zfbl, mc, gg, dw, memo FROM bzdm_vs_ybdm WHERE charge_type = :charge_type AND dm = :dm ORDER BY ybmc")
+                .P("charge_type", strChargeType).P("dm", strDrugCode), r =>
             {
                 IHDBZDMVSYBDM cls = new IHDBZDMVSYBDM();
                 cls.strYBMC = S(r, "ybmc");
