@@ -19,7 +19,11 @@ namespace TALLEREN.DataModel
         [EnumMember]
         IN_HOSPITAL = 2,
         [EnumMember]
-        OTHER = 9
+        OTHER = 9,
+        [EnumMember]
+        Clinical = 4,//临床
+        [EnumMember]
+        Medical = 8//医技
     }
 
     /// <summary>

@@ -24,7 +24,15 @@ namespace TALLEREN.DataModel
         [EnumMember]
         OUT_NURSE = 4,//门诊护士
         [EnumMember]
-        OTHERS = 5//其他
+        OTHERS = 5,//其他
+        [EnumMember]
+        ClinicalDepartment = 6,//临床科室
+        [EnumMember]
+        ClinicalWardDepartment = 7,//临床病区
+        [EnumMember]
+        Nurse = 8,//护士
+        [EnumMember]
+        Scribe = 9//文书
     }
 
    

@@ -2322,7 +2322,26 @@ namespace TALLEREN.DataModel
         /// ///带外通过硬盘验证
         /// </summary>
         [EnumMember]
-        HD_ID = 52
+        HD_ID = 52,
+
+        /// <summary>
+        /// 按机器名验证
+        /// </summary>
+        [EnumMember]
+        MachineNameValidate = 53,
+
+        /// <summary>
+        /// 按机器随机号验证
+        /// </summary>
+        [EnumMember]
+        MachineRandomNOValidate = 54,
+
+        /// <summary>
+        /// UserAdminService 所用的名字：不验证计算机（同 CLOSE）、按硬盘号（同 HD_ID）、按 MAC 地址（同 MAC_ADDRESS）
+        /// </summary>
+        WebServiceNoValidate = CLOSE,
+        HDSerialNOValidate = HD_ID,
+        MacAdreesValidate = MAC_ADDRESS
     }
     #endregion
     

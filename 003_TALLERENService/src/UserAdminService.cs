@@ -5,6 +5,7 @@ using System.ServiceModel.Channels;
 using System.Diagnostics;
 
 using NHibernate;
+using ISession = NHibernate.ISession;
 using TALLEREN.DataModel;
 using TALLEREN.DataModel.Exception;
 using TALLEREN.DataModel.WCF;

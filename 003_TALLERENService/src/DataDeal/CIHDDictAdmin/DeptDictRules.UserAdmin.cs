@@ -1,0 +1,17 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class DeptDictRules
+    {
+        /// <summary>
+        /// 查科室
+        /// </summary>
+        public int SearchDeptList(IHDDeptInfoQry clsDeptInfoQry, ref IHDDeptInfoList clsListDeptInfo)
+        {
+            m_clsValidate.CheckRequired(clsDeptInfoQry, "clsDeptInfoQry");
+            m_clsValidate.CheckRequired(clsListDeptInfo, "clsListDeptInfo");
+            return m_clsDAO.SearchDeptList(clsDeptInfoQry, ref clsListDeptInfo);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class AppUpdateInfoDAO
+    {
+        /// <summary>
+        /// 升级说明，可按程序名、角色类别
+        /// </summary>
+        public int GetUpdateInfo(IHDAppUpdateInfoQry clsAppUpdateInfoQry, ref IHDAppUpdateInfoList clsListAppUpdateInfo)
+        {
+            StringBuilder sb = new StringBuilder("SELECT app_name, role_class, update_info FROM app_update_info WHERE 1 = 1");
+            if (clsAppUpdateInfoQry.strAppName != null) sb.Append(" AND app_name = :app_name");
+            if (clsAppUpdateInfoQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
+            ISQLQuery q = Sql(sb.Append(" ORDER BY app_name, role_class").ToString());
+            if (clsAppUpdateInfoQry.strAppName != null) q.P("app_name", clsAppUpdateInfoQry.strAppName);
+            if (clsAppUpdateInfoQry.eRoleClass != null) q.P("role_class", clsAppUpdateInfoQry.eRoleClass);
+            return Fill(clsListAppUpdateInfo, q, r =>
+            {
+                IHDAppUpdateInfo cls = new IHDAppUpdateInfo();
+                cls.strAppName = S(r, "app_name");
+                cls.eRoleClass = E<IHDEnumRoleClass>(r, "role_class");
+                cls.strUpdateInfo = S(r, "update_info");
+                return cls;
+            });
+        }
+    }
+}

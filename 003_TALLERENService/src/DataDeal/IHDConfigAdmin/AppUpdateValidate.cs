@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// AppUpdateValidate：参数校验
+    /// </summary>
+    public partial class AppUpdateValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class ChargeTypeVsIdentityDAO
+    {
+        /// <summary>
+        /// 身份可用的费别
+        /// </summary>
+        public int GetChargeTypeByIdentity(string strIdentity, ref List<string> strListChargeType)
+        {
+            return Fill(strListChargeType, Sql("SELECT charge_type FROM charge_type_vs_identity WHERE identity = :identity ORDER BY charge_type").P("identity", strIdentity), r => S(r, "charge_type"));
+        }
+    }
+}

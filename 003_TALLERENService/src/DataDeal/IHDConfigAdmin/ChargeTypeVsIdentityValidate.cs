@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// ChargeTypeVsIdentityValidate：参数校验
+    /// </summary>
+    public partial class ChargeTypeVsIdentityValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class ClinicItemNameDictDAO
+    {
+        /// <summary>
+        /// 诊疗项目名称：按类别（列表）、代码、名称与输入码前缀、正名/别名（未给的不作条件）
+        /// </summary>
+        public int GetClinicItemList(IHDClinicItemQry clsClinicItemQry, ref IHDClinicItemList clsListClinicItem)
+        {
+            bool bClass = clsClinicItemQry.eListClinicItemClass != null && clsClinicItemQry.eListClinicItemClass.Count > 0;
+            StringBuilder sb = new StringBuilder("SELECT clinic_item_class, item_name, item_code, input_code, std_indicator FROM clinic_item_name_dict WHERE 1 = 1");
+            if (bClass) sb.Append(" AND clinic_item_class IN (:classes)");
+            if (clsClinicItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
+            if (clsClinicItemQry.strItemName != null) sb.Append(" AND item_name LIKE :item_name");
+            if (clsClinicItemQry.strInputCode != null) sb.Append(" AND input_code LIKE :input_code");
+            if (clsClinicItemQry.eStdIndicator != null) sb.Append(" AND std_indicator = :std_indicator");
+            ISQLQuery q = Sql(sb.Append(" ORDER BY clinic_item_class, item_code, item_name").ToString());
+            if (bClass) q.SetParameterList("classes", clsClinicItemQry.eListClinicItemClass.ConvertAll(e => (int)e));
+            if (clsClinicItemQry.strItemCode != null) q.P("item_code", clsClinicItemQry.strItemCode);
+            if (clsClinicItemQry.strItemName != null) q.P("item_name", clsClinicItemQry.strItemName + "%");
+            if (clsClinicItemQry.strInputCode != null) q.P("input_code", clsClinicItemQry.strInputCode + "%");
+            if (clsClinicItemQry.eStdIndicator != null) q.P("std_indicator", clsClinicItemQry.eStdIndicator);
+            return Fill(clsListClinicItem, q, r =>
+            {
+                IHDClinicItem cls = new IHDClinicItem();
+                cls.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "clinic_item_class");
+                cls.strItemName = S(r, "item_name");
+                cls.strItemCode = S(r, "item_code");
+                cls.strInputCode = S(r, "input_code");
+                cls.eStdIndicator = E<IHDEnumStdIndicator>(r, "std_indicator");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.Collections;
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class CurrentPriceListDAO
+    {
+        private const string CURRENT = " AND start_date <= LOCALTIMESTAMP AND (stop_date IS NULL OR stop_date > LOCALTIMESTAMP)";
+
+        /// <summary>
+        /// 价表中收费项目的当前价格行（价表的项目类别是类别值的字符）
+        /// </summary>
+        public int GetCurrentPrice(IHDEnumChargeItemClass eChargeItemClass, string strItemCode, ref IHDChargeItemPriceList clsListChargeItemPrice)
+        {
+            return Fill(clsListChargeItemPrice, Sql("SELECT item_class, item_code, item_spec, units, price FROM price_list WHERE item_class = :item_class AND item_code = :item_code"
+                + CURRENT + " ORDER BY item_spec, units").P("item_class", ((char)(int)eChargeItemClass).ToString()).P("item_code", strItemCode), r =>
+            {
+                IHDChargeItemPrice cls = new IHDChargeItemPrice();
+                cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)C(r, "item_class").Value;
+                cls.strItemCode = S(r, "item_code");
+                cls.strItemSpec = S(r, "item_spec");
+                cls.strUnits = S(r, "units");
+                cls.dBasicPrice = D(r, "price");
+                return cls;
+            });
+        }
+
+        /// <summary>
+        /// 收费项目的当前价表项
+        /// </summary>
+        public int GetPriceItemList(IHDEnumChargeItemClass eChargeItemClass, string strItemCode, ref IHDPriceItemList clsListPriceItem)
+        {
+            IHDPriceItemQry clsQry = new IHDPriceItemQry();
+            clsQry.eChargeItemClass = eChargeItemClass;
+            clsQry.strItemCode = strItemCode;
+            return GetPriceItemListBySpec(clsQry, ref clsListPriceItem);
+        }
+
+        /// <summary>
+        /// 按类别、代码、规格、单位（未给的不作条件）查当前价表项
+        /// </summary>
+        public int GetPriceItemListBySpec(IHDPriceItemQry clsPriceItemQry, ref IHDPriceItemList clsListPriceItem)
+        {
+            StringBuilder sb = new StringBuilder("SELECT item_class, item_code, item_spec, units, price, prefer_price, foreigner_price, perform_by, fee_type_mask FROM price_list WHERE 1 = 1" + CURRENT);
+            if (clsPriceItemQry.eChargeItemClass != null) sb.Append(" AND item_class = :item_class");
+            if (clsPriceItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
+            if (clsPriceItemQry.strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
+            if (clsPriceItemQry.strItemUnits != null) sb.Append(" AND units = :units");
+            ISQLQuery q = Sql(sb.Append(" ORDER BY item_class, item_code, item_spec, units").ToString());
+            if (clsPriceItemQry.eChargeItemClass != null) q.P("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
+            if (clsPriceItemQry.strItemCode != null) q.P("item_code", clsPriceItemQry.strItemCode);
+            if (clsPriceItemQry.strItemSpec != null) q.P("item_spec", clsPriceItemQry.strItemSpec);
+            if (clsPriceItemQry.strItemUnits != null) q.P("units", clsPriceItemQry.strItemUnits);
+            return Fill(clsListPriceItem, q, r => ReadPriceItem(r, new IHDPriceItem()));
+        }
+
+        /// <summary>
+        /// 符合条件的第一个当前价表项，写入 clsPriceItem
+        /// </summary>
+        public int GetPriceItem(IHDPriceItemQry clsPriceItemQry, ref IHDPriceItem clsPriceItem)
+        {
+            IHDPriceItemList list = new IHDPriceItemList();
+            int nCount = GetPriceItemListBySpec(clsPriceItemQry, ref list);
+            if (nCount > 0)
+            {
+                clsPriceItem = list[0];
+            }
+            return nCount;
+        }
+
+        private static IHDPriceItem ReadPriceItem(IDictionary r, IHDPriceItem cls)
+        {
+            cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)C(r, "item_class").Value;
+            cls.strItemCode = S(r, "item_code");
+            cls.strItemSpec = S(r, "item_spec");
+            cls.strUnits = S(r, "units");
+            cls.dPrice = D(r, "price");
+            cls.dPreferPrice = D(r, "prefer_price");
+            cls.dForeignerPrice = D(r, "foreigner_price");
+            cls.strPerformBy = S(r, "perform_by");
+            cls.nFeeTypeMask = N(r, "fee_type_mask");
+            return cls;
+        }
+    }
+}

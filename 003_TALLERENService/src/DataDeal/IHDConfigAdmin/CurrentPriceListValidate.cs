@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// CurrentPriceListValidate：参数校验
+    /// </summary>
+    public partial class CurrentPriceListValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class DeptVsWardDAO
+    {
+        /// <summary>
+        /// 科室所在的病区（第一个）
+        /// </summary>
+        public int GetWardCodeByDeptCode(string strDeptCode, ref string strWardCode)
+        {
+            System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+            int nCount = Fill(list, Sql("SELECT ward_code FROM dept_vs_ward WHERE dept_code = :dept_code ORDER BY ward_code").P("dept_code", strDeptCode), r => S(r, "ward_code"));
+            if (nCount > 0)
+            {
+                strWardCode = list[0];
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// 病区对应的科室代码
+        /// </summary>
+        public int GetDeptCodeByWardCode(string strWardCode, ref IHDStrGroupCodeList strListDeptCode)
+        {
+            return Fill(strListDeptCode, Sql("SELECT dept_code FROM dept_vs_ward WHERE ward_code = :ward_code ORDER BY dept_code").P("ward_code", strWardCode), r => S(r, "dept_code"));
+        }
+    }
+}

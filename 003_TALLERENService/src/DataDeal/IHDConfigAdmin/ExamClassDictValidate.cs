@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// ExamClassDictValidate：参数校验
+    /// </summary>
+    public partial class ExamClassDictValidate : ValidateBase
+    {
+    }
+}

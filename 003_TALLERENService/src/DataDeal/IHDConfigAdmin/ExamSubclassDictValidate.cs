@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// ExamSubclassDictValidate：参数校验
+    /// </summary>
+    public partial class ExamSubclassDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class IHDClinicVSChargeDAO
+    {
+        /// <summary>
+        /// 诊疗项目对应的收费项目，名称取价表，按收费项目序号
+        /// </summary>
+        public int GetClinicVSCharge(IHDEnumClinicItemClass eClinicItemClass, string strClinicItemCode, ref IHDClinicVSChargeList clsListClinicVSCharge)
+        {
+            return Fill(clsListClinicVSCharge, Sql("SELECT c.clinic_item_class, c.clinic_item_code, c.charge_item_no, c.charge_item_class, c.charge_item_code, c.charge_item_spec, c.amount, c.units,"
+                + " (SELECT MAX(p.item_name) FROM price_list p WHERE p.item_class = chr(c.charge_item_class) AND p.item_code = c.charge_item_code) AS item_name"
+                + " FROM clinic_vs_charge c WHERE c.clinic_item_class = :clinic_item_class AND c.clinic_item_code = :clinic_item_code ORDER BY c.charge_item_no")
+                .P("clinic_item_class", eClinicItemClass).P("clinic_item_code", strClinicItemCode), r =>
+            {
+                LANNEVELClinicVSCharge cls = new LANNEVELClinicVSCharge();
+                cls.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "clinic_item_class");
+                cls.strClinicItemCode = S(r, "clinic_item_code");
+                cls.nChargeItemNo = N(r, "charge_item_no");
+                cls.eChargeItemClass = E<IHDEnumChargeItemClass>(r, "charge_item_class");
+                cls.strChargeItemCode = S(r, "charge_item_code");
+                cls.strChargeItemSpec = S(r, "charge_item_spec");
+                cls.nAmount = N(r, "amount");
+                cls.strUnits = S(r, "units");
+                cls.strItemName = S(r, "item_name");
+                return cls;
+            });
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// IHDClinicVSChargeValidate：参数校验
+    /// </summary>
+    public partial class IHDClinicVSChargeValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using NHibernate;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// IHDDeptInfoDAO：数据访问
+    /// </summary>
+    public partial class IHDDeptInfoDAO : DAOBase
+    {
+        public IHDDeptInfoDAO(ISession session) : base(session) { }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class IHDGroupDeptDAO
+    {
+        /// <summary>
+        /// 用户（员工登录名）所在科室，及其在该组类下的组科室（组代码为科室代码）和组科室所在病区
+        /// </summary>
+        public int GetUserGroupDeptInfo(string strUserName, string strGroupClass, ref IHDGroupDeptInfo clsGroupDeptInfo)
+        {
+            IList<IDictionary> listRow = Select(Sql("SELECT s.dept_code, d.dept_name FROM staff_dict s LEFT JOIN dept_dict d ON d.dept_code = s.dept_code WHERE s.user_name = :user_name")
+                .P("user_name", strUserName));
+            if (listRow.Count > 0)
+            {
+                clsGroupDeptInfo = new IHDGroupDeptInfo();
+                clsGroupDeptInfo.strDeptCode = S(listRow[0], "dept_code");
+                clsGroupDeptInfo.strDeptName = S(listRow[0], "dept_name");
+                clsGroupDeptInfo.clsListGroupInfo = new IHDGroupInfoList();
+                foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
+                {
+                    clsGroupDeptInfo.clsListGroupInfo.Add(ReadGroup(r));
+                }
+            }
+            return listRow.Count;
+        }
+
+        /// <summary>
+        /// 用户在该组类下的每个组科室一项，其组信息为该科室所在的病区
+        /// </summary>
+        public int GetDeptInfoList(string strUserName, string strGroupClass, ref IHDGroupDeptInfoList clsListGroupDeptInfo)
+        {
+            int nCount = 0;
+            IHDGroupDeptInfo clsLast = null;
+            foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
+            {
+                if (clsLast == null || clsLast.strDeptCode != S(r, "group_code"))
+                {
+                    clsLast = new IHDGroupDeptInfo();
+                    clsLast.strDeptCode = S(r, "group_code");
+                    clsLast.strDeptName = S(r, "group_name");
+                    clsLast.clsListGroupInfo = new IHDGroupInfoList();
+                    clsListGroupDeptInfo.Add(clsLast);
+                    nCount++;
+                }
+                clsLast.clsListGroupInfo.Add(ReadGroup(r));
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// 用 strDBUser（员工登录名）的该组类组科室替换为 lstGroupDeptCode，返回删除与插入的行数之和
+        /// </summary>
+        public int SaveStaffGroupList(string strDBUser, string strGroupClass, List<string> lstGroupDeptCode)
+        {
+            object objEmpNo = Scalar(Sql("SELECT emp_no FROM staff_dict WHERE user_name = :user_name").P("user_name", strDBUser));
+            if (objEmpNo == null)
+            {
+                return 0;
+            }
+            string strEmpNo = (string)objEmpNo;
+            int nCount = Execute(Sql("DELETE FROM staff_vs_group WHERE emp_no = :emp_no AND group_class = :group_class").P("emp_no", strEmpNo).P("group_class", strGroupClass));
+            foreach (string strGroupCode in lstGroupDeptCode)
+            {
+                nCount += Execute(Sql("INSERT INTO staff_vs_group (group_class, group_code, emp_no) VALUES (:group_class, :group_code, :emp_no)")
+                    .P("group_class", strGroupClass).P("group_code", strGroupCode).P("emp_no", strEmpNo));
+            }
+            return nCount;
+        }
+
+        private IList<IDictionary> SelectGroups(string strUserName, string strGroupClass)
+        {
+            return Select(Sql("SELECT g.group_code, gd.dept_name AS group_name, w.ward_code, wd.dept_name AS ward_name FROM staff_vs_group g"
+                + " JOIN staff_dict s ON s.emp_no = g.emp_no LEFT JOIN dept_dict gd ON gd.dept_code = g.group_code"
+                + " LEFT JOIN dept_vs_ward w ON w.dept_code = g.group_code LEFT JOIN dept_dict wd ON wd.dept_code = w.ward_code"
+                + " WHERE s.user_name = :user_name AND g.group_class = :group_class ORDER BY g.group_code, w.ward_code")
+                .P("user_name", strUserName).P("group_class", strGroupClass));
+        }
+
+        private static IHDGroupInfo ReadGroup(IDictionary r)
+        {
+            IHDGroupInfo cls = new IHDGroupInfo();
+            cls.strGroupCode = S(r, "group_code");
+            cls.strGroupName = S(r, "group_name");
+            cls.strWardCode = S(r, "ward_code");
+            cls.strWardName = S(r, "ward_name");
+            return cls;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// IHDGroupDeptValidate：参数校验
+    /// </summary>
+    public partial class IHDGroupDeptValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class InformationDAO
+    {
+        /// <summary>
+        /// 信息公告，可按程序名、角色类别
+        /// </summary>
+        public int GetInformation(IHDInformationQry clsInformationQry, ref IHDInformationList clsListInformation)
+        {
+            StringBuilder sb = new StringBuilder("SELECT app_name, role_class, title, content, content_type FROM information WHERE 1 = 1");
+            if (clsInformationQry.strAppName != null) sb.Append(" AND app_name = :app_name");
+            if (clsInformationQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
+            ISQLQuery q = Sql(sb.Append(" ORDER BY app_name, role_class, title").ToString());
+            if (clsInformationQry.strAppName != null) q.P("app_name", clsInformationQry.strAppName);
+            if (clsInformationQry.eRoleClass != null) q.P("role_class", clsInformationQry.eRoleClass);
+            return Fill(clsListInformation, q, r =>
+            {
+                IHDInformation cls = new IHDInformation();
+                cls.strAppName = S(r, "app_name");
+                cls.eRoleClass = E<IHDEnumRoleClass>(r, "role_class");
+                cls.strTitle = S(r, "title");
+                cls.strContent = S(r, "content");
+                cls.eContentType = E<IHDEnumContentType>(r, "content_type");
+                return cls;
+            });
+        }
+    }
+}

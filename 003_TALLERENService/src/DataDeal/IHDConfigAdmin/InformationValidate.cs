@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// InformationValidate：参数校验
+    /// </summary>
+    public partial class InformationValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// LabSheetMasterValidate：参数校验
+    /// </summary>
+    public partial class LabSheetMasterValidate : ValidateBase
+    {
+    }
+}

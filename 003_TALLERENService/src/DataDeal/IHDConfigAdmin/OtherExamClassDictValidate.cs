@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// OtherExamClassDictValidate：参数校验
+    /// </summary>
+    public partial class OtherExamClassDictValidate : ValidateBase
+    {
+    }
+}

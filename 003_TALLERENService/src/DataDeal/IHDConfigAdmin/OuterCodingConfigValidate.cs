@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// OuterCodingConfigValidate：参数校验
+    /// </summary>
+    public partial class OuterCodingConfigValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDConfigAdmin
+{
+    public partial class SketchClassIndexDAO
+    {
+        /// <summary>
+        /// 简图分类索引的内容（表中只有一行）
+        /// </summary>
+        public int GetSketchClassIndex(ref byte[] content)
+        {
+            List<byte[]> list = new List<byte[]>();
+            int nCount = Fill(list, Sql("SELECT content FROM sketch_class_index LIMIT 1"), r => (byte[])V(r, "content"));
+            if (nCount > 0)
+            {
+                content = list[0];
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// 改写简图分类索引，表中还没有时插入
+        /// </summary>
+        public int UpdateSketchClassIndex(byte[] content)
+        {
+            int nCount = Execute(Sql("UPDATE sketch_class_index SET content = :content").P("content", content));
+            if (nCount == 0)
+            {
+                nCount = Execute(Sql("INSERT INTO sketch_class_index (content) VALUES (:content)").P("content", content));
+            }
+            return nCount;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// SpecimanDictValidate：参数校验
+    /// </summary>
+    public partial class SpecimanDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// UpdateHistoryValidate：参数校验
+    /// </summary>
+    public partial class UpdateHistoryValidate : ValidateBase
+    {
+    }
+}

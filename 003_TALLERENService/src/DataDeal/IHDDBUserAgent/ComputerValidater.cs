@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// ComputerValidater：参数校验
+    /// </summary>
+    public partial class ComputerValidater : ValidateBase
+    {
+    }
+}

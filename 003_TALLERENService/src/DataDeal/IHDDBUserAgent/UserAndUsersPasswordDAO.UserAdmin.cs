@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDDBUserAgent
+{
+    public partial class UserAndUsersPasswordDAO
+    {
+        /// <summary>
+        /// 帐户（不分大小写）和密码都对时取用户ID
+        /// </summary>
+        public int GetUserIdByDBUsers(string strDBUser, string strPwd, ref string strUserID)
+        {
+            List<string> list = new List<string>();
+            int nCount = Fill(list, Sql("SELECT u.user_id FROM users u JOIN users_password p ON p.db_user = u.db_user WHERE u.db_user = UPPER(:db_user) AND p.password = :password")
+                .P("db_user", strDBUser).P("password", strPwd), r => S(r, "user_id"));
+            if (nCount > 0)
+            {
+                strUserID = list[0];
+            }
+            return nCount;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// UserAndUsersPasswordValidater：参数校验
+    /// </summary>
+    public partial class UserAndUsersPasswordValidater : ValidateBase
+    {
+    }
+}

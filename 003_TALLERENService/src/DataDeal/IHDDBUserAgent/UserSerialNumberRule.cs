@@ -1,0 +1,10 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// UserSerialNumberRule：业务规则，校验参数后交给 DAO，返回查到或改动的行数
+    /// </summary>
+    public partial class UserSerialNumberRule : RulesBase<UserSerialNumberDAO, UserSerialNumberValidater>
+    {
+        public UserSerialNumberRule(UserSerialNumberDAO clsDAO) : base(clsDAO) { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// UserSerialNumberValidater：参数校验
+    /// </summary>
+    public partial class UserSerialNumberValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDDBUserAgent
+{
+    public partial class UsersDAO
+    {
+        /// <summary>
+        /// 帐户的用户ID
+        /// </summary>
+        public int GetUserIdByDBUser(string strDBUser, ref string strUserID)
+        {
+            List<string> list = new List<string>();
+            int nCount = Fill(list, Sql("SELECT user_id FROM users WHERE db_user = :db_user").P("db_user", strDBUser), r => S(r, "user_id"));
+            if (nCount > 0)
+            {
+                strUserID = list[0];
+            }
+            return nCount;
+        }
+    }
+}

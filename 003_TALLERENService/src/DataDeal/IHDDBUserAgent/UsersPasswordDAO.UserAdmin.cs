@@ -1,0 +1,13 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    public partial class UsersPasswordDAO
+    {
+        /// <summary>
+        /// 改帐户（不分大小写）的密码
+        /// </summary>
+        public int ChangePwd(string strDBUser, string strPwd)
+        {
+            return Execute(Sql("UPDATE users_password SET password = :password WHERE db_user = UPPER(:db_user)").P("password", strPwd).P("db_user", strDBUser));
+        }
+    }
+}

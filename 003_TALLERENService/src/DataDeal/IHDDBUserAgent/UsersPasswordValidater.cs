@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// UsersPasswordValidater：参数校验
+    /// </summary>
+    public partial class UsersPasswordValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDBUserAgent
+{
+    /// <summary>
+    /// UsersValidater：参数校验
+    /// </summary>
+    public partial class UsersValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace DataDeal.IHDSystemPolicy
+{
+    public partial class SystemPolicyValidater : ISystemPolicyValidater
+    {
+    }
+}
