@@ -87,6 +87,11 @@ CREATE TABLE IF NOT EXISTS outer_coding_config (
     dict_name varchar PRIMARY KEY,
     outer_code_length integer
 );
+CREATE TABLE IF NOT EXISTS clinic_index (
+    clinic_label varchar(40) PRIMARY KEY,
+    clinic_dept varchar(16),
+    clinic_name varchar(60)
+);
 ALTER TABLE clinic_index ADD COLUMN IF NOT EXISTS time_desc varchar;
 CREATE TABLE IF NOT EXISTS drug_stock (
     storage varchar NOT NULL,
