@@ -68,10 +68,12 @@ namespace TALLEREN.Tests
             Assert.Null(strUserID);
             Assert.Equal(0, c.IsUserValid("li", "pw1", q, ref info, ref strUserID, ref bPass));
             Assert.Equal("U1", strUserID);
-            Assert.True(bPass);
-            Assert.Equal("C1", info.strComputerID);
+            Assert.False(bPass);
+            T.Sql("INSERT INTO system_policy VALUES ('COMPUTER_VALIDATE_MODE', '6')");
+            Assert.Equal(0, c.IsUserValid("li", "pw1", q, ref info, ref strUserID, ref bPass));
+            Assert.False(bPass);
 
-            T.Sql("INSERT INTO system_policy VALUES ('COMPUTER_VALIDATE_MODE', '56')");
+            T.Sql("UPDATE system_policy SET policy_value = '56'");
             info = null;
             Assert.Equal(0, c.IsUserValid("li", "pw1", q, ref info, ref strUserID, ref bPass));
             Assert.True(bPass);

@@ -10,10 +10,15 @@ namespace DataDeal.IHDDBUserAgent
         internal const string COMPUTER_COLUMNS = "computer_id, ip_address, mac_address, hd_id, computer_name, dept_code, ward_code, secret_level, valid, position";
 
         /// <summary>
-        /// 按机器名、IP、MAC、硬盘号（未给的不作条件）找有效的已注册计算机，取第一台
+        /// 按机器名、IP、MAC、硬盘号（未给的不作条件）找有效的已注册计算机，取第一台；四项都没给时认不出计算机，视为未注册
         /// </summary>
         public int GetComputerID(IHDComputerInfoQry clsComputerInfoQry, ref IHDComputerInfo clsComputerInfo)
         {
+            if (clsComputerInfoQry.strComputerName == null && clsComputerInfoQry.strIPAddress == null
+                && clsComputerInfoQry.strMacAddress == null && clsComputerInfoQry.strHDID == null)
+            {
+                return 0;
+            }
             StringBuilder sb = new StringBuilder("SELECT " + COMPUTER_COLUMNS + " FROM computer WHERE valid");
             if (clsComputerInfoQry.strComputerName != null) sb.Append(" AND computer_name = :computer_name");
             if (clsComputerInfoQry.strIPAddress != null) sb.Append(" AND ip_address = :ip_address");
