@@ -36,10 +36,10 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM dept_dict; DELETE FROM dept_vs_ward; DELETE FROM exam_class_vs_dept; DELETE FROM lab_sheet_master; DELETE FROM operating_room");
             T.Sql("INSERT INTO dept_dict (dept_code, dept_name, clinic_attr, outp_or_inp, input_code) VALUES"
                 + " ('01', 'Internal', 0, 1, 'NK'), ('02', 'Surgery', 0, 1, 'WK'), ('03', 'Radiology', 1, 2, 'FS'), ('04', 'Lab', 1, 2, 'JY'), ('W1', 'Ward 1', 2, 1, 'BQ')");
-            T.Sql("INSERT INTO dept_vs_ward VALUES ('01', 'W1'), ('02', 'W1')");
-            T.Sql("INSERT INTO exam_class_vs_dept VALUES ('CT', 'Head', '03'), ('MR', NULL, '01')");
-            T.Sql("INSERT INTO lab_sheet_master VALUES ('L1', 'Blood', 'Routine', '04')");
-            T.Sql("INSERT INTO operating_room VALUES ('02', 'R2', true), ('02', 'R1', false)");
+            T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('01', 'W1'), ('02', 'W1')");
+            T.Sql("INSERT INTO exam_class_vs_dept (exam_class, exam_sub_class, dept_code) VALUES ('CT', 'Head', '03'), ('MR', NULL, '01')");
+            T.Sql("INSERT INTO lab_sheet_master (lab_sheet_id, sheet_title, class_name, dept_code) VALUES ('L1', 'Blood', 'Routine', '04')");
+            T.Sql("INSERT INTO operating_room (dept_code, room_no, available) VALUES ('02', 'R2', true), ('02', 'R1', false)");
             IConfigAdminService c = Config();
 
             IHDDeptInfoList depts = new IHDDeptInfoList();
@@ -91,10 +91,10 @@ namespace TALLEREN.Tests
             IConfigAdminService c = Config();
             LANNEVELExamClassList classes = new LANNEVELExamClassList();
             Assert.Equal(1, c.GetOtherExamClassList(ref classes));
-            T.Sql("INSERT INTO exam_class_dict VALUES (2, 'MR', 'MRI', 'MR'), (1, 'CT', 'CT scan', 'CT')");
-            T.Sql("INSERT INTO other_exam_class_dict VALUES (1, 'E', 'ECG', 'XD')");
-            T.Sql("INSERT INTO exam_subclass_dict VALUES (1, 'CT', 'Head', 'TB'), (2, 'CT', 'Chest', 'XB'), (1, 'MR', 'Knee', 'XG')");
-            T.Sql("INSERT INTO exam_rpt_pattern VALUES ('CT', 'Head', 'i', 'n', 'Head plain', 'C01', 'TP'), ('CT', 'Chest', 'i', 'n', 'Chest plain', 'C02', 'XP'),"
+            T.Sql("INSERT INTO exam_class_dict (serial_no, exam_class_code, exam_class_name, input_code) VALUES (2, 'MR', 'MRI', 'MR'), (1, 'CT', 'CT scan', 'CT')");
+            T.Sql("INSERT INTO other_exam_class_dict (serial_no, other_class_code, other_class_name, input_code) VALUES (1, 'E', 'ECG', 'XD')");
+            T.Sql("INSERT INTO exam_subclass_dict (serial_no, exam_class_name, exam_sub_class_name, input_code) VALUES (1, 'CT', 'Head', 'TB'), (2, 'CT', 'Chest', 'XB'), (1, 'MR', 'Knee', 'XG')");
+            T.Sql("INSERT INTO exam_rpt_pattern (exam_class, exam_sub_class, desc_item, desc_name, description, descrtption_code, input_code) VALUES ('CT', 'Head', 'i', 'n', 'Head plain', 'C01', 'TP'), ('CT', 'Chest', 'i', 'n', 'Chest plain', 'C02', 'XP'),"
                 + " ('MR', 'Knee', 'i', 'n', 'Knee', 'M01', 'XG'), ('CT', 'Head', 'i', 'n', 'Head plain', 'M01', 'TP')");
 
             classes = new LANNEVELExamClassList();
@@ -133,8 +133,8 @@ namespace TALLEREN.Tests
             Assert.Equal(1, c.GetExamClassAndSubClassAry(new[] { "X9" }, ref aryClass, ref arySub));
             Assert.Contains("aryExamCode", T.Fault(() => c.GetExamClassAndSubClassAry(null, ref aryClass, ref arySub)));
 
-            T.Sql("INSERT INTO lab_sheet_master VALUES ('L2', 'Liver', 'Bio', '04'), ('L1', 'Blood', 'Routine', '04'), ('L3', 'Urine', 'Routine', '05')");
-            T.Sql("INSERT INTO speciman_dict VALUES (2, 'S2', 'Urine', 'NY', '05'), (1, 'S1', 'Blood', 'XY', '04')");
+            T.Sql("INSERT INTO lab_sheet_master (lab_sheet_id, sheet_title, class_name, dept_code) VALUES ('L2', 'Liver', 'Bio', '04'), ('L1', 'Blood', 'Routine', '04'), ('L3', 'Urine', 'Routine', '05')");
+            T.Sql("INSERT INTO speciman_dict (serial_no, speciman_code, speciman_name, input_code, dept_code) VALUES (2, 'S2', 'Urine', 'NY', '05'), (1, 'S1', 'Blood', 'XY', '04')");
             LANNEVELLabSheetList sheets = new LANNEVELLabSheetList();
             Assert.Equal(0, c.GetLabSheetList("04", ref sheets));
             Assert.Equal(new[] { "L1", "L2" }, sheets.ConvertAll(x => x.strLabSheetID));
@@ -153,13 +153,13 @@ namespace TALLEREN.Tests
         public void ConfigAdmin_charge_types_clinic_items_and_current_prices()
         {
             T.Sql("DELETE FROM charge_type_vs_identity; DELETE FROM clinic_vs_charge; DELETE FROM price_list; DELETE FROM charge_price_schedule; DELETE FROM clinic_item_name_dict");
-            T.Sql("INSERT INTO charge_type_vs_identity VALUES ('Staff', 'Self'), ('Staff', 'Insured'), ('Farmer', 'Rural')");
+            T.Sql("INSERT INTO charge_type_vs_identity (identity, charge_type) VALUES ('Staff', 'Self'), ('Staff', 'Insured'), ('Farmer', 'Rural')");
             T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date, stop_date, prefer_price, perform_by) VALUES"
                 + " ('E', 'E1', 'Scan', '1', 'time', 100, '2020-01-01', NULL, 80, '03'), ('E', 'E1', 'Scan', '2', 'time', 150, '2020-01-01', NULL, 120, '03'),"
                 + " ('E', 'E1', 'Scan', '1', 'time', 90, '2010-01-01', '2020-01-01', NULL, NULL), ('A', 'D1', 'Drug', '1', 'box', 10, '2020-01-01', NULL, NULL, NULL)");
-            T.Sql("INSERT INTO charge_price_schedule VALUES ('Insured', 1, 2)");
-            T.Sql("INSERT INTO clinic_vs_charge VALUES (68, 'X1', 2, 65, 'D1', '1', 1, 'box'), (68, 'X1', 1, 69, 'E1', '1', 1, 'time'), (68, 'X2', 1, 69, 'E1', '9', 1, 'time')");
-            T.Sql("INSERT INTO clinic_item_name_dict VALUES (68, 'CT head', 'X1', 'CTT', 1), (68, 'Head CT', 'X1', 'TCT', 0), (67, 'Blood', 'L1', 'XCG', 1)");
+            T.Sql("INSERT INTO charge_price_schedule (charge_type, price_coeff_numerator, price_coeff_denominator) VALUES ('Insured', 1, 2)");
+            T.Sql("INSERT INTO clinic_vs_charge (clinic_item_class, clinic_item_code, charge_item_no, charge_item_class, charge_item_code, charge_item_spec, amount, units) VALUES (68, 'X1', 2, 65, 'D1', '1', 1, 'box'), (68, 'X1', 1, 69, 'E1', '1', 1, 'time'), (68, 'X2', 1, 69, 'E1', '9', 1, 'time')");
+            T.Sql("INSERT INTO clinic_item_name_dict (clinic_item_class, item_name, item_code, input_code, std_indicator) VALUES (68, 'CT head', 'X1', 'CTT', 1), (68, 'Head CT', 'X1', 'TCT', 0), (67, 'Blood', 'L1', 'XCG', 1)");
             IConfigAdminService c = Config();
 
             List<string> types = new List<string>();
@@ -220,24 +220,26 @@ namespace TALLEREN.Tests
         [Fact]
         public void ConfigAdmin_staff_groups_clinic_index_and_drug_stock()
         {
-            T.Sql("DELETE FROM staff_dict; DELETE FROM staff_vs_group; DELETE FROM dept_dict; DELETE FROM dept_vs_ward; DELETE FROM clinic_index;"
+            T.Sql("DELETE FROM staff_dict; DELETE FROM staff_vs_group; DELETE FROM staff_group_dict; DELETE FROM dept_dict; DELETE FROM clinic_index;"
                 + " DELETE FROM drug_stock; DELETE FROM outer_coding_config");
             T.Sql("INSERT INTO staff_dict (emp_no, dept_code, name, user_name) VALUES ('e1', '01', 'Li', 'LI')");
             T.Sql("INSERT INTO dept_dict (dept_code, dept_name, input_code) VALUES ('01', 'Internal', 'NK'), ('02', 'Surgery', 'WK'), ('W1', 'Ward 1', 'BQ')");
-            T.Sql("INSERT INTO dept_vs_ward VALUES ('02', 'W1')");
+            T.Sql("INSERT INTO staff_group_dict (group_class, group_code, group_name, dept_code, ward_code) VALUES"
+                + " ('Dept', 'G1', 'Team 1', '02', 'W1'), ('Dept', 'G2', 'Team 2', '01', NULL), ('Dept', 'G3', 'Team 3', '02', NULL)");
             IConfigAdminService c = Config();
 
-            Assert.Equal(0, c.SaveStaffGroupList("LI", "Dept", new List<string> { "02", "01" }));
-            Assert.Equal(1, c.SaveStaffGroupList("NOBODY", "Dept", new List<string> { "02" }));
+            Assert.Equal(0, c.SaveStaffGroupList("LI", "Dept", new List<string> { "G3", "G1", "G2" }));
+            Assert.Equal(1, c.SaveStaffGroupList("NOBODY", "Dept", new List<string> { "G1" }));
             Assert.Contains("strGroupClass", T.Fault(() => c.SaveStaffGroupList("LI", "", new List<string>())));
             IHDGroupDeptInfo info = new IHDGroupDeptInfo();
             Assert.Equal(0, c.GetUserGroupDeptInfo("LI", "Dept", ref info));
             Assert.Equal("Internal", info.strDeptName);
-            Assert.Equal(new[] { "01", "02" }, info.clsListGroupInfo.ConvertAll(g => g.strGroupCode));
-            Assert.Equal("Ward 1", info.clsListGroupInfo[1].strWardName);
+            Assert.Equal(new[] { "G2", "G1", "G3" }, info.clsListGroupInfo.ConvertAll(g => g.strGroupCode));
+            Assert.Equal("Team 1/Ward 1", info.clsListGroupInfo[1].strGroupName + "/" + info.clsListGroupInfo[1].strWardName);
             IHDGroupDeptInfoList list = new IHDGroupDeptInfoList();
             Assert.Equal(0, c.GetDeptInfoList("LI", "Dept", ref list));
             Assert.Equal(new[] { "Internal", "Surgery" }, list.ConvertAll(g => g.strDeptName));
+            Assert.Equal(new[] { "G1", "G3" }, list[1].clsListGroupInfo.ConvertAll(g => g.strGroupCode));
             Assert.Equal("W1", list[1].clsListGroupInfo[0].strWardCode);
             Assert.Equal(0, c.SaveStaffGroupList("LI", "Dept", new List<string>()));
             list = new IHDGroupDeptInfoList();
@@ -248,7 +250,7 @@ namespace TALLEREN.Tests
             T.Sql("INSERT INTO drug_stock (storage, drug_code, drug_name, input_code) VALUES ('S1', 'D2', 'Aspirin', 'ASP'), ('S1', 'D2', 'Aspirin', 'ASP'), ('S2', 'D3', 'X', 'X')");
             IHDDictAndLength dl = new IHDDictAndLength();
             Assert.Equal(1, c.GetClinicIndexDeptInfo(ref dl));
-            T.Sql("INSERT INTO outer_coding_config VALUES ('dept_dict', 4), ('PRICE_ITEM_NAME_DICT', 6)");
+            T.Sql("INSERT INTO outer_coding_config (dict_name, outer_code_length) VALUES ('dept_dict', 4), ('PRICE_ITEM_NAME_DICT', 6)");
             dl = new IHDDictAndLength();
             Assert.Equal(0, c.GetClinicIndexDeptInfo(ref dl));
             Assert.Equal(4, dl.nOuterCodeLength);
@@ -267,7 +269,7 @@ namespace TALLEREN.Tests
         public void ConfigAdmin_updates_information_local_hospital_and_sketch_index()
         {
             T.Sql("DELETE FROM app_update; DELETE FROM app_update_patch; DELETE FROM update_history; DELETE FROM app_update_info; DELETE FROM information; DELETE FROM sketch_class_index");
-            T.Sql("INSERT INTO app_update VALUES ('EMR', '1.1', '/pkg/1.1', '2026-01-01'), ('EMR', '1.2', '/pkg/1.2', '2026-02-01')");
+            T.Sql("INSERT INTO app_update (app_name, new_ver, package_path, update_date) VALUES ('EMR', '1.1', '/pkg/1.1', '2026-01-01'), ('EMR', '1.2', '/pkg/1.2', '2026-02-01')");
             IConfigAdminService c = Config();
             string strNewVer = null, strPath = null;
             Assert.True(c.IsUpdateAvailable("EMR", "1.1", ref strNewVer, ref strPath));
@@ -280,8 +282,8 @@ namespace TALLEREN.Tests
             Assert.Equal("127.0.0.1", Scalar("SELECT client_ip FROM update_history WHERE app_name = 'EMR' AND old_ver = '1.1' AND new_ver = '1.2' AND update_date IS NOT NULL"));
             Assert.Contains("strNewVer", T.Fault(() => c.LogUpdateResult("EMR", "1.1", null)));
 
-            T.Sql("INSERT INTO app_update_info VALUES ('EMR', 1, 'for outpatient doctors'), ('EMR', 3, 'for inpatient doctors'), ('LIS', 1, 'x')");
-            T.Sql("INSERT INTO information VALUES ('EMR', 3, 'Notice', 'Body', 2)");
+            T.Sql("INSERT INTO app_update_info (app_name, role_class, update_info) VALUES ('EMR', 1, 'for outpatient doctors'), ('EMR', 3, 'for inpatient doctors'), ('LIS', 1, 'x')");
+            T.Sql("INSERT INTO information (app_name, role_class, title, content, content_type) VALUES ('EMR', 3, 'Notice', 'Body', 2)");
             IHDAppUpdateInfoQry uq = new IHDAppUpdateInfoQry();
             uq.strAppName = "EMR";
             IHDAppUpdateInfoList infos = new IHDAppUpdateInfoList();
@@ -324,7 +326,7 @@ namespace TALLEREN.Tests
             Assert.True(b);
             Assert.Equal(1, c.GetActTempInterval(ref n));
             Assert.Equal(7, n);
-            T.Sql("INSERT INTO system_policy VALUES ('DOCTOR_ACROSS_DEPT', '0'), ('NURSE_ACROSS_WARD', '1'), ('OTHER_PLACE_TREAT', '1'),"
+            T.Sql("INSERT INTO system_policy (policy_name, policy_value) VALUES ('DOCTOR_ACROSS_DEPT', '0'), ('NURSE_ACROSS_WARD', '1'), ('OTHER_PLACE_TREAT', '1'),"
                 + " ('COMPUTER_POSITION_RESTRICT', '0'), ('SAVE_MARK_MODE', '14'), ('COMPUTER_VALIDATE_MODE', '53'), ('USER_VALID_MODE', '4'),"
                 + " ('ACT_TEMP_INTERVAL', '30'), ('ACT_BACKUP_INTERVAL', '60'), ('THREAD_SLEEP_TIME', '500')");
             Assert.Equal(0, c.GetDoctorAcrossDeptSwitch(ref b));

@@ -40,15 +40,15 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM users; DELETE FROM users_password; DELETE FROM computer; DELETE FROM system_policy; DELETE FROM roles; DELETE FROM user_vs_role;"
                 + " DELETE FROM role_vs_right; DELETE FROM user_app_grants; DELETE FROM dept_dict; DELETE FROM dept_vs_ward");
-            T.Sql("INSERT INTO users VALUES ('U1', 'LI', 'Li Ming', '01'), ('U2', 'WANG', 'Wang Fang', '01'), ('U3', 'ZHAO', 'Zhao Lei', '02')");
-            T.Sql("INSERT INTO users_password VALUES ('LI', 'pw1'), ('WANG', 'pw2')");
-            T.Sql("INSERT INTO computer VALUES ('C1', '10.0.0.1', 'AA', 'HD1', 'PC1', '01', 'W1', 0, true, 4), ('C2', '10.0.0.2', 'BB', 'HD2', 'PC2', '01', 'W1', 1, false, 8),"
+            T.Sql("INSERT INTO users (user_id, db_user, user_name, dept_code) VALUES ('U1', 'LI', 'Li Ming', '01'), ('U2', 'WANG', 'Wang Fang', '01'), ('U3', 'ZHAO', 'Zhao Lei', '02')");
+            T.Sql("INSERT INTO users_password (db_user, password) VALUES ('LI', 'pw1'), ('WANG', 'pw2')");
+            T.Sql("INSERT INTO computer (computer_id, ip_address, mac_address, hd_id, computer_name, dept_code, ward_code, secret_level, valid, position) VALUES ('C1', '10.0.0.1', 'AA', 'HD1', 'PC1', '01', 'W1', 0, true, 4), ('C2', '10.0.0.2', 'BB', 'HD2', 'PC2', '01', 'W1', 1, false, 8),"
                 + " ('C3', '10.0.0.3', 'CC', 'HD3', 'PC3', '01', 'W1', 0, true, 8)");
             T.Sql("INSERT INTO dept_dict (dept_code, dept_name) VALUES ('01', 'Internal'), ('W1', 'Ward 1'), ('W2', 'Ward 2')");
-            T.Sql("INSERT INTO dept_vs_ward VALUES ('01', 'W1')");
-            T.Sql("INSERT INTO roles VALUES (1, 'Doctor', 6, 'Clinical', 1, 2), (2, 'Ward nurse', 7, 'Ward', 1, 1), (3, 'Scribe', 9, 'Scribe', 1, 3)");
-            T.Sql("INSERT INTO user_vs_role VALUES ('U1', 1, '01', true), ('U1', 2, 'W2', false), ('U1', 3, NULL, false), ('U2', 2, 'W2', true)");
-            T.Sql("INSERT INTO role_vs_right VALUES (1, 1, 8, true), (1, 1, 3, false), (2, 2, 3, true), (2, 2, 45, false)");
+            T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('01', 'W1')");
+            T.Sql("INSERT INTO roles (role_id, role_name, role_class_id, class_name, grade, priority) VALUES (1, 'Doctor', 6, 'Clinical', 1, 2), (2, 'Ward nurse', 7, 'Ward', 1, 1), (3, 'Scribe', 9, 'Scribe', 1, 3)");
+            T.Sql("INSERT INTO user_vs_role (user_id, role_id, dept_code, primary_role) VALUES ('U1', 1, '01', true), ('U1', 2, 'W2', false), ('U1', 3, NULL, false), ('U2', 2, 'W2', true)");
+            T.Sql("INSERT INTO role_vs_right (role_id, class_id, right_id, enabled) VALUES (1, 1, 8, true), (1, 1, 3, false), (2, 2, 3, true), (2, 2, 45, false)");
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.IsUserValid("li", "pw1", q, ref info, ref strUserID, ref bPass));
             Assert.Equal("U1", strUserID);
             Assert.False(bPass);
-            T.Sql("INSERT INTO system_policy VALUES ('COMPUTER_VALIDATE_MODE', '6')");
+            T.Sql("INSERT INTO system_policy (policy_name, policy_value) VALUES ('COMPUTER_VALIDATE_MODE', '6')");
             Assert.Equal(0, c.IsUserValid("li", "pw1", q, ref info, ref strUserID, ref bPass));
             Assert.False(bPass);
 
@@ -101,7 +101,7 @@ namespace TALLEREN.Tests
         public void UserAdmin_grants_user_info_and_users_by_dept()
         {
             Users();
-            T.Sql("INSERT INTO user_app_grants VALUES ('U1', 'EMR', 57), ('U1', 'LIS', 49)");
+            T.Sql("INSERT INTO user_app_grants (user_id, app_name, grants) VALUES ('U1', 'EMR', 57), ('U1', 'LIS', 49)");
             IUserAdminService c = User();
             IHDEnumAppGranted eGrant = IHDEnumAppGranted.USE;
             Assert.Equal(0, c.IsUserGrantByApp("U1", "EMR", ref eGrant));
@@ -202,7 +202,7 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.VerifyCode(5, null, false));
             Assert.Equal("System.Exception: strVerifyCode不允许为空", T.Fault(() => c.VerifyCode(5, "", true)));
             Assert.Equal("System.Exception: 5会话的验证码为空", T.Fault(() => c.VerifyCode(5, "code", true)));
-            T.Sql("INSERT INTO user_session VALUES (5, 'challenge', LOCALTIMESTAMP)");
+            T.Sql("INSERT INTO user_session (session_id, verify_data, create_date) VALUES (5, 'challenge', LOCALTIMESTAMP)");
             Assert.Equal("CAServerAdapter.CAException: CA stand-in: authentication refused", T.Fault(() => c.VerifyCode(5, "code", true)));
             Assert.Equal(1, T.Sql("UPDATE user_session SET verify_data = verify_data WHERE session_id = 5"));
 

@@ -7,7 +7,7 @@ namespace DataDeal.IHDConfigAdmin
     public partial class IHDGroupDeptDAO
     {
         /// <summary>
-        /// 用户（员工登录名）所在科室，及其在该组类下的组科室（组代码为科室代码）和组科室所在病区
+        /// 用户（员工登录名）所在科室，及其在该组类下所属的组（组名和病区取自组字典）
         /// </summary>
         public int GetUserGroupDeptInfo(string strUserName, string strGroupClass, ref IHDGroupDeptInfo clsGroupDeptInfo)
         {
@@ -28,7 +28,7 @@ namespace DataDeal.IHDConfigAdmin
         }
 
         /// <summary>
-        /// 用户在该组类下的每个组科室一项，其组信息为该科室所在的病区
+        /// 用户在该组类下所属的组，按组字典中组所在的科室分项
         /// </summary>
         public int GetDeptInfoList(string strUserName, string strGroupClass, ref IHDGroupDeptInfoList clsListGroupDeptInfo)
         {
@@ -36,11 +36,11 @@ namespace DataDeal.IHDConfigAdmin
             IHDGroupDeptInfo clsLast = null;
             foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
             {
-                if (clsLast == null || clsLast.strDeptCode != S(r, "group_code"))
+                if (clsLast == null || clsLast.strDeptCode != S(r, "dept_code"))
                 {
                     clsLast = new IHDGroupDeptInfo();
-                    clsLast.strDeptCode = S(r, "group_code");
-                    clsLast.strDeptName = S(r, "group_name");
+                    clsLast.strDeptCode = S(r, "dept_code");
+                    clsLast.strDeptName = S(r, "dept_name");
                     clsLast.clsListGroupInfo = new IHDGroupInfoList();
                     clsListGroupDeptInfo.Add(clsLast);
                     nCount++;
@@ -51,7 +51,7 @@ namespace DataDeal.IHDConfigAdmin
         }
 
         /// <summary>
-        /// 用 strDBUser（员工登录名）的该组类组科室替换为 lstGroupDeptCode，返回删除与插入的行数之和
+        /// 把 strDBUser（员工登录名）在该组类下所属的组换成 lstGroupDeptCode，返回删除与插入的行数之和
         /// </summary>
         public int SaveStaffGroupList(string strDBUser, string strGroupClass, List<string> lstGroupDeptCode)
         {
@@ -72,10 +72,10 @@ namespace DataDeal.IHDConfigAdmin
 
         private IList<IDictionary> SelectGroups(string strUserName, string strGroupClass)
         {
-            return Select(Sql("SELECT g.group_code, gd.dept_name AS group_name, w.ward_code, wd.dept_name AS ward_name FROM staff_vs_group g"
-                + " JOIN staff_dict s ON s.emp_no = g.emp_no LEFT JOIN dept_dict gd ON gd.dept_code = g.group_code"
-                + " LEFT JOIN dept_vs_ward w ON w.dept_code = g.group_code LEFT JOIN dept_dict wd ON wd.dept_code = w.ward_code"
-                + " WHERE s.user_name = :user_name AND g.group_class = :group_class ORDER BY g.group_code, w.ward_code")
+            return Select(Sql("SELECT g.group_code, sg.group_name, sg.dept_code, gd.dept_name, sg.ward_code, wd.dept_name AS ward_name FROM staff_vs_group g"
+                + " JOIN staff_dict s ON s.emp_no = g.emp_no LEFT JOIN staff_group_dict sg ON sg.group_class = g.group_class AND sg.group_code = g.group_code"
+                + " LEFT JOIN dept_dict gd ON gd.dept_code = sg.dept_code LEFT JOIN dept_dict wd ON wd.dept_code = sg.ward_code"
+                + " WHERE s.user_name = :user_name AND g.group_class = :group_class ORDER BY sg.dept_code, g.group_code")
                 .P("user_name", strUserName).P("group_class", strGroupClass));
         }
 
