@@ -18,7 +18,11 @@ namespace TALLEREN.DataModel
         [EnumMember]
         INTENSIVE = '2',   // 急
         [EnumMember]
-        NORMAL = '3'   // 正常
+        NORMAL = '3',   // 正常
+        [EnumMember]
+        DepartureStatus = '4', // 离开病区
+        [EnumMember]
+        DiedStatus = '5' // 死亡
     }
     [Flags]
     [DataContract]
@@ -52,7 +56,14 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_TRANSFER_DEPT = 'M', //撤销转科
         [EnumMember]
-        CANCEL_DISMISSION = 'N' //撤销出院
+        CANCEL_DISMISSION = 'N', //撤销出院
+        [EnumMember]
+        PatAdtDeparture = 'O', //离开病区
+        [EnumMember]
+        PatAdtReturn = 'P', //返回病区
+        [EnumMember]
+        PatAdtResurgence = 'Q', //撤销死亡
+        PatAdtDeath = DEAD //死亡
         #endregion
     }
 

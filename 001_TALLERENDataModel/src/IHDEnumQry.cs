@@ -14,7 +14,9 @@ namespace TALLEREN.DataModel
         [EnumMember]
         IN_PATIENT = 1,
         [EnumMember]
-        OUT_IN_PATIENT = 2
+        OUT_IN_PATIENT = 2,
+        ByVisitNo = OUT_PATIENT, // 门诊按就诊号
+        ByVisitID = IN_PATIENT // 住院按住院次数
     }
     /// <summary>
     /// 传到代码中的参数

@@ -1614,7 +1614,12 @@ namespace TALLEREN.DataModel
         /// 其他诊断
         /// </summary>
         [EnumMember]
-        OTHER_DIAGNOSIS = 65
+        OTHER_DIAGNOSIS = 65,
+
+        /// <summary>
+        /// 主要诊断（出院诊断）
+        /// </summary>
+        PatDiagnosisMainDiagnosis = DISCHARGE_DIAGNOSIS
     }
 
     #endregion

@@ -1296,7 +1296,7 @@ namespace TALLEREN.Service
                         {
                             for (int i = 0; i < clsPatDiagList.Count; i++)
                             {
-                                if (clsPatDiagList[0].strPatientId != clsPatOperList[0].strPatientId)
+                                if (clsPatDiagList[i].strPatientId != clsPatOperList[i].strPatientId)
                                 {
                                     throw (new IHDWSException("手术与诊断记录不符,请重新查询"));
                                 }
@@ -1308,7 +1308,7 @@ namespace TALLEREN.Service
                         {
                             for (int i = 0; i < clsPatOperList.Count; i++)
                             {
-                                if (clsPatDiagList[0].strPatientId != clsPatOperList[0].strPatientId)
+                                if (clsPatDiagList[i].strPatientId != clsPatOperList[i].strPatientId)
                                 {
                                     throw (new IHDWSException("手术与诊断记录不符,请重新查询"));
                                 }
@@ -1336,7 +1336,7 @@ namespace TALLEREN.Service
                         }
                         for (int i = 0; i < clsListOutPatInfo.Count; i++)
                         {
-                            if (clsListOutPatInfo[0].strPatientId != clsPatDiagList[0].strPatientId)
+                            if (clsListOutPatInfo[i].strPatientId != clsPatDiagList[i].strPatientId)
                             {
                                 throw (new IHDWSException("手术与诊断记录不符,请重新查询"));
                             }

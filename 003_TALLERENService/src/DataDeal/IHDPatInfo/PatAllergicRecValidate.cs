@@ -1,0 +1,9 @@
+namespace DataDeal.IHDPatInfo
+{
+    /// <summary>
+    /// PatAllergicRecValidate：参数校验
+    /// </summary>
+    public partial class PatAllergicRecValidate : ValidateBase
+    {
+    }
+}

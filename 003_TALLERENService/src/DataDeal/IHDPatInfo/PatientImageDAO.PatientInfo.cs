@@ -1,0 +1,37 @@
+using System;
+using System.Collections;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDPatInfo
+{
+    public partial class PatientImageDAO
+    {
+        /// <summary>
+        /// 存病人图像：有则改，无则插
+        /// </summary>
+        public int UploadPatientImage(string strPatientID, DateTime dtModify, string strUser, byte[] btsImage)
+        {
+            int nRows = Execute(Sql("UPDATE patient_image SET image = :image, modify_date = :modify_date, modify_user = :modify_user WHERE patient_id = :patient_id")
+                .P("image", btsImage).P("modify_date", dtModify).P("modify_user", strUser).P("patient_id", strPatientID));
+            if (nRows == 0)
+            {
+                nRows = Execute(Sql("INSERT INTO patient_image (patient_id, image, modify_date, modify_user) VALUES (:patient_id, :image, :modify_date, :modify_user)")
+                    .P("patient_id", strPatientID).P("image", btsImage).P("modify_date", dtModify).P("modify_user", strUser));
+            }
+            return nRows;
+        }
+
+        /// <summary>
+        /// 取病人图像
+        /// </summary>
+        public int DownloadPatientImage(string strPatientID, ref byte[] btsImage)
+        {
+            IList list = Sql("SELECT image FROM patient_image WHERE patient_id = :patient_id").P("patient_id", strPatientID).List();
+            if (list.Count > 0)
+            {
+                btsImage = list[0] as byte[];
+            }
+            return list.Count;
+        }
+    }
+}
