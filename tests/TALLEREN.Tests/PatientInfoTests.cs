@@ -169,6 +169,8 @@ namespace TALLEREN.Tests
             recs = new IHDPatVisitRecordList();
             Assert.Equal(0, c.GetPatVisitRecords("P1", "0", ref recs));
             Assert.Equal(new int?[] { 7, 8 }, recs.ConvertAll(x => x.nVisitIDNO));
+            Assert.Equal("0", recs[0].stringClinicOrHospitalized);
+            Assert.Equal(new DateTime(2026, 2, 1), recs[0].dtAdmissionDateTime);
             Assert.Equal(1, c.GetPatVisitRecords("P1", "x", ref recs));
 
             IHDVisitRecordList all = new IHDVisitRecordList();

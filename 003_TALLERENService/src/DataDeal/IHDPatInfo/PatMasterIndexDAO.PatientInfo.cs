@@ -344,7 +344,8 @@ namespace DataDeal.IHDPatInfo
             }
             if (bOut)
             {
-                listPart.Add("SELECT '0', c.visit_no, c.visit_date, NULL, c.dept_name, NULL, :local_hospital, NULL"
+                listPart.Add("SELECT '0' AS kind, c.visit_no, c.visit_date AS visit_time, NULL AS discharge_date_time, c.dept_name, NULL AS diag_desc,"
+                    + " :local_hospital AS hospital_code, NULL AS hospital_name"
                     + " FROM clinic_master c WHERE c.patient_id = :patient_id");
             }
             ISQLQuery s = Sql(string.Join(" UNION ALL ", listPart) + " ORDER BY 3, 2").P("patient_id", strPatientID).P("local_hospital", strLocalHospital);
