@@ -21,7 +21,8 @@ namespace DataDeal.IHDPatInfo
         public int InsertMediaLibrary(IHDMediaLibraryInfo c)
         {
             return Execute(Sql("INSERT INTO media_library (serial_no, patient_id, visit_id, media_type, media_name, class_type, class_name, apply_sheet_no, key_word, title, memo, src, enter_date)"
-                + " VALUES (:serial_no, :patient_id, :visit_id, :media_type, :media_name, :class_type, :class_name, :apply_sheet_no, :key_word, :title, :memo, :src, :enter_date)").P("serial_no", c.nSerialNO)
+                + " VALUES (:serial_no, :patient_id, :visit_id, :media_type, :media_name, :class_type, :class_name,"
+                + " :apply_sheet_no, :key_word, :title, :memo, :src, :enter_date)").P("serial_no", c.nSerialNO)
                 .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("media_type", c.nMediaType)
                 .P("media_name", c.strMediaName).P("class_type", c.strClassType).P("class_name", c.strClassName)
                 .P("apply_sheet_no", c.strApplySheetNO).P("key_word", c.strKeyWord).P("title", c.strTitle)
@@ -46,7 +47,9 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int UpdateMediaLibrary(IHDMediaLibraryInfo c)
         {
-            return Execute(Sql("UPDATE media_library SET patient_id = :patient_id, visit_id = :visit_id, media_type = :media_type, media_name = :media_name, class_type = :class_type, class_name = :class_name, apply_sheet_no = :apply_sheet_no, key_word = :key_word, title = :title, memo = :memo, src = :src, enter_date = :enter_date"
+            return Execute(Sql("UPDATE media_library SET patient_id = :patient_id, visit_id = :visit_id, media_type = :media_type, media_name"
+                + " = :media_name, class_type = :class_type, class_name = :class_name, apply_sheet_no = :apply_sheet_no, key_word"
+                + " = :key_word, title = :title, memo = :memo, src = :src, enter_date = :enter_date"
                 + " WHERE serial_no = :serial_no").P("serial_no", c.nSerialNO)
                 .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("media_type", c.nMediaType)
                 .P("media_name", c.strMediaName).P("class_type", c.strClassType).P("class_name", c.strClassName)

@@ -20,8 +20,10 @@ namespace DataDeal.IHDPatInfo
             int nRows = 0;
             foreach (IHDPatAllergicRec c in clsList)
             {
-                nRows += Execute(Sql("INSERT INTO pat_allergic_rec (patient_id, item_no, outp_or_inp, results, rec_date, name, visit_id, outp_id, item_name, item_code, doctor, order_by, order_by_name, operator, performed_by, performed_by_name, context)"
-                    + " VALUES (:patient_id, :item_no, :outp_or_inp, :results, :rec_date, :name, :visit_id, :outp_id, :item_name, :item_code, :doctor, :order_by, :order_by_name, :operator, :performed_by, :performed_by_name, :context)")
+                nRows += Execute(Sql("INSERT INTO pat_allergic_rec (patient_id, item_no, outp_or_inp, results, rec_date, name, visit_id, outp_id,"
+                    + " item_name, item_code, doctor, order_by, order_by_name, operator, performed_by, performed_by_name, context)"
+                    + " VALUES (:patient_id, :item_no, :outp_or_inp, :results, :rec_date, :name, :visit_id, :outp_id, :item_name,"
+                    + " :item_code, :doctor, :order_by, :order_by_name, :operator, :performed_by, :performed_by_name, :context)")
                     .P("patient_id", c.strPatientID).P("item_no", c.nItemNo).P("outp_or_inp", c.strOutpOrInp)
                     .P("results", c.strResults).P("rec_date", c.dtRecDate).P("name", c.strName)
                     .P("visit_id", c.nVisitId).P("outp_id", c.nOutpID).P("item_name", c.strItemName)

@@ -406,7 +406,17 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int UpdatePatVisitInfo(IHDPatVisitInfo c)
         {
-            return Execute(Sql("UPDATE pat_visit SET hospital_id = :hospital_id, hospital_name = :hospital_name, patient_class = :patient_class, pat_adm_condition = :pat_adm_condition, admission_date_time = :admission_date_time, dept_admission_to = :dept_admission_to, discharge_date_time = :discharge_date_time, dept_discharge_from = :dept_discharge_from, discharge_disposition = :discharge_disposition, doctor_in_charge = :doctor_in_charge, charge_type = :charge_type, catalog_date = :catalog_date, alergy_drugs = :alergy_drugs, director = :director, attending_doctor = :attending_doctor, consulting_doctor = :consulting_doctor, cataloger = :cataloger, marital_status = :marital_status, identity = :identity, occupation = :occupation, service_agency = :service_agency, total_costs = :total_costs, total_payments = :total_payments, body_height = :body_height, body_weight = :body_weight, insurance_no = :insurance_no, medical_pay_way = :medical_pay_way, blood_type = :blood_type, blood_type_rh = :blood_type_rh, admitted_by = :admitted_by, follow_indicator = :follow_indicator, icu_days = :icu_days, ccu_days = :ccu_days"
+            return Execute(Sql("UPDATE pat_visit SET hospital_id = :hospital_id, hospital_name = :hospital_name, patient_class ="
+                + " :patient_class, pat_adm_condition = :pat_adm_condition, admission_date_time = :admission_date_time,"
+                + " dept_admission_to = :dept_admission_to, discharge_date_time = :discharge_date_time, dept_discharge_from ="
+                + " :dept_discharge_from, discharge_disposition = :discharge_disposition, doctor_in_charge = :doctor_in_charge,"
+                + " charge_type = :charge_type, catalog_date = :catalog_date, alergy_drugs = :alergy_drugs, director = :director,"
+                + " attending_doctor = :attending_doctor, consulting_doctor = :consulting_doctor, cataloger = :cataloger,"
+                + " marital_status = :marital_status, identity = :identity, occupation = :occupation, service_agency ="
+                + " :service_agency, total_costs = :total_costs, total_payments = :total_payments, body_height = :body_height,"
+                + " body_weight = :body_weight, insurance_no = :insurance_no, medical_pay_way = :medical_pay_way, blood_type ="
+                + " :blood_type, blood_type_rh = :blood_type_rh, admitted_by = :admitted_by, follow_indicator ="
+                + " :follow_indicator, icu_days = :icu_days, ccu_days = :ccu_days"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id")
                 .P("hospital_id", c.strHospitalID).P("hospital_name", c.strHospitalName).P("patient_class", c.ePatientClass)
                 .P("pat_adm_condition", c.ePatAdmCondition).P("admission_date_time", c.dtAdmissionDateTime).P("dept_admission_to", c.strDeptAdmissionTo)

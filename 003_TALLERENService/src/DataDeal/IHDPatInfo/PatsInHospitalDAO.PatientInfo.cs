@@ -12,7 +12,11 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int UpdateInPatBasicInfo(IHDInPatBasicInfo c)
         {
-            return Execute(Sql("UPDATE pats_in_hospital SET ward_code = :ward_code, dept_code = :dept_code, bed_no = :bed_no, adm_ward_date_time = :adm_ward_date_time, diagnosis = :diagnosis, patient_condition = :patient_condition, nursing_class = :nursing_class, operating_date = :operating_date, doctor_in_charge = :doctor_in_charge, prepayments = :prepayments, total_costs = :total_costs, total_charges = :total_charges, admission_date_time = :admission_date_time, billing_date_time = :billing_date_time"
+            return Execute(Sql("UPDATE pats_in_hospital SET ward_code = :ward_code, dept_code = :dept_code, bed_no = :bed_no,"
+                + " adm_ward_date_time = :adm_ward_date_time, diagnosis = :diagnosis, patient_condition = :patient_condition,"
+                + " nursing_class = :nursing_class, operating_date = :operating_date, doctor_in_charge = :doctor_in_charge,"
+                + " prepayments = :prepayments, total_costs = :total_costs, total_charges = :total_charges, admission_date_time ="
+                + " :admission_date_time, billing_date_time = :billing_date_time"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id")
                 .P("ward_code", c.strWardCode).P("dept_code", c.strDeptCode).P("bed_no", c.nBedNo)
                 .P("adm_ward_date_time", c.dtAdmWardDateTime).P("diagnosis", c.strDiagnosis).P("patient_condition", c.ePatCondition)
