@@ -194,6 +194,21 @@ namespace TALLEREN.DataModel
         IN_PACU = 'G',        //已进入麻醉复苏室			
         [EnumMember]
         OUT_PACU = 'H',      //已离开麻醉复苏室
+        /// <summary>
+        /// 查询所用：已执行的手术（手术记录）
+        /// </summary>
+        [EnumMember]
+        Performed = 'P',
+        /// <summary>
+        /// 查询所用：已预约的手术（手术预约），也是预约的状态
+        /// </summary>
+        [EnumMember]
+        Scheduled = 'S',
+        /// <summary>
+        /// 查询所用：取消的手术预约
+        /// </summary>
+        [EnumMember]
+        Cancelled = 'X',
         #endregion
     }
 

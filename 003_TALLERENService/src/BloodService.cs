@@ -1,5 +1,6 @@
 using System;
 using DataDeal.IHDBloodTreat;
+using DataDeal.IHDADT;
 using TALLEREN.DataModel;
 using NHibernate;
 using TALLEREN.IService;

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using TALLEREN.DataModel;
 using TALLEREN.IService;
-using DataDeal.LANNEVELOperationTreat;
+using DataDeal.IHDOperationTreat;
+using DataDeal.CIHDDictAdmin;
 using NHibernate;
 using DataDeal;
 
@@ -550,12 +551,12 @@ namespace TALLEREN.Service
                         clsListActIndexTemp[i].strIndex1 = nScheduleID.ToString();
                     }
 
-                    DataDeal.LANNEVELOrdersTreat.DoctorOrderRules clsRulesDoctorOrder = new DataDeal.LANNEVELOrdersTreat.DoctorOrderRules(
-                        new DataDeal.LANNEVELOrdersTreat.DoctorOrderDAO(clsISession));
-                    clsRulesDoctorOrder.SetValidate(new DataDeal.LANNEVELOrdersTreat.DoctorOrderValidate());
+                    DataDeal.IHDOrdersTreat.DoctorOrderRules clsRulesDoctorOrder = new DataDeal.IHDOrdersTreat.DoctorOrderRules(
+                        new DataDeal.IHDOrdersTreat.DoctorOrderDAO(clsISession));
+                    clsRulesDoctorOrder.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
 
-                    DataDeal.LANNEVELRemindInfo.RemindRules clsRulesRemind = new DataDeal.LANNEVELRemindInfo.RemindRules(new DataDeal.LANNEVELRemindInfo.RemindDAO(clsISession));
-                    clsRulesRemind.SetValidate(new DataDeal.LANNEVELRemindInfo.RemindValidate());
+                    DataDeal.IHDRemindInfo.RemindRules clsRulesRemind = new DataDeal.IHDRemindInfo.RemindRules(new DataDeal.IHDRemindInfo.RemindDAO(clsISession));
+                    clsRulesRemind.SetValidate(new DataDeal.IHDRemindInfo.RemindValidate());
                     // Orders are inserted only when the list has entries. An empty list goes
                     // straight on to the reminder step.
                     if (clsListInsertDocOrder.Count > 0)
@@ -1233,9 +1234,9 @@ namespace TALLEREN.Service
                 StartSW();
 
                 int nResult = 1;
-                DataDeal.LANNEVELPatInfo.PatMasterIndexRules clsRulesPatMasterIndex = 
-                    new DataDeal.LANNEVELPatInfo.PatMasterIndexRules(
-                    new DataDeal.LANNEVELPatInfo.PatMasterIndexDAO(clsISession));
+                DataDeal.IHDPatInfo.PatMasterIndexRules clsRulesPatMasterIndex = 
+                    new DataDeal.IHDPatInfo.PatMasterIndexRules(
+                    new DataDeal.IHDPatInfo.PatMasterIndexDAO(clsISession));
                 IHDFZOperationApplyListRules clsRulesFZOperationApply = new IHDFZOperationApplyListRules(clsISession);
 
                 // No field of the query is set here, so the patient list is whatever

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDBloodTreat
+{
+    /// <summary>
+    /// ApplyCheckItemValidate：参数校验
+    /// </summary>
+    public partial class ApplyCheckItemValidate : ValidateBase
+    {
+    }
+}

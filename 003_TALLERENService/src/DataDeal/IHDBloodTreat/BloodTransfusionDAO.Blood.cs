@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDBloodTreat
+{
+    public partial class BloodTransfusionDAO
+    {
+        /// <summary>
+        /// 一次住院的输血情况；查到时换成读出的对象，查不到时不动
+        /// </summary>
+        public int GetBloodTransfusion(string strPatientID, int nVisitID, ref IHDBloodTransfusion clsBloodTransfusion)
+        {
+            List<IHDBloodTransfusion> clsList = new List<IHDBloodTransfusion>();
+            int n = Fill(clsList, Sql("SELECT * FROM blood_transfusion WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID), r =>
+            {
+                IHDBloodTransfusion c = new IHDBloodTransfusion();
+                c.strPatientId = S(r, "patient_id");
+                c.nVisitId = N(r, "visit_id");
+                c.nWholeBlood = N(r, "whole_blood");
+                c.nRedCell = N(r, "red_cell");
+                c.nPureRedCell = N(r, "pure_red_cell");
+                c.nPlatelet = N(r, "platelet");
+                c.nCryoagglutinin = N(r, "cryoagglutinin");
+                c.nPlasma = N(r, "plasma");
+                c.nAutoTransfusion = N(r, "auto_transfusion");
+                c.dWholeBlood2 = D(r, "whole_blood2");
+                c.dRedCell2 = D(r, "red_cell2");
+                c.dPureRedCell2 = D(r, "pure_red_cell2");
+                c.dPlatelet21 = D(r, "platelet21");
+                c.dPlatelet22 = D(r, "platelet22");
+                c.dPlasma2 = D(r, "plasma2");
+                c.dAutoTransfusion2 = D(r, "auto_transfusion2");
+                c.dOthers = D(r, "others");
+                c.strOtherBloodName = S(r, "other_blood_name");
+                return c;
+            });
+            if (n > 0)
+            {
+                clsBloodTransfusion = clsList[0];
+            }
+            return n;
+        }
+
+        /// <summary>
+        /// 删除一次住院的输血情况
+        /// </summary>
+        public int DeleteBloodTransfusion(string strPatientID, int nVisitID)
+        {
+            return Execute(Sql("DELETE FROM blood_transfusion WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID));
+        }
+
+        /// <summary>
+        /// 插入输血情况
+        /// </summary>
+        public int InsertBloodTransfusion(IHDBloodTransfusion c)
+        {
+            return Execute(Sql("INSERT INTO blood_transfusion (patient_id, visit_id, whole_blood, red_cell, pure_red_cell, platelet,"
+                + " cryoagglutinin, plasma, auto_transfusion, whole_blood2, red_cell2, pure_red_cell2, platelet21, platelet22, plasma2,"
+                + " auto_transfusion2, others, other_blood_name) VALUES (:patient_id, :visit_id, :whole_blood, :red_cell, :pure_red_cell,"
+                + " :platelet, :cryoagglutinin, :plasma, :auto_transfusion, :whole_blood2, :red_cell2, :pure_red_cell2, :platelet21,"
+                + " :platelet22, :plasma2, :auto_transfusion2, :others, :other_blood_name)")
+                .P("patient_id", c.strPatientId).P("visit_id", c.nVisitId).P("whole_blood", c.nWholeBlood).P("red_cell", c.nRedCell)
+                .P("pure_red_cell", c.nPureRedCell).P("platelet", c.nPlatelet).P("cryoagglutinin", c.nCryoagglutinin).P("plasma", c.nPlasma)
+                .P("auto_transfusion", c.nAutoTransfusion).P("whole_blood2", c.dWholeBlood2).P("red_cell2", c.dRedCell2)
+                .P("pure_red_cell2", c.dPureRedCell2).P("platelet21", c.dPlatelet21).P("platelet22", c.dPlatelet22).P("plasma2", c.dPlasma2)
+                .P("auto_transfusion2", c.dAutoTransfusion2).P("others", c.dOthers).P("other_blood_name", c.strOtherBloodName));
+        }
+    }
+}

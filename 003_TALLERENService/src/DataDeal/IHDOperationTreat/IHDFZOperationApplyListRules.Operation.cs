@@ -1,0 +1,22 @@
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDOperationTreat
+{
+    public partial class IHDFZOperationApplyListRules
+    {
+        /// <summary>
+        /// 在会话上建规则（带默认校验）
+        /// </summary>
+        public IHDFZOperationApplyListRules(ISession session) : this(new IHDFZOperationApplyListDAO(session)) { }
+
+        /// <summary>
+        /// 普通（bIsNormal 为真）或注明感染情况的手术申请，返回查到的行数
+        /// </summary>
+        public int GetOperationApply(bool bIsNormal, ref IHDFZOperationApplyList clsList)
+        {
+            m_clsValidate.CheckRequired(clsList, "clsListFZOperationApply");
+            return m_clsDAO.GetOperationApply(bIsNormal, ref clsList);
+        }
+    }
+}

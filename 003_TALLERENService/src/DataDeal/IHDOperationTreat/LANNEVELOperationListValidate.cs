@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// LANNEVELOperationListValidate：参数校验
+    /// </summary>
+    public partial class LANNEVELOperationListValidate : ValidateBase
+    {
+    }
+}

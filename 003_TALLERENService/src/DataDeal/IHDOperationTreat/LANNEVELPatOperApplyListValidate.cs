@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// LANNEVELPatOperApplyListValidate：参数校验
+    /// </summary>
+    public partial class LANNEVELPatOperApplyListValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// LANNEVELPatOperationInfoSummaryListValidate：参数校验
+    /// </summary>
+    public partial class LANNEVELPatOperationInfoSummaryListValidate : ValidateBase
+    {
+    }
+}

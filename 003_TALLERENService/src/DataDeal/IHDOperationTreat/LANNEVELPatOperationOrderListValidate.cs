@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// LANNEVELPatOperationOrderListValidate：参数校验
+    /// </summary>
+    public partial class LANNEVELPatOperationOrderListValidate : ValidateBase
+    {
+    }
+}

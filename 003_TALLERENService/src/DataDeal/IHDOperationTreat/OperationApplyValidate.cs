@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// OperationApplyValidate：参数校验
+    /// </summary>
+    public partial class OperationApplyValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// OperationMasterValidate：参数校验
+    /// </summary>
+    public partial class OperationMasterValidate : ValidateBase
+    {
+    }
+}

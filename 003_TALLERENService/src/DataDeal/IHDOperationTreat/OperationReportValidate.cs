@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// OperationReportValidate：参数校验
+    /// </summary>
+    public partial class OperationReportValidate : ValidateBase
+    {
+    }
+}

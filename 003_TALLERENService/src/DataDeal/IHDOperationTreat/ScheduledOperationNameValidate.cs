@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// ScheduledOperationNameValidate：参数校验
+    /// </summary>
+    public partial class ScheduledOperationNameValidate : ValidateBase
+    {
+    }
+}
