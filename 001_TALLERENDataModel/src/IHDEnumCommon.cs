@@ -195,20 +195,17 @@ namespace TALLEREN.DataModel
         [EnumMember]
         OUT_PACU = 'H',      //已离开麻醉复苏室
         /// <summary>
-        /// 查询所用：已执行的手术（手术记录）
+        /// 手术服务查询用的名字，同 OPERATION_END（已执行的手术）
         /// </summary>
-        [EnumMember]
-        Performed = 'P',
+        Performed = OPERATION_END,
         /// <summary>
-        /// 查询所用：已预约的手术（手术预约），也是预约的状态
+        /// 手术服务查询用的名字，同 SCHEDULED（手术预约）
         /// </summary>
-        [EnumMember]
-        Scheduled = 'S',
+        Scheduled = SCHEDULED,
         /// <summary>
-        /// 查询所用：取消的手术预约
+        /// 手术服务查询用的名字，同 APPLY_CANCELED（取消的手术预约）
         /// </summary>
-        [EnumMember]
-        Cancelled = 'X',
+        Cancelled = APPLY_CANCELED,
         #endregion
     }
 

@@ -70,7 +70,7 @@ namespace DataDeal.CIHDDictAdmin
         }
 
         /// <summary>
-        /// 给定的各手术中有预约者，其状态为 Scheduled；返回找到的个数
+        /// 给定的各手术中有预约者，其状态为 SCHEDULED；返回找到的个数
         /// </summary>
         public int GetOperationScheduleResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {
@@ -85,7 +85,7 @@ namespace DataDeal.CIHDDictAdmin
                     c.strPatientID = S(r, "patient_id");
                     c.nVisitID = N(r, "visit_id");
                     c.nOperID = N(r, "schedule_id");
-                    c.eOperationResultStatus = IHDEnumOperationResultStatus.Scheduled;
+                    c.eOperationResultStatus = IHDEnumOperationResultStatus.SCHEDULED;
                     return c;
                 });
             }

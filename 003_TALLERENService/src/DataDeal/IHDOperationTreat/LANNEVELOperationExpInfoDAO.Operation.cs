@@ -38,7 +38,7 @@ namespace DataDeal.IHDOperationTreat
                 c.strSurgeon = S(r, "surgeon");
                 c.dtReqDateTime = DT(r, "req_date_time");
                 c.strReqBy = S(r, "req_by");
-                c.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.Scheduled : E<IHDEnumOperationResultStatus>(r, "oper_result_status");
+                c.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.SCHEDULED : E<IHDEnumOperationResultStatus>(r, "oper_result_status");
                 c.strAnesthesiaMethod = S(r, "anesthesia_method");
                 c.strAnesthesiaDoctor = S(r, "anesthesia_doctor");
                 c.clslistOperationAppoint = new IHDOperationAppointList();

@@ -96,7 +96,7 @@ namespace DataDeal.IHDOperationTreat
         }
 
         /// <summary>
-        /// 读一行手术（手术预约的状态为 Scheduled），连同其手术名称
+        /// 读一行手术（手术预约的状态为 SCHEDULED），连同其手术名称
         /// </summary>
         private IHDOperation ReadOperation(IDictionary r, bool bSchedule)
         {
@@ -133,7 +133,7 @@ namespace DataDeal.IHDOperationTreat
             c.strNotesOnOperation = S(r, "notes_on_operation");
             c.dtReqDateTime = DT(r, "req_date_time");
             c.strReqBy = bSchedule ? S(r, "entered_by") : S(r, "req_by");
-            c.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.Scheduled : E<IHDEnumOperationResultStatus>(r, "oper_result_status");
+            c.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.SCHEDULED : E<IHDEnumOperationResultStatus>(r, "oper_result_status");
             c.eNurseShiftIndicator = E<IHDEnumNurseShiftIndicator>(r, "nurse_shift_indicator");
             c.dtArriveDateTime = DT(r, "arrive_date_time");
             c.dtStartDateTime = DT(r, "start_date_time");
