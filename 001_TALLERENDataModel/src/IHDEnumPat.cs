@@ -18,7 +18,12 @@ namespace TALLEREN.DataModel
         [EnumMember]
         INTENSIVE = '2',   // 急
         [EnumMember]
-        NORMAL = '3'   // 正常
+        NORMAL = '3',   // 正常
+        In = NORMAL,   // 在院（ADTService 用名）
+        [EnumMember]
+        Discharged = '4',   // 已下出院医嘱
+        [EnumMember]
+        NotArrived = '5'   // 转入未到
     }
     [Flags]
     [DataContract]
@@ -52,7 +57,26 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_TRANSFER_DEPT = 'M', //撤销转科
         [EnumMember]
-        CANCEL_DISMISSION = 'N' //撤销出院
+        CANCEL_DISMISSION = 'N', //撤销出院
+        #endregion
+        #region ADTService 用名
+        Enter = ADMISSION_DEPT, //入科
+        Transfer = TRANSFER_DEPT, //转入
+        LeaveHospital = DISMISSION, //出院
+        [EnumMember]
+        LeaveReport = 'O', //出院报告
+        [EnumMember]
+        LeaveByDoctorOrder = 'P', //遵医嘱离院
+        [EnumMember]
+        InitLeaveExec = 'Q', //转出
+        [EnumMember]
+        LeaveCmdCancelled = 'R', //出院医嘱取消
+        [EnumMember]
+        TransCmdCancelled = 'S', //转科医嘱取消
+        [EnumMember]
+        ReportCanceled = 'T', //未到取消
+        [EnumMember]
+        LeaveReportCanceled = 'U' //出院报告取消
         #endregion
     }
 

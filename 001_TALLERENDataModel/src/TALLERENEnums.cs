@@ -2157,7 +2157,10 @@ namespace TALLEREN.DataModel
         /// 有计费
         /// </summary>
         [EnumMember]
-        HAVE_BILL
+        HAVE_BILL,
+        Can_Cancel = CAN_CANCEL,
+        CanNotCancel_Order = HAVE_ORDER,
+        CanNotCancel_Bill = HAVE_BILL
     }
     #endregion
 

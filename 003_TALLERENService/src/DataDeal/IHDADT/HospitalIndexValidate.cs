@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// HospitalIndexValidate：参数校验
+    /// </summary>
+    public partial class HospitalIndexValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// IHDPatAdtLogDiagListValidate：参数校验
+    /// </summary>
+    public partial class IHDPatAdtLogDiagListValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// IHDWaitBedPatsListValidate：参数校验
+    /// </summary>
+    public partial class IHDWaitBedPatsListValidate : ValidateBase
+    {
+    }
+}

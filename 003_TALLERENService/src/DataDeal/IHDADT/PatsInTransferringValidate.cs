@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// PatsInTransferringValidate：参数校验
+    /// </summary>
+    public partial class PatsInTransferringValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// PreDischgedPatsValidate：参数校验
+    /// </summary>
+    public partial class PreDischgedPatsValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// ReferalValidate：参数校验
+    /// </summary>
+    public partial class ReferalValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDADT
+{
+    /// <summary>
+    /// TransferValidate：参数校验
+    /// </summary>
+    public partial class TransferValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDBedManager
+{
+    /// <summary>
+    /// BedRecValidate：参数校验
+    /// </summary>
+    public partial class BedRecValidate : ValidateBase
+    {
+    }
+}

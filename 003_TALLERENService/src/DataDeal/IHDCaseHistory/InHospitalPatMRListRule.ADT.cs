@@ -1,0 +1,22 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class InHospitalPatMRListRule
+    {
+        /// <summary>
+        /// 由接口形式的 DAO 建立
+        /// </summary>
+        public InHospitalPatMRListRule(IInHospitalPatMRListDAO clsDAO) : base((InHospitalPatMRListDAO)clsDAO) { }
+
+        /// <summary>
+        /// 在院病人病案
+        /// </summary>
+        public int GetInHospitalPatMR(IHDInHospitalMRQry clsInHospitalMRQry, ref IHDMRInfoList clsListMRInfo)
+        {
+            m_clsValidate.CheckRequired(clsInHospitalMRQry, "clsInHospitalMRQry");
+            m_clsValidate.CheckRequired(clsListMRInfo, "clsListMRInfo");
+            return m_clsDAO.GetInHospitalPatMR(clsInHospitalMRQry, ref clsListMRInfo);
+        }
+    }
+}

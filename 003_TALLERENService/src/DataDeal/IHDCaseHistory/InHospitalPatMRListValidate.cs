@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// InHospitalPatMRListValidate：参数校验
+    /// </summary>
+    public partial class InHospitalPatMRListValidate : ValidateBase
+    {
+    }
+}

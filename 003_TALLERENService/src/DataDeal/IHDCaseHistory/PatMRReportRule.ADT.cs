@@ -1,0 +1,32 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class PatMRReportRule
+    {
+        /// <summary>
+        /// 由接口形式的 DAO 建立
+        /// </summary>
+        public PatMRReportRule(IPatMRReportDAO clsDAO) : base((PatMRReportDAO)clsDAO) { }
+
+        /// <summary>
+        /// 医生经治的已出院病人病案，医生必填
+        /// </summary>
+        public int GetDischargedPatMR(string strDoctorID, ref IHDDischargedMRlist clsListDischargedMR)
+        {
+            m_clsValidate.CheckRequired(strDoctorID, "strDoctorID");
+            m_clsValidate.CheckRequired(clsListDischargedMR, "clsListDischargedMR");
+            return m_clsDAO.GetDischargedPatMR(strDoctorID, ref clsListDischargedMR);
+        }
+
+        /// <summary>
+        /// 转出未分床的在院病人病案，医生必填
+        /// </summary>
+        public int GetUnArrangedInHospitalPatMR(string strDoctorID, ref IHDUnArrangedInHospitalPatMRList clsListUnArrangedInHospitalPatMR)
+        {
+            m_clsValidate.CheckRequired(strDoctorID, "strDoctorID");
+            m_clsValidate.CheckRequired(clsListUnArrangedInHospitalPatMR, "clsListUnArrangedInHospitalPatMR");
+            return m_clsDAO.GetUnArrangedInHospitalPatMR(strDoctorID, ref clsListUnArrangedInHospitalPatMR);
+        }
+    }
+}

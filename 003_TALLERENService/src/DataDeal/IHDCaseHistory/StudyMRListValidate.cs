@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// StudyMRListValidate：参数校验
+    /// </summary>
+    public partial class StudyMRListValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace DataDeal.IHDChargeInfo
+{
+    public partial class PrepaymentRcptDAO
+    {
+        /// <summary>
+        /// 病人预交金合计（dAmount），返回收据条数
+        /// </summary>
+        public int GetPrepaymentRcptAmount(string strPatientID, ref double dAmount)
+        {
+            object[] row = (object[])Scalar(Sql("SELECT COUNT(*), COALESCE(SUM(amount), 0) FROM prepayment_rcpt WHERE patient_id = :patient_id")
+                .P("patient_id", strPatientID));
+            dAmount = Convert.ToDouble(row[1]);
+            return Convert.ToInt32(row[0]);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDChargeInfo
+{
+    /// <summary>
+    /// PrepaymentRcptValidate：参数校验
+    /// </summary>
+    public partial class PrepaymentRcptValidate : ValidateBase
+    {
+    }
+}

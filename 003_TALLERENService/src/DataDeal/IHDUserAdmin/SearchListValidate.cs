@@ -1,0 +1,9 @@
+namespace DataDeal.IHDUserAdmin
+{
+    /// <summary>
+    /// SearchListValidate：参数校验
+    /// </summary>
+    public partial class SearchListValidate : ValidateBase
+    {
+    }
+}

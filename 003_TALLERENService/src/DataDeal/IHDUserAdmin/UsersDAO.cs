@@ -1,0 +1,12 @@
+using NHibernate;
+
+namespace DataDeal.IHDUserAdmin
+{
+    /// <summary>
+    /// UsersDAO：数据访问
+    /// </summary>
+    public partial class UsersDAO : DAOBase
+    {
+        public UsersDAO(ISession session) : base(session) { }
+    }
+}
