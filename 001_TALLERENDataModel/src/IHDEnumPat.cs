@@ -10,7 +10,7 @@ namespace TALLEREN.DataModel
     public enum IHDEnumPatientStatus
     {
         /// <summary>
-        /// Digit codes from '1' (49) to '3' (51). These are the same codes as the first three of
+        /// Digit codes from '1' (49) to '5' (53). The first three are the same codes as the first three of
         /// IHDEnumPatAdmCondition. This type has no '0' member.
         /// </summary>
         [EnumMember]
