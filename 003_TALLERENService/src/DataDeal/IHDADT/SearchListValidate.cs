@@ -1,9 +1,0 @@
-namespace DataDeal.IHDADT
-{
-    /// <summary>
-    /// SearchListValidate：参数校验
-    /// </summary>
-    public partial class SearchListValidate : ValidateBase
-    {
-    }
-}
