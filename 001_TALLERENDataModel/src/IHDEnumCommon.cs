@@ -95,7 +95,11 @@ namespace TALLEREN.DataModel
         [EnumMember]
         STOP = '3',     //(已停止)
         [EnumMember]
-        CANCEL = '4'    //(已取消)
+        CANCEL = '4',   //(已取消)
+        [EnumMember]
+        AcceptedbyWard = '9', //(病区已接收)
+        [EnumMember]
+        Aduited = 'A'   //(已审核)
     }
 
     /// <summary>

@@ -91,7 +91,12 @@ namespace TALLEREN.DataModel
         /// OTHER 其他费用
         /// </summary>
         [EnumMember]
-        OTHER = 90
+        OTHER = 90,
+
+        /// <summary>
+        /// 药品（DrugService 的名字），即西药费
+        /// </summary>
+        Drug = MEDICAL
     }
     #endregion
 

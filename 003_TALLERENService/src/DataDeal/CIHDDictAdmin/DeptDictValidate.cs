@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// DeptDictValidate：参数校验
+    /// </summary>
+    public partial class DeptDictValidate : ValidateBase
+    {
+    }
+}

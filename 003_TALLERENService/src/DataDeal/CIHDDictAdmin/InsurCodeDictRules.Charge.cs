@@ -1,0 +1,18 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class InsurCodeDictRules
+    {
+        /// <summary>
+        /// 医保目录查询，病人ID、费别必填
+        /// </summary>
+        public int GetMIQueryList(string strPatientID, int nVisitID, string strChargeType, ref IHDINSUR_CODE_DICTLIST clsList)
+        {
+            m_clsValidate.CheckRequired(strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(strChargeType, "strChargeType");
+            m_clsValidate.CheckRequired(clsList, "clsListMI");
+            return m_clsDAO.GetMIQueryList(strPatientID, nVisitID, strChargeType, ref clsList);
+        }
+    }
+}

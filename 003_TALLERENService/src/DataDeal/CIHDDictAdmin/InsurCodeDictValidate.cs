@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// InsurCodeDictValidate：参数校验
+    /// </summary>
+    public partial class InsurCodeDictValidate : ValidateBase
+    {
+    }
+}

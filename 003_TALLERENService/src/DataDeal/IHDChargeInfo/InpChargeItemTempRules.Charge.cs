@@ -1,0 +1,19 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDChargeInfo
+{
+    public partial class InpChargeItemTempRules
+    {
+        /// <summary>
+        /// 写入住院划价临时记录：病人ID、流水号、项目代码必填
+        /// </summary>
+        public int InsertInpChargeItemTemp(IHDInpChargeItemTemp clsInpChargeItem)
+        {
+            m_clsValidate.CheckRequired(clsInpChargeItem, "clsInpChargeItem");
+            m_clsValidate.CheckRequired(clsInpChargeItem.strPatientId, "clsInpChargeItem.strPatientId");
+            m_clsValidate.CheckRequired(clsInpChargeItem.lSerialNo, "clsInpChargeItem.lSerialNo");
+            m_clsValidate.CheckRequired(clsInpChargeItem.strItemCode, "clsInpChargeItem.strItemCode");
+            return m_clsDAO.InsertInpChargeItemTemp(clsInpChargeItem);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDChargeInfo
+{
+    /// <summary>
+    /// InpChargeItemTempValidate：参数校验
+    /// </summary>
+    public partial class InpChargeItemTempValidate : ValidateBase
+    {
+    }
+}

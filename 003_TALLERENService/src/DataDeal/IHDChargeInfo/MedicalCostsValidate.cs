@@ -1,0 +1,9 @@
+namespace DataDeal.IHDChargeInfo
+{
+    /// <summary>
+    /// MedicalCostsValidate：参数校验
+    /// </summary>
+    public partial class MedicalCostsValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDChargeInfo
+{
+    public partial class TemplateBillItemsRules
+    {
+        /// <summary>
+        /// 写入模板单项目：单号、项目代码必填
+        /// </summary>
+        public int InsertTemplateBillDetail(IHDTemplateBillItems clsTemplateBillItem)
+        {
+            m_clsValidate.CheckRequired(clsTemplateBillItem, "clsTemplateBillItem");
+            m_clsValidate.CheckRequired(clsTemplateBillItem.strTemplateBillId, "clsTemplateBillItem.strTemplateBillId");
+            m_clsValidate.CheckRequired(clsTemplateBillItem.strItemCode, "clsTemplateBillItem.strItemCode");
+            return m_clsDAO.InsertTemplateBillDetail(clsTemplateBillItem);
+        }
+
+        /// <summary>
+        /// 删除模板单项目，单号必填
+        /// </summary>
+        public int DeteleTemplateBillItems(string strTemplateBillID)
+        {
+            m_clsValidate.CheckRequired(strTemplateBillID, "strTemplateBillID");
+            return m_clsDAO.DeteleTemplateBillItems(strTemplateBillID);
+        }
+    }
+}

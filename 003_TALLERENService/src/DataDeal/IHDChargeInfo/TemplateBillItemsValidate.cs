@@ -1,0 +1,9 @@
+namespace DataDeal.IHDChargeInfo
+{
+    /// <summary>
+    /// TemplateBillItemsValidate：参数校验
+    /// </summary>
+    public partial class TemplateBillItemsValidate : ValidateBase
+    {
+    }
+}

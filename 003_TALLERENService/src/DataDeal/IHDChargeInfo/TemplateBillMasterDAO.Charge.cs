@@ -1,0 +1,24 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDChargeInfo
+{
+    public partial class TemplateBillMasterDAO
+    {
+        /// <summary>
+        /// 写入模板单主记录
+        /// </summary>
+        public int InsertTemplateBillMaster(IHDTemplateBillMaster c)
+        {
+            return Execute(Sql("INSERT INTO template_bill_master (template_bill_id, template_title, dept_code) VALUES (:id, :title, :dept_code)")
+                .P("id", c.strTemplateBillId).P("title", c.strTemplateTitle).P("dept_code", c.strDeptCode));
+        }
+
+        /// <summary>
+        /// 删除模板单主记录
+        /// </summary>
+        public int DeteleTemplateBillMaster(string strTemplateBillID)
+        {
+            return Execute(Sql("DELETE FROM template_bill_master WHERE template_bill_id = :id").P("id", strTemplateBillID));
+        }
+    }
+}

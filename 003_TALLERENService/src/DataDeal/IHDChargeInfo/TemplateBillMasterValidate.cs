@@ -1,0 +1,9 @@
+namespace DataDeal.IHDChargeInfo
+{
+    /// <summary>
+    /// TemplateBillMasterValidate：参数校验
+    /// </summary>
+    public partial class TemplateBillMasterValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDInHosPrescInfo
+{
+    /// <summary>
+    /// DoctDrugPrescDetailValidate：参数校验
+    /// </summary>
+    public partial class DoctDrugPrescDetailValidate : ValidateBase
+    {
+    }
+}

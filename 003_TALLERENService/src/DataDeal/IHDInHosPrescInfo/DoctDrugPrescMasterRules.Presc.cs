@@ -1,0 +1,27 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDInHosPrescInfo
+{
+    public partial class DoctDrugPrescMasterRules
+    {
+        /// <summary>
+        /// 写入住院处方：处方号、病人ID必填
+        /// </summary>
+        public int InsertInHosPresc(IHDInHosPresc clsInHosPresc)
+        {
+            m_clsValidate.CheckRequired(clsInHosPresc, "clsInHosPresc");
+            m_clsValidate.CheckRequired(clsInHosPresc.strPrescNo, "clsInHosPresc.strPrescNo");
+            m_clsValidate.CheckRequired(clsInHosPresc.strPatientId, "clsInHosPresc.strPatientId");
+            return m_clsDAO.InsertInHosPresc(clsInHosPresc);
+        }
+
+        /// <summary>
+        /// 改处方执行状态，处方号必填
+        /// </summary>
+        public int UpdateInHosPrescStatus(string strPrescNo, char chStatus)
+        {
+            m_clsValidate.CheckRequired(strPrescNo, "strPrescNo");
+            return m_clsDAO.UpdateInHosPrescStatus(strPrescNo, chStatus);
+        }
+    }
+}

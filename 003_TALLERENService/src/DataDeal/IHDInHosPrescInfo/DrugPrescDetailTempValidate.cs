@@ -1,0 +1,9 @@
+namespace DataDeal.IHDInHosPrescInfo
+{
+    /// <summary>
+    /// DrugPrescDetailTempValidate：参数校验
+    /// </summary>
+    public partial class DrugPrescDetailTempValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDInHosPrescInfo
+{
+    public partial class DrugPrescMasterTempRules
+    {
+        /// <summary>
+        /// 写入处方草稿：处方号、病人ID必填
+        /// </summary>
+        public int InsertInHosPrescTemp(IHDInHosPrescTemp clsInHosPrescTemp)
+        {
+            m_clsValidate.CheckRequired(clsInHosPrescTemp, "clsInHosPrescTemp");
+            m_clsValidate.CheckRequired(clsInHosPrescTemp.nPrescNo, "clsInHosPrescTemp.nPrescNo");
+            m_clsValidate.CheckRequired(clsInHosPrescTemp.strPatientId, "clsInHosPrescTemp.strPatientId");
+            return m_clsDAO.InsertInHosPrescTemp(clsInHosPrescTemp);
+        }
+
+        /// <summary>
+        /// 删除处方草稿，处方号列表必填
+        /// </summary>
+        public int DeleteInHosPrescTemp(List<string> strListPrescNo)
+        {
+            m_clsValidate.CheckRequired(strListPrescNo, "strListPrescNo");
+            return strListPrescNo.Count == 0 ? 0 : m_clsDAO.DeleteInHosPrescTemp(strListPrescNo);
+        }
+
+        /// <summary>
+        /// 新住院处方号
+        /// </summary>
+        public int FetchNewInHosPrescID(ref int nPrescID)
+        {
+            return m_clsDAO.FetchNewInHosPrescID(ref nPrescID);
+        }
+    }
+}

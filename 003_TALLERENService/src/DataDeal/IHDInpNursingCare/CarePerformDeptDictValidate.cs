@@ -1,0 +1,9 @@
+namespace DataDeal.IHDInpNursingCare
+{
+    /// <summary>
+    /// CarePerformDeptDictValidate：参数校验
+    /// </summary>
+    public partial class CarePerformDeptDictValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// DrugDispenseRecValidate：参数校验
+    /// </summary>
+    public partial class DrugDispenseRecValidate : ValidateBase
+    {
+    }
+}

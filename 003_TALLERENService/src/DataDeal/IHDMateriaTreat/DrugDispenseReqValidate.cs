@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// DrugDispenseReqValidate：参数校验
+    /// </summary>
+    public partial class DrugDispenseReqValidate : ValidateBase
+    {
+    }
+}

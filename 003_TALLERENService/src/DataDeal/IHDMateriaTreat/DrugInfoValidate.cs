@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// DrugInfoValidate：参数校验
+    /// </summary>
+    public partial class DrugInfoValidate : ValidateBase
+    {
+    }
+}

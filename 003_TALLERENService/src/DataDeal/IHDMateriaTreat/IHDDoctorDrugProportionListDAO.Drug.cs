@@ -1,0 +1,21 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDMateriaTreat
+{
+    public partial class IHDDoctorDrugProportionListDAO
+    {
+        /// <summary>
+        /// 科室各医生在计价时间内的药品（西药、中药）与全部实收、费用
+        /// </summary>
+        public int SearchDoctorDrugProportion(IHDDoctorDrugProportionQry q, ref IHDDoctorDrugProportionList clsList)
+        {
+            return Fill(clsList, Sql("SELECT doctor, SUM(charges) FILTER (WHERE item_class IN ('A', 'B')) AS drug_charges, SUM(charges) AS charges,"
+                + " SUM(costs) FILTER (WHERE item_class IN ('A', 'B')) AS drug_costs, SUM(costs) AS costs FROM inp_bill_detail WHERE ordered_by = :dept"
+                + " AND billing_date_time >= :date_from AND billing_date_time <= :date_to GROUP BY doctor ORDER BY doctor")
+                .P("dept", q.strDeptCode).P("date_from", q.dtFrom).P("date_to", q.dtTo), r => new IHDDoctorDrugProportion
+                {
+                    strDoctorName = S(r, "doctor"), dDrugCharges = D(r, "drug_charges"), dCharges = D(r, "charges"), dDrugCosts = D(r, "drug_costs"), dCosts = D(r, "costs")
+                });
+        }
+    }
+}

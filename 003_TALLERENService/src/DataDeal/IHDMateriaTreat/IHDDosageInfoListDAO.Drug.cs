@@ -1,0 +1,26 @@
+using System.Collections;
+
+namespace DataDeal.IHDMateriaTreat
+{
+    public partial class IHDDosageInfoListDAO
+    {
+        /// <summary>
+        /// 按药品代码与“规格+厂家”取字典中的单位、剂量单位、单位剂量（规格取能作前缀的最长者）
+        /// </summary>
+        public int GetDrugDictByDrugCodeAndFirmID(string strDrugCode, string strDrugSpecAndFirmID, ref string strUnits,
+            ref string strDoseUnits, ref double? dDosePerUnits)
+        {
+            IList list = Select(Sql("SELECT units, dose_units, dose_per_unit FROM drug_dict WHERE drug_code = :drug_code"
+                + " AND left(:spec_firm, length(drug_spec)) = drug_spec ORDER BY length(drug_spec) DESC LIMIT 1")
+                .P("drug_code", strDrugCode).P("spec_firm", strDrugSpecAndFirmID)) as IList;
+            if (list.Count > 0)
+            {
+                IDictionary r = (IDictionary)list[0];
+                strUnits = S(r, "units");
+                strDoseUnits = S(r, "dose_units");
+                dDosePerUnits = D(r, "dose_per_unit");
+            }
+            return list.Count;
+        }
+    }
+}

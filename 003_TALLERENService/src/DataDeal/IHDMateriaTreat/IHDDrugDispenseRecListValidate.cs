@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// IHDDrugDispenseRecListValidate：参数校验
+    /// </summary>
+    public partial class IHDDrugDispenseRecListValidate : ValidateBase
+    {
+    }
+}

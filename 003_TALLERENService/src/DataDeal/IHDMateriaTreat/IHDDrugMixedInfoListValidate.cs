@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// IHDDrugMixedInfoListValidate：参数校验
+    /// </summary>
+    public partial class IHDDrugMixedInfoListValidate : ValidateBase
+    {
+    }
+}

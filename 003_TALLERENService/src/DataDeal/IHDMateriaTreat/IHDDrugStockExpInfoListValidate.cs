@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// IHDDrugStockExpInfoListValidate：参数校验
+    /// </summary>
+    public partial class IHDDrugStockExpInfoListValidate : ValidateBase
+    {
+    }
+}

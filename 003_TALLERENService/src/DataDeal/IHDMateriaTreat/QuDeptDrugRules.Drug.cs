@@ -1,0 +1,21 @@
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDMateriaTreat
+{
+    public partial class QuDeptDrugRules
+    {
+        public QuDeptDrugRules(ISession session) : this(new QuDeptDrugDAO(session)) { }
+
+        /// <summary>
+        /// 科室药品比例，科室列表必填
+        /// </summary>
+        public int SearchDeptDrugProportion(IHDDeptDrugProportionQry clsQry, ref IHDDeptDrugProportionList clsList)
+        {
+            m_clsValidate.CheckRequired(clsQry, "clsDeptDrugProportionQry");
+            m_clsValidate.CheckRequired(clsQry.strDepts, "clsDeptDrugProportionQry.strDepts");
+            m_clsValidate.CheckRequired(clsList, "clsListDeptDrugProportion");
+            return m_clsDAO.SearchDeptDrugProportion(clsQry, ref clsList);
+        }
+    }
+}

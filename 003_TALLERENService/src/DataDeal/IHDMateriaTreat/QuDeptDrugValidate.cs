@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// QuDeptDrugValidate：参数校验
+    /// </summary>
+    public partial class QuDeptDrugValidate : ValidateBase
+    {
+    }
+}
