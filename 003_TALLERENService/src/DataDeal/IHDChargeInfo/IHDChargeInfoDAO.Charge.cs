@@ -250,7 +250,7 @@ namespace DataDeal.IHDChargeInfo
         }
 
         /// <summary>
-        /// 欠费：预交金（在院记录）、费用合计、按费别自付比例算的自付合计（无对照按全自付），预交金不少于自付时可继续操作（1）
+        /// 欠费：预交金（在院记录）、费用合计、按费别自付比例（代码、规格、单位对照）算的自付合计（无对照按全自付），预交金不少于自付时可继续操作（1）
         /// </summary>
         public int GetPostageDue(string strPatientID, int? nVisitID, string strChargeType, ref double? dPrepay, ref double? dTotalCharges,
             ref double? dSelfCharges, ref int? nContinueOperationFlag)
@@ -258,7 +258,7 @@ namespace DataDeal.IHDChargeInfo
             StringBuilder sb = new StringBuilder("SELECT h.prepayments, (SELECT COALESCE(SUM(b.charges), 0) FROM inp_bill_detail b"
                 + " WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id) AS total_charges,"
                 + " (SELECT COALESCE(SUM(b.charges * COALESCE((SELECT CAST(z.zfbl AS numeric) FROM bzdm_vs_ybdm z WHERE z.charge_type = :charge_type"
-                + " AND z.dm = b.item_code LIMIT 1), 100) / 100), 0) FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id)"
+                + " AND z.dm = b.item_code AND z.gg = b.item_spec AND z.dw = b.units LIMIT 1), 100) / 100), 0) FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id)"
                 + " AS self_charges FROM pats_in_hospital h WHERE h.patient_id = :patient_id");
             if (nVisitID != null) sb.Append(" AND h.visit_id = :visit_id");
             ISQLQuery s = Sql(sb.ToString()).P("charge_type", strChargeType).P("patient_id", strPatientID);
