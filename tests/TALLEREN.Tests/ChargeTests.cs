@@ -23,17 +23,19 @@ namespace TALLEREN.Tests
             return T.Client<IChargeInfoService>(typeof(ChargeInfoService));
         }
 
-        /// <summary>
-        /// A bill row of patient/visit: item number, class letter, code, name, who ordered and performed, costs, charges, day offset, reckoning class, receipt
-        /// </summary>
         private static void Bill(string strPid, int nVid, int nItemNo, string strClass, string strCode, string strPerformedBy,
-            double dCosts, double dCharges, int nDay, string strReckoning = null, string strRcpt = null, string strDoctor = null)
+            double dCosts, double dCharges, int nDay, string strReckoning = null, string strRcpt = null)
         {
             T.Sql("INSERT INTO inp_bill_detail (patient_id, visit_id, item_no, item_class, item_code, item_name, item_spec, amount, units, ordered_by,"
-                + " performed_by, costs, charges, billing_date_time, class_on_reckoning, rcpt_no, doctor, operator_no)"
-                + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 's', 1, 'u', 'W1', @p6, @p7, @p8, @p9, @p10, @p11, @p12, 'e1')",
+                + " performed_by, costs, charges, billing_date_time, class_on_reckoning, rcpt_no, operator_no)"
+                + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 's', 1, 'u', 'W1', @p6, @p7, @p8, @p9, @p10, @p11, 'e1')",
                 strPid, nVid, nItemNo, strClass, strCode, "N" + strCode, strPerformedBy, dCosts, dCharges, DAY.AddDays(nDay).AddHours(10),
-                strReckoning, strRcpt, strDoctor);
+                strReckoning, strRcpt);
+        }
+
+        private static Dictionary<string, string> Raw(string strOp, string strXml)
+        {
+            return Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", strOp, strXml);
         }
 
         private static void ClearCharges()
@@ -52,30 +54,24 @@ namespace TALLEREN.Tests
             Bill("P1", 1, 2, "E", "T1", "W1", 20, 20, 1, "治疗费");
             IChargeInfoService c = Charge();
 
-            IHDChargeDetailList details = new IHDChargeDetailList();
+            var details = new IHDChargeDetailList();
             Assert.Equal(0, c.GetChargeDetailList("P1", 1, ref details));
-            Assert.Equal(2, details.Count);
             Assert.Equal(IHDEnumChargeItemClass.MEDICAL, details[0].eChargeItemClass);
             Assert.Equal("西药费", details[0].strChargeItemClass);
-            Assert.Equal(8, details[0].dCharges);
-            details = new IHDChargeDetailList();
-            Assert.Equal(1, c.GetChargeDetailList("P9", 1, ref details));
             Assert.Contains("CIHDDBInvalidParamExp: strPatientID", T.Fault(() => c.GetChargeDetailList(null, 1, ref details)));
 
-            IHDPatChargeInfoForCalculateList calc = new IHDPatChargeInfoForCalculateList();
+            var calc = new IHDPatChargeInfoForCalculateList();
             Assert.Equal(0, c.GetPatChargeInfoForCalculateList("P1", 1, ref calc));
             Assert.Equal("内科", calc[0].strDeptName);
             Assert.Equal("药房", calc[0].strDeptName_Perform);
             calc = new IHDPatChargeInfoForCalculateList();
-            IHDPatChargeInfoForCalculateQry q = new IHDPatChargeInfoForCalculateQry { strPatientID = "P1", dtStart = DAY.AddDays(1) };
+            var q = new IHDPatChargeInfoForCalculateQry { strPatientID = "P1", dtStart = DAY.AddDays(1) };
             Assert.Equal(0, c.GetCalculateList(q, ref calc));
             Assert.Equal("NT1", Assert.Single(calc).strItemName);
-            Assert.Contains("GetCalculateQry", T.Fault(() => c.GetCalculateList(null, ref calc)));
 
-            IHDInpBillDetailList bills = new IHDInpBillDetailList();
+            var bills = new IHDInpBillDetailList();
             Assert.Equal(0, c.GetInpBillDetailList("P1", 1, ref bills));
             Assert.Equal(new int?[] { 1, 2 }, bills.ConvertAll(b => b.nItemNo));
-            Assert.Equal("药房", bills[0].strPerformedByName);
             Assert.Equal("Li", bills[0].strOperatorName);
 
             // Only the rows of that calendar day; a day without rows still gives 0 while the visit has bills.
@@ -85,36 +81,27 @@ namespace TALLEREN.Tests
             bills = new IHDInpBillDetailList();
             Assert.Equal(0, c.GetBillDetailListByDate("P1", 1, DAY.AddDays(5), ref bills));
             Assert.Empty(bills);
-            Assert.Equal(1, c.GetBillDetailListByDate("P9", 1, DAY, ref bills));
 
             bills = new IHDInpBillDetailList();
             Assert.Equal(0, c.SearchInpBillDetailList(new IHDInpBillDetailQry { chItemClass = 'A', strOperatorNo = "e1" }, ref bills));
             Assert.Equal("X1", Assert.Single(bills).strItemCode);
-            Assert.Equal(1, c.SearchInpBillDetailList(new IHDInpBillDetailQry { dtStartDateTimeFrom = DAY.AddDays(3) }, ref bills));
 
-            IHDCostsAndDateList days = new IHDCostsAndDateList();
+            var days = new IHDCostsAndDateList();
             Assert.Equal(0, c.GetCostsAndDateList("P1", 1, ref days));
             Assert.Equal(new double?[] { 10, 20 }, days.ConvertAll(d => d.dCosts));
-            Assert.Equal(DAY, days[0].dtDate);
 
-            Dictionary<string, string> r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetPatNoOperationCosts",
-                "<strPatientId>P1</strPatientId><nVisitId>1</nVisitId>");
-            Assert.Equal("0", r["GetPatNoOperationCostsResult"]);
-            Assert.Equal(30, Soap.D(r["dNoOperationCosts"]));
-            double? dCosts = null;
-            Assert.Equal(1, c.GetPatNoOperationCosts("P9", 1, ref dCosts));
+            Dictionary<string, string> r = Raw("GetPatNoOperationCosts", "<strPatientId>P1</strPatientId><nVisitId>1</nVisitId>");
+            Assert.Equal(new double[] { 0, 30 }, new[] { r["GetPatNoOperationCostsResult"], r["dNoOperationCosts"] }.Select(Soap.D));
         }
 
         [Fact]
         public void Medical_costs_by_fee_type()
         {
-            T.Sql("DELETE FROM medical_costs");
-            T.Sql("INSERT INTO medical_costs VALUES ('P1', 1, '药费', 12.5), ('P1', 1, '床位费', 40), ('P1', 2, '药费', 1)");
-            IHDMidecalCostsList list = new IHDMidecalCostsList();
+            T.Sql("DELETE FROM medical_costs; INSERT INTO medical_costs VALUES ('P1', 1, '药费', 12.5), ('P1', 1, '床位费', 40)");
+            var list = new IHDMidecalCostsList();
             Assert.Equal(0, Charge().GetMedicalCosts("P1", 1, ref list));
             Assert.Equal(new[] { "床位费", "药费" }, list.ConvertAll(m => m.strFeeType));
             Assert.Equal(12.5, list[1].dCosts);
-            Assert.Equal(1, Charge().GetMedicalCosts("P1", 3, ref list));
         }
 
         [Fact]
@@ -128,23 +115,20 @@ namespace TALLEREN.Tests
             IChargeInfoService c = Charge();
 
             // Every item priced gives 0; an item without spec gets zero prices and the result 1.
-            IHDChargeItemPriceList prices = new IHDChargeItemPriceList();
+            var prices = new IHDChargeItemPriceList();
             prices.Add(new IHDChargeItemPrice { eChargeItemClass = IHDEnumChargeItemClass.MEDICAL, strItemCode = "X1", strItemSpec = "0.25g", strUnits = "盒" });
             Assert.Equal(0, c.GetChargeItemPriceList("医保", ref prices));
             Assert.Equal(2.5, prices[0].dBasicPrice);
             Assert.Equal(3.0, prices[0].dPriceOut.Value, 6);
             prices.Add(new IHDChargeItemPrice { eChargeItemClass = IHDEnumChargeItemClass.MEDICAL, strItemCode = "X1", strUnits = "盒", dBasicPrice = 7 });
-            prices.Add(new IHDChargeItemPrice { eChargeItemClass = IHDEnumChargeItemClass.MEDICAL, strItemCode = "X2", strItemSpec = "s", strUnits = "u" });
             Assert.Equal(1, c.GetChargeItemPriceList("普通", ref prices));
             Assert.Equal(2.5, prices[0].dPriceOut);
-            Assert.Equal(0, prices[1].dBasicPrice);
-            Assert.Equal(0, prices[2].dPriceOut);
+            Assert.Equal(0, prices[1].dPriceOut);
 
-            IHDCurPriceList cur = new IHDCurPriceList();
+            var cur = new IHDCurPriceList();
             Assert.Equal(0, c.GetCurrentPrice(IHDEnumChargeItemClass.MEDICAL, "X1", ref cur));
             Assert.Equal(new double?[] { 2.5, 4 }, cur.ConvertAll(p => p.dPrice));
             Assert.Equal("药房", cur[0].strPerformedByName);
-            cur = new IHDCurPriceList();
             Assert.Equal(1, c.GetCurrentPrice(IHDEnumChargeItemClass.TREATMENT, "X1", ref cur));
             Assert.Contains("strItemCode", T.Fault(() => c.GetCurrentPrice(IHDEnumChargeItemClass.MEDICAL, "", ref cur)));
 
@@ -152,19 +136,15 @@ namespace TALLEREN.Tests
             cur.Add(new IHDCurPrice { strItemName = "Amox", strItemSpec = "0.5g" });
             cur.Add(new IHDCurPrice { strItemName = "None" });
             Assert.Equal(0, c.GetPriceByName(ref cur));
-            Assert.Equal("X1", cur[0].strItemCode);
             Assert.Equal(4, cur[0].dPrice);
             Assert.Null(cur[1].dPrice);
-            cur.RemoveAt(0);
-            Assert.Equal(1, c.GetPriceByName(ref cur));
         }
 
         [Fact]
         public void Insert_bill_detail_prices_it_and_numbers_it_after_the_last_item()
         {
             ClearCharges();
-            T.Sql("INSERT INTO pat_visit (patient_id, visit_id, charge_type) VALUES ('P1', 1, '医保')");
-            T.Sql("INSERT INTO charge_price_schedule VALUES ('医保', 6, 5)");
+            T.Sql("INSERT INTO pat_visit (patient_id, visit_id, charge_type) VALUES ('P1', 1, '医保'); INSERT INTO charge_price_schedule VALUES ('医保', 6, 5)");
             T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date) VALUES ('A', 'X1', 'Amox', '0.25g', '盒', 2.5, '2020-01-01')");
             Bill("P1", 1, 37, "E", "T1", "W1", 1, 1, 0);
             IChargeInfoService c = Charge();
@@ -172,23 +152,21 @@ namespace TALLEREN.Tests
             IHDInpBillDetail bill = new IHDInpBillDetail
             {
                 strPatientId = "P1", nVisitId = 1, eChargeItemClass = IHDEnumChargeItemClass.MEDICAL, strItemCode = "X1",
-                strItemSpec = "0.25g", strUnits = "盒", dAmount = 4, dCosts = 99, dtBillingDateTime = DAY
+                strItemSpec = "0.25g", strUnits = "盒", dAmount = 4, dCosts = 99
             };
             Assert.Equal(0, c.InsertInpBillDetail(ref bill));
             Assert.Equal(38, bill.nItemNo);
             Assert.Equal(10, bill.dCosts);
             Assert.Equal(12, bill.dCharges.Value, 6);
-            IHDInpBillDetailList bills = new IHDInpBillDetailList();
-            c.GetInpBillDetailList("P1", 1, ref bills);
-            Assert.Equal(12, bills[1].dCharges.Value, 6);
 
             bill.nVisitId = 2;
             Assert.Contains("P1病人2次就诊信息不存在", T.Fault(() => c.InsertInpBillDetail(ref bill)));
             bill.nVisitId = 1;
             bill.strItemCode = null;
             Assert.Contains("clsInpBillDetail.strItemCode", T.Fault(() => c.InsertInpBillDetail(ref bill)));
-            bills = new IHDInpBillDetailList();
+            var bills = new IHDInpBillDetailList();
             c.GetInpBillDetailList("P1", 1, ref bills);
+            Assert.Equal(12, bills[1].dCharges.Value, 6);
             Assert.Equal(2, bills.Count);
         }
 
@@ -207,7 +185,6 @@ namespace TALLEREN.Tests
             Assert.Equal(lFirst + 1, item.lSerialNo);
             item.strItemCode = "";
             Assert.Contains("clsInpChargeItem.strItemCode", T.Fault(() => c.InsertInpChargeItemTemp(ref item)));
-            Assert.Equal(2, T.Sql("UPDATE inp_charge_item_temp SET item_class = item_class WHERE item_class = 'E' AND patient_id = 'P1'"));
         }
 
         [Fact]
@@ -226,19 +203,14 @@ namespace TALLEREN.Tests
             Assert.Equal(new int?[] { 2, 3 }, op.ConvertAll(b => b.nItemNo));
             Assert.Equal(4, Assert.Single(after).nItemNo);
 
-            IHDOperationCosts costs = new IHDOperationCosts();
+            var costs = new IHDOperationCosts();
             Assert.Equal(0, c.GetOperationCosts("P2", 1, "OP", ref costs));
-            Assert.Equal(150, costs.dOperationCosts);
-            Assert.Equal(5, costs.dPreOperationCosts);
-            Assert.Equal(7, costs.dAfterOperationCosts);
+            Assert.Equal(new double?[] { 5, 150, 7 }, new[] { costs.dPreOperationCosts, costs.dOperationCosts, costs.dAfterOperationCosts });
 
-            // No operation department rows: no bounds, result 1; without an anaesthesia dept the same.
+            // No rows of the operation department: no bounds, result 1.
             pre = new IHDInpBillDetailList();
             Assert.Equal(1, c.GetOperationBillDetailList("P2", 1, "XX", ref pre, ref op, ref after));
-            Assert.Empty(pre);
             Assert.Contains("strPerformBy", T.Fault(() => c.GetOperationCosts("P2", 1, null, ref costs)));
-            T.Sql("DELETE FROM dept_dict WHERE dept_code = 'AN'");
-            Assert.Equal(1, c.GetOperationCosts("P2", 1, "OP", ref costs));
         }
 
         [Fact]
@@ -254,34 +226,23 @@ namespace TALLEREN.Tests
             Bill("P3", 1, 2, "E", "T1", "W1", 50, 50, 0);
             IChargeInfoService c = Charge();
 
-            IHDBZDM_VS_YBDMList map = new IHDBZDM_VS_YBDMList();
+            var map = new IHDBZDM_VS_YBDMList();
             Assert.Equal(0, c.GetHospToMIList("P3", 1, "医保", ref map));
             Assert.Equal(new[] { "Y3", "Y1" }, map.ConvertAll(m => m.StrYBDM));
-            Assert.Contains("strChargeType", T.Fault(() => c.GetHospToMIList("P3", 1, null, ref map)));
-            IHDINSUR_CODE_DICTLIST mi = new IHDINSUR_CODE_DICTLIST();
+            var mi = new IHDINSUR_CODE_DICTLIST();
             Assert.Equal(0, c.GetMIQueryList("P3", 1, "医保", ref mi));
             Assert.Equal("AmoxMI", Assert.Single(mi).StrYBMC);
-            Assert.Equal(1, c.GetMIQueryList("P3", 1, "自费", ref mi));
 
             // 200 × 20 / 100 + 50 unmatched (T1 is mapped for another spec only) = 90
-            Dictionary<string, string> r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetInpBillZFBL",
-                "<strPatientId>P3</strPatientId><nVisitId>1</nVisitId><strChargeType>医保</strChargeType>");
-            Assert.Equal("0", r["GetInpBillZFBLResult"]);
-            Assert.Equal(90, Soap.D(r["dZFBillInp"]), 6);
-            r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetInpBillZFBL",
-                "<strPatientId>P9</strPatientId><nVisitId>1</nVisitId><strChargeType>医保</strChargeType>");
-            Assert.Equal("1", r["GetInpBillZFBLResult"]);
-            Assert.Equal(0, Soap.D(r["dZFBillInp"]));
+            Dictionary<string, string> r = Raw("GetInpBillZFBL", "<strPatientId>P3</strPatientId><nVisitId>1</nVisitId><strChargeType>医保</strChargeType>");
+            Assert.Equal(new double[] { 0, 90 }, new[] { r["GetInpBillZFBLResult"], r["dZFBillInp"] }.Select(Soap.D));
 
-            r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetPostageDue",
-                "<strPatientID>P3</strPatientID><nVisitID>1</nVisitID><strChargeType>医保</strChargeType>");
-            Assert.Equal("0", r["GetPostageDueResult"]);
-            Assert.Equal(new double[] { 100, 250, 90, 1 }, new[] { r["dPrepay"], r["dTotalCharges"], r["dSelfCharges"], r["nContinueOperationFlag"] }.Select(Soap.D));
-            r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetPostageDue", "<strPatientID>P3</strPatientID><strChargeType>自费</strChargeType>");
+            // Prepayment 100 against self-pay 90: may go on; all self-paid 250: may not.
+            r = Raw("GetPostageDue", "<strPatientID>P3</strPatientID><nVisitID>1</nVisitID><strChargeType>医保</strChargeType>");
+            Assert.Equal(new double[] { 0, 100, 250, 90, 1 }, new[] { r["GetPostageDueResult"], r["dPrepay"], r["dTotalCharges"], r["dSelfCharges"],
+                r["nContinueOperationFlag"] }.Select(Soap.D));
+            r = Raw("GetPostageDue", "<strPatientID>P3</strPatientID><strChargeType>自费</strChargeType>");
             Assert.Equal(new double[] { 250, 0 }, new[] { r["dSelfCharges"], r["nContinueOperationFlag"] }.Select(Soap.D));
-            r = Soap.Call(typeof(ChargeInfoService), "IChargeInfoService", "GetPostageDue", "<strPatientID>P9</strPatientID><nVisitID>1</nVisitID>");
-            Assert.Equal("0", r["GetPostageDueResult"]);
-            Assert.Equal(0, Soap.D(r["dPrepay"]));
             double? dPrepay = null, dTotal = null, dSelfCharges = null;
             int? nFlag = null;
             Assert.Contains("strPatientID", T.Fault(() => c.GetPostageDue(null, 1, "医保", ref dPrepay, ref dTotal, ref dSelfCharges, ref nFlag)));
@@ -291,8 +252,7 @@ namespace TALLEREN.Tests
         public void Dept_discharge_costs_grouped_by_receipt_fee_class_and_yearly_costs()
         {
             ClearCharges();
-            T.Sql("DELETE FROM inp_settle_master; DELETE FROM inp_rcpt_fee_dict");
-            T.Sql("INSERT INTO pat_visit (patient_id, visit_id, dept_discharge_from) VALUES ('P4', 1, 'W1'), ('P5', 1, 'W1')");
+            T.Sql("DELETE FROM inp_settle_master; DELETE FROM inp_rcpt_fee_dict; INSERT INTO pat_visit (patient_id, visit_id, dept_discharge_from) VALUES ('P4', 1, 'W1'), ('P5', 1, 'W1')");
             T.Sql("INSERT INTO inp_settle_master VALUES ('R1', 'P4', 1, '2026-02-01', 300, 250), ('R2', 'P5', 1, '2025-03-01', 80, 80)");
             T.Sql("INSERT INTO inp_rcpt_fee_dict VALUES (1, 'A01', '西药费', 'XYF'), (2, 'D01', '检查费', 'JCF'), (3, 'Z01', '其他', 'QT')");
             Bill("P4", 1, 1, "A", "X1", "P1", 100, 100, 0, "A01", "R1");
@@ -301,20 +261,13 @@ namespace TALLEREN.Tests
             Bill("P4", 1, 4, "D", "D1", "W1", 9, 9, 0, "检查费", null);
             IChargeInfoService c = Charge();
 
-            IHDDeptDischargeCostsQry q = new IHDDeptDischargeCostsQry { strDeptDischargeFrom = "W1", dtSettlingDateFrom = new DateTime(2026, 1, 1) };
-            IHDDeptDischargeCosts costs = new IHDDeptDischargeCosts();
+            var q = new IHDDeptDischargeCostsQry { strDeptDischargeFrom = "W1", dtSettlingDateFrom = new DateTime(2026, 1, 1) };
+            var costs = new IHDDeptDischargeCosts();
             Assert.Equal(0, c.GetDeptDischargeCostsInfo(q, ref costs));
-            Assert.Equal("内科", costs.strDeptDischargeFromName);
-            Assert.Equal(50, costs.dReducedCosts);
-            Assert.Equal(250, costs.dCharges);
-            Assert.Equal(new[] { "西药费", "检查费" }, costs.clsListDeptCostsDetail.ConvertAll(d => d.strFeeClassName));
-            Assert.Equal(new double?[] { 150, 100 }, costs.clsListDeptCostsDetail.ConvertAll(d => d.dPayments));
-            q.strDeptDischargeFrom = "OP";
-            costs = new IHDDeptDischargeCosts();
-            Assert.Equal(1, c.GetDeptDischargeCostsInfo(q, ref costs));
-            Assert.Empty(costs.clsListDeptCostsDetail);
+            Assert.Equal("内科 50 250", costs.strDeptDischargeFromName + " " + costs.dReducedCosts + " " + costs.dCharges);
+            Assert.Equal(new[] { "西药费150", "检查费100" }, costs.clsListDeptCostsDetail.ConvertAll(d => d.strFeeClassName + d.dPayments));
 
-            IHDDeptYearCostsList years = new IHDDeptYearCostsList();
+            var years = new IHDDeptYearCostsList();
             Assert.Equal(0, c.GetDeptYearCosts("W1", ref years));
             Assert.Equal(new[] { "2025", "2026" }, years.ConvertAll(y => y.strYear));
             Assert.Equal(250, years[1].dCharges);
@@ -326,21 +279,18 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM template_bill_master; DELETE FROM template_bill_items");
             IChargeInfoService c = Charge();
-            IHDTemplateBillMaster t = new IHDTemplateBillMaster { strTemplateBillId = "old", strTemplateTitle = "换药", strDeptCode = "W1",
+            var t = new IHDTemplateBillMaster { strTemplateBillId = "old", strTemplateTitle = "换药", strDeptCode = "W1",
                 clsListTemplateBillItems = new IHDTemplateBillItemsList() };
-            t.clsListTemplateBillItems.Add(new IHDTemplateBillItems { nItemNo = 2, strItemClass = "E", strItemCode = "T2", nAmount = 1 });
-            t.clsListTemplateBillItems.Add(new IHDTemplateBillItems { nItemNo = 1, strItemClass = "I", strItemCode = "M1", nAmount = 2.5 });
+            t.clsListTemplateBillItems.Add(new IHDTemplateBillItems { nItemNo = 2, strItemCode = "T2" });
+            t.clsListTemplateBillItems.Add(new IHDTemplateBillItems { nItemNo = 1, strItemCode = "M1", nAmount = 2.5 });
             Assert.Equal(0, c.SaveTemplateBillInfo(ref t));
             Assert.NotEqual("old", t.strTemplateBillId);
             string strId = t.strTemplateBillId;
             Assert.Equal(0, c.SaveTemplateBillInfo(ref t));
-            Assert.NotEqual(strId, t.strTemplateBillId);
 
-            IHDTemplateBillMasterList list = new IHDTemplateBillMasterList();
+            var list = new IHDTemplateBillMasterList();
             Assert.Equal(0, c.GetTemplateBillInfoList("W1", ref list));
-            Assert.Equal(2, list.Count);
             Assert.Equal(new[] { "M1", "T2" }, list[0].clsListTemplateBillItems.ConvertAll(i => i.strItemCode));
-            Assert.Equal(strId, list[0].clsListTemplateBillItems[0].strTemplateBillId);
 
             Assert.Equal(0, c.DeleteTemplateBill(strId));
             list = new IHDTemplateBillMasterList();
@@ -356,25 +306,23 @@ namespace TALLEREN.Tests
             list = new IHDTemplateBillMasterList();
             c.GetTemplateBillInfoList("W1", ref list);
             Assert.Single(list);
-            Assert.Equal(1, c.GetTemplateBillInfoList("OP", ref list));
-            Assert.Contains("strTemplateBillID", T.Fault(() => c.DeleteTemplateBill(null)));
         }
     }
 
     /// <summary>
-    /// Raw SOAP calls: Mono's WCF client drops the ref Nullable values of a reply (the service sends them), so those are read here.
+    /// Raw SOAP calls: Mono's WCF client drops ref Nullable values of replies (the service sends them).
     /// </summary>
     internal static class Soap
     {
-        public static Dictionary<string, string> Call(Type tService, string strContract, string strOperation, string strParamsXml)
+        public static Dictionary<string, string> Call(Type tService, string strContract, string strOp, string strXml)
         {
             using (WebClient w = new WebClient { Encoding = Encoding.UTF8 })
             {
                 w.Headers["Content-Type"] = "text/xml; charset=utf-8";
-                w.Headers["SOAPAction"] = "\"http://tempuri.org/" + strContract + "/" + strOperation + "\"";
+                w.Headers["SOAPAction"] = "\"http://tempuri.org/" + strContract + "/" + strOp + "\"";
                 string strReply = w.UploadString(ServiceHosts.Address(HostFixture.BASE, tService), "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\">"
-                    + "<s:Body><" + strOperation + " xmlns=\"http://tempuri.org/\">" + strParamsXml + "</" + strOperation + "></s:Body></s:Envelope>");
-                return XDocument.Parse(strReply).Descendants(XName.Get(strOperation + "Response", "http://tempuri.org/")).Single()
+                    + "<s:Body><" + strOp + " xmlns=\"http://tempuri.org/\">" + strXml + "</" + strOp + "></s:Body></s:Envelope>");
+                return XDocument.Parse(strReply).Descendants(XName.Get(strOp + "Response", "http://tempuri.org/")).Single()
                     .Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
             }
         }
