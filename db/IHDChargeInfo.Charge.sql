@@ -34,55 +34,50 @@ ALTER TABLE price_list ADD COLUMN IF NOT EXISTS foreigner_price numeric;
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS performed_by varchar;
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS fee_type_mask integer;
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS amount_per_package integer;
-CREATE TABLE IF NOT EXISTS inp_charge_item_temp (
-    patient_id varchar,
-    visit_id integer,
-    charge_type varchar,
-    subject varchar,
-    index1 varchar,
-    index2 varchar,
-    item_class varchar(1),
-    item_code varchar,
-    item_name varchar,
-    item_spec varchar,
-    units varchar,
-    amount numeric,
-    ordered_by varchar,
-    performed_by varchar,
-    operator_no varchar,
-    serial_no bigint PRIMARY KEY,
-    charges numeric,
-    costs numeric
-);
+CREATE TABLE IF NOT EXISTS inp_charge_item_temp ();
+ALTER TABLE inp_charge_item_temp ADD COLUMN IF NOT EXISTS patient_id varchar,
+    ADD COLUMN IF NOT EXISTS visit_id integer,
+    ADD COLUMN IF NOT EXISTS charge_type varchar,
+    ADD COLUMN IF NOT EXISTS subject varchar,
+    ADD COLUMN IF NOT EXISTS index1 varchar,
+    ADD COLUMN IF NOT EXISTS index2 varchar,
+    ADD COLUMN IF NOT EXISTS item_class varchar(1),
+    ADD COLUMN IF NOT EXISTS item_code varchar,
+    ADD COLUMN IF NOT EXISTS item_name varchar,
+    ADD COLUMN IF NOT EXISTS item_spec varchar,
+    ADD COLUMN IF NOT EXISTS units varchar,
+    ADD COLUMN IF NOT EXISTS amount numeric,
+    ADD COLUMN IF NOT EXISTS ordered_by varchar,
+    ADD COLUMN IF NOT EXISTS performed_by varchar,
+    ADD COLUMN IF NOT EXISTS operator_no varchar,
+    ADD COLUMN IF NOT EXISTS serial_no bigint,
+    ADD COLUMN IF NOT EXISTS charges numeric,
+    ADD COLUMN IF NOT EXISTS costs numeric;
 CREATE SEQUENCE IF NOT EXISTS inp_charge_item_temp_serial_no_seq;
-CREATE TABLE IF NOT EXISTS medical_costs (
-    patient_id varchar,
-    visit_id integer,
-    fee_type varchar,
-    costs numeric
-);
-CREATE TABLE IF NOT EXISTS template_bill_master (
-    template_bill_id varchar PRIMARY KEY,
-    template_title varchar,
-    dept_code varchar
-);
-CREATE TABLE IF NOT EXISTS template_bill_items (
-    template_bill_id varchar,
-    item_no integer,
-    item_class varchar,
-    item_code varchar,
-    item_name varchar,
-    item_spec varchar,
-    units varchar,
-    perform_by varchar,
-    amount numeric
-);
+CREATE TABLE IF NOT EXISTS medical_costs ();
+ALTER TABLE medical_costs ADD COLUMN IF NOT EXISTS patient_id varchar,
+    ADD COLUMN IF NOT EXISTS visit_id integer,
+    ADD COLUMN IF NOT EXISTS fee_type varchar,
+    ADD COLUMN IF NOT EXISTS costs numeric;
+CREATE TABLE IF NOT EXISTS template_bill_master ();
+ALTER TABLE template_bill_master ADD COLUMN IF NOT EXISTS template_bill_id varchar,
+    ADD COLUMN IF NOT EXISTS template_title varchar,
+    ADD COLUMN IF NOT EXISTS dept_code varchar;
+CREATE TABLE IF NOT EXISTS template_bill_items ();
+ALTER TABLE template_bill_items ADD COLUMN IF NOT EXISTS template_bill_id varchar,
+    ADD COLUMN IF NOT EXISTS item_no integer,
+    ADD COLUMN IF NOT EXISTS item_class varchar,
+    ADD COLUMN IF NOT EXISTS item_code varchar,
+    ADD COLUMN IF NOT EXISTS item_name varchar,
+    ADD COLUMN IF NOT EXISTS item_spec varchar,
+    ADD COLUMN IF NOT EXISTS units varchar,
+    ADD COLUMN IF NOT EXISTS perform_by varchar,
+    ADD COLUMN IF NOT EXISTS amount numeric;
 CREATE SEQUENCE IF NOT EXISTS template_bill_id_seq;
-CREATE TABLE IF NOT EXISTS inp_settle_master (
-    rcpt_no varchar PRIMARY KEY,
-    patient_id varchar,
-    visit_id integer,
-    settling_date timestamp,
-    total_costs numeric,
-    total_charges numeric
-);
+CREATE TABLE IF NOT EXISTS inp_settle_master ();
+ALTER TABLE inp_settle_master ADD COLUMN IF NOT EXISTS rcpt_no varchar,
+    ADD COLUMN IF NOT EXISTS patient_id varchar,
+    ADD COLUMN IF NOT EXISTS visit_id integer,
+    ADD COLUMN IF NOT EXISTS settling_date timestamp,
+    ADD COLUMN IF NOT EXISTS total_costs numeric,
+    ADD COLUMN IF NOT EXISTS total_charges numeric;

@@ -91,7 +91,7 @@ namespace DataDeal.IHDChargeInfo
                 .P("item_class", ItemClass(eItemClass)).P("item_code", strItemCode), r => ReadCurPrice(r, new IHDCurPrice()));
         }
 
-        private const string SELECT_PRICE = "SELECT p.*, d.dept_name FROM price_list p LEFT JOIN dept_dict d ON d.dept_code = p.performed_by"
+        private const string SELECT_PRICE = "SELECT p.*, d.dept_name AS performed_by_name FROM price_list p LEFT JOIN dept_dict d ON d.dept_code = p.performed_by"
             + " WHERE p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)";
 
         private static IHDCurPrice ReadCurPrice(IDictionary r, IHDCurPrice c)
@@ -107,7 +107,7 @@ namespace DataDeal.IHDChargeInfo
             c.dForeignerPrice = D(r, "foreigner_price");
             c.strPerformedBy = S(r, "performed_by");
             c.nFeeTypeMask = N(r, "fee_type_mask");
-            c.strPerformedByName = S(r, "dept_name");
+            c.strPerformedByName = S(r, "performed_by_name");
             return c;
         }
 

@@ -8,6 +8,12 @@ namespace DataDeal.IHDMateriaTreat
     public partial class DrugStockDAO
     {
         /// <summary>
+        /// 库存行所带的药品字典列
+        /// </summary>
+        internal const string DICT_COLUMNS = "d.dose_units AS dict_dose_units, d.per_amount AS dict_per_amount, d.administration AS dict_administration,"
+            + " d.notes AS dict_notes, d.drug_name AS dict_drug_name";
+
+        /// <summary>
         /// 库存行（含药品字典中的剂量单位、每次用量、用法、备注）
         /// </summary>
         internal static T ReadStock<T>(IDictionary r, T c) where T : IHDDrugStockInfo
@@ -26,10 +32,10 @@ namespace DataDeal.IHDMateriaTreat
             c.strPackageSpec = S(r, "package_spec");
             c.strPackageUnits = S(r, "package_units");
             c.strSubStorage = S(r, "sub_storage");
-            c.strDoseUnits = S(r, "dose_units");
-            c.dPerAmount = M(r, "per_amount");
-            c.strAdministration = S(r, "administration");
-            c.strNotes = S(r, "notes");
+            c.strDoseUnits = S(r, "dict_dose_units");
+            c.dPerAmount = M(r, "dict_per_amount");
+            c.strAdministration = S(r, "dict_administration");
+            c.strNotes = S(r, "dict_notes");
             return c;
         }
 
@@ -57,10 +63,9 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         public int SearchDrugStock(IHDDrugStockQry q, ref IHDDrugStockInfoList clsList)
         {
-            const string strGroup = "s.storage, s.drug_code, s.drug_spec, s.units, s.firm_id, s.supply_indicator, s.package_spec, s.package_units,"
-                + " s.sub_storage, d.dose_units, d.per_amount, d.administration, d.notes";
-            return Fill(clsList, StockQuery("SELECT " + strGroup + ", SUM(s.quantity) AS quantity", q, false,
-                " GROUP BY " + strGroup + " ORDER BY s.drug_code, s.drug_spec, s.firm_id"), r => ReadStock(r, new IHDDrugStockInfo()));
+            const string strStock = "s.storage, s.drug_code, s.drug_spec, s.units, s.firm_id, s.supply_indicator, s.package_spec, s.package_units, s.sub_storage";
+            return Fill(clsList, StockQuery("SELECT " + strStock + ", " + DICT_COLUMNS + ", SUM(s.quantity) AS quantity", q, false, " GROUP BY " + strStock
+                + ", d.dose_units, d.per_amount, d.administration, d.notes, d.drug_name ORDER BY s.drug_code, s.drug_spec, s.firm_id"), r => ReadStock(r, new IHDDrugStockInfo()));
         }
 
         /// <summary>
@@ -68,7 +73,7 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         public int SearchDrugStockDetail(IHDDrugStockQry q, ref IHDDrugStockInfoList clsList)
         {
-            return Fill(clsList, StockQuery("SELECT s.*, d.dose_units, d.per_amount, d.administration, d.notes", q, true,
+            return Fill(clsList, StockQuery("SELECT s.*, " + DICT_COLUMNS, q, true,
                 " ORDER BY s.storage, s.drug_code, s.drug_spec, s.firm_id, s.expire_date"), r => ReadStock(r, new IHDDrugStockInfo()));
         }
 

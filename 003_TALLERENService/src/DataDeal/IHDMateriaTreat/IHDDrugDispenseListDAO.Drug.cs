@@ -11,7 +11,7 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         private int Search(IHDDrugDispenseQuery q, ref IHDDrugDispenseList clsList)
         {
-            StringBuilder sb = new StringBuilder("SELECT r.*, m.name, o.repeat_indicator FROM drug_dispense_rec r LEFT JOIN pat_master_index m ON m.patient_id = r.patient_id"
+            StringBuilder sb = new StringBuilder("SELECT r.*, m.name AS patient_name, o.repeat_indicator AS order_repeat_indicator FROM drug_dispense_rec r LEFT JOIN pat_master_index m ON m.patient_id = r.patient_id"
                 + " LEFT JOIN orders o ON o.patient_id = r.patient_id AND o.visit_id = r.visit_id AND o.order_no = r.order_no AND o.order_sub_no = r.order_sub_no"
                 + " WHERE 1 = 1");
             if (q.strPatientID != null) sb.Append(" AND r.patient_id = :patient_id");
@@ -30,7 +30,7 @@ namespace DataDeal.IHDMateriaTreat
                 strDrugName = S(r, "drug_name"), dtDispensaryDatetime = DT(r, "dispensary_datetime"), strOrderedby = S(r, "orderedby"),
                 strPatientId = S(r, "patient_id"), strDrugCode = S(r, "drug_code"), strDrugSpec = S(r, "drug_spec"), strDrugUnits = S(r, "drug_units"),
                 nDispensaryAmount = N(r, "dispensary_amount"), strDispensaryProvider = S(r, "dispensary_provider"),
-                eRepeatIndicator = E<IHDEnumOrderRepeatIndicator>(r, "repeat_indicator"), strPatientName = S(r, "name")
+                eRepeatIndicator = E<IHDEnumOrderRepeatIndicator>(r, "order_repeat_indicator"), strPatientName = S(r, "patient_name")
             });
         }
 

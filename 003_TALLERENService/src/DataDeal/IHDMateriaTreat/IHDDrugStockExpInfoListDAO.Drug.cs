@@ -11,7 +11,7 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         public int SearchDrugStockExp(DrugStockExpQry q, ref IHDDrugStockExpInfoList clsList)
         {
-            StringBuilder sb = new StringBuilder("SELECT s.*, d.drug_name, d.dose_units, d.per_amount, d.administration, d.notes FROM drug_stock s"
+            StringBuilder sb = new StringBuilder("SELECT s.*, " + DrugStockDAO.DICT_COLUMNS + " FROM drug_stock s"
                 + " LEFT JOIN drug_dict d ON d.drug_code = s.drug_code AND d.drug_spec = s.drug_spec WHERE s.expire_date IS NOT NULL");
             if (q.strStorage != null) sb.Append(" AND s.storage = :storage");
             if (q.strDrugCode != null) sb.Append(" AND s.drug_code = :drug_code");
@@ -22,7 +22,7 @@ namespace DataDeal.IHDMateriaTreat
             {
                 LANNEVELDrugStockExpInfo c = DrugStockDAO.ReadStock(r, new LANNEVELDrugStockExpInfo());
                 c.nUpperLevel = N(r, "upper_level");
-                c.strDrugName = S(r, "drug_name");
+                c.strDrugName = S(r, "dict_drug_name");
                 return c;
             });
         }
