@@ -1,6 +1,6 @@
 using System;
 using DataDeal.IHDBloodTreat;
-using DataDeal.IHDADT;
+using DataDeal.IHDUserAdmin;
 using TALLEREN.DataModel;
 using NHibernate;
 using TALLEREN.IService;

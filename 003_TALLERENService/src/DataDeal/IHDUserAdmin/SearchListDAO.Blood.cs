@@ -1,6 +1,6 @@
 using TALLEREN.DataModel;
 
-namespace DataDeal.IHDADT
+namespace DataDeal.IHDUserAdmin
 {
     public partial class SearchListDAO
     {

@@ -1,4 +1,4 @@
--- Blood cross-matches and blood issues of a patient (DataDeal.IHDADT.SearchList, BloodService)
+-- Blood cross-matches and blood issues of a patient (DataDeal.IHDUserAdmin.SearchList, BloodService)
 CREATE TABLE IF NOT EXISTS blood_match (
     patient_id varchar NOT NULL,
     dept_code varchar,
