@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDCheckDeal
+{
+    public partial class DiagnosisInterestLabItemDAO
+    {
+        /// <summary>
+        /// 这些诊断对应的检验指标项（去重，按名称）
+        /// </summary>
+        public int GetDiagnosisInterestLabItem(List<string> listDiagName, ref List<string> listItemName)
+        {
+            if (listDiagName.Count == 0)
+            {
+                return 0;
+            }
+            NHibernate.ISQLQuery s = Sql("SELECT DISTINCT item_name FROM diagnosis_interest_lab_item WHERE diagnosis_name IN (:diagnosis_name) ORDER BY item_name");
+            s.SetParameterList("diagnosis_name", listDiagName);
+            return Fill(listItemName, s, r => S(r, "item_name"));
+        }
+    }
+}

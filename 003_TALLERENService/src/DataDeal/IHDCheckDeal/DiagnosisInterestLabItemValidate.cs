@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// DiagnosisInterestLabItemValidate：参数校验
+    /// </summary>
+    public partial class DiagnosisInterestLabItemValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCheckDeal
+{
+    public partial class IHDLabTestTemplateMasterDAO
+    {
+        /// <summary>
+        /// 科室建立的检验医嘱模板，带科室名称
+        /// </summary>
+        public int GetLabTestTemplateMasterList(string strDeptCode, ref IHDLabTestTemplateMasterList clsList)
+        {
+            return Fill(clsList, Sql("SELECT t.*, d.dept_name FROM lab_test_template_master t LEFT JOIN dept_dict d ON d.dept_code = t.create_dept"
+                + " WHERE t.create_dept = :dept ORDER BY t.lab_test_template_id").P("dept", strDeptCode), r => new IHDLabTestTemplateMaster
+                {
+                    lLabTestTemplateID = L(r, "lab_test_template_id"),
+                    strLabTestTemplateName = S(r, "lab_test_template_name"),
+                    strCreateDept = S(r, "create_dept"),
+                    strDeptName = S(r, "dept_name"),
+                    strCreateDoctor = S(r, "create_doctor"),
+                    dtCreateDate = DT(r, "create_date")
+                });
+        }
+    }
+}

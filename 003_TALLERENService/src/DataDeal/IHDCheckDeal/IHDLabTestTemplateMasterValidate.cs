@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// IHDLabTestTemplateMasterValidate：参数校验
+    /// </summary>
+    public partial class IHDLabTestTemplateMasterValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+
+namespace DataDeal.IHDCheckDeal
+{
+    public partial class LabItemVsClassDAO
+    {
+        /// <summary>
+        /// 检验项目的指标归类
+        /// </summary>
+        public int GetItemClassByItemCode(string strItemCode, ref string strItemClass)
+        {
+            IList<IDictionary> listRow = Select(Sql("SELECT item_class FROM lab_item_vs_class WHERE item_code = :item_code ORDER BY item_class")
+                .P("item_code", strItemCode));
+            if (listRow.Count > 0)
+            {
+                strItemClass = S(listRow[0], "item_class");
+            }
+            return listRow.Count;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCheckDeal
+{
+    public partial class LabSheetItemsDAO
+    {
+        private static IHDLabSheetItem ReadLabSheetItem(IDictionary r)
+        {
+            return new IHDLabSheetItem
+            {
+                nLabItemNo = N(r, "lab_item_no"),
+                strLabItemName = S(r, "lab_item_name"),
+                strLabItemCode = S(r, "lab_item_code")
+            };
+        }
+
+        /// <summary>
+        /// 指标集的项目，按项目序号
+        /// </summary>
+        public int GetLabSheetItem(string strSheetID, ref IHDLabSheetItemList clsList)
+        {
+            return Fill(clsList, Sql("SELECT * FROM lab_sheet_items WHERE lab_sheet_id = :sheet_id ORDER BY lab_item_no")
+                .P("sheet_id", strSheetID), ReadLabSheetItem);
+        }
+
+        /// <summary>
+        /// 某归类（lab_sheet_master.class_name）下各指标集的项目
+        /// </summary>
+        public int GetLabSheetItemByClassName(string strClassName, ref IHDLabSheetItemList clsList)
+        {
+            return Fill(clsList, Sql("SELECT i.* FROM lab_sheet_items i JOIN lab_sheet_master m ON m.lab_sheet_id = i.lab_sheet_id"
+                + " WHERE m.class_name = :class_name ORDER BY i.lab_sheet_id, i.lab_item_no").P("class_name", strClassName), ReadLabSheetItem);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// LabTestTemplateItemsValidate：参数校验
+    /// </summary>
+    public partial class LabTestTemplateItemsValidate : ValidateBase
+    {
+    }
+}

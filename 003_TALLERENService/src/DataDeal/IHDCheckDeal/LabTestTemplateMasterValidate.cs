@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// LabTestTemplateMasterValidate：参数校验
+    /// </summary>
+    public partial class LabTestTemplateMasterValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// LabTestValidate：参数校验
+    /// </summary>
+    public partial class LabTestValidate : ValidateBase
+    {
+    }
+}

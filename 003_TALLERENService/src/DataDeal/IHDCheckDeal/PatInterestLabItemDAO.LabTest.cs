@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace DataDeal.IHDCheckDeal
+{
+    public partial class PatInterestLabItemDAO
+    {
+        /// <summary>
+        /// 病人本次住院关注的检验指标项，按名称
+        /// </summary>
+        public int GetPatInterestLabItem(string strPatientID, int nVisitID, ref List<string> listItemName)
+        {
+            return Fill(listItemName, Sql("SELECT item_name FROM pat_interest_lab_item WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY item_name")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID), r => S(r, "item_name"));
+        }
+
+        /// <summary>
+        /// 删除病人本次住院关注的全部指标项
+        /// </summary>
+        public int DeletePatInterestLabItem(string strPatientID, int nVisitID)
+        {
+            return Execute(Sql("DELETE FROM pat_interest_lab_item WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID));
+        }
+
+        /// <summary>
+        /// 插入病人关注的指标项
+        /// </summary>
+        public int InsertPatInterestLabItem(string strPatientID, int nVisitID, string strItemName)
+        {
+            return Execute(Sql("INSERT INTO pat_interest_lab_item (patient_id, visit_id, item_name) VALUES (:patient_id, :visit_id, :item_name)")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("item_name", strItemName));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCheckDeal
+{
+    /// <summary>
+    /// PatInterestLabItemValidate：参数校验
+    /// </summary>
+    public partial class PatInterestLabItemValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagInfo
+{
+    /// <summary>
+    /// IHDPatDiagnosisListValidate：参数校验
+    /// </summary>
+    public partial class IHDPatDiagnosisListValidate : ValidateBase
+    {
+    }
+}
