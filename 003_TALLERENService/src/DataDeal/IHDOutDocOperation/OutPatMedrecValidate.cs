@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOutDocOperation
+{
+    /// <summary>
+    /// OutPatMedrecValidate：参数校验
+    /// </summary>
+    public partial class OutPatMedrecValidate : ValidateBase
+    {
+    }
+}
