@@ -71,5 +71,129 @@ namespace TALLEREN.Tests
             d.strDisease = null;
             Assert.Contains("clsDiseaseDict.strDisease", T.Fault(() => c.DeleteMedrecTemplet(d)));
         }
+
+        [Fact]
+        public void ToRegister_card_prepay_insurance_visit_code_and_charge_type()
+        {
+            T.Sql("DELETE FROM pat_master_index; DELETE FROM outp_prepay_rcpt; DELETE FROM outp_bill_items; DELETE FROM insurance_accounts; DELETE FROM charge_type_dict");
+            T.Sql("INSERT INTO pat_master_index (patient_id, name, card_status, rund_code) VALUES ('P1', 'Li', '1', 'R9')");
+            T.Sql("INSERT INTO outp_prepay_rcpt VALUES ('P1', 100), ('P1', 50.5), ('P2', 7)");
+            T.Sql("INSERT INTO outp_bill_items (patient_id, visit_date, charges) VALUES ('P1', LOCALTIMESTAMP, 12), ('P1', LOCALTIMESTAMP, 3), ('P1', '2020-01-01', 99)");
+            T.Sql("INSERT INTO insurance_accounts (insurance_no, patient_id, insurance_type, account_balance) VALUES ('I2', 'P1', 'city', 20.5), ('I1', 'P1', 'army', NULL)");
+            T.Sql("INSERT INTO charge_type_dict VALUES (3, '医保')");
+            IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
+            string strStatus = null, strRun = null;
+            Assert.Equal(0, c.GetPatCardStatus("P1", ref strStatus, ref strRun));
+            Assert.Equal("1", strStatus);
+            Assert.Equal("R9", strRun);
+            Assert.Contains("strPatCode", T.Fault(() => c.GetPatCardStatus("", ref strStatus, ref strRun)));
+            double dPay = -1, dCharge = -1;
+            Assert.Equal(0, c.GetPrePay("P1", ref dPay, ref dCharge));
+            Assert.Equal(150.5, dPay);
+            Assert.Equal(15, dCharge);
+            dPay = -1;
+            dCharge = -1;
+            Assert.Equal(0, c.GetPrePay("P3", ref dPay, ref dCharge));
+            Assert.Equal(-1, dPay);
+            Assert.Equal(-1, dCharge);
+            IHDInsuranceAccountsList ins = new IHDInsuranceAccountsList();
+            Assert.Equal(0, c.GetInsuranceInfoList("P1", ref ins));
+            Assert.Equal(new[] { "I1", "I2" }, ins.ConvertAll(x => x.InsuranceNo));
+            Assert.Equal(20.5, ins[1].AccountBalance);
+            int n1 = 0, n2 = 0;
+            Assert.Equal(0, c.GetVisitCode(ref n1));
+            Assert.Equal(0, c.GetVisitCode(ref n2));
+            Assert.Equal(n1 + 1, n2);
+            int nType = 0;
+            Assert.Equal(0, c.GetChargeTypeByName("医保", ref nType));
+            Assert.Equal(3, nType);
+            IHDPatBasicInfo pat = new IHDPatBasicInfo();
+            pat.strName = "kept";
+            Assert.Equal(0, c.GetChargeTypeInfo("P1", ref pat));
+            Assert.Equal("kept", pat.strName);
+        }
+
+        [Fact]
+        public void ToRegister_prices_extra_charge_register_info_and_clinic_types()
+        {
+            T.Sql("DELETE FROM clinic_type_dict; DELETE FROM outp_regist_price; DELETE FROM reform_price");
+            T.Sql("INSERT INTO clinic_type_dict (clinic_type, serial_no, price, clinic_price, reg_class, reg_code, reg_item_name, reg_unit, addfee_flag, storage_type)"
+                + " VALUES ('专家', 2, 10, 30, 'A', 'R1', '挂号费', '次', '1', 'S1'), ('普通', 1, 1, 5, 'A', 'R0', '挂号费', '次', NULL, NULL)");
+            T.Sql("INSERT INTO outp_regist_price VALUES ('自费', NULL, 8), ('自费', '0101', 18)");
+            T.Sql("INSERT INTO reform_price VALUES ('C1', '自费', 6, 4)");
+            IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
+            double d = 0, d2 = 0;
+            Assert.Equal(0, c.GetIndagationPrice("专家", ref d));
+            Assert.Equal(30, d);
+            Assert.Equal(0, c.GetOutpatientPrice("自费", ref d));
+            Assert.Equal(8, d);
+            Assert.Equal(0, c.GetSpecialDepthPrice("0101", "自费", ref d));
+            Assert.Equal(18, d);
+            Assert.Contains("strDeptCode", T.Fault(() => c.GetSpecialDepthPrice(null, "自费", ref d)));
+            Assert.Equal(0, c.GetArmyHealthCareReformPrice("C1", "自费", ref d, ref d2));
+            Assert.Equal(6, d);
+            Assert.Equal(4, d2);
+            char ch = 'x';
+            Assert.Equal(0, c.GetExtraCharge("专家", ref ch));
+            Assert.Equal('1', ch);
+            ch = 'x';
+            Assert.Equal(0, c.GetExtraCharge("普通", ref ch));
+            Assert.Equal('x', ch);
+            IHDRegisterInfo reg = null;
+            Assert.Equal(0, c.GetRegisterInfo("专家", ref reg));
+            Assert.Equal(10, reg.dPrice);
+            Assert.Equal("R1", reg.strRegCode);
+            IHDTBClinicTypeDict t = null;
+            Assert.Equal(0, c.GetClinicPriceInfo("专家", ref t));
+            Assert.Equal("S1", t.strStorageType);
+            Assert.Contains("strClinicType", T.Fault(() => c.GetClinicPriceInfo("", ref t)));
+            IHDTBClinicTypeDictList list = new IHDTBClinicTypeDictList();
+            Assert.Equal(0, c.GetClinicTypeDict(ref list));
+            Assert.Equal(new[] { "普通", "专家" }, list.ConvertAll(x => x.strClinicType));
+        }
+
+        [Fact]
+        public void ToRegister_visits_first_visit_max_code_state_and_lists()
+        {
+            T.Sql("DELETE FROM clinic_master; DELETE FROM pat_master_index");
+            T.Sql("INSERT INTO pat_master_index (patient_id, name, name_phonetic, inp_no, birth_place) VALUES ('P1', 'Li', 'LI', 'Z1', 'BJ')");
+            T.Sql("INSERT INTO clinic_master (visit_date, visit_no, patient_id, name, name_phonetic, outp_id, visit_dept, registeration_status, age)"
+                + " VALUES ('2026-03-01', 1, 'P1', 'Li', 'L', 1, '0101', 0, 30), ('2026-03-02', 5, 'P1', 'Li', 'L', 3, '0101', 0, 30), ('2026-03-02', 6, 'P2', 'Wu', 'W', 1, '0202', 0, 9)");
+            IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
+            int n = -1;
+            Assert.Equal(0, c.IsFirstSeeDoctor("P1", ref n));
+            Assert.Equal(2, n);
+            Assert.Equal(0, c.IsFirstSeeDoctor("P9", ref n));
+            Assert.Equal(0, n);
+            Assert.Equal(0, c.GetMaxOutPatientCode("P1", ref n));
+            Assert.Equal(3, n);
+            Assert.Equal(0, c.InsertRegister(new IHDClinicMaster()));
+            Assert.Equal(0, c.SaveOrderDesc(new IHDTBDOutpOrderDesc()));
+
+            IHDClinicMaster m = new IHDClinicMaster();
+            m.dtVisitDate = new DateTime(2026, 3, 2);
+            m.nVisitNO = 5;
+            m.nRegisterationStatus = 2;
+            Assert.Equal(0, c.UpdateClinicMasterState("d7", m));
+            IHDClinicMasterList list = new IHDClinicMasterList();
+            Assert.Equal(0, c.GetClinicMasterInfoList("0101", ref list));
+            Assert.Equal(new int?[] { 1, 5 }, list.ConvertAll(x => x.nVisitNO));
+            Assert.Equal("d7", list[1].strDoctor);
+            Assert.Equal(2, list[1].nRegisterationStatus);
+            m.nVisitNO = null;
+            Assert.Contains("clsClinicMaster.nVisitNO", T.Fault(() => c.UpdateClinicMasterState("d7", m)));
+
+            IHDClinicMaster q = new IHDClinicMaster();
+            q.dtVisitDate = new DateTime(2026, 3, 1);
+            q.nVisitNO = 1;
+            IHDPatAndClinicMaster pc = null;
+            Assert.Equal(0, c.GetClinicMasterState(q, new IHDPatMasterIndex(), ref pc));
+            Assert.Equal("P1", pc.strPatientID);
+            Assert.Equal("LI", pc.strPatNamePhonetic);
+            Assert.Equal("L", pc.strClinicNamePhonetic);
+            Assert.Equal("Z1", pc.strInpuNO);
+            Assert.Equal(30, pc.nAge);
+            Assert.Contains("clsClinicMaster", T.Fault(() => c.GetClinicMasterState(null, null, ref pc)));
+        }
     }
 }

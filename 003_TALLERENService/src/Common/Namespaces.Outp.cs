@@ -1,0 +1,20 @@
+// Namespaces that the outpatient service files name in their using lines and whose types they don't use.
+namespace DataDeal.DB_Destine
+{
+}
+
+namespace DataDeal.IHDOutDocOperation.IHDHospitalDic
+{
+}
+
+namespace DataDeal.IHDComp
+{
+}
+
+namespace TALLEREN.DataModel.CommonObject
+{
+}
+
+namespace DataDeal.IHDOutDocOperation.ClinicArrange
+{
+}
