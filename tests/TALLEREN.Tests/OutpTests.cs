@@ -195,5 +195,104 @@ namespace TALLEREN.Tests
             Assert.Equal(30, pc.nAge);
             Assert.Contains("clsClinicMaster", T.Fault(() => c.GetClinicMasterState(null, null, ref pc)));
         }
+
+        private static readonly DateTime VD = new DateTime(2026, 4, 1, 9, 0, 0);
+
+        [Fact]
+        public void OutPresc_saves_little_and_enough_amount_prescriptions_lists_and_deletes()
+        {
+            T.Sql("DELETE FROM outp_doctor_presc_master; DELETE FROM outp_order_desc_temp; DELETE FROM outp_bill_items_temp; DELETE FROM outp_doctor_order_items;"
+                + " DELETE FROM outp_order_desc; DELETE FROM outp_bill_items");
+            IOutPrescService c = T.Client<IOutPrescService>(typeof(OutPrescService));
+            IHDOutpDoctorPrescMaster m = new IHDOutpDoctorPrescMaster { PatientID = "P1", VisitDate = VD, VisitNO = 7, OutpID = 1, PrescRiber = "d1" };
+            IHDOutpOrderDescTemp dt = new IHDOutpOrderDescTemp { PatientID = "P1", VisitDate = VD, VisitNO = 7, OrderedByDoctor = "d1" };
+            IHDOutpBillItemsTemp bt = new IHDOutpBillItemsTemp { VisitDate = VD, VisitNO = 7, ItemNO = 1, ItemCode = "A01", Charges = 12.5 };
+            IHDOutpDoctorOrderItems oi = new IHDOutpDoctorOrderItems { dtVisitDate = VD, nVisitNO = 7, OrderNO = 1, nItemNO = 1, strPhamCode = "A01", strPhamSpec = "10mg", nDays = 3 };
+            Assert.Equal(0, c.SaveOutpPrescLittleAmount(m, dt, bt, oi));
+            m.VisitNO = 8;
+            oi.nVisitNO = 8;
+            oi.strPhamCode = "B02";
+            IHDTBDOutpOrderDesc od = new IHDTBDOutpOrderDesc { dtVisitDate = VD, nVisitNO = 8, strPatientID = "P1", strRcptNo = "R1" };
+            IHDTBDOutpBillItems bi = new IHDTBDOutpBillItems { dtVisitDate = VD, nVisitNO = 8, nItemNO = 1, strItemCode = "B02", dCharge = 4 };
+            Assert.Equal(0, c.SaveOutpPrescEnoughAmount(m, od, bi, oi));
+            Assert.Equal(1, T.Sql("UPDATE outp_order_desc SET w_flag = 'x' WHERE rcpt_no = 'R1' AND visit_no = 8"));
+            Assert.Equal(1, T.Sql("UPDATE outp_bill_items SET units = 'x' WHERE item_code = 'B02' AND charges = 4"));
+
+            bi.strItemCode = null;
+            m.VisitNO = 9;
+            Assert.Contains("clsOutpBillItems.strItemCode", T.Fault(() => c.SaveOutpPrescEnoughAmount(m, od, bi, oi)));
+            Assert.Equal(0, T.Sql("DELETE FROM outp_doctor_presc_master WHERE visit_no = 9"));
+            m.PatientID = null;
+            Assert.Contains("clsOutpDoctorPrescMaster.PatientID", T.Fault(() => c.SaveOutpPrescLittleAmount(m, dt, bt, oi)));
+
+            IHDOutpDoctorOrderItemsList items = new IHDOutpDoctorOrderItemsList();
+            Assert.Equal(0, c.GetOutBillItemsList("P1", null, null, ref items));
+            Assert.Equal(new[] { "A01", "B02" }, items.ConvertAll(x => x.strPhamCode));
+            Assert.Equal(3, items[0].nDays);
+            items = new IHDOutpDoctorOrderItemsList();
+            Assert.Equal(0, c.GetOutBillItemsList("P1", "A01", "10mg", ref items));
+            Assert.Single(items);
+            Assert.Equal(1, c.GetOutBillItemsList("P1", "A01", "20mg", ref items));
+
+            IHDTBDOutpDoctorPrescMasterList masters = new IHDTBDOutpDoctorPrescMasterList();
+            Assert.Equal(0, c.GetOrderListByDay("P1", VD.Date, VD.Date.AddDays(1), ref masters));
+            Assert.Equal(new[] { 7, 8 }, masters.ConvertAll(x => x.nVisitNo));
+            Assert.Equal("d1", masters[0].strPrescriber);
+
+            Assert.Equal(0, c.DelOutpDoctorPrescMaster(VD, 7));
+            Assert.Equal(0, c.DelOutpOrderDescTemp(VD, 7));
+            Assert.Equal(0, c.DelOutpBillItemsTemp(VD, 7));
+            Assert.Equal(0, c.DelOutpDoctorOrderItems(VD, 7));
+            Assert.Equal(0, T.Sql("DELETE FROM outp_doctor_presc_master WHERE visit_no = 7; DELETE FROM outp_order_desc_temp; DELETE FROM outp_bill_items_temp; DELETE FROM outp_doctor_order_items WHERE visit_no = 7"));
+            Assert.Equal(1, T.Sql("DELETE FROM outp_doctor_presc_master WHERE visit_no = 8"));
+        }
+
+        [Fact]
+        public void OutPresc_dictionary_lookups()
+        {
+            T.Sql("DELETE FROM drug_constrained_level; DELETE FROM charge_type_dict; DELETE FROM drug_storage_dept; DELETE FROM drug_stock; DELETE FROM special_disease_item;"
+                + " DELETE FROM charge_price_schedule; DELETE FROM drug_name_dict");
+            T.Sql("INSERT INTO drug_constrained_level VALUES ('自费', 'A01', '10mg', 2)");
+            T.Sql("INSERT INTO charge_type_dict VALUES (1, '自费', 'WY')");
+            T.Sql("INSERT INTO drug_storage_dept VALUES ('S2', '西药房', 'WY', 7), ('S3', '中药房', 'ZY', 3)");
+            T.Sql("INSERT INTO drug_stock (storage, drug_code, drug_spec, units, quantity, supply_indicator) VALUES ('S2', 'A01', '10mg', '片', 100, 1), ('S3', 'A01', '5mg', '片', 50, 1)");
+            T.Sql("INSERT INTO special_disease_item VALUES ('A01', '10mg', '片', '慢病用药')");
+            T.Sql("INSERT INTO charge_price_schedule VALUES ('自费', 1, 1, 0)");
+            T.Sql("INSERT INTO drug_name_dict VALUES ('A01', '阿莫西林', 1, 'AMXL', 'A', '1'), ('A02', '阿奇霉素', 1, 'AQMS', 'A', '0')");
+            IOutPrescService c = T.Client<IOutPrescService>(typeof(OutPrescService));
+            int n = -1;
+            Assert.Equal(0, c.GetOutBillItemsLevel("自费", "A01", null, ref n));
+            Assert.Equal(2, n);
+            n = -1;
+            Assert.Equal(1, c.GetOutBillItemsLevel("医保", "A01", "10mg", ref n));
+            Assert.Equal(-1, n);
+            Assert.Contains("strItemCode", T.Fault(() => c.GetOutBillItemsLevel("自费", "", null, ref n)));
+            string strType = null, strCode = null, strName = null;
+            Assert.Equal(0, c.GetStorageTypeByChargeType("自费", ref strType));
+            Assert.Equal("WY", strType);
+            Assert.Equal(0, c.GetStorageInfoBystorageType("WY", ref strCode, ref strName));
+            Assert.Equal("S2", strCode);
+            Assert.Equal("西药房", strName);
+            Assert.Equal(0, c.GetLimitDayByStorgeCode("S3", ref strName, ref n));
+            Assert.Equal("中药房", strName);
+            Assert.Equal(3, n);
+            ModelMapping.DrugStock stock = null;
+            Assert.Equal(0, c.GetDrugStandard(1, "ZY", null, "A01", ref stock));
+            Assert.Equal("5mg", stock.DrugSpec);
+            Assert.Equal(0, c.GetDrugStandard(1, null, "S2", "A01", ref stock));
+            Assert.Equal(100, stock.Quantity);
+            Assert.Contains("strDrugCode", T.Fault(() => c.GetDrugStandard(1, null, "S2", null, ref stock)));
+            string strSm = null;
+            Assert.Equal(0, c.GetSpecialDiseaseEntity("A01", "10mg", null, ref strSm));
+            Assert.Equal("慢病用药", strSm);
+            ModelMapping.ChargePriceSchedule sched = null;
+            Assert.Equal(0, c.GetChargePriceSchedule("自费", ref sched));
+            Assert.Equal(1, sched.PriceCoeffDenominator);
+            ModelMapping.DrugNameDict drug = null;
+            Assert.Equal(0, c.GetOutpOrderDict("A", '0', null, null, 'A', ref drug));
+            Assert.Equal("A02", drug.DrugCode);
+            Assert.Equal(0, c.GetOutpOrderDict(null, '1', "自费", "A01", 'A', ref drug));
+            Assert.Equal("阿莫西林", drug.DrugName);
+        }
     }
 }

@@ -18,3 +18,11 @@ namespace TALLEREN.DataModel.CommonObject
 namespace DataDeal.IHDOutDocOperation.ClinicArrange
 {
 }
+
+namespace DataDeal.IHDBasInfo
+{
+}
+
+namespace TALLEREN.DataModel.DataSetModel
+{
+}
