@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using DataDeal;
+using DataDeal.IHDOutDocOperation;
+using NHibernate;
 using TALLEREN.DataModel;
 using TALLEREN.IService;
 using TALLEREN.Service;
@@ -77,10 +80,10 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM pat_master_index; DELETE FROM outp_prepay_rcpt; DELETE FROM outp_bill_items; DELETE FROM insurance_accounts; DELETE FROM charge_type_dict");
             T.Sql("INSERT INTO pat_master_index (patient_id, name, card_status, rund_code) VALUES ('P1', 'Li', '1', 'R9')");
-            T.Sql("INSERT INTO outp_prepay_rcpt VALUES ('P1', 100), ('P1', 50.5), ('P2', 7)");
+            T.Sql("INSERT INTO outp_prepay_rcpt (patient_id, amount) VALUES ('P1', 100), ('P1', 50.5), ('P2', 7)");
             T.Sql("INSERT INTO outp_bill_items (patient_id, visit_date, charges) VALUES ('P1', LOCALTIMESTAMP, 12), ('P1', LOCALTIMESTAMP, 3), ('P1', '2020-01-01', 99)");
             T.Sql("INSERT INTO insurance_accounts (insurance_no, patient_id, insurance_type, account_balance) VALUES ('I2', 'P1', 'city', 20.5), ('I1', 'P1', 'army', NULL)");
-            T.Sql("INSERT INTO charge_type_dict VALUES (3, '医保')");
+            T.Sql("INSERT INTO charge_type_dict (charge_type_code, charge_type_name) VALUES (3, '医保')");
             IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
             string strStatus = null, strRun = null;
             Assert.Equal(0, c.GetPatCardStatus("P1", ref strStatus, ref strRun));
@@ -119,8 +122,8 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM clinic_type_dict; DELETE FROM outp_regist_price; DELETE FROM reform_price");
             T.Sql("INSERT INTO clinic_type_dict (clinic_type, serial_no, price, clinic_price, reg_class, reg_code, reg_item_name, reg_unit, addfee_flag, storage_type)"
                 + " VALUES ('专家', 2, 10, 30, 'A', 'R1', '挂号费', '次', '1', 'S1'), ('普通', 1, 1, 5, 'A', 'R0', '挂号费', '次', NULL, NULL)");
-            T.Sql("INSERT INTO outp_regist_price VALUES ('自费', NULL, 8), ('自费', '0101', 18)");
-            T.Sql("INSERT INTO reform_price VALUES ('C1', '自费', 6, 4)");
+            T.Sql("INSERT INTO outp_regist_price (charge_type, dept_code, price) VALUES ('自费', NULL, 8), ('自费', '0101', 18)");
+            T.Sql("INSERT INTO reform_price (clinic_code, charge_type, clinic_price, charge_price) VALUES ('C1', '自费', 6, 4)");
             IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
             double d = 0, d2 = 0;
             Assert.Equal(0, c.GetIndagationPrice("专家", ref d));
@@ -252,13 +255,13 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM drug_constrained_level; DELETE FROM charge_type_dict; DELETE FROM drug_storage_dept; DELETE FROM drug_stock; DELETE FROM special_disease_item;"
                 + " DELETE FROM charge_price_schedule; DELETE FROM drug_name_dict");
-            T.Sql("INSERT INTO drug_constrained_level VALUES ('自费', 'A01', '10mg', 2)");
-            T.Sql("INSERT INTO charge_type_dict VALUES (1, '自费', 'WY')");
-            T.Sql("INSERT INTO drug_storage_dept VALUES ('S2', '西药房', 'WY', 7), ('S3', '中药房', 'ZY', 3)");
+            T.Sql("INSERT INTO drug_constrained_level (charge_type, item_code, item_spec, constrained_level) VALUES ('自费', 'A01', '10mg', 2)");
+            T.Sql("INSERT INTO charge_type_dict (charge_type_code, charge_type_name, storage_type) VALUES (1, '自费', 'WY')");
+            T.Sql("INSERT INTO drug_storage_dept (storage_code, storage_name, storage_type, limit_day) VALUES ('S2', '西药房', 'WY', 7), ('S3', '中药房', 'ZY', 3)");
             T.Sql("INSERT INTO drug_stock (storage, drug_code, drug_spec, units, quantity, supply_indicator) VALUES ('S2', 'A01', '10mg', '片', 100, 1), ('S3', 'A01', '5mg', '片', 50, 1)");
-            T.Sql("INSERT INTO special_disease_item VALUES ('A01', '10mg', '片', '慢病用药')");
-            T.Sql("INSERT INTO charge_price_schedule VALUES ('自费', 1, 1, 0)");
-            T.Sql("INSERT INTO drug_name_dict VALUES ('A01', '阿莫西林', 1, 'AMXL', 'A', '1'), ('A02', '阿奇霉素', 1, 'AQMS', 'A', '0')");
+            T.Sql("INSERT INTO special_disease_item (item_code, item_spec, units, sm) VALUES ('A01', '10mg', '片', '慢病用药')");
+            T.Sql("INSERT INTO charge_price_schedule (charge_type, price_coeff_numerator, price_coeff_denominator, charge_special_indicator) VALUES ('自费', 1, 1, 0)");
+            T.Sql("INSERT INTO drug_name_dict (drug_code, drug_name, std_indicator, input_code, item_class, user_flag) VALUES ('A01', '阿莫西林', 1, 'AMXL', 'A', '1'), ('A02', '阿奇霉素', 1, 'AQMS', 'A', '0')");
             IOutPrescService c = T.Client<IOutPrescService>(typeof(OutPrescService));
             int n = -1;
             Assert.Equal(0, c.GetOutBillItemsLevel("自费", "A01", null, ref n));
@@ -293,6 +296,185 @@ namespace TALLEREN.Tests
             Assert.Equal("A02", drug.DrugCode);
             Assert.Equal(0, c.GetOutpOrderDict(null, '1', "自费", "A01", 'A', ref drug));
             Assert.Equal("阿莫西林", drug.DrugName);
+        }
+            /// <summary>
+        /// Runs rules on a session of the service's own factory in a committed transaction (outside
+        /// the ambient transaction that Mono shows on the test thread).
+        /// </summary>
+        private static void Committed(Action<ISession> a)
+        {
+            using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
+            {
+                ISession session = NHibernateDatabaseFactory.GetISession();
+                using (ITransaction tx = session.BeginTransaction())
+                {
+                    a(session);
+                    tx.Commit();
+                }
+                session.Close();
+            }
+        }
+
+        private static OutpBillItemRules BillRules(ISession session)
+        {
+            OutpBillItemRules r = new OutpBillItemRules(new OutpBillItemDAO(session));
+            r.SetValidate(new OutpBillItemValidate());
+            return r;
+        }
+
+        private static IHDTBDOutpBillItems Bill(int nVisitNo, int nItemNo, string strCode, double dCharge)
+        {
+            return new IHDTBDOutpBillItems { dtVisitDate = VD, nVisitNO = nVisitNo, nItemNO = nItemNo, strItemCode = strCode, dCharge = dCharge, strPerformedBy = "PH" };
+        }
+
+        [Fact]
+        public void OutDocPresc_bill_items_insert_update_read_delete_and_prices()
+        {
+            T.Sql("DELETE FROM outp_bill_items; DELETE FROM outp_order_desc; DELETE FROM outp_doctor_presc_master; DELETE FROM price_list");
+            T.Sql("INSERT INTO outp_order_desc (visit_date, visit_no, patient_id, outp_id) VALUES (@p0, 7, 'P1', 2), (@p0, 8, 'P1', 3)", VD);
+            T.Sql("INSERT INTO outp_doctor_presc_master (patient_id, outp_id, visit_date, visit_no, charge_flag) VALUES ('P1', 2, @p0, 7, 0), ('P1', 2, @p1, 9, 0)", VD, VD.AddHours(1));
+            T.Sql("INSERT INTO price_list (item_class, item_code, item_spec, units, price, start_date, stop_date, performed_by, class_on_outp_rcpt) VALUES"
+                + " ('A', 'X1', '1', '次', 5, '2020-01-01', NULL, 'LAB', 'C'), ('A', 'X1', '2', '次', 9, '2020-01-01', '2021-01-01', NULL, NULL)");
+            IOutDocPrescService c = T.Client<IOutDocPrescService>(typeof(OutDocPrescService));
+            IHDTBDOutpBillItemsList items = new IHDTBDOutpBillItemsList();
+            items.Add(Bill(7, 1, "X1", 5));
+            items.Add(Bill(7, 2, "X2", 6));
+            items.Add(Bill(8, 1, "X3", 7));
+            Assert.Equal(0, c.InsertOutpBillItemList(items));
+            IHDTBDOutpBillItems b = Bill(7, 2, "X2", 60);
+            Assert.Equal(0, c.UpdateOutpBillItem(b));
+            IHDTBDOutpBillItemsList read = new IHDTBDOutpBillItemsList();
+            Assert.Equal(0, c.GetOutpBillItems(VD, 7, ref read));
+            Assert.Equal(new double?[] { 5, 60 }, read.ConvertAll(x => x.dCharge));
+            Assert.Equal("PH", read[0].strPerformedBy);
+            read = new IHDTBDOutpBillItemsList();
+            Assert.Equal(0, c.GetOutpBillItemsByPatId("P1", 2, ref read));
+            Assert.Equal(2, read.Count);
+            Assert.Contains("strPatientID", T.Fault(() => c.GetOutpBillItemsByPatId(null, 2, ref read)));
+            int n = -1;
+            Assert.Equal(0, c.GetMaxItemCode("P1", 2, ref n));
+            Assert.Equal(2, n);
+            Assert.Equal(0, c.GetMaxItemCode("P1", 5, ref n));
+            Assert.Equal(0, n);
+
+            int nVisitNo = 0;
+            DateTime dt = DateTime.MinValue;
+            Assert.Equal(0, c.GetClinicIndexAndTime("P1", 2, 0, null, ref nVisitNo, ref dt));
+            Assert.Equal(9, nVisitNo);
+            Assert.Equal(0, c.GetClinicIndexAndTime("P1", 2, 0, "PH", ref nVisitNo, ref dt));
+            Assert.Equal(7, nVisitNo);
+            Assert.Equal(VD, dt);
+
+            IHDTBDOutpPriceInfoList prices = new IHDTBDOutpPriceInfoList();
+            Assert.Equal(0, c.GetItemCosts("X1", 'A', ref prices));
+            Assert.Equal(5, Assert.Single(prices).dPrice);
+            Assert.Equal('C', prices[0].chClassOnOutpRcpt);
+            Assert.Equal("LAB", prices[0].strPerformanceBy);
+
+            // these two deletes never commit: the service returns 0 and the rows stay
+            Assert.Equal(0, c.DeleteLocalValuation(2, "P1", 1));
+            Assert.Equal(0, c.DeleteOutpBillItems(7, VD));
+            Assert.Equal(0, c.DeleteOutpBillItem(VD, 8, 1));
+            read = new IHDTBDOutpBillItemsList();
+            Assert.Equal(0, c.GetOutpBillItemsByPatId("P1", 2, ref read));
+            Assert.Equal(2, read.Count);
+            Committed(session =>
+            {
+                Assert.Equal(1, BillRules(session).DeleteLocalValuation(2, "P1", 1));
+                Assert.Equal(0, BillRules(session).DeleteLocalValuation(3, "P1", 2));
+                Assert.Equal(1, BillRules(session).DeleteOutpBillItems(7, VD));
+            });
+            Assert.Equal(0, T.Sql("DELETE FROM outp_bill_items"));
+        }
+
+        [Fact]
+        public void OutDocPresc_order_desc_storage_presc_items_and_assistant()
+        {
+            T.Sql("DELETE FROM outp_order_desc; DELETE FROM drug_storage_dept; DELETE FROM charge_type_dict; DELETE FROM outp_doctor_presc_items; DELETE FROM outp_doctor_assistant");
+            T.Sql("INSERT INTO charge_type_dict (charge_type_code, charge_type_name, storage_type) VALUES (1, '自费', 'WY')");
+            T.Sql("INSERT INTO drug_storage_dept (storage_code, storage_name, storage_type, limit_day) VALUES ('S2', '西药房', 'WY', 7), ('S1', '急诊药房', 'WY', 1), ('S3', '中药房', 'ZY', 3)");
+            IOutDocPrescService c = T.Client<IOutDocPrescService>(typeof(OutDocPrescService));
+            IHDTBDOutpOrderDesc od = new IHDTBDOutpOrderDesc { dtVisitDate = new DateTime(2000, 1, 1), nVisitNO = 31, strPatientID = "P1", strOrderedByDoctor = "d1" };
+            Assert.Equal(0, c.InsertOutpOrderDesc(ref od));
+            Assert.True((DateTime.Now - od.dtVisitDate).Duration() < TimeSpan.FromHours(1));
+            IHDTBDOutpOrderDesc read = null;
+            Assert.Equal(0, c.GetOutpOrderDesc(od.dtVisitDate, 31, ref read));
+            Assert.Equal("d1", read.strOrderedByDoctor);
+            Assert.Equal(1, c.GetOutpOrderDesc(od.dtVisitDate, 32, ref read));
+            od.strPatientID = null;
+            Assert.Contains("clsOutpOrderDesc.strPatientID", T.Fault(() => c.InsertOutpOrderDesc(ref od)));
+
+            IHDTBDOutpOrderDescList orders = new IHDTBDOutpOrderDescList();
+            orders.Add(new IHDTBDOutpOrderDesc { dtVisitDate = VD, nVisitNO = 41, strPatientID = "P2" });
+            orders.Add(new IHDTBDOutpOrderDesc { dtVisitDate = VD, nVisitNO = 42, strPatientID = "P2" });
+            // SaveClinicOrderInfo, DeleteOrderInfo and SaveOutpDoctorAssistant never commit
+            Assert.Equal(0, c.SaveClinicOrderInfo(orders));
+            Assert.Equal(1, c.GetOutpOrderDesc(VD, 41, ref read));
+            Committed(session => Assert.Equal(2, BillRules(session).SaveClinicOrderInfo(orders)));
+            Assert.Equal(0, c.DeleteOrderInfo(41, VD));
+            Assert.Equal(0, c.GetOutpOrderDesc(VD, 41, ref read));
+            Committed(session => Assert.Equal(1, BillRules(session).DeleteOrderInfo(41, VD)));
+            Assert.Equal(0, c.GetOutpOrderDesc(VD, 42, ref read));
+            Assert.Equal(1, c.GetOutpOrderDesc(VD, 41, ref read));
+            orders[0].strPatientID = "";
+            Assert.Contains("clsClinicOrder.strPatientID", T.Fault(() => c.SaveClinicOrderInfo(orders)));
+
+            IHDOutpPrescStorageList storages = new IHDOutpPrescStorageList();
+            Assert.Equal(0, c.SearchOutpPrescStorage("自费", ref storages));
+            Assert.Equal(new[] { "S1", "S2" }, storages.ConvertAll(x => x.strStorageCode));
+            Assert.Equal(1, c.SearchOutpPrescStorage("医保", ref storages));
+
+            IHDTBDOutpDoctorPrescItemsList pi = new IHDTBDOutpDoctorPrescItemsList();
+            pi.Add(new IHDTBDOutpDoctorPrescItems { dtVisitDate = VD, nVisitNO = 5, nItemNO = 2, strPhamCode = "B", nAmount = 2 });
+            pi.Add(new IHDTBDOutpDoctorPrescItems { dtVisitDate = VD, nVisitNO = 5, nItemNO = 1, strPhamCode = "A", nDays = 3 });
+            Assert.Equal(0, c.InsertOutpDoctorPrescItemsList(pi));
+            IHDTBDOutpDoctorPrescItemsList piRead = new IHDTBDOutpDoctorPrescItemsList();
+            Assert.Equal(0, c.GetOutpDoctorPrescItemsList(VD, 5, ref piRead));
+            Assert.Equal(new[] { "A", "B" }, piRead.ConvertAll(x => x.strPhamCode));
+            Assert.Equal(2, piRead[1].nAmount);
+
+            ModelMapping.OutpDoctorAssistant a = new ModelMapping.OutpDoctorAssistant { VisitDate = VD, VisitNo = 5, PatientId = "P1", Doctor = "d1", Assistant = "a1" };
+            Assert.Equal(0, c.SaveOutpDoctorAssistant(a));
+            Assert.Equal(0, T.Sql("DELETE FROM outp_doctor_assistant"));
+            Committed(session => Assert.Equal(1, BillRules(session).SaveOutpDoctorAssistant(a)));
+            Assert.Equal(1, T.Sql("DELETE FROM outp_doctor_assistant WHERE assistant = 'a1' AND visit_no = 5 AND visit_date = @p0", VD));
+        }
+
+        [Fact]
+        public void OutDocPresc_temps_save_read_and_delete()
+        {
+            T.Sql("DELETE FROM outp_order_desc_temp; DELETE FROM outp_bill_items_temp");
+            IOutDocPrescService c = T.Client<IOutDocPrescService>(typeof(OutDocPrescService));
+            ModelMapping.OutpOrderDesc od = new ModelMapping.OutpOrderDesc { PatientId = "P1", OutpId = 4, VisitDate = VD, VisitNo = 11 };
+            IHDTBDOutpBillItemsList items = new IHDTBDOutpBillItemsList();
+            items.Add(Bill(11, 2, "Y2", 2));
+            items.Add(Bill(11, 1, "Y1", 1));
+            items.Add(Bill(12, 1, "Y3", 3));
+            // none of the temp writes commits: the service returns 0 and nothing changes
+            Assert.Equal(0, c.SaveOutpOrderDescTemp(od));
+            Assert.Equal(0, c.SaveOutpBillItemsTemp(items));
+            IHDTBDOutpBillItemsList read = new IHDTBDOutpBillItemsList();
+            Assert.Equal(0, c.GetOutBillItemsTemp("P1", 4, ref read));
+            Assert.Empty(read);
+            Committed(session =>
+            {
+                Assert.Equal(1, BillRules(session).SaveOutpOrderDescTemp(od));
+                Assert.Equal(3, BillRules(session).SaveOutpBillItemsTemp(items));
+            });
+            Assert.Equal(0, c.GetOutBillItemsTemp("P1", 4, ref read));
+            Assert.Equal(new[] { "Y1", "Y2" }, read.ConvertAll(x => x.strItemCode));
+            Assert.Equal(0, c.DeleteOutpOrderDescTemp(11, VD));
+            Assert.Equal(0, c.DeleteOutpBillItemsTemp(11, VD));
+            Assert.Equal(3, T.Sql("UPDATE outp_bill_items_temp SET units = 'u'"));
+            Committed(session =>
+            {
+                Assert.Equal(1, BillRules(session).DeleteOutpOrderDescTemp(11, VD));
+                Assert.Equal(2, BillRules(session).DeleteOutpBillItemsTemp(11, VD));
+            });
+            Assert.Equal(0, T.Sql("DELETE FROM outp_order_desc_temp"));
+            Assert.Equal(1, T.Sql("DELETE FROM outp_bill_items_temp"));
+            od.PatientId = null;
+            Assert.Contains("clsOutpOrderDescTemp.PatientId", T.Fault(() => c.SaveOutpOrderDescTemp(od)));
         }
     }
 }

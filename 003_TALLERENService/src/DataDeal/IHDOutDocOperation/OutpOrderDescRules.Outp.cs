@@ -1,3 +1,4 @@
+using System;
 using TALLEREN.DataModel;
 
 namespace DataDeal.IHDOutDocOperation
@@ -12,6 +13,14 @@ namespace DataDeal.IHDOutDocOperation
             m_clsValidate.CheckRequired(clsOutpOrderDesc, "clsOutpOrderDesc");
             m_clsValidate.CheckRequired(clsOutpOrderDesc.strPatientID, "clsOutpOrderDesc.strPatientID");
             return m_clsDAO.InsertOutpOrderDesc(clsOutpOrderDesc);
+        }
+    
+        /// <summary>
+        /// 一次就诊的门诊医嘱主记录
+        /// </summary>
+        public int GetOutpOrderDesc(DateTime dtVisitDate, int nVisitNO, ref IHDTBDOutpOrderDesc clsOutpOrderDesc)
+        {
+            return m_clsDAO.GetOutpOrderDesc(dtVisitDate, nVisitNO, ref clsOutpOrderDesc);
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOutDocOperation
+{
+    /// <summary>
+    /// OutpBillItemValidate：参数校验
+    /// </summary>
+    public partial class OutpBillItemValidate : ValidateBase
+    {
+    }
+}
