@@ -1054,7 +1054,7 @@ namespace TALLEREN.Service
                     // affected depends on how the rules match it.
                     IHDFollowupVisitPlanItem clsFollowupVisitPlanItem = new IHDFollowupVisitPlanItem();
                     clsFollowupVisitPlanItem.strPlanNo = strPlanNo;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.FOLLOWUPVISIT_STATUS_STOP;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.STOPED;
                     int nRet = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 
                     // The transaction is committed even when no row changed. Only the return value
@@ -1114,7 +1114,7 @@ namespace TALLEREN.Service
                     clsFollowupVisitPlanItem.nPlanItemNo = nPlanItemNo;
                     clsFollowupVisitPlanItem.nVisitNo = nVisitNo;
                     clsFollowupVisitPlanItem.dtVisitDateTime = dtVisitDateTime;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.FOLLOWUPVISIT_STATUS_VISIT;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.VISITING;
                     int nRet = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 
                     // A count of 0 still commits. The caller sees 1.
@@ -1168,7 +1168,7 @@ namespace TALLEREN.Service
                     IHDFollowupVisitPlanItem clsFollowupVisitPlanItem = new IHDFollowupVisitPlanItem();
                     clsFollowupVisitPlanItem.strPlanNo = strPlanNo;
                     clsFollowupVisitPlanItem.nPlanItemNo = nPlanItemNo;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.FOLLOWUPVISIT_STATUS_END;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.VISITED;
                     int nRet = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 
                     // As in StartFollowupVisit, the transaction is committed either way, and the

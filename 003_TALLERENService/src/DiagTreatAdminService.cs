@@ -811,7 +811,7 @@ namespace TALLEREN.Service
                     // number. What the update matches is left to the items rules.
                     IHDFollowupVisitPlanItem  clsFollowupVisitPlanItem = new IHDFollowupVisitPlanItem ();
                     clsFollowupVisitPlanItem.strPlanNo = strPlanNo;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.Stop;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.STOPED;
 
                     int nRetCode = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 
@@ -862,7 +862,7 @@ namespace TALLEREN.Service
                     clsFollowupVisitPlanItem.nPlanItemNo = nPlanItemNo;
                     clsFollowupVisitPlanItem.nVisitNo = nVisitNo;
                     clsFollowupVisitPlanItem.dtVisitDateTime = dtVisitDateTime;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.Start;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.VISITING;
 
                     int nRetCode = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 
@@ -910,7 +910,7 @@ namespace TALLEREN.Service
                     IHDFollowupVisitPlanItem clsFollowupVisitPlanItem = new IHDFollowupVisitPlanItem();
                     clsFollowupVisitPlanItem.strPlanNo = strPlanNo;
                     clsFollowupVisitPlanItem.nPlanItemNo = nPlanItemNo;
-                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.End;
+                    clsFollowupVisitPlanItem.eFollowupVisitStatus = IHDEnumFollowupVisitStatus.VISITED;
 
                     int nRetCode = clsFollowupVisitItemsRules.UpdateFollowupVisitPlanItem(clsFollowupVisitPlanItem);
 

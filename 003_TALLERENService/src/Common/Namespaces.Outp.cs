@@ -26,3 +26,35 @@ namespace DataDeal.IHDBasInfo
 namespace TALLEREN.DataModel.DataSetModel
 {
 }
+
+namespace TALLEREN.IHDASAccess.SmartHIS
+{
+}
+
+namespace TALLEREN.DataModel.Exceptions
+{
+}
+
+namespace TALLEREN.DataModel.Interface
+{
+}
+
+namespace TALLEREN.ActCommon.Util
+{
+}
+
+namespace DataDeal.His
+{
+}
+
+namespace DataDeal.IHDActCommon
+{
+}
+
+namespace DataDeal.IHDOutpBase
+{
+}
+
+namespace DataDeal.IHDHospitalDict
+{
+}

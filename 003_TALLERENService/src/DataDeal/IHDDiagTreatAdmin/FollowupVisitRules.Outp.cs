@@ -1,0 +1,50 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    public partial class FollowupVisitRules
+    {
+        /// <summary>
+        /// 复诊随访计划列表，查询对象必填
+        /// </summary>
+        public int GetFollowupVisitPlanList(IHDFollowupVisitPlanQry clsFollowupVisitPlanQry, ref IHDFollowupVisitPlanList clsListFollowupVisitPlan)
+        {
+            m_clsValidate.CheckRequired(clsFollowupVisitPlanQry, "clsFollowupVisitPlanQry");
+            m_clsValidate.CheckRequired(clsListFollowupVisitPlan, "clsListFollowupVisitPlan");
+            return m_clsDAO.GetFollowupVisitPlanList(clsFollowupVisitPlanQry, ref clsListFollowupVisitPlan);
+        }
+
+        /// <summary>
+        /// 新计划号
+        /// </summary>
+        public int FetchFollowupVisitPlanNo(ref string strPlanNo)
+        {
+            return m_clsDAO.FetchFollowupVisitPlanNo(ref strPlanNo);
+        }
+
+        /// <summary>
+        /// 插入复诊随访计划：计划号、病人ID必填
+        /// </summary>
+        public int InsertFollowupVisitPlan(IHDFollowupVisitPlan clsFollowupVisitPlan)
+        {
+            CheckPlan(clsFollowupVisitPlan);
+            return m_clsDAO.InsertFollowupVisitPlan(clsFollowupVisitPlan);
+        }
+
+        /// <summary>
+        /// 改复诊随访计划：计划号、病人ID必填
+        /// </summary>
+        public int UpdateFollowupVisitPlan(IHDFollowupVisitPlan clsFollowupVisitPlan)
+        {
+            CheckPlan(clsFollowupVisitPlan);
+            return m_clsDAO.UpdateFollowupVisitPlan(clsFollowupVisitPlan);
+        }
+
+        private void CheckPlan(IHDFollowupVisitPlan c)
+        {
+            m_clsValidate.CheckRequired(c, "clsFollowupVisitPlan");
+            m_clsValidate.CheckRequired(c.strPlanNo, "clsFollowupVisitPlan.strPlanNo");
+            m_clsValidate.CheckRequired(c.strPatientId, "clsFollowupVisitPlan.strPatientId");
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// FollowupVisitValidate：参数校验
+    /// </summary>
+    public partial class FollowupVisitValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// IHDClinicRecValidate：参数校验
+    /// </summary>
+    public partial class IHDClinicRecValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// IHDFollowupVisitPlanValidate：参数校验
+    /// </summary>
+    public partial class IHDFollowupVisitPlanValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// IHDOutpMRValidate：参数校验
+    /// </summary>
+    public partial class IHDOutpMRValidate : ValidateBase
+    {
+    }
+}

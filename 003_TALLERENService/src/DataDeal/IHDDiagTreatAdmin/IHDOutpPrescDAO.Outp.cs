@@ -1,0 +1,21 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    public partial class IHDOutpPrescDAO
+    {
+        /// <summary>
+        /// 各次就诊（就诊日期、就诊号）的门诊处方，按医嘱单号、项目序号；返回查到的行数
+        /// </summary>
+        public int SearchOutpPrescs(IHDPrescsQryList clsListPresecQry, ref IHDOutpPrescList clsListOutpPresc)
+        {
+            int nRut = 0;
+            foreach (LANNEVELPrescsQry q in clsListPresecQry)
+            {
+                nRut += Fill(clsListOutpPresc, Sql("SELECT * FROM outp_presc WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
+                    .P("visit_date", q.dtVisitDate).P("visit_no", q.nVisitNO), OutpPrescDAO.ReadPresc);
+            }
+            return nRut;
+        }
+    }
+}

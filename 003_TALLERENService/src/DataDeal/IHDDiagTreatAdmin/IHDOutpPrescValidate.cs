@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// IHDOutpPrescValidate：参数校验
+    /// </summary>
+    public partial class IHDOutpPrescValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    public partial class OutpOrdersDAO
+    {
+        /// <summary>
+        /// 一次就诊的门诊医嘱（医嘱单号最大的一张）
+        /// </summary>
+        public int GetOutpOrders(DateTime dtVisitDate, int nVisitNO, ref IHDOutpOrder clsOutpOrder)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT * FROM outp_orders WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no DESC")
+                .P("visit_date", dtVisitDate).P("visit_no", nVisitNO));
+            if (list.Count > 0)
+            {
+                IDictionary r = list[0];
+                clsOutpOrder = new IHDOutpOrder();
+                clsOutpOrder.strPatientID = S(r, "patient_id");
+                clsOutpOrder.nVisitNO = N(r, "visit_no");
+                clsOutpOrder.strSerialNO = S(r, "serial_no");
+                clsOutpOrder.dtVisitDate = DT(r, "visit_date");
+                clsOutpOrder.strOrderedBy = S(r, "ordered_by");
+                clsOutpOrder.strDoctor = S(r, "doctor");
+                clsOutpOrder.dtOrderDate = DT(r, "order_date");
+            }
+            return list.Count;
+        }
+
+        /// <summary>
+        /// 插入门诊医嘱
+        /// </summary>
+        public int InsertOutpOrders(IHDOutpOrder c)
+        {
+            return Execute(Sql("INSERT INTO outp_orders (patient_id, visit_no, serial_no, visit_date, ordered_by, doctor, order_date) VALUES (:patient_id,"
+                + " :visit_no, :serial_no, :visit_date, :ordered_by, :doctor, :order_date)")
+                .P("patient_id", c.strPatientID).P("visit_no", c.nVisitNO).P("serial_no", c.strSerialNO).P("visit_date", c.dtVisitDate)
+                .P("ordered_by", c.strOrderedBy).P("doctor", c.strDoctor).P("order_date", c.dtOrderDate));
+        }
+
+        /// <summary>
+        /// 新医嘱单号（序列 outp_order_serial_no_seq）
+        /// </summary>
+        public int FetchNewOutpOrderSeriesNo(ref string strSerialNo)
+        {
+            strSerialNo = NextVal("outp_order_serial_no_seq").ToString();
+            return 1;
+        }
+
+        /// <summary>
+        /// 新处方ID（序列 outp_presc_id_seq）
+        /// </summary>
+        public int FetchNewOutpPrescID(ref int nPrescID)
+        {
+            nPrescID = (int)NextVal("outp_presc_id_seq");
+            return 1;
+        }
+    }
+}

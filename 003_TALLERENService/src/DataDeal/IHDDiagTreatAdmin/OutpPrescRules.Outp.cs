@@ -1,0 +1,48 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    public partial class OutpPrescRules
+    {
+        private void CheckPresc(IHDOutpPresc c)
+        {
+            m_clsValidate.CheckRequired(c, "clsOutpPresc");
+            m_clsValidate.CheckRequired(c.strSerialNO, "clsOutpPresc.strSerialNO");
+            m_clsValidate.CheckRequired(c.nItemNO, "clsOutpPresc.nItemNO");
+        }
+
+        /// <summary>
+        /// 插入一组门诊处方：每条的医嘱单号、项目序号必填；返回插入的行数
+        /// </summary>
+        public int InsertOutpPrescs(IHDOutpPrescList clsListOutpPresc)
+        {
+            m_clsValidate.CheckRequired(clsListOutpPresc, "clsListOutpPresc");
+            int nRut = 0;
+            foreach (IHDOutpPresc c in clsListOutpPresc)
+            {
+                CheckPresc(c);
+                nRut += m_clsDAO.InsertOutpPresc(c);
+            }
+            return nRut;
+        }
+
+        /// <summary>
+        /// 删除门诊处方，医嘱单号和项目序号必填
+        /// </summary>
+        public int DeleteOutpPresc(string strSerialNO, int? nItemNO)
+        {
+            m_clsValidate.CheckRequired(strSerialNO, "strSerialNO");
+            m_clsValidate.CheckRequired(nItemNO, "nItemNO");
+            return m_clsDAO.DeleteOutpPresc(strSerialNO, nItemNO);
+        }
+
+        /// <summary>
+        /// 改门诊处方，医嘱单号和项目序号必填
+        /// </summary>
+        public int UpdateOutpPresc(IHDOutpPresc clsOutpPresc)
+        {
+            CheckPresc(clsOutpPresc);
+            return m_clsDAO.UpdateOutpPresc(clsOutpPresc);
+        }
+    }
+}

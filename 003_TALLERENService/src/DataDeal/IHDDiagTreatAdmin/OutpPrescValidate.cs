@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// OutpPrescValidate：参数校验
+    /// </summary>
+    public partial class OutpPrescValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    public partial class OutpTreatRecRules
+    {
+        private void CheckTreat(IHDOutpTreat c)
+        {
+            m_clsValidate.CheckRequired(c, "clsOutpTreat");
+            m_clsValidate.CheckRequired(c.strSerialNO, "clsOutpTreat.strSerialNO");
+            m_clsValidate.CheckRequired(c.nItemNO, "clsOutpTreat.nItemNO");
+        }
+
+        /// <summary>
+        /// 一次就诊的门诊处置
+        /// </summary>
+        public int GetOutpTreats(DateTime dtVisitDate, int nVisitNO, ref IHDOutpTreatList clsListOutpTreat)
+        {
+            m_clsValidate.CheckRequired(clsListOutpTreat, "clsListOutpTreat");
+            return m_clsDAO.GetOutpTreats(dtVisitDate, nVisitNO, ref clsListOutpTreat);
+        }
+
+        /// <summary>
+        /// 插入一组门诊处置：每条的医嘱单号、项目序号必填；返回插入的行数
+        /// </summary>
+        public int InsertOutpTreatList(IHDOutpTreatList clsListOutpTreat)
+        {
+            m_clsValidate.CheckRequired(clsListOutpTreat, "clsListOutpTreat");
+            int nRut = 0;
+            foreach (IHDOutpTreat c in clsListOutpTreat)
+            {
+                CheckTreat(c);
+                nRut += m_clsDAO.InsertOutpTreat(c);
+            }
+            return nRut;
+        }
+
+        /// <summary>
+        /// 删除门诊处置，医嘱单号和项目序号必填
+        /// </summary>
+        public int DeleteOutpTreat(string strSerialNO, int? nItemNO)
+        {
+            m_clsValidate.CheckRequired(strSerialNO, "strSerialNO");
+            m_clsValidate.CheckRequired(nItemNO, "nItemNO");
+            return m_clsDAO.DeleteOutpTreat(strSerialNO, nItemNO);
+        }
+
+        /// <summary>
+        /// 改门诊处置，医嘱单号和项目序号必填
+        /// </summary>
+        public int UpdateOutpTreats(IHDOutpTreat clsOutpTreat)
+        {
+            CheckTreat(clsOutpTreat);
+            return m_clsDAO.UpdateOutpTreat(clsOutpTreat);
+        }
+    }
+}
