@@ -6,7 +6,7 @@ namespace DataDeal.IHDDiagTreatAdmin
 {
     public partial class OutpTreatRecDAO
     {
-        private ISQLQuery BindTreat(string strSql, IHDOutpTreat c)
+        private ISQLQuery BindTreat(string strSql, TALLEREN.DataModel.IHDOutpTreat c)
         {
             return Sql(strSql).P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("serial_no", c.strSerialNO).P("item_no", c.nItemNO)
                 .P("item_class", c.eClinicItemClass).P("item_code", c.strItemCode).P("item_name", c.strItemName).P("item_spec", c.strItemSpec)
@@ -22,7 +22,7 @@ namespace DataDeal.IHDDiagTreatAdmin
             return Fill(clsListOutpTreat, Sql("SELECT * FROM outp_treat_rec WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
                 .P("visit_date", dtVisitDate).P("visit_no", nVisitNO), r =>
             {
-                IHDOutpTreat c = new IHDOutpTreat();
+                TALLEREN.DataModel.IHDOutpTreat c = new TALLEREN.DataModel.IHDOutpTreat();
                 c.nVisitNO = N(r, "visit_no");
                 c.strSerialNO = S(r, "serial_no");
                 c.dtVisitDate = DT(r, "visit_date");
@@ -47,7 +47,7 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 插入一条门诊处置
         /// </summary>
-        public int InsertOutpTreat(IHDOutpTreat c)
+        public int InsertOutpTreat(TALLEREN.DataModel.IHDOutpTreat c)
         {
             return Execute(BindTreat("INSERT INTO outp_treat_rec (visit_date, visit_no, serial_no, item_no, item_class, item_code, item_name, item_spec, units,"
                 + " amount, frequency, performed_by, cost, charges, charge_indicator, apoint_no, apoint_item_no) VALUES (:visit_date, :visit_no, :serial_no,"
@@ -66,7 +66,7 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 按医嘱单号和项目序号改门诊处置
         /// </summary>
-        public int UpdateOutpTreat(IHDOutpTreat c)
+        public int UpdateOutpTreat(TALLEREN.DataModel.IHDOutpTreat c)
         {
             return Execute(BindTreat("UPDATE outp_treat_rec SET visit_date = :visit_date, visit_no = :visit_no, item_class = :item_class, item_code = :item_code,"
                 + " item_name = :item_name, item_spec = :item_spec, units = :units, amount = :amount, frequency = :frequency, performed_by = :performed_by,"

@@ -5,7 +5,7 @@ namespace DataDeal.IHDDiagTreatAdmin
 {
     public partial class OutpTreatRecRules
     {
-        private void CheckTreat(IHDOutpTreat c)
+        private void CheckTreat(TALLEREN.DataModel.IHDOutpTreat c)
         {
             m_clsValidate.CheckRequired(c, "clsOutpTreat");
             m_clsValidate.CheckRequired(c.strSerialNO, "clsOutpTreat.strSerialNO");
@@ -28,7 +28,7 @@ namespace DataDeal.IHDDiagTreatAdmin
         {
             m_clsValidate.CheckRequired(clsListOutpTreat, "clsListOutpTreat");
             int nRut = 0;
-            foreach (IHDOutpTreat c in clsListOutpTreat)
+            foreach (TALLEREN.DataModel.IHDOutpTreat c in clsListOutpTreat)
             {
                 CheckTreat(c);
                 nRut += m_clsDAO.InsertOutpTreat(c);
@@ -49,7 +49,7 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 改门诊处置，医嘱单号和项目序号必填
         /// </summary>
-        public int UpdateOutpTreats(IHDOutpTreat clsOutpTreat)
+        public int UpdateOutpTreats(TALLEREN.DataModel.IHDOutpTreat clsOutpTreat)
         {
             CheckTreat(clsOutpTreat);
             return m_clsDAO.UpdateOutpTreat(clsOutpTreat);
