@@ -22,15 +22,6 @@ CREATE TABLE IF NOT EXISTS outp_prepay_rcpt (patient_id varchar);
 ALTER TABLE outp_prepay_rcpt ADD COLUMN IF NOT EXISTS amount numeric;
 ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS patient_id varchar;
 ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS charges numeric;
-CREATE TABLE IF NOT EXISTS insurance_accounts (insurance_no varchar);
-ALTER TABLE insurance_accounts ADD COLUMN IF NOT EXISTS patient_id varchar,
-    ADD COLUMN IF NOT EXISTS name varchar,
-    ADD COLUMN IF NOT EXISTS sex varchar,
-    ADD COLUMN IF NOT EXISTS insurance_type varchar,
-    ADD COLUMN IF NOT EXISTS identity_class varchar,
-    ADD COLUMN IF NOT EXISTS unit varchar,
-    ADD COLUMN IF NOT EXISTS account_balance numeric,
-    ADD COLUMN IF NOT EXISTS expiration_date timestamp;
 CREATE TABLE IF NOT EXISTS clinic_type_dict (clinic_type varchar PRIMARY KEY);
 ALTER TABLE clinic_type_dict ADD COLUMN IF NOT EXISTS serial_no integer,
     ADD COLUMN IF NOT EXISTS price numeric,
