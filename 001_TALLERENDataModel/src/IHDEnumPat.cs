@@ -10,7 +10,7 @@ namespace TALLEREN.DataModel
     public enum IHDEnumPatientStatus
     {
         /// <summary>
-        /// Digit codes from '1' (49) to '3' (51). These are the same codes as the first three of
+        /// Digit codes from '1' (49) to '7' (55). The first three are the same codes as the first three of
         /// IHDEnumPatAdmCondition. This type has no '0' member.
         /// </summary>
         [EnumMember]
@@ -18,7 +18,16 @@ namespace TALLEREN.DataModel
         [EnumMember]
         INTENSIVE = '2',   // 急
         [EnumMember]
-        NORMAL = '3'   // 正常
+        NORMAL = '3',   // 正常
+        [EnumMember]
+        DepartureStatus = '6', // 离开病区
+        [EnumMember]
+        DiedStatus = '7', // 死亡
+        In = NORMAL,   // 在院（ADTService 用名）
+        [EnumMember]
+        Discharged = '4',   // 已下出院医嘱
+        [EnumMember]
+        NotArrived = '5'   // 转入未到
     }
     [Flags]
     [DataContract]
@@ -52,7 +61,33 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_TRANSFER_DEPT = 'M', //撤销转科
         [EnumMember]
-        CANCEL_DISMISSION = 'N' //撤销出院
+        CANCEL_DISMISSION = 'N', //撤销出院
+        [EnumMember]
+        PatAdtDeparture = 'V', //离开病区
+        [EnumMember]
+        PatAdtReturn = 'W', //返回病区
+        [EnumMember]
+        PatAdtResurgence = 'X', //撤销死亡
+        PatAdtDeath = DEAD, //死亡
+        #endregion
+        #region ADTService 用名
+        Enter = ADMISSION_DEPT, //入科
+        Transfer = TRANSFER_DEPT, //转入
+        LeaveHospital = DISMISSION, //出院
+        [EnumMember]
+        LeaveReport = 'O', //出院报告
+        [EnumMember]
+        LeaveByDoctorOrder = 'P', //遵医嘱离院
+        [EnumMember]
+        InitLeaveExec = 'Q', //转出
+        [EnumMember]
+        LeaveCmdCancelled = 'R', //出院医嘱取消
+        [EnumMember]
+        TransCmdCancelled = 'S', //转科医嘱取消
+        [EnumMember]
+        ReportCanceled = 'T', //未到取消
+        [EnumMember]
+        LeaveReportCanceled = 'U' //出院报告取消
         #endregion
     }
 
