@@ -538,7 +538,7 @@ namespace TALLEREN.Tests
             T.Sql("UPDATE bed_rec SET bed_status = '1' WHERE bed_no = 1");
             T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, ward_code, dept_code, bed_no, doctor_in_charge) VALUES ('P1', 1, 'W1', 'D1', 1, 'doc'), ('P4', 1, NULL, NULL, NULL, NULL)");
             T.Sql("INSERT INTO pat_visit (patient_id, visit_id, discharge_date_time, dept_discharge_from, doctor_in_charge) VALUES ('P3', 1, @p0, 'D1', 'doc')", OUT);
-            T.Sql("INSERT INTO lab_test_master (test_no, patient_id, visit_id, subject, ordering_dept, ordering_provider, result_status) VALUES ('T1', 'P1', 1, 'Blood', 'D1', 'doc', '4'), ('T2', 'P3', 1, 'Urine', 'D1', 'doc', '4'), ('T3', 'P1', 1, 'Liver', 'D1', 'doc', '1')");
+            T.Sql("INSERT INTO lab_test_master (test_no, patient_id, visit_id, subject, ordering_dept, ordering_provider, result_status) VALUES ('T1', 'P1', 1, 'Blood', 'D1', 'doc', 52), ('T2', 'P3', 1, 'Urine', 'D1', 'doc', 52), ('T3', 'P1', 1, 'Liver', 'D1', 'doc', 49)");
             T.Sql("INSERT INTO diagnosis (patient_id, visit_id, diagnosis_type, diag_no, diag_desc) VALUES ('P1', 1, 50, 1, 'flu'), ('P1', 1, 51, 1, 'well'), ('P3', 1, 50, 1, 'cold')");
             T.Sql("INSERT INTO mr_on_line (patient_id, visit_id, mr_online_status, request_doctor_id, request_date_time) VALUES ('P3', 1, 48, 'doc', @p0)", OUT);
             T.Sql("INSERT INTO pats_in_transferring (patient_id, dept_transferred_from, dept_transferred_to, transfer_date_time) VALUES ('P4', 'D1', 'D2', @p0); INSERT INTO transfer (patient_id, visit_id, dept_stayed, doctor_in_charge) VALUES ('P4', 1, 'D1', 'doc')", OUT);
