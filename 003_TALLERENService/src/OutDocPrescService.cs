@@ -389,8 +389,6 @@ namespace TALLEREN.Service
         /// <returns></returns>
         public int GetOutpBillItemsByPatId(string strPatientID, int nOutpID, ref TALLEREN.DataModel.IHDTBDOutpBillItemsList clsOutpBillItemList)
         {
-            // From here on the methods begin a transaction but never call Commit or Rollback. The
-            // using block disposes it when the method ends.
             ISession iSession = NHibernateDatabaseFactory.GetISession();
             using (ITransaction tx = iSession.BeginTransaction())
             {
@@ -551,6 +549,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.DeleteOrderInfo(nVisitCode, dtVisitTime);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.DeleteOrderInfo");
                     return 0;
                 }
@@ -585,6 +584,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.DeleteOutpBillItems(nVisitCode, dtVisitTime);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.DeleteOutpBillItems");
                     return 0;
                 }
@@ -619,6 +619,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.DeleteLocalValuation(nOutpCode, strPatCode, nItemCode);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.DeleteLocalValuation");
                     return 0;
                 }
@@ -653,6 +654,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.SaveClinicOrderInfo(clsClinicOrder);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.SaveClinicOrderInfo");
                     return 0;
                 }
@@ -685,6 +687,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.SaveOutpDoctorAssistant(clsOutpDoctorAssistant);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.SaveOutpDoctorAssistant");
                     return 0;
                 }
@@ -719,6 +722,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.DeleteOutpOrderDescTemp(nVisitNo,dtVisitDate);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.DeleteOutpOrderDescTemp");
                     return 0;
                 }
@@ -753,6 +757,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.DeleteOutpBillItemsTemp(nVisitNo,dtVisitDate);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.DeleteOutpBillItemsTemp");
                     return 0;
                 }
@@ -786,6 +791,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.SaveOutpOrderDescTemp(clsOutpOrderDescTemp);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.SaveOutpOrderDescTemp");
                     return 0;
                 }
@@ -819,6 +825,7 @@ namespace TALLEREN.Service
                     OutpBillItemRules iRules = new OutpBillItemRules(new OutpBillItemDAO(iSession));
                     iRules.SetValidate(new OutpBillItemValidate());
                     iRules.SaveOutpBillItemsTemp(clsOutpBillItemsTemp);
+                    tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.SaveOutpBillItemsTemp");
                     return 0;
                 }

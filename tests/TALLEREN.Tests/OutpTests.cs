@@ -285,27 +285,6 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.GetOutpOrderDict(null, '1', "SELF", "A01", 'A', ref drug));
             Assert.Equal("AMX", drug.DrugName);
         }
-            // rules on a session of the service's factory, committed, outside the test thread's ambient transaction
-        private static void Committed(Action<ISession> a)
-        {
-            using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
-            {
-                ISession session = NHibernateDatabaseFactory.GetISession();
-                using (ITransaction tx = session.BeginTransaction())
-                {
-                    a(session);
-                    tx.Commit();
-                }
-                session.Close();
-            }
-        }
-
-        private static OutpBillItemRules BillRules(ISession session)
-        {
-            OutpBillItemRules r = new OutpBillItemRules(new OutpBillItemDAO(session));
-            r.SetValidate(new OutpBillItemValidate());
-            return r;
-        }
 
         private static IHDTBDOutpBillItems Bill(int nVisitNo, int nItemNo, string strCode, double dCharge)
         {
@@ -347,19 +326,12 @@ namespace TALLEREN.Tests
             Assert.Equal(5, Assert.Single(prices).dPrice);
             Assert.Equal('C', prices[0].chClassOnOutpRcpt);
 
-            // these two deletes never commit: the service returns 0 and the rows stay
             Assert.Equal(0, c.DeleteLocalValuation(2, "P1", 1));
-            Assert.Equal(0, c.DeleteOutpBillItems(7, VD));
-            Assert.Equal(0, c.DeleteOutpBillItem(VD, 8, 1));
             read = new IHDTBDOutpBillItemsList();
             Assert.Equal(0, c.GetOutpBillItemsByPatId("P1", 2, ref read));
-            Assert.Equal(2, read.Count);
-            Committed(session =>
-            {
-                Assert.Equal(1, BillRules(session).DeleteLocalValuation(2, "P1", 1));
-                Assert.Equal(0, BillRules(session).DeleteLocalValuation(3, "P1", 2));
-                Assert.Equal(1, BillRules(session).DeleteOutpBillItems(7, VD));
-            });
+            Assert.Single(read);
+            Assert.Equal(0, c.DeleteOutpBillItems(7, VD));
+            Assert.Equal(0, c.DeleteOutpBillItem(VD, 8, 1));
             Assert.Equal(0, T.Sql("DELETE FROM outp_bill_items"));
         }
 
@@ -382,14 +354,11 @@ namespace TALLEREN.Tests
 
             IHDTBDOutpOrderDescList orders = L<IHDTBDOutpOrderDescList, IHDTBDOutpOrderDesc>(new IHDTBDOutpOrderDesc { dtVisitDate = VD, nVisitNO = 41, strPatientID = "P2" },
                 new IHDTBDOutpOrderDesc { dtVisitDate = VD, nVisitNO = 42, strPatientID = "P2" });
-            // SaveClinicOrderInfo, DeleteOrderInfo and SaveOutpDoctorAssistant never commit
             Assert.Equal(0, c.SaveClinicOrderInfo(orders));
-            Assert.Equal(1, c.GetOutpOrderDesc(VD, 41, ref read));
-            Committed(session => Assert.Equal(2, BillRules(session).SaveClinicOrderInfo(orders)));
-            Assert.Equal(0, c.DeleteOrderInfo(41, VD));
             Assert.Equal(0, c.GetOutpOrderDesc(VD, 41, ref read));
-            Committed(session => Assert.Equal(1, BillRules(session).DeleteOrderInfo(41, VD)));
+            Assert.Equal(0, c.DeleteOrderInfo(41, VD));
             Assert.Equal(1, c.GetOutpOrderDesc(VD, 41, ref read));
+            Assert.Equal(0, c.GetOutpOrderDesc(VD, 42, ref read));
             orders[0].strPatientID = "";
             Assert.Contains("clsClinicOrder.strPatientID", T.Fault(() => c.SaveClinicOrderInfo(orders)));
 
@@ -407,8 +376,6 @@ namespace TALLEREN.Tests
 
             OutpDoctorAssistant a = new OutpDoctorAssistant { VisitDate = VD, VisitNo = 5, PatientId = "P1", Doctor = "d1", Assistant = "a1" };
             Assert.Equal(0, c.SaveOutpDoctorAssistant(a));
-            Assert.Equal(0, T.Sql("DELETE FROM outp_doctor_assistant"));
-            Committed(session => Assert.Equal(1, BillRules(session).SaveOutpDoctorAssistant(a)));
             Assert.Equal(1, T.Sql("DELETE FROM outp_doctor_assistant WHERE assistant = 'a1' AND visit_no = 5 AND visit_date = @p0", VD));
         }
 
@@ -419,27 +386,13 @@ namespace TALLEREN.Tests
             IOutDocPrescService c = T.Client<IOutDocPrescService>(typeof(OutDocPrescService));
             OutpOrderDesc od = new OutpOrderDesc { PatientId = "P1", OutpId = 4, VisitDate = VD, VisitNo = 11 };
             IHDTBDOutpBillItemsList items = L<IHDTBDOutpBillItemsList, IHDTBDOutpBillItems>(Bill(11, 2, "Y2", 2), Bill(11, 1, "Y1", 1), Bill(12, 1, "Y3", 3));
-            // none of the temp writes commits: the service returns 0 and nothing changes
             Assert.Equal(0, c.SaveOutpOrderDescTemp(od));
             Assert.Equal(0, c.SaveOutpBillItemsTemp(items));
             IHDTBDOutpBillItemsList read = new IHDTBDOutpBillItemsList();
             Assert.Equal(0, c.GetOutBillItemsTemp("P1", 4, ref read));
-            Assert.Empty(read);
-            Committed(session =>
-            {
-                Assert.Equal(1, BillRules(session).SaveOutpOrderDescTemp(od));
-                Assert.Equal(3, BillRules(session).SaveOutpBillItemsTemp(items));
-            });
-            Assert.Equal(0, c.GetOutBillItemsTemp("P1", 4, ref read));
             Assert.Equal(new[] { "Y1", "Y2" }, read.ConvertAll(x => x.strItemCode));
             Assert.Equal(0, c.DeleteOutpOrderDescTemp(11, VD));
             Assert.Equal(0, c.DeleteOutpBillItemsTemp(11, VD));
-            Assert.Equal(3, T.Sql("UPDATE outp_bill_items_temp SET units = 'u'"));
-            Committed(session =>
-            {
-                Assert.Equal(1, BillRules(session).DeleteOutpOrderDescTemp(11, VD));
-                Assert.Equal(2, BillRules(session).DeleteOutpBillItemsTemp(11, VD));
-            });
             Assert.Equal(0, T.Sql("DELETE FROM outp_order_desc_temp"));
             Assert.Equal(1, T.Sql("DELETE FROM outp_bill_items_temp"));
             od.PatientId = null;

@@ -15,7 +15,6 @@ namespace DataDeal
 
         private static ISessionFactory m_clsSessionFactory;
         private static readonly object m_objLock = new object();
-        private static readonly System.Collections.Generic.Dictionary<string, ISessionFactory> m_dictFactory = new System.Collections.Generic.Dictionary<string, ISessionFactory>();
 
         /// <summary>
         /// 打开一个会话
@@ -38,29 +37,11 @@ namespace DataDeal
         }
 
         /// <summary>
-        /// 打开指定库（如 DBOne）的会话：配置了同名连接串时连它，否则连主库
+        /// 打开指定库（如 DBOne）的会话：各库都在同一个 PostgreSQL 库中
         /// </summary>
         public static ISession GetISession(string strDBName)
         {
-            if (System.Configuration.ConfigurationManager.ConnectionStrings[strDBName] == null)
-            {
-                return GetISession();
-            }
-            lock (m_objLock)
-            {
-                ISessionFactory clsFactory;
-                if (!m_dictFactory.TryGetValue(strDBName, out clsFactory))
-                {
-                    Configuration cfg = new Configuration();
-                    cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionProvider, "NHibernate.Connection.DriverConnectionProvider");
-                    cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, "NHibernate.Driver.NpgsqlDriver");
-                    cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, "NHibernate.Dialect.PostgreSQL83Dialect");
-                    cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionStringName, strDBName);
-                    clsFactory = cfg.BuildSessionFactory();
-                    m_dictFactory[strDBName] = clsFactory;
-                }
-                return clsFactory.OpenSession();
-            }
+            return GetISession();
         }
     }
 }
