@@ -1,0 +1,9 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    /// <summary>
+    /// ClinicVsChargeValidate：参数校验
+    /// </summary>
+    public partial class ClinicVsChargeValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class SyncflagDAO
+    {
+        /// <summary>
+        /// 设定企业的同步标志，返回改动的行数
+        /// </summary>
+        public int UpdateSyncFlag(string strEnterpriseCode, int nFlag)
+        {
+            return Execute(Sql("UPDATE sync_flag SET flag = :flag WHERE enterprise_code = :enterprise_code")
+                .P("flag", nFlag).P("enterprise_code", strEnterpriseCode));
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace DataDeal.CIHDDictAdmin
+{
+    public partial class SyncflagRules
+    {
+        /// <summary>
+        /// 开放企业的数据同步，nRecordCount 为改动的行数
+        /// </summary>
+        public int STARTEMRRISFlag(string strEnterpriseCode, ref int nRecordCount)
+        {
+            m_clsValidate.CheckRequired(strEnterpriseCode, "strEnterpriseCode");
+            nRecordCount = m_clsDAO.UpdateSyncFlag(strEnterpriseCode, 1);
+            return nRecordCount;
+        }
+
+        /// <summary>
+        /// 关闭企业的数据同步
+        /// </summary>
+        public int STOPEMRRISFlag(string strEnterpriseCode, int nRecordCount)
+        {
+            m_clsValidate.CheckRequired(strEnterpriseCode, "strEnterpriseCode");
+            return m_clsDAO.UpdateSyncFlag(strEnterpriseCode, 0);
+        }
+    }
+}
