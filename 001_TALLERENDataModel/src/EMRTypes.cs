@@ -165,7 +165,12 @@ namespace TALLEREN.DataModel
         [EnumMember]
         LAB_TEST = 50,
         [EnumMember]
-        WARD = 0x33
+        WARD = 0x33,
+        /// <summary>
+        /// HIS（HL7 接口的来源系统）
+        /// </summary>
+        [EnumMember]
+        IHD_EN_HIS = 0x34
     }
 
     [DataContract]

@@ -9,6 +9,7 @@ namespace TALLEREN.DataModel
     [DataContract]
     public enum IHDEnumQryType
     {
+        中心数据库 = OUT_IN_PATIENT, // 中心数据库：门诊、住院都查
         [EnumMember]
         OUT_PATIENT = 0,
         [EnumMember]
@@ -28,7 +29,9 @@ namespace TALLEREN.DataModel
         [EnumMember]
         EXAM = 0,
         [EnumMember]
-        OPERATION = 1
+        OPERATION = 1,
+        EXAM_MASTER_ITEM_DATA = EXAM, // 数据浏览服务用的名字，同 EXAM
+        OPERATION_ITEM_DATA = OPERATION // 数据浏览服务用的名字，同 OPERATION
     }
     #endregion
 }

@@ -71,7 +71,31 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCELING = 'D',    //正在取消
         [EnumMember]
-        CANCEL_FAILED = 'E'     //取消失败
+        CANCEL_FAILED = 'E',     //取消失败
+        /// <summary>
+        /// 检查服务用的名字，同 APPLY_RECEIVED（登记）
+        /// </summary>
+        IHD_EN_Registered = APPLY_RECEIVED,
+        /// <summary>
+        /// 检查服务用的名字，同 SCHEDULED（预约）
+        /// </summary>
+        IHD_EN_Scheduled = SCHEDULED,
+        /// <summary>
+        /// 检查服务用的名字，同 CANCEL_PERFORM（取消检查）
+        /// </summary>
+        IHD_EN_ExamCancelled = CANCEL_PERFORM,
+        /// <summary>
+        /// 检查服务用的名字，同 APPLYING（申请单）
+        /// </summary>
+        emIHDExamApplyStatus = APPLYING,
+        /// <summary>
+        /// 检查服务用的名字，同 APPLY_CANCELED（申请取消）
+        /// </summary>
+        emIHDCancellation = APPLY_CANCELED,
+        /// <summary>
+        /// 检查服务用的名字，同 CANCEL_PERFORM（取消检查）
+        /// </summary>
+        emIHDExamStatus = CANCEL_PERFORM
         #endregion
     }
 }

@@ -41,5 +41,135 @@ namespace TALLEREN.Tests
             Assert.Equal(2, c.syncSingleClinicCharge('D', null).Count);
             Assert.Single(c.syncSingleClinicCharge(null, "T1"));
         }
+
+        private static int Count(string strWhere, params object[] values)
+        {
+            return T.Sql("UPDATE " + strWhere.Replace(" WHERE ", " SET exam_no = exam_no WHERE "), values);
+        }
+
+        private static IHDSchedule Schedule(string strExamNo, params string[] resources)
+        {
+            IHDSchedule s = new IHDSchedule();
+            s.strPlacerOrderNumber = strExamNo;
+            s.strFillerOrderNumberID = "L1";
+            s.strFillerOrderNamespace = "CT";
+            s.dtAppointmentTiming = new DateTime(2026, 5, 1, 9, 0, 0);
+            s.strComment = "fast";
+            s.clsListAppointmentService = new IHDAppointmentServiceList();
+            foreach (string r in resources)
+            {
+                IHDAppointmentService a = new IHDAppointmentService();
+                a.strResourceGroupID = r;
+                a.strUniversalServiceID = "C-" + r;
+                a.strUniversalServiceText = "Item " + r;
+                a.dtStartDateTime = new DateTime(2026, 5, 1, 10, 0, 0);
+                s.clsListAppointmentService.Add(a);
+            }
+            return s;
+        }
+
+        [Fact]
+        public void HL7_schedules_rebooks_and_cancels_appointments()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM exam_master_items");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, name, result_status) VALUES ('E1', 'P1', 'Li', @p0), ('E2', 'P2', 'Wang', @p1)",
+                (int)IHDEnumResultStatus.APPLY_RECEIVED, (int)IHDEnumResultStatus.PERFORMED);
+            IHL7Service c = T.Client<IHL7Service>(typeof(HL7Service));
+            IHDEnumSystemClass his = IHDEnumSystemClass.IHD_EN_HIS;
+
+            Assert.Equal(1, c.SIUS12(IHDEnumSystemClass.EXAM, Schedule("E1", "R1")));
+            Assert.Equal(1, c.SIUS12(his, Schedule("E9", "R1")));
+            Assert.Contains("clsSchedule.strPlacerOrderNumber", T.Fault(() => c.SIUS12(his, Schedule("", "R1"))));
+            Assert.Contains("strResourceGroupID", T.Fault(() => c.SIUS12(his, Schedule("E1", "R1", ""))));
+            Assert.Equal(0, Count("exam_master_items WHERE exam_no = 'E1'"));
+            Assert.Equal(0, c.SIUS12(his, Schedule("E1", "R1", "R2")));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'E1' AND result_status = @p0 AND patient_local_id = 'L1' AND notice = 'fast'", (int)IHDEnumResultStatus.SCHEDULED));
+            Assert.Equal(2, Count("exam_master_items WHERE exam_no = 'E1' AND result_status = @p0 AND dicom_modality = 'CT' AND serial_no IS NOT NULL", (int)IHDEnumResultStatus.SCHEDULED));
+            Assert.Equal(0, c.SIUS12(his, Schedule("E2", "R3")));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'E2' AND result_status = @p0 AND patient_local_id = 'L1'", (int)IHDEnumResultStatus.PERFORMED));
+
+            IHDSchedule re = Schedule("E1", "R2");
+            re.clsListAppointmentService[0].strComment = "moved";
+            Assert.Equal(0, c.SIUS13(his, re));
+            Assert.Equal(1, Count("exam_master_items WHERE item_id = 'R2' AND notice = 'moved'"));
+            Assert.Equal(1, c.SIUS13(his, Schedule("E1", "R7")));
+            T.Sql("UPDATE exam_master_items SET result_status = @p0 WHERE item_id = 'R1'", (int)IHDEnumResultStatus.PERFORMED);
+            re.clsListAppointmentService.Insert(0, Schedule("E1", "R1").clsListAppointmentService[0]);
+            re.clsListAppointmentService[1].strComment = "again";
+            Assert.Equal(1, c.SIUS13(his, re));
+            Assert.Equal(1, Count("exam_master_items WHERE item_id = 'R2' AND notice = 'moved'"));
+
+            Assert.Equal(1, c.SIUS15(his, Schedule("E1", "R1")));
+            Assert.Equal(0, c.SIUS15(his, Schedule("E1", "R2")));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'E1' AND result_status = @p0 AND patient_local_id = ''", (int)IHDEnumResultStatus.APPLY_RECEIVED));
+            Assert.Equal(1, Count("exam_master_items WHERE exam_no = 'E1'"));
+        }
+
+        [Fact]
+        public void HL7_changes_cancels_and_queries_exam_orders()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM exam_master_items; DELETE FROM exam_items; DELETE FROM dept_dict; DELETE FROM pats_in_hospital");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id, name, result_status, req_dept, patient_source, scheduled_date) VALUES"
+                + " ('E1', 'P1', 1, 'Li', @p0, 'D1', @p1, '2026-05-01'), ('E2', 'P2', 1, 'Wang', @p0, 'D1', @p1, NULL)",
+                (int)IHDEnumResultStatus.SCHEDULED, (int)IHDEnumPatientSource.IN_HOSPITAL);
+            T.Sql("INSERT INTO exam_master_items (serial_no, exam_no, item_id, patient_local_id, exam_item, result_status, scheduled_date) VALUES"
+                + " (1, 'E1', 'R1', 'L1', 'CT head', @p0, '2026-05-01 10:00'), (2, 'E1', 'R2', 'L1', 'CT neck', @p0, '2026-05-02 10:00'), (3, 'E2', 'R1', 'L2', 'MR', @p0, NULL)",
+                (int)IHDEnumResultStatus.SCHEDULED);
+            T.Sql("INSERT INTO exam_items (exam_no, exam_item_no, exam_item, exam_item_code) VALUES ('E1', 1, 'CT head', 'C1')");
+            T.Sql("INSERT INTO dept_dict (dept_code, dept_name) VALUES ('D1', 'Surgery'), ('W1', 'Ward 1')");
+            T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, dept_code, bed_no) VALUES ('P1', 1, 'W1', 12)");
+            IHL7Service c = T.Client<IHL7Service>(typeof(HL7Service));
+            IHDEnumSystemClass his = IHDEnumSystemClass.IHD_EN_HIS;
+
+            IHDExamOrderList orders = new IHDExamOrderList();
+            IHDExamOrderQry oq = new IHDExamOrderQry();
+            oq.strPatientID = "P1";
+            Assert.Equal(0, c.QueryExamOrder(oq, ref orders));
+            IHDExamOrder o = Assert.Single(orders);
+            Assert.Equal("Surgery", o.strReqDeptName);
+            Assert.Equal("Ward 1", o.strDeptName);
+            Assert.Equal(12, o.nBedNO);
+            Assert.Equal("C1", Assert.Single(o.clsListPatExamItem).strExamItemCode);
+            oq.strPatientID = null;
+            oq.eListResultStatus = new IHDEnumResultStatusList { IHDEnumResultStatus.PERFORMED };
+            orders = new IHDExamOrderList();
+            Assert.Equal(1, c.QueryExamOrder(oq, ref orders));
+
+            IHDExamStatusChangedInfo sc = new IHDExamStatusChangedInfo();
+            sc.strPlacerOrderNumber = "E1";
+            sc.strResourceGroupID = "R1";
+            sc.strFillerOrderNumberID = "L1";
+            sc.eResultStatus = IHDEnumResultStatus.PERFORMED;
+            sc.strTechnician = "t1";
+            sc.dtExamDateTime = new DateTime(2026, 5, 1, 10, 30, 0);
+            Assert.Equal(1, c.ORMO01SC(IHDEnumSystemClass.WARD, sc));
+            Assert.Equal(0, c.ORMO01SC(his, sc));
+            Assert.Equal(0, c.QueryExamOrder(oq, ref orders));
+            Assert.Equal("E1", Assert.Single(orders).strExamNo);
+            sc.strResourceGroupID = "R9";
+            Assert.Equal(1, c.ORMO01SC(his, sc));
+            sc.strFillerOrderNumberID = null;
+            Assert.Contains("clsExamStatusChangedInfo.strFillerOrderNumberID", T.Fault(() => c.ORMO01SC(his, sc)));
+
+            IHDExamAppointList appoints = new IHDExamAppointList();
+            IHDExamAppointQry aq = new IHDExamAppointQry();
+            aq.eListResultStatus = new IHDEnumResultStatusList { IHDEnumResultStatus.PERFORMED };
+            Assert.Equal(0, c.QueryExamAppoint(aq, ref appoints));
+            IHDExamAppoint a = Assert.Single(appoints);
+            Assert.Equal("R1", a.strItemID);
+            Assert.Equal("t1", a.strTechnician);
+            aq.eListResultStatus = null;
+            aq.dtScheduledDateTimeFrom = new DateTime(2026, 5, 2);
+            appoints = new IHDExamAppointList();
+            Assert.Equal(0, c.QueryExamAppoint(aq, ref appoints));
+            Assert.Equal("CT neck", Assert.Single(appoints).strExamItem);
+
+            Assert.Contains("strPlacerOrderNumber", T.Fault(() => c.ORMO01CA(his, "")));
+            Assert.Equal(1, c.ORMO01CA(his, "E9"));
+            Assert.Equal(1, c.ORMO01CA(IHDEnumSystemClass.EXAM, "E2"));
+            Assert.Equal(0, c.ORMO01CA(his, "E2"));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'E2' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
+            Assert.Equal(0, Count("exam_master_items WHERE exam_no = 'E2'"));
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace DataDeal
                     m_clsSessionFactory = cfg.BuildSessionFactory();
                 }
             }
-            return m_clsSessionFactory.OpenSession();
+            return DisconnectingSession.Wrap(m_clsSessionFactory.OpenSession());
         }
     }
 }

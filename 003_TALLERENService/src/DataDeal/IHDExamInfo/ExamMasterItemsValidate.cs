@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// ExamMasterItemsValidate：参数校验
+    /// </summary>
+    public partial class ExamMasterItemsValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// ExamMasterValidate：参数校验
+    /// </summary>
+    public partial class ExamMasterValidate : ValidateBase
+    {
+    }
+}

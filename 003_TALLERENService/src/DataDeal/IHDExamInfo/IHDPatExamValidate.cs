@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// IHDPatExamValidate：参数校验
+    /// </summary>
+    public partial class IHDPatExamValidate : ValidateBase
+    {
+    }
+}
