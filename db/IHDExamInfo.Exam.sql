@@ -79,3 +79,8 @@ ALTER TABLE exam_items ADD COLUMN IF NOT EXISTS exam_item varchar;
 ALTER TABLE exam_items ADD COLUMN IF NOT EXISTS exam_item_code varchar;
 ALTER TABLE exam_items ADD COLUMN IF NOT EXISTS costs numeric;
 CREATE SEQUENCE IF NOT EXISTS exam_master_items_serial_no_seq;
+ALTER TABLE exam_master ADD COLUMN IF NOT EXISTS study_uid varchar;
+CREATE TABLE IF NOT EXISTS ecg_path_data (exam_no varchar);
+ALTER TABLE ecg_path_data ADD COLUMN IF NOT EXISTS media varchar;
+ALTER TABLE ecg_path_data ADD COLUMN IF NOT EXISTS path varchar;
+CREATE SEQUENCE IF NOT EXISTS exam_no_seq;

@@ -307,7 +307,7 @@ namespace TALLEREN.Service
                         if (i == 0)
                         {
                             oMediaInfo = new IHDMediaInfo();
-                            medibll.GetMediaInfoByMediaName(clsExamItemData.strFirstMediaType, ref oMediaInfo);
+                            medibll.GetMediaInfoByMediaName(clsExamItemData.strFirstMediaType, out oMediaInfo);
                             item.strUserName = oMediaInfo.strUserName;
                             item.strPwd = oMediaInfo.strUserPWD;
                             item.strMedia = oMediaInfo.strMediaType;

@@ -171,5 +171,110 @@ namespace TALLEREN.Tests
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'E2' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
             Assert.Equal(0, Count("exam_master_items WHERE exam_no = 'E2'"));
         }
+
+        [Fact]
+        public void DataBrowse_exam_items_data_reports_and_file()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM exam_master_items; DELETE FROM exam_master_item_data; DELETE FROM exam_master_item_report;"
+                + " DELETE FROM operation_item_data; DELETE FROM media_dict");
+            T.Sql("INSERT INTO media_dict VALUES ('M1', 'FTP', 'h1', '21', 'u', 'p'), ('M2', 'NETSHARE', 'h2', NULL, 'nu', 'np'), ('M3', 'DICOM', 'h3', '104', NULL, NULL)");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, exam_class) VALUES ('E1', 'P1', 'CT')");
+            T.Sql("INSERT INTO exam_master_items (serial_no, exam_no, item_id, exam_item) VALUES (5, 'E1', 'R1', 'CT head'), (6, 'E2', 'R1', 'MR')");
+            T.Sql("INSERT INTO exam_master_item_data (serial_no, exam_no, data_type, first_media_type, first_path) VALUES (1, 'E1', 'IMG', 'M1', '/a/1.dcm'), (2, 'E1', 'IMG', 'M3', 'b/2.dcm')");
+            T.Sql("INSERT INTO operation_item_data (serial_no, ref_serial_no, first_media, first_path, second_media, second_path, filter_schedule_id) VALUES (1, 'OP1', 'M1', 'v.mp4', 'M3', 's.dcm', 'S1')");
+            T.Sql("INSERT INTO exam_master_item_report (report_no, exam_no, impression, is_abnormal, first_media_type, first_path, second_media_type, second_path) VALUES"
+                + " (1, 'E1', 'ok', true, 'M1', 'r.pdf', 'M2', 'r2.pdf')");
+            IDataBrowseService c = T.Client<IDataBrowseService>(typeof(DataBrowseService));
+
+            IHDExamMasterItemQry iq = new IHDExamMasterItemQry();
+            iq.strExamNo = "E1";
+            IHDExamMasterItemsList items = new IHDExamMasterItemsList();
+            Assert.Equal(0, c.GetExamMasterItemList(iq, ref items));
+            Assert.Equal(5, Assert.Single(items).lSerialNo);
+            iq.strExamNo = "E9";
+            Assert.Equal(1, c.GetExamMasterItemList(iq, ref items));
+
+            IHDExamMasterItemDataQry dq = new IHDExamMasterItemDataQry();
+            dq.strExamNo = "E1";
+            IHDExamMasterItemDataList data = new IHDExamMasterItemDataList();
+            Assert.Equal(0, c.GetMedItemDataList(dq, ref data));
+            Assert.Equal("ftp://u:p@h1:21/a/1.dcm", data[0].strFirstPath);
+            Assert.Equal("DICOM", data[1].strFirstMediaType);
+            Assert.Equal("M3@h3:104/b/2.dcm", data[1].strFirstPath);
+            dq.strExamNo = "OP1";
+            dq.eQryDate = IHDEnumQryDate.OPERATION;
+            data = new IHDExamMasterItemDataList();
+            Assert.Equal(0, c.GetMedItemDataList(dq, ref data));
+            Assert.Equal("S1", data[0].strPatientLocalID);
+            Assert.Equal("ftp://u:p@h1:21/v.mp4", data[0].strFirstPath);
+            Assert.Equal("M3@h3:104/s.dcm", data[0].strSecondPath);
+
+            IHDExamMasterItemReportQry rq = new IHDExamMasterItemReportQry();
+            rq.strExamNo = "E1";
+            IHDExamMasterItemReportList reports = new IHDExamMasterItemReportList();
+            Assert.Equal(0, c.GetExamMasterItemReportList(rq, ref reports));
+            IHDExamMasterItemReport rep = Assert.Single(reports);
+            Assert.Equal("ftp://u:p@h1:21/r.pdf", rep.strFirstPath);
+            Assert.Equal("NETSHARE", rep.strSecondMediaType);
+            Assert.Equal("r2.pdf", rep.strSecondPath);
+            Assert.Equal("nu", rep.strUserName);
+            Assert.True(rep.bIsAbnormal);
+            rq.strExamNo = null;
+            Assert.Contains("CIHDDBInvalidParamExp: strExamNo", T.Fault(() => c.GetExamMasterItemReportList(rq, ref reports)));
+
+            System.IO.Directory.CreateDirectory("c:"); // Mono reads c:\1.log as c:/1.log under the working directory
+            c.CreateTextFile("hello exam");
+            Assert.Equal("hello exam", System.IO.File.ReadAllText(@"c:\1.log"));
+        }
+
+        [Fact]
+        public void DataBrowse_patient_history_dicom_care_reports_and_import()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM exam_master_item_data; DELETE FROM media_dict; DELETE FROM dicom_setting; DELETE FROM care_report; DELETE FROM act_index");
+            T.Sql("INSERT INTO media_dict VALUES ('M1', 'FTP', 'h1', '21', 'u', 'p'), ('M2', 'NETSHARE', 'h2', NULL, 'nu', 'np')");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, exam_class, study_uid, result_status) VALUES ('E1', 'P1', 'CT', '1.2.3', 55), ('E2', 'P1', 'US', 'x', 55),"
+                + " ('E3', 'P1', 'XR', NULL, 55), ('E4', 'P2', 'CT', '9', 55)");
+            T.Sql("INSERT INTO exam_master_item_data (serial_no, exam_no, data_type, first_media_type, first_path, series_no, instance_no, sop_instance_uid) VALUES"
+                + " (1, 'E1', 'IMG', 'M2', 'p1', '1', '1', 's1'), (2, 'E1', 'IMG', 'M2', 'p2', '1', '2', 's2'), (3, 'E2', 'IMG', 'M1', 'u.jpg', NULL, NULL, NULL)");
+            IDataBrowseService c = T.Client<IDataBrowseService>(typeof(DataBrowseService));
+
+            IHDPatExamList list = new IHDPatExamList();
+            Assert.Equal(0, c.GetPatMedDataList("P1", null, ref list));
+            Assert.Equal(new[] { "E1", "E2" }, list.ConvertAll(x => x.strExamNo));
+            Assert.Equal(new List<string> { "1.2.3;1;1;s1;p1", "1.2.3;1;2;s2;p2" }, list[0].clsListExamDataPath);
+            Assert.Equal("NETSHARE", list[0].strMedia);
+            Assert.Equal("np", list[0].strPwd);
+            Assert.Equal("ftp://u:p@h1:21/u.jpg", list[1].strStudyUID);
+            list = new IHDPatExamList();
+            Assert.Equal(1, c.GetPatMedDataList("P1", "E3", ref list));
+            Assert.Contains("CIHDDBInvalidParamExp: strPatientID", T.Fault(() => c.GetPatMedDataList("", null, ref list)));
+
+            IHDDicomSettingInfo dicom = new IHDDicomSettingInfo();
+            Assert.Equal(1, c.GetDicomSettingInfo(ref dicom));
+            T.Sql("INSERT INTO dicom_setting VALUES ('127.0.0.1', 'AE1', 104, '1.2.840.10008.1.2')");
+            Assert.Equal(0, c.GetDicomSettingInfo(ref dicom));
+            Assert.Equal("AE1", dicom.strAEName);
+            Assert.Equal(104, dicom.nPort);
+
+            T.Sql("INSERT INTO care_report (patient_id, visit_id, item_no, document_type, first_media_name, first_path) VALUES ('P1', 1, 1, 'F', 'M1', 'c.pdf'), ('P1', 2, 1, 'F', 'M9', 'd.pdf')");
+            IHDCareReportQry cq = new IHDCareReportQry();
+            cq.strPatientID = "P1";
+            IHDCareReportList care = new IHDCareReportList();
+            Assert.Equal(0, c.SearchCareReport(cq, ref care));
+            Assert.Equal("ftp://u:p@h1:21/c.pdf", care[0].strFirstPath);
+            Assert.Equal("FTP", care[0].strFirstMediaName);
+            Assert.Null(care[1].strFirstMediaName);
+            Assert.Equal("", care[1].strFirstPath);
+            cq.nVisitID = 3;
+            care = new IHDCareReportList();
+            Assert.Equal(1, c.SearchCareReport(cq, ref care));
+            cq.strPatientID = null;
+            Assert.Contains("clsCareReportQry.strPatientID", T.Fault(() => c.SearchCareReport(cq, ref care)));
+
+            Assert.Equal(0, c.ImportHistoryData("P1"));
+            Assert.Equal(0, c.ImportHistoryData("P1"));
+            Assert.Equal(3, T.Sql("UPDATE act_index SET act_code = act_code WHERE subject_id = 'P1' AND act_class_code = 'EXAM'"));
+            Assert.Contains("strPatientID", T.Fault(() => c.ImportHistoryData(null)));
+        }
     }
 }

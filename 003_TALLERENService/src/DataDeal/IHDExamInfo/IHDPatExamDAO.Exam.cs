@@ -159,5 +159,95 @@ namespace DataDeal.IHDExamInfo
                 nVisitId = N(r, "visit_id")
             });
         }
+
+        /// <summary>
+        /// 病人的检查记录：门诊按就诊日期、就诊号，住院按住院次数，另可按检查号（未填的不作条件）
+        /// </summary>
+        public int GetPatExamMasterList(IHDPatExamQry clsQry, IHDPatExamList clsList)
+        {
+            StringBuilder sb = new StringBuilder("SELECT m.*, r.dept_name AS req_dept_name, p.dept_name AS performed_by_name FROM exam_master m"
+                + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept LEFT JOIN dept_dict p ON p.dept_code = m.performed_by WHERE m.patient_id = :patient_id");
+            bool bOut = clsQry.eQryType == IHDEnumQryType.OUT_PATIENT;
+            bool bIn = clsQry.eQryType == IHDEnumQryType.IN_PATIENT;
+            if (bOut && clsQry.dtVisitDate != null) sb.Append(" AND m.visit_date = :visit_date");
+            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND m.visit_no = :visit_no");
+            if (bIn && clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
+            if (!string.IsNullOrEmpty(clsQry.strExamNo)) sb.Append(" AND m.exam_no = :exam_no");
+            ISQLQuery q = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).P("patient_id", clsQry.strPatID);
+            if (bOut && clsQry.dtVisitDate != null) q.P("visit_date", clsQry.dtVisitDate);
+            if (bOut && clsQry.nVisitNo != null) q.P("visit_no", clsQry.nVisitNo);
+            if (bIn && clsQry.nVisitID != null) q.P("visit_id", clsQry.nVisitID);
+            if (!string.IsNullOrEmpty(clsQry.strExamNo)) q.P("exam_no", clsQry.strExamNo);
+            return Fill(clsList, q, r => new IHDPatExam
+            {
+                strName = S(r, "name"),
+                strPatientID = S(r, "patient_id"),
+                nVistiID = N(r, "visit_id"),
+                nVistiNO = N(r, "visit_no"),
+                dtVisitDate = DT(r, "visit_date"),
+                strStudyUID = S(r, "study_uid"),
+                strExamClass = S(r, "exam_class"),
+                strReqPhysician = S(r, "req_physician"),
+                dtReqDateTime = DT(r, "req_date_time"),
+                strExamNo = S(r, "exam_no"),
+                strExamSubClass = S(r, "exam_sub_class"),
+                eResultStatus = E<IHDEnumResultStatus>(r, "result_status"),
+                strReporter = S(r, "reporter"),
+                dtReportDateTime = DT(r, "report_date_time"),
+                strTechnician = S(r, "technician"),
+                dtExamDateTime = DT(r, "exam_date_time"),
+                clsListPatExamItem = GetPatExamItems(S(r, "exam_no")),
+                clsListExamEcgPath = GetExamEcgPaths(S(r, "exam_no")),
+                strExamReason = S(r, "exam_reason"),
+                strClinSymp = S(r, "clin_symp"),
+                strPhysSign = S(r, "phys_sign"),
+                strRelevantLabTest = S(r, "relevant_lab_test"),
+                strRelevantDiag = S(r, "relevant_diag"),
+                strClinDiag = S(r, "clin_diag"),
+                strReqMemo = S(r, "req_memo"),
+                strPerformedBy = S(r, "performed_by"),
+                strPerformedByName = S(r, "performed_by_name"),
+                ePriorityIndicator = E<IHDEnumPatExamAppoPriIndi>(r, "priority_indicator"),
+                strTreatProcess = S(r, "treat_process"),
+                eExamMode = E<IHDEnumExamMode>(r, "exam_mode"),
+                strFacility = S(r, "facility"),
+                dtScheculedDateTime = DT(r, "scheduled_date"),
+                strExamGroup = S(r, "exam_group"),
+                strReqDeptName = S(r, "req_dept_name"),
+                strReqDeptCode = S(r, "req_dept")
+            });
+        }
+
+        /// <summary>
+        /// 一个检查号的心电图路径
+        /// </summary>
+        private IHDExamEcgPathList GetExamEcgPaths(string strExamNo)
+        {
+            IHDExamEcgPathList list = new IHDExamEcgPathList();
+            Fill(list, Sql("SELECT exam_no, media, path FROM ecg_path_data WHERE exam_no = :exam_no ORDER BY path").P("exam_no", strExamNo),
+                r => new IHDExamEcgPath { strExamNo = S(r, "exam_no"), strMedia = S(r, "media"), strPath = S(r, "path") });
+            return list;
+        }
+
+        /// <summary>
+        /// 检查的影像数据路径；报告标志值非空时不含该数据类型（报告）
+        /// </summary>
+        public int GetImagePathList(string strExamNo, string strReportFlagValue, IHDExamMasterItemDataList clsList)
+        {
+            bool bFlag = !string.IsNullOrEmpty(strReportFlagValue);
+            ISQLQuery q = Sql("SELECT * FROM exam_master_item_data WHERE exam_no = :exam_no"
+                + (bFlag ? " AND (data_type IS NULL OR data_type <> :data_type)" : "") + " ORDER BY serial_no").P("exam_no", strExamNo);
+            if (bFlag) q.P("data_type", strReportFlagValue);
+            return Fill(clsList, q, DataDeal.IHDDataView.ExamMasterItemDataDAO.Read);
+        }
+
+        /// <summary>
+        /// 从序列取新的检查号
+        /// </summary>
+        public int FetchNewExamNo(ref string strExamNo)
+        {
+            strExamNo = NextVal("exam_no_seq").ToString();
+            return 1;
+        }
     }
 }

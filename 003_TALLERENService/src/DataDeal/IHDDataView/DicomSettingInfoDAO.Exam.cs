@@ -1,0 +1,26 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDataView
+{
+    public partial class DicomSettingInfoDAO
+    {
+        /// <summary>
+        /// 一台客户机（IP）的 DICOM 配置
+        /// </summary>
+        public int GetDicomSettingInfo(string strIP, ref IHDDicomSettingInfo clsDicomSettingInfo)
+        {
+            IList<IDictionary> listRow = Select(Sql("SELECT ip, ae_name, port, transfer_syntax FROM dicom_setting WHERE ip = :ip").P("ip", strIP));
+            if (listRow.Count > 0)
+            {
+                clsDicomSettingInfo = clsDicomSettingInfo ?? new IHDDicomSettingInfo();
+                clsDicomSettingInfo.strIP = S(listRow[0], "ip");
+                clsDicomSettingInfo.strAEName = S(listRow[0], "ae_name");
+                clsDicomSettingInfo.nPort = N(listRow[0], "port");
+                clsDicomSettingInfo.strTransferSyntax = S(listRow[0], "transfer_syntax");
+            }
+            return listRow.Count;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDataView
+{
+    /// <summary>
+    /// ExamMasterItemReportValidate：参数校验
+    /// </summary>
+    public partial class ExamMasterItemReportValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOperationTreat
+{
+    /// <summary>
+    /// OperationItemDataValidate：参数校验
+    /// </summary>
+    public partial class OperationItemDataValidate : ValidateBase
+    {
+    }
+}
