@@ -968,8 +968,6 @@ namespace TALLEREN.Service
 
                     //新建新申请单到检查主表
                     IHDPatExamMaster pexammaster = new IHDPatExamMaster();
-                    // These assignments fill lsPatExamMaster; the object inserted below is
-                    // pexammaster.
                     lsPatExamMaster.chLocalIDClass = clsPatExamOrder.chLocalIDClass;
                     lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = clsPatExamOrder.dtDateOfBirth;
                     lsPatExamMaster.clsPatBasicInfo.strBirthPlace = clsPatExamOrder.strBirthPlace;
@@ -1013,7 +1011,7 @@ namespace TALLEREN.Service
                     lsPatExamMaster.strReqPhysician = clsPatExamOrder.strReqPhysician;
                     lsPatExamMaster.strTreatProcess = clsPatExamOrder.strTreatProcess;
                     lsPatExamMaster.strFacility = clsPatExamOrder.strFacility;
-                    examMasterRules.InsertPatExamMaster(pexammaster);
+                    examMasterRules.InsertPatExamMaster(lsPatExamMaster);
                     //检查项目表
                     ExamItemsRules examItemsRules = new ExamItemsRules(new ExamItemsDAO(session));
                     examItemsRules.SetValidate(new ExamItemsValidate());

@@ -276,5 +276,297 @@ namespace TALLEREN.Tests
             Assert.Equal(3, T.Sql("UPDATE act_index SET act_code = act_code WHERE subject_id = 'P1' AND act_class_code = 'EXAM'"));
             Assert.Contains("strPatientID", T.Fault(() => c.ImportHistoryData(null)));
         }
+
+        private static IHDPatExamOrder Order(string strExamNo, params string[] codes)
+        {
+            IHDPatExamOrder o = new IHDPatExamOrder();
+            o.strExamNo = strExamNo;
+            o.strPatientID = "P1";
+            o.nVisitID = 1;
+            o.strName = "Li";
+            o.strExamClass = "CT";
+            o.strReqDept = "D1";
+            o.strPerformedBy = "X1";
+            o.dtReqDateTime = new DateTime(2026, 6, 1);
+            o.ePatientSource = IHDEnumPatientSource.IN_HOSPITAL;
+            o.clsListExamItem = new IHDPatExamItemList();
+            for (int i = 0; i < codes.Length; i++)
+            {
+                o.clsListExamItem.Add(new IHDPatExamItem { strExamNo = strExamNo, nExamItemNo = i + 1, strExamItemCode = codes[i], strExamItem = codes[i] });
+            }
+            return o;
+        }
+
+        private static IHDActIndexTempList Acts(string strClientID)
+        {
+            return new IHDActIndexTempList { new IHDActIndexTemp { strActClientId = strClientID } };
+        }
+
+        private static void ClearExams()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM exam_appoints; DELETE FROM exam_items; DELETE FROM exam_bill_items; DELETE FROM clinic_vs_charge; DELETE FROM price_list;"
+                + " DELETE FROM pats_in_hospital; DELETE FROM dept_dict; DELETE FROM doctor_orders; DELETE FROM outp_treat_rec; DELETE FROM outp_orders");
+            T.Sql("INSERT INTO clinic_vs_charge VALUES (68, 'CT1', 1, 68, 'CT1', '-', 1, 'time'), (68, 'CT1', 2, 73, 'FILM', '-', 2, 'pc')");
+            T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date) VALUES ('D', 'CT1', 'CT', '-', 'time', 200, '2020-01-01'),"
+                + " ('I', 'FILM', 'Film', '-', 'pc', 10, '2020-01-01')");
+        }
+
+        /// <summary>
+        /// Mono's WCF client drops a returned ref T? value, so such replies are read as SOAP
+        /// </summary>
+        private static string Soap(string strOperation, string strArgs)
+        {
+            System.Net.WebClient web = new System.Net.WebClient();
+            web.Headers["Content-Type"] = "text/xml; charset=utf-8";
+            web.Headers["SOAPAction"] = "\"http://tempuri.org/IExamService/" + strOperation + "\"";
+            return web.UploadString(HostFixture.BASE + "ExamService.svc", "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + strOperation
+                + " xmlns=\"http://tempuri.org/\">" + strArgs + "</" + strOperation + "></s:Body></s:Envelope>");
+        }
+
+        [Fact]
+        public void Exam_orders_are_inserted_billed_listed_and_counted()
+        {
+            ClearExams();
+            IExamService c = T.Client<IExamService>(typeof(ExamService));
+            string strClient = Guid.NewGuid().ToString("N");
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, c.InsertPatExamOrder(Order("A1", "CT1"), Acts(strClient), ref acts));
+            IHDActIndexTempList temps = null;
+            new ActIndexServiceClient().GetActIndexTemp(ref temps);
+            Assert.Single(temps, t => t.strActClientId == strClient);
+            Assert.Equal(1, T.Sql("UPDATE exam_appoints SET name = name WHERE exam_no = 'A1' AND result_status = @p0 AND patient_source = @p1",
+                (int)IHDEnumResultStatus.APPLYING, (int)IHDEnumPatientSource.IN_HOSPITAL));
+            Assert.Equal(1, T.Sql("UPDATE exam_items SET costs = costs WHERE exam_no = 'A1' AND exam_item_code = 'CT1'"));
+            Assert.Equal(1, T.Sql("UPDATE exam_bill_items SET costs = costs WHERE exam_no = 'A1' AND item_code = 'FILM' AND charges = 20 AND costs = 20 AND ordered_by = 'D1' AND verified_indicator = 0"));
+            Assert.Equal(1, c.InsertIntoExamBillItems(Order("A1", "CT1", "NONE")) - 1);
+            Assert.Contains("clsPatExamMaster.strExamNo", T.Fault(() => c.InsertPatExamOrder(Order(null), Acts(strClient), ref acts)));
+
+            double? dCosts = null;
+            Assert.Equal(0, c.GetExamBillItemsCostsByItemCode("CT1", ref dCosts));
+            Assert.Contains("<dCosts>220</dCosts>", Soap("GetExamBillItemsCostsByItemCode", "<strExamItemCode>CT1</strExamItemCode>"));
+            Assert.Equal(1, c.GetExamBillItemsCostsByItemCode("NONE", ref dCosts));
+            Assert.Contains("strExamItemCode", T.Fault(() => c.GetExamBillItemsCostsByItemCode("", ref dCosts)));
+
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id, name, result_status, scheduled_date, req_dept) VALUES ('M1', 'P1', 1, 'Li', @p0, '2026-06-02', 'D1'),"
+                + " ('M2', 'P1', 1, 'Li', @p1, '2026-06-03', 'D2')", (int)IHDEnumResultStatus.PERFORMED, (int)IHDEnumResultStatus.SCHEDULED);
+            T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, ward_code, dept_code, bed_no) VALUES ('P1', 1, 'W1', 'D1', 7)");
+            IHDEnumResultStatus? eStatus = null;
+            Assert.Equal(0, c.GetExamOrderStatus("M1", ref eStatus));
+            Assert.Contains("<eResultStatus>PERFORMED</eResultStatus>", Soap("GetExamOrderStatus", "<strExamNo>M1</strExamNo>"));
+            Assert.Contains("<eResultStatus>APPLYING</eResultStatus>", Soap("GetExamOrderStatus", "<strExamNo>A1</strExamNo>"));
+            Assert.Equal(1, c.GetExamOrderStatus("X", ref eStatus));
+            IHDExamResultStatusInfoList states = new IHDExamResultStatusInfoList();
+            Assert.Equal(0, c.GetExamResultStatusList(new IHDExamNoList { "A1", "M1", "X" }, ref states));
+            Assert.Equal(new[] { "M1", "A1" }, states.ConvertAll(x => x.strExamNo));
+
+            IHDPatExamQry pq = new IHDPatExamQry { strPatID = "P1", eQryType = IHDEnumQryType.IN_PATIENT, nVisitID = 1 };
+            IHDPatExamList exams = new IHDPatExamList();
+            Assert.Equal(1, c.GetPatExamList(pq, ref exams));
+            Assert.Equal(new[] { "M1", "M2", "A1" }, exams.ConvertAll(x => x.strExamNo));
+            Assert.Equal(IHDEnumResultStatus.APPLYING, exams[2].eResultStatus);
+            Assert.Equal("CT1", Assert.Single(exams[2].clsListPatExamItem).strExamItemCode);
+            exams = new IHDPatExamList();
+            Assert.Equal(0, c.GetFZPatExamMasterList(pq, ref exams));
+            Assert.Equal(2, exams.Count);
+            pq.strPatID = null;
+            Assert.Contains("clsPatExamQry.strPatID", T.Fault(() => c.GetFZPatExamMasterList(pq, ref exams)));
+
+            IHDPatExamAppointQry aq = new IHDPatExamAppointQry { strWardCode = "W1" };
+            IHDPatExamAppointList appoints = new IHDPatExamAppointList();
+            int nPages = 0;
+            Assert.Equal(0, c.SearchPatExamAppoint(0, 0, 0, ref nPages, aq, ref appoints));
+            Assert.Equal(new[] { "M1", "M2", "A1" }, appoints.ConvertAll(x => x.strExamNo));
+            Assert.Equal(7, appoints[0].nBedNo);
+            Assert.Equal(IHDEnumResultStatus.APPLYING, appoints[2].eReultStatus);
+            aq.eListResultStatus = new IHDResultStatusList { IHDEnumResultStatus.SCHEDULED };
+            appoints = new IHDPatExamAppointList();
+            Assert.Equal(0, c.SearchPatExamAppoint(0, 0, 0, ref nPages, aq, ref appoints));
+            Assert.Equal("M2", Assert.Single(appoints).strExamNo);
+            int nCount = 0;
+            Assert.Equal(0, c.SearchPatExamAppointCount(aq, ref nCount));
+            Assert.Equal(1, nCount);
+            aq.eListResultStatus = null;
+            Assert.Equal(0, c.SearchPatExamAppointCount(aq, ref nCount));
+            Assert.Equal(3, nCount);
+            appoints = new IHDPatExamAppointList();
+            Assert.Equal(0, c.SearchPatExamAppoint(1, 1, 0, ref nPages, aq, ref appoints));
+            Assert.Equal("M2", Assert.Single(appoints).strExamNo);
+            Assert.Equal(3, nPages);
+
+            Assert.Equal(0, c.UpdateExamAppointsStatus("A1", "6"));
+            Assert.Contains("<eResultStatus>APPLYING</eResultStatus>", Soap("GetExamOrderStatus", "<strExamNo>A1</strExamNo>"));
+            Assert.Equal(1, c.UpdateExamAppointsStatus("X", "6"));
+            string strExamNo = null, strNext = null;
+            Assert.Equal(0, c.FetchNewExamNo(ref strExamNo));
+            c.FetchNewExamNo(ref strNext);
+            Assert.Equal(long.Parse(strExamNo) + 1, long.Parse(strNext));
+        }
+
+        [Fact]
+        public void Exam_orders_are_cancelled_replaced_and_saved_with_orders()
+        {
+            ClearExams();
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, result_status) VALUES ('M1', 'P1', @p0), ('M2', 'P1', @p0), ('M3', 'P1', @p0)", (int)IHDEnumResultStatus.SCHEDULED);
+            T.Sql("INSERT INTO exam_appoints (exam_no, patient_id, name, result_status) VALUES ('A1', 'P1', 'Li', 48), ('A2', 'P1', 'Li', 48)");
+            IExamService c = T.Client<IExamService>(typeof(ExamService));
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, c.CancelPatExamOrder("M1", Acts("x"), ref acts));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'M1' AND result_status = @p0", (int)IHDEnumResultStatus.APPLY_CANCELED));
+            Assert.Equal(0, c.CancelPatExamOrder("A1", Acts("x"), ref acts));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'A1' AND name = 'Li' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
+            Assert.Equal(0, Count("exam_appoints WHERE exam_no = 'A1'"));
+            Assert.Equal(0, c.CancelPatExamOrder("X", Acts("x"), ref acts));
+            Assert.Contains("strExamNo", T.Fault(() => c.CancelPatExamOrder("", Acts("x"), ref acts)));
+
+            Assert.Equal(0, c.UpdatePatExamOrder("M2", Order("N1", "CT1")));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'M2' AND result_status = @p0", (int)IHDEnumResultStatus.APPLY_CANCELED));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'N1' AND req_dept = 'D1' AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
+            Assert.Equal(1, Count("exam_items WHERE exam_no = 'N1'"));
+
+            Exception err = null; // own thread: the test thread carries an ambient System.Transactions transaction that NHibernate would join
+            System.Threading.Thread th = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (NHibernate.ISession session = DataDeal.NHibernateDatabaseFactory.GetISession())
+                    using (NHibernate.ITransaction tx = session.BeginTransaction())
+                    {
+                        ExamService s = new ExamService();
+                        Assert.Equal(0, s.CancelPatExamOrderForIntegration(session, "M3", Acts("x"), ref acts));
+                        Assert.Equal(1, s.CancelPatExamOrderForIntegration(session, "X", Acts("x"), ref acts));
+                        IHDDocOrderList none = new IHDDocOrderList();
+                        Assert.Equal(0, s.SaveInpExamOrderForIntegration(session, Order("I1", "CT1"), ref none, Acts("x"), ref acts));
+                        Assert.Equal(2, s.InsertIntoExamBillItems(session, Order("I2", "CT1")));
+                        tx.Commit();
+                    }
+                }
+                catch (Exception e)
+                {
+                    err = e;
+                }
+            });
+            th.Start();
+            th.Join();
+            Assert.Null(err);
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'M3' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
+            Assert.Equal(1, Count("exam_appoints WHERE exam_no = 'I1'"));
+            Assert.Equal(4, Count("exam_bill_items WHERE exam_no IN ('I1', 'I2')"));
+
+            IHDOutpOrder outp = new IHDOutpOrder { strPatientID = "P1", nVisitNO = 3, strDoctor = "d1" };
+            IHDOutpTreatList treats = new IHDOutpTreatList { new IHDOutpTreat { nVisitNO = 3, nItemNO = 1, strItemCode = "CT1", eClinicItemClass = IHDEnumClinicItemClass.EXAMINATION } };
+            Assert.Equal(0, c.SaveOutpExamOrder(Order("O1", "CT1"), treats, ref outp, Acts("x"), ref acts));
+            Assert.NotNull(outp.dtOrderDate);
+            Assert.Equal(1, T.Sql("UPDATE outp_orders SET doctor = doctor WHERE patient_id = 'P1' AND order_date IS NOT NULL AND doctor = 'd1'"));
+            Assert.Equal(1, T.Sql("UPDATE outp_treat_rec SET item_no = item_no WHERE item_code = 'CT1' AND clinic_item_class = 68"));
+            Assert.Contains("clsListOutpTreat", T.Fault(() => c.SaveOutpExamOrder(Order("O2"), null, ref outp, Acts("x"), ref acts)));
+
+            IHDDocOrderList orders = new IHDDocOrderList { new IHDDocOrder { strPatientID = "P1", nVisitID = 1, nOrderNo = 1, nOrderSubNo = 1, strOrderText = "CT",
+                eOrderClass = IHDEnumOrderClass.EXAMINATION, eOrderStatus = IHDEnumOrderStatus.NEW } };
+            Assert.Equal(0, c.SaveInpExamOrder(Order("S1", "CT1"), ref orders, Acts("x"), ref acts));
+            orders[0].strOrderText = "CT head";
+            Assert.Equal(0, c.SaveInpExamOrder(Order("S2"), ref orders, Acts("x"), ref acts));
+            IHDDocOrderQry dq = new IHDDocOrderQry { strPatientID = "P1", clsListOrderClass = new IHDOrderClassList { IHDEnumOrderClass.EXAMINATION } };
+            IHDDocOrderList found = new IHDDocOrderList();
+            Assert.Equal(0, c.SearchDoctorOrderList(dq, ref found));
+            Assert.Equal("CT head", Assert.Single(found).strOrderText);
+            Assert.Equal(IHDEnumOrderStatus.NEW, found[0].eOrderStatus);
+            dq.nVisitID = 2;
+            Assert.Equal(1, c.SearchDoctorOrderList(dq, ref found));
+            orders[0].nOrderNo = null;
+            Assert.Contains("clsDocOrder.nOrderNo", T.Fault(() => c.SaveInpExamOrder(Order("S3"), ref orders, Acts("x"), ref acts)));
+            Assert.Equal(0, Count("exam_appoints WHERE exam_no = 'S3'"));
+        }
+
+        [Fact]
+        public void Exam_templates_are_made_listed_renamed_and_deleted()
+        {
+            T.Sql("DELETE FROM exam_template_master; DELETE FROM exam_template_items; DELETE FROM dept_dict");
+            T.Sql("INSERT INTO dept_dict (dept_code, dept_name) VALUES ('D1', 'Surgery'), ('X1', 'Radiology')");
+            IExamService c = T.Client<IExamService>(typeof(ExamService));
+            long lID = 0;
+            Assert.Equal(0, c.FetchNewExamTemplateID(ref lID));
+            IHDExamTemplate t = new IHDExamTemplate { lExamTemplateID = lID, strExamTemplateName = "Head", strCreateDept = "D1", strPerformDeptCode = "X1", lUrgency = 1 };
+            IHDExamTemplateItemList items = new IHDExamTemplateItemList { new IHDExamTemplateItem { lExamTemplateID = lID, nExamItemNo = 1, strExamItemCode = "CT1" } };
+            Assert.Equal(0, c.InsertExamTemplate(t, items));
+            bool bExist = false;
+            Assert.Equal(0, c.ExistsExamTemplate("D1", "Head", ref bExist));
+            Assert.True(bExist);
+            c.ExistsExamTemplate("D1", "Neck", ref bExist);
+            Assert.False(bExist);
+            IHDExamTemplateList list = new IHDExamTemplateList();
+            Assert.Equal(0, c.GetExamTemplateList("D1", ref list));
+            Assert.Equal("Surgery", list[0].strDeptName);
+            Assert.Equal("Radiology", list[0].strPerformDeptName);
+            Assert.Equal(1, c.GetExamTemplateList("D9", ref list));
+
+            Assert.Equal(0, c.UpdateExamTemplateName(lID, "Head 2"));
+            Assert.Equal(1, c.UpdateExamTemplateName(lID + 100, "Head 2"));
+            items.Add(new IHDExamTemplateItem { lExamTemplateID = lID, nExamItemNo = 2, strExamItemCode = "MR1" });
+            Assert.Equal(0, c.UpdateExamTemplateItem(lID, items));
+            IHDExamTemplateItemList read = new IHDExamTemplateItemList();
+            Assert.Equal(0, c.GetExamTemplateItemList(lID, ref read));
+            Assert.Equal(new[] { "CT1", "MR1" }, read.ConvertAll(x => x.strExamItemCode));
+            items.RemoveAt(0);
+            Assert.Equal(0, c.UpdateExamTemplate(lID, "Head 3", items));
+            Assert.Contains("更新模板名称失败", T.Fault(() => c.UpdateExamTemplate(lID + 100, "x", items)));
+            t.strExamTemplateName = "Head 4";
+            t.strExamReason = "pain";
+            Assert.Equal(0, c.UpdateIHDExamTemplate(t, null));
+            list = new IHDExamTemplateList();
+            c.GetExamTemplateList("D1", ref list);
+            Assert.Equal("Head 4", list[0].strExamTemplateName);
+            Assert.Equal("pain", list[0].strExamReason);
+            read = new IHDExamTemplateItemList();
+            c.GetExamTemplateItemList(lID, ref read);
+            Assert.Equal("MR1", Assert.Single(read).strExamItemCode);
+            t.lExamTemplateID = null;
+            Assert.Contains("IHDExamTemplate.lExamTemplateID", T.Fault(() => c.UpdateIHDExamTemplate(t, null)));
+            Assert.Equal(0, c.DeleteExamTemplate(lID));
+            Assert.Equal(1, c.GetExamTemplateItemList(lID, ref read));
+            Assert.Equal(1, c.GetExamTemplateList("D1", ref list));
+        }
+
+        [Fact]
+        public void Exam_messages_apply_assists_and_ecg_data()
+        {
+            T.Sql("DELETE FROM exam_master; DELETE FROM pats_in_hospital; DELETE FROM exam_apply_assist; DELETE FROM ecg_exam_data; DELETE FROM ecg_path_data");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id, name, req_physician, result_status, scheduled_date, patient_source) VALUES"
+                + " ('M1', 'P1', 1, 'Li', 'd1', 55, '2026-06-02', 50), ('M2', 'P2', 1, 'Wang', 'd2', 50, '2026-06-05', 49)");
+            T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, ward_code) VALUES ('P1', 1, 'W1'), ('P2', 1, 'W2')");
+            IExamService c = T.Client<IExamService>(typeof(ExamService));
+            IHDMessageInfoList msgs = new IHDMessageInfoList();
+            Assert.Equal(0, c.SearchDoctorMessageInfoList(new IHDMessageQry { strstrDoctorName = "d1", strPatientSource = "2" }, ref msgs));
+            Assert.Equal("7", Assert.Single(msgs).strStatus);
+            Assert.Equal(1, c.SearchDoctorMessageInfoList(new IHDMessageQry { strstrDoctorName = "d1", strPatientSource = "1" }, ref msgs));
+            Assert.Contains("strstrDoctorName", T.Fault(() => c.SearchDoctorMessageInfoList(new IHDMessageQry(), ref msgs)));
+            msgs = new IHDMessageInfoList();
+            Assert.Equal(0, c.SearchNurseMessageInfoList(new IHDMessageQry { strWardCode = "W2", dtStartDate = new DateTime(2026, 6, 3) }, ref msgs));
+            Assert.Equal("Wang", Assert.Single(msgs).strPatientName);
+            Assert.Contains("strWardCode", T.Fault(() => c.SearchNurseMessageInfoList(new IHDMessageQry(), ref msgs)));
+
+            T.Sql("INSERT INTO exam_apply_assist VALUES (2, 'CT', 'HEAD', 'fast 4h', 'blood'), (1, 'CT', NULL, 'remove metal', NULL)");
+            IHDExamApplyAssistList assists = new IHDExamApplyAssistList();
+            IHDExamApplyAssistQryList aq = new IHDExamApplyAssistQryList { new IHDExamApplyAssistQry { strExamClass = "CT", strExamSubClass = "HEAD" },
+                new IHDExamApplyAssistQry { strExamClass = "CT" }, new IHDExamApplyAssistQry { strExamClass = "MR" } };
+            Assert.Equal(0, c.GetExamApplyAssist(aq, ref assists));
+            Assert.Equal(new[] { "fast 4h", "remove metal", null }, assists.ConvertAll(x => x.strExamRemind));
+            Assert.Contains("strExamClass", T.Fault(() => c.GetExamApplyAssist(new IHDExamApplyAssistQryList { new IHDExamApplyAssistQry() }, ref assists)));
+
+            string strExamNo = "old";
+            Assert.Equal(1, c.GetEcgExamData(ref strExamNo));
+            Assert.Equal("", strExamNo);
+            T.Sql("INSERT INTO ecg_exam_data VALUES ('M2', 0), ('M1', 0), ('M0', 1)");
+            Assert.Equal(0, c.GetEcgExamData(ref strExamNo));
+            Assert.Equal("M1", strExamNo);
+            Assert.Equal(0, c.UpdateEcgExamData("M1", 1));
+            c.GetEcgExamData(ref strExamNo);
+            Assert.Equal("M2", strExamNo);
+            Assert.Equal(1, c.UpdateEcgExamData("X", 1));
+            Assert.Equal(0, c.InsertEcgPathInfo("M1", "M9", "ecg/1.xml"));
+            Assert.Contains("strPath", T.Fault(() => c.InsertEcgPathInfo("M1", "M9", null)));
+            IHDPatExamList exams = new IHDPatExamList();
+            c.GetFZPatExamMasterList(new IHDPatExamQry { strPatID = "P1", eQryType = IHDEnumQryType.OUT_IN_PATIENT }, ref exams);
+            Assert.Equal("ecg/1.xml", Assert.Single(Assert.Single(exams).clsListExamEcgPath).strPath);
+        }
     }
 }

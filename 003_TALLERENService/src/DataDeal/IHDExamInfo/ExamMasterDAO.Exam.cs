@@ -7,7 +7,7 @@ namespace DataDeal.IHDExamInfo
 {
     public partial class ExamMasterDAO
     {
-        private const string COLUMNS = "exam_no, priority_indicator, local_id_class, patient_local_id, patient_id, visit_id, name, sex, date_of_birth, birth_place,"
+        internal const string COLUMNS = "exam_no, priority_indicator, local_id_class, patient_local_id, patient_id, visit_id, name, sex, date_of_birth, birth_place,"
             + " charge_type, identity, inp_no, mailing_address, zip_code, phone_number, name_phonetic, exam_class, exam_sub_class, spm_recved_date, exam_reason,"
             + " clin_symp, phys_sign, relevant_lab_test, relevant_diag, clin_diag, exam_mode, exam_group, device, performed_by, patient_source, facility,"
             + " req_date_time, req_dept, req_physician, req_memo, scheduled_date, notice, exam_date_time, report_date_time, technician, reporter, verifier,"
@@ -83,7 +83,7 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 设定检查主记录各列的参数（参数名同列名）
         /// </summary>
-        private static ISQLQuery Bind(ISQLQuery q, IHDPatExamMaster m)
+        internal static ISQLQuery Bind(ISQLQuery q, IHDPatExamMaster m)
         {
             IHDPatBasicInfo b = m.clsPatBasicInfo ?? new IHDPatBasicInfo();
             return q.P("exam_no", m.strExamNo).P("priority_indicator", m.ePriorityIndicator).P("local_id_class", m.chLocalIDClass)

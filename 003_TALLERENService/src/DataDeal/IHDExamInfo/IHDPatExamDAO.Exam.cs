@@ -10,7 +10,7 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 一个检查号的检查项目（exam_items）
         /// </summary>
-        private IHDPatExamItemList GetPatExamItems(string strExamNo)
+        internal IHDPatExamItemList GetPatExamItems(string strExamNo)
         {
             IHDPatExamItemList list = new IHDPatExamItemList();
             Fill(list, Sql("SELECT exam_no, exam_sub_class, exam_item_no, exam_item, exam_item_code, costs FROM exam_items WHERE exam_no = :exam_no ORDER BY exam_item_no")
@@ -165,7 +165,16 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetPatExamMasterList(IHDPatExamQry clsQry, IHDPatExamList clsList)
         {
-            StringBuilder sb = new StringBuilder("SELECT m.*, r.dept_name AS req_dept_name, p.dept_name AS performed_by_name FROM exam_master m"
+            return GetPatExamList(false, clsQry, clsList);
+        }
+
+        /// <summary>
+        /// 病人的检查记录（bAppoints 为真时取预约申请单 exam_appoints，否则取检查主记录 exam_master）
+        /// </summary>
+        internal int GetPatExamList(bool bAppoints, IHDPatExamQry clsQry, IHDPatExamList clsList)
+        {
+            StringBuilder sb = new StringBuilder("SELECT m.*, r.dept_name AS req_dept_name, p.dept_name AS performed_by_name FROM "
+                + (bAppoints ? "exam_appoints" : "exam_master") + " m"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept LEFT JOIN dept_dict p ON p.dept_code = m.performed_by WHERE m.patient_id = :patient_id");
             bool bOut = clsQry.eQryType == IHDEnumQryType.OUT_PATIENT;
             bool bIn = clsQry.eQryType == IHDEnumQryType.IN_PATIENT;
@@ -185,7 +194,7 @@ namespace DataDeal.IHDExamInfo
                 nVistiID = N(r, "visit_id"),
                 nVistiNO = N(r, "visit_no"),
                 dtVisitDate = DT(r, "visit_date"),
-                strStudyUID = S(r, "study_uid"),
+                strStudyUID = bAppoints ? null : S(r, "study_uid"),
                 strExamClass = S(r, "exam_class"),
                 strReqPhysician = S(r, "req_physician"),
                 dtReqDateTime = DT(r, "req_date_time"),

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagTreatAdmin
+{
+    /// <summary>
+    /// OutpTreatRecValidate：参数校验
+    /// </summary>
+    public partial class OutpTreatRecValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,27 @@
+namespace DataDeal.IHDExamInfo
+{
+    public partial class EcgExamDataDAO
+    {
+        /// <summary>
+        /// 待处理（状态 0）的心电图检查中检查号最小的一个
+        /// </summary>
+        public int GetEcgExamData(ref string strExamNo)
+        {
+            object o = Scalar(Sql("SELECT MIN(exam_no) FROM ecg_exam_data WHERE status = 0"));
+            if (o == null || o is System.DBNull)
+            {
+                return 0;
+            }
+            strExamNo = o.ToString();
+            return 1;
+        }
+
+        /// <summary>
+        /// 改心电图检查的处理状态
+        /// </summary>
+        public int UpdateEcgExamData(string strExamNo, int nStatus)
+        {
+            return Execute(Sql("UPDATE ecg_exam_data SET status = :status WHERE exam_no = :exam_no").P("status", nStatus).P("exam_no", strExamNo));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// EcgExamDataValidate：参数校验
+    /// </summary>
+    public partial class EcgExamDataValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace DataDeal.IHDExamInfo
+{
+    public partial class EcgPathDataDAO
+    {
+        /// <summary>
+        /// 新增心电图文件路径
+        /// </summary>
+        public int InsertEcgPathInfo(string strExamNo, string strMedia, string strPath)
+        {
+            return Execute(Sql("INSERT INTO ecg_path_data (exam_no, media, path) VALUES (:exam_no, :media, :path)")
+                .P("exam_no", strExamNo).P("media", strMedia).P("path", strPath));
+        }
+    }
+}

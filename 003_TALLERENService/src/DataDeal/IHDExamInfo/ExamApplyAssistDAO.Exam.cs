@@ -1,0 +1,31 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDExamInfo
+{
+    public partial class ExamApplyAssistDAO
+    {
+        /// <summary>
+        /// 检查类别、子类别的申请辅助信息（子类别未填不作条件），取序号最小的一条
+        /// </summary>
+        public int GetExamApplyAssist(IHDExamApplyAssistQry clsQry, ref IHDExamApplyAssist clsExamApplyAssist)
+        {
+            NHibernate.ISQLQuery q = Sql("SELECT * FROM exam_apply_assist WHERE exam_class = :exam_class"
+                + (clsQry.strExamSubClass != null ? " AND exam_sub_class = :exam_sub_class" : "") + " ORDER BY serial_no").P("exam_class", clsQry.strExamClass);
+            if (clsQry.strExamSubClass != null) q.P("exam_sub_class", clsQry.strExamSubClass);
+            IList<IDictionary> listRow = Select(q);
+            if (listRow.Count > 0)
+            {
+                IDictionary r = listRow[0];
+                clsExamApplyAssist = clsExamApplyAssist ?? new IHDExamApplyAssist();
+                clsExamApplyAssist.lSerialNo = L(r, "serial_no");
+                clsExamApplyAssist.strExamClass = S(r, "exam_class");
+                clsExamApplyAssist.strExamSubClass = S(r, "exam_sub_class");
+                clsExamApplyAssist.strExamRemind = S(r, "exam_remind");
+                clsExamApplyAssist.strRelevantLabTest = S(r, "relevant_lab_test");
+            }
+            return listRow.Count;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// ExamBillItemsValidate：参数校验
+    /// </summary>
+    public partial class ExamBillItemsValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// ExamTemplateItemsValidate：参数校验
+    /// </summary>
+    public partial class ExamTemplateItemsValidate : ValidateBase
+    {
+    }
+}

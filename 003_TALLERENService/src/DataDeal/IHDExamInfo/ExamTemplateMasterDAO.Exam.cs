@@ -1,0 +1,80 @@
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDExamInfo
+{
+    public partial class ExamTemplateMasterDAO
+    {
+        private const string SET = "exam_template_name = :exam_template_name, exam_class_name = :exam_class_name, create_dept = :create_dept,"
+            + " create_doctor = :create_doctor, create_date = :create_date, exam_reason = :exam_reason, clinic_symptom = :clinic_symptom, physical_sign = :physical_sign,"
+            + " clinic_diagnose = :clinic_diagnose, relavant_diagnose = :relavant_diagnose, relavant_lab_test = :relavant_lab_test, require_memo = :require_memo,"
+            + " urgency = :urgency, perform_dept_code = :perform_dept_code";
+
+        /// <summary>
+        /// 设定检查模板各列的参数
+        /// </summary>
+        private static ISQLQuery Bind(ISQLQuery q, IHDExamTemplate t)
+        {
+            return q.P("exam_template_id", t.lExamTemplateID).P("exam_template_name", t.strExamTemplateName).P("exam_class_name", t.strExamClassName)
+                .P("create_dept", t.strCreateDept).P("create_doctor", t.strCreateDoctor).P("create_date", t.dtCreateDate).P("exam_reason", t.strExamReason)
+                .P("clinic_symptom", t.strClinicSymptom).P("physical_sign", t.strPhysicalSign).P("clinic_diagnose", t.strClinicDiagnose)
+                .P("relavant_diagnose", t.strRelavantDiagnose).P("relavant_lab_test", t.strRelavantLabTest).P("require_memo", t.strRequireMemo)
+                .P("urgency", t.lUrgency).P("perform_dept_code", t.strPerformDeptCode);
+        }
+
+        /// <summary>
+        /// 科室里同名模板是否存在
+        /// </summary>
+        public int ExistsExamTemplate(string strCreateDept, string strExamTemplateName, ref bool bExist)
+        {
+            int n = System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM exam_template_master WHERE create_dept = :create_dept AND exam_template_name = :name")
+                .P("create_dept", strCreateDept).P("name", strExamTemplateName)));
+            bExist = n > 0;
+            return n;
+        }
+
+        /// <summary>
+        /// 从序列取新的模板号
+        /// </summary>
+        public int FetchNewExamTemplateID(ref long lExamTemplateID)
+        {
+            lExamTemplateID = NextVal("exam_template_id_seq");
+            return 1;
+        }
+
+        /// <summary>
+        /// 新增检查模板
+        /// </summary>
+        public int InsertExamTemplate(IHDExamTemplate clsExamTemplate)
+        {
+            return Execute(Bind(Sql("INSERT INTO exam_template_master (exam_template_id, exam_template_name, exam_class_name, create_dept, create_doctor, create_date,"
+                + " exam_reason, clinic_symptom, physical_sign, clinic_diagnose, relavant_diagnose, relavant_lab_test, require_memo, urgency, perform_dept_code) VALUES"
+                + " (:exam_template_id, :exam_template_name, :exam_class_name, :create_dept, :create_doctor, :create_date, :exam_reason, :clinic_symptom, :physical_sign,"
+                + " :clinic_diagnose, :relavant_diagnose, :relavant_lab_test, :require_memo, :urgency, :perform_dept_code)"), clsExamTemplate));
+        }
+
+        /// <summary>
+        /// 改写检查模板
+        /// </summary>
+        public int UpdateExamTemplateMaster(IHDExamTemplate clsExamTemplate)
+        {
+            return Execute(Bind(Sql("UPDATE exam_template_master SET " + SET + " WHERE exam_template_id = :exam_template_id"), clsExamTemplate));
+        }
+
+        /// <summary>
+        /// 改检查模板名
+        /// </summary>
+        public int UpdateExamTemplateMasterName(long lExamTemplateID, string strExamTemplateName)
+        {
+            return Execute(Sql("UPDATE exam_template_master SET exam_template_name = :name WHERE exam_template_id = :id").P("name", strExamTemplateName).P("id", lExamTemplateID));
+        }
+
+        /// <summary>
+        /// 删除检查模板
+        /// </summary>
+        public int DeleteExamTemplateMaster(long lExamTemplateID)
+        {
+            return Execute(Sql("DELETE FROM exam_template_master WHERE exam_template_id = :id").P("id", lExamTemplateID));
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDExamInfo
+{
+    public partial class IHDExamBillItemsListRules
+    {
+        /// <summary>
+        /// 检查项目对照的收费项目，项目代码必填
+        /// </summary>
+        public int SearchPatExamBillItemsByItemCode(string strExamItemCode, ref IHDExamBillItemsList clsList)
+        {
+            m_clsValidate.CheckRequired(strExamItemCode, "strExamItemCode");
+            return m_clsDAO.SearchPatExamBillItemsByItemCode(strExamItemCode, clsList);
+        }
+
+        /// <summary>
+        /// 检查项目的费用，项目代码必填
+        /// </summary>
+        public int GetExamBillItemsCostsByItemCode(string strExamItemCode, ref double? dCosts)
+        {
+            m_clsValidate.CheckRequired(strExamItemCode, "strExamItemCode");
+            return m_clsDAO.GetExamBillItemsCostsByItemCode(strExamItemCode, ref dCosts);
+        }
+    }
+}

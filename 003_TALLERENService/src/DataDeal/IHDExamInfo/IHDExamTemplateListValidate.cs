@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// IHDExamTemplateListValidate：参数校验
+    /// </summary>
+    public partial class IHDExamTemplateListValidate : ValidateBase
+    {
+    }
+}

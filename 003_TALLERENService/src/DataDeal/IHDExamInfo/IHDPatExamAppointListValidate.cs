@@ -1,0 +1,9 @@
+namespace DataDeal.IHDExamInfo
+{
+    /// <summary>
+    /// IHDPatExamAppointListValidate：参数校验
+    /// </summary>
+    public partial class IHDPatExamAppointListValidate : ValidateBase
+    {
+    }
+}
