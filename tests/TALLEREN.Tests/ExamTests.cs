@@ -567,6 +567,10 @@ namespace TALLEREN.Tests
             IHDPatExamList exams = new IHDPatExamList();
             c.GetFZPatExamMasterList(new IHDPatExamQry { strPatID = "P1", eQryType = IHDEnumQryType.OUT_IN_PATIENT }, ref exams);
             Assert.Equal("ecg/1.xml", Assert.Single(Assert.Single(exams).clsListExamEcgPath).strPath);
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visti_id) VALUES ('M3', 'P3', 4)");
+            exams = new IHDPatExamList();
+            Assert.Equal(0, c.GetFZPatExamMasterList(new IHDPatExamQry { strPatID = "P3", eQryType = IHDEnumQryType.IN_PATIENT, nVisitID = 4 }, ref exams));
+            Assert.Equal(4, Assert.Single(exams).nVistiID);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int QueryExamOrder(LANNEVELExamOrderQry clsQry, IHDExamOrderList clsList)
         {
-            StringBuilder sb = new StringBuilder("SELECT m.*, d.dept_name, p.bed_no, r.dept_name AS req_dept_name FROM exam_master m"
+            StringBuilder sb = new StringBuilder("SELECT m.*, d.dept_name, p.bed_no, r.dept_name AS req_dept_dict_name FROM exam_master m"
                 + " LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id LEFT JOIN dept_dict d ON d.dept_code = p.dept_code"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept WHERE 1 = 1");
             if (clsQry.strPerformedBy != null) sb.Append(" AND m.performed_by = :performed_by");
@@ -80,7 +80,7 @@ namespace DataDeal.IHDExamInfo
                 ePatientSource = E<IHDEnumPatientSource>(r, "patient_source"),
                 strExamClass = S(r, "exam_class"),
                 strExamSubClass = S(r, "exam_sub_class"),
-                strReqDeptName = S(r, "req_dept_name"),
+                strReqDeptName = S(r, "req_dept_dict_name"),
                 strReqPhysician = S(r, "req_physician"),
                 dtReqDateTime = DT(r, "req_date_time"),
                 strReqMemo = S(r, "req_memo"),
@@ -95,7 +95,7 @@ namespace DataDeal.IHDExamInfo
         public int QueryExamAppoint(LANNEVELExamAppointQry clsQry, IHDExamAppointList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT m.*, i.item_id, i.exam_item, i.scheduled_date AS item_scheduled_date, i.notice AS item_notice,"
-                + " i.technician AS item_technician, i.exam_date_time AS item_exam_date_time, i.costs AS item_costs, d.dept_name, p.bed_no, r.dept_name AS req_dept_name"
+                + " i.technician AS item_technician, i.exam_date_time AS item_exam_date_time, i.costs AS item_costs, d.dept_name, p.bed_no, r.dept_name AS req_dept_dict_name"
                 + " FROM exam_master m JOIN exam_master_items i ON i.exam_no = m.exam_no"
                 + " LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id LEFT JOIN dept_dict d ON d.dept_code = p.dept_code"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept WHERE 1 = 1");
@@ -145,7 +145,7 @@ namespace DataDeal.IHDExamInfo
                 strExamClass = S(r, "exam_class"),
                 strExamSubClass = S(r, "exam_sub_class"),
                 dCosts = D(r, "item_costs"),
-                strReqDeptName = S(r, "req_dept_name"),
+                strReqDeptName = S(r, "req_dept_dict_name"),
                 strReqPhysician = S(r, "req_physician"),
                 dtReqDateTime = DT(r, "req_date_time"),
                 strReqMemo = S(r, "req_memo"),
@@ -169,18 +169,22 @@ namespace DataDeal.IHDExamInfo
         }
 
         /// <summary>
-        /// 病人的检查记录（bAppoints 为真时取预约申请单 exam_appoints，否则取检查主记录 exam_master）
+        /// 病人的检查记录（bAppoints 为真时取预约申请单 exam_appoints，否则取检查主记录 exam_master，
+        /// 其就诊号、住院次数与申请科室也可记在 IHDPatExam 名下的 visti_no、visti_id、req_dept_code、req_dept_name 列）；就诊日期按日比较
         /// </summary>
         internal int GetPatExamList(bool bAppoints, IHDPatExamQry clsQry, IHDPatExamList clsList)
         {
-            StringBuilder sb = new StringBuilder("SELECT m.*, r.dept_name AS req_dept_name, p.dept_name AS performed_by_name FROM "
-                + (bAppoints ? "exam_appoints" : "exam_master") + " m"
+            string strVisitID = bAppoints ? "m.visit_id" : "COALESCE(m.visit_id, m.visti_id)";
+            string strVisitNo = bAppoints ? "m.visit_no" : "COALESCE(m.visit_no, m.visti_no)";
+            StringBuilder sb = new StringBuilder("SELECT m.*, " + strVisitID + " AS pat_visit_id, " + strVisitNo + " AS pat_visit_no, "
+                + (bAppoints ? "m.req_dept AS pat_req_dept, r.dept_name" : "COALESCE(m.req_dept, m.req_dept_code) AS pat_req_dept, COALESCE(r.dept_name, m.req_dept_name)")
+                + " AS pat_req_dept_name, p.dept_name AS performed_by_name FROM " + (bAppoints ? "exam_appoints" : "exam_master") + " m"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept LEFT JOIN dept_dict p ON p.dept_code = m.performed_by WHERE m.patient_id = :patient_id");
             bool bOut = clsQry.eQryType == IHDEnumQryType.OUT_PATIENT;
             bool bIn = clsQry.eQryType == IHDEnumQryType.IN_PATIENT;
-            if (bOut && clsQry.dtVisitDate != null) sb.Append(" AND m.visit_date = :visit_date");
-            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND m.visit_no = :visit_no");
-            if (bIn && clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
+            if (bOut && clsQry.dtVisitDate != null) sb.Append(" AND CAST(m.visit_date AS date) = CAST(:visit_date AS date)");
+            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND " + strVisitNo + " = :visit_no");
+            if (bIn && clsQry.nVisitID != null) sb.Append(" AND " + strVisitID + " = :visit_id");
             if (!string.IsNullOrEmpty(clsQry.strExamNo)) sb.Append(" AND m.exam_no = :exam_no");
             ISQLQuery q = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).P("patient_id", clsQry.strPatID);
             if (bOut && clsQry.dtVisitDate != null) q.P("visit_date", clsQry.dtVisitDate);
@@ -191,8 +195,8 @@ namespace DataDeal.IHDExamInfo
             {
                 strName = S(r, "name"),
                 strPatientID = S(r, "patient_id"),
-                nVistiID = N(r, "visit_id"),
-                nVistiNO = N(r, "visit_no"),
+                nVistiID = N(r, "pat_visit_id"),
+                nVistiNO = N(r, "pat_visit_no"),
                 dtVisitDate = DT(r, "visit_date"),
                 strStudyUID = bAppoints ? null : S(r, "study_uid"),
                 strExamClass = S(r, "exam_class"),
@@ -222,8 +226,8 @@ namespace DataDeal.IHDExamInfo
                 strFacility = S(r, "facility"),
                 dtScheculedDateTime = DT(r, "scheduled_date"),
                 strExamGroup = S(r, "exam_group"),
-                strReqDeptName = S(r, "req_dept_name"),
-                strReqDeptCode = S(r, "req_dept")
+                strReqDeptName = S(r, "pat_req_dept_name"),
+                strReqDeptCode = S(r, "pat_req_dept")
             });
         }
 
