@@ -19,6 +19,7 @@ namespace TALLEREN.Tests
             T.Sql("INSERT INTO sync_flag VALUES ('RIS', 0), ('LIS', 0)");
             Assert.Equal(1, c.STARTEMRRISFlag());
             c.STOPEMRRISFlag();
+            Assert.Equal(1, T.Sql("UPDATE sync_flag SET flag = flag WHERE enterprise_code = 'RIS' AND flag = 0"));
             T.Sql("UPDATE sync_flag SET flag = 5 WHERE enterprise_code = 'LIS'");
             Assert.Equal(1, c.STARTEMRRISFlag());
 
