@@ -202,6 +202,18 @@ namespace TALLEREN.DataModel
          [EnumMember]
          DOCTORORDER_SUBMIT_MODIFY, // 修改后提交医嘱
          [EnumMember]
-         DOCTORORDER_BATCHCOPY_MODIFY     // 修改后提交复诊医嘱
+         DOCTORORDER_BATCHCOPY_MODIFY,     // 修改后提交复诊医嘱
+         [EnumMember]
+         TempIndexFill,      // 转抄新医嘱填临时索引
+         [EnumMember]
+         stopTempIndexFill,  // 转抄停医嘱填临时索引
+         [EnumMember]
+         Consult,            // 会诊申请
+         [EnumMember]
+         ConsultNoTime,      // 会诊申请（不限时）
+         [EnumMember]
+         ConsultAnswer,      // 会诊答复
+         [EnumMember]
+         ConsultAnswerNoTime // 会诊答复（不限时）
      };
 }

@@ -149,6 +149,14 @@ namespace TALLEREN.DataModel
             set { m_strSubject = value; }
         }
         /// <summary>
+        /// 病人ID：订单服务用的名字，同 strObjectId
+        /// </summary>
+        public string strPatientID
+        {
+            get { return m_strObjectId; }
+            set { m_strObjectId = value; }
+        }
+        /// <summary>
         /// 活动作用对象的标识
         /// </summary>
         [DataMember]
@@ -265,6 +273,14 @@ namespace TALLEREN.DataModel
             // Nothing here checks that the end time falls after dtActTime; either may be null.
             get { return m_dtActEndTime; }
             set { m_dtActEndTime = value; }
+        }
+        /// <summary>
+        /// 活动操作代码：订单服务用的名字，同 eActOperatorId
+        /// </summary>
+        public IHDEnumActOperatorID? eActOperatorID
+        {
+            get { return m_eActOperatorId; }
+            set { m_eActOperatorId = value; }
         }
         /// <summary>
         /// 活动操作代码

@@ -95,7 +95,19 @@ namespace TALLEREN.DataModel
         [EnumMember]
         STOP = '3',     //(已停止)
         [EnumMember]
-        CANCEL = '4'    //(已取消)
+        CANCEL = '4',    //(已取消)
+        /// <summary>
+        /// 订单服务用的名字，同 NEW
+        /// </summary>
+        Entered = NEW,
+        /// <summary>
+        /// 订单服务用的名字，同 NEW
+        /// </summary>
+        osNew = NEW,
+        /// <summary>
+        /// 订单服务用的名字，同 EXECUTE
+        /// </summary>
+        Executed = EXECUTE
     }
 
     /// <summary>
@@ -114,6 +126,8 @@ namespace TALLEREN.DataModel
         PRIMARY_REPORT = '7',    //初步报告
         [EnumMember]
         VALIDATE_REPORT = '8',  //核实报告
+        [EnumMember]
+        Archived = '9',  //已归档
     }
     /// <summary>
     /// Letter codes: MEDICAL 'A' is 65 and OTHER 'Z' is 90. Convert with (char) to get the stored
@@ -142,6 +156,10 @@ namespace TALLEREN.DataModel
         [EnumMember]
         MEAL = 'I', //   (膳食)
         [EnumMember]
+        /// <summary>
+        /// 订单服务用的名字，同 MEDICAL
+        /// </summary>
+        DRUG = MEDICAL,
         OTHER = 'Z' //  (其他)
     }
     /// <summary>
@@ -213,7 +231,15 @@ namespace TALLEREN.DataModel
         [EnumMember]
         PRINT_BODY_TEMPRATURE = 6,
         [EnumMember]
-        CANCEL_COLLATE = 7
+        CANCEL_COLLATE = 7,
+        /// <summary>
+        /// 订单服务用的名字，同 ORDER_TRANSCRIB
+        /// </summary>
+        Order = ORDER_TRANSCRIB,
+        [EnumMember]
+        DocConsult = 8, //会诊
+        [EnumMember]
+        RequestDocAnswerFeedBack = 9 //会诊答复反馈
     }
 
     /// <summary>

@@ -26,7 +26,19 @@ namespace TALLEREN.DataModel
         [EnumMember]
         TEMP_ORDER = 0, //临时医嘱
         [EnumMember]
-        REPEAT_ORDER = 1 //长期医嘱
+        REPEAT_ORDER = 1, //长期医嘱
+        /// <summary>
+        /// 订单服务用的名字，同 TEMP_ORDER
+        /// </summary>
+        Single = TEMP_ORDER,
+        /// <summary>
+        /// 订单服务用的名字，同 TEMP_ORDER
+        /// </summary>
+        NonRepeating = TEMP_ORDER,
+        /// <summary>
+        /// 订单服务用的名字，同 REPEAT_ORDER
+        /// </summary>
+        ltLongterm = REPEAT_ORDER
     }
     #endregion
 }

@@ -18,7 +18,17 @@ namespace TALLEREN.DataModel
         [EnumMember]
         INTENSIVE = '2',   // 急
         [EnumMember]
-        NORMAL = '3'   // 正常
+        NORMAL = '3',   // 正常
+        [EnumMember]
+        Unknown = '0',   // 未知
+        /// <summary>
+        /// 订单服务用的名字，同 DANGER
+        /// </summary>
+        CriticallyIll = DANGER,
+        /// <summary>
+        /// 订单服务用的名字，同 INTENSIVE
+        /// </summary>
+        Dangerous = INTENSIVE
     }
     [Flags]
     [DataContract]
@@ -52,7 +62,15 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_TRANSFER_DEPT = 'M', //撤销转科
         [EnumMember]
-        CANCEL_DISMISSION = 'N' //撤销出院
+        CANCEL_DISMISSION = 'N', //撤销出院
+        [EnumMember]
+        StatusCompositeToDanger = 'O', //病危转出
+        [EnumMember]
+        StatusDangerToComposite = 'P', //病重转出
+        [EnumMember]
+        StatusTransToComposite = 'Q', //转入病危
+        [EnumMember]
+        StatusTransToDanger = 'R' //转入病重
         #endregion
     }
 

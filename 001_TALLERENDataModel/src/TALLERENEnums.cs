@@ -182,6 +182,18 @@ namespace TALLEREN.DataModel
         MEAL = 73,
 
         /// <summary>
+        /// 订单服务用的名字，同 MEDICAL
+        /// </summary>
+        SQDrugItems = MEDICAL,
+        /// <summary>
+        /// 订单服务用的名字，同 LABORATORY
+        /// </summary>
+        SQLabItems = LABORATORY,
+        /// <summary>
+        /// 订单服务用的名字，同 EXAMINATION
+        /// </summary>
+        SQCheckItems = EXAMINATION,
+        /// <summary>
         /// OTHER 其他费用
         /// </summary>
         [EnumMember]

@@ -57,7 +57,7 @@ namespace TALLEREN.Service
                 int index = 1;//明细序号初始化为1
 
                 //获取药剂量单位列表
-                TALLEREN.DataModel.IHDDosageUnitList clsListDosageUnit = new IHDDosageUnitList();
+                TALLEREN.DataModel.LANNEVELDosageUnitList clsListDosageUnit = new IHDDosageUnitList();
                 DosageUnitsDictRules.GetDosageUnit(ref clsListDosageUnit);
 
                 foreach (IHDDocOrderPatInfo info in clsListDocOrderPatInfo)

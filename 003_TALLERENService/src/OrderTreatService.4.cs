@@ -426,8 +426,7 @@ namespace TALLEREN.Service
 
                         //存储新生成的医嘱的相关信息
                         int iRet = clsOrdersRules.UpdateStopOrder(existingOrder);
-                        // The check tests i, which is still 1 at this point, not iRet.
-                        if (i != 1)
+                        if (iRet != 1)
                         {
                             throw new Exception("更新病人ID为" + existingOrder.strPatientID + "的停医嘱出错。处理非法终止。");
                         }

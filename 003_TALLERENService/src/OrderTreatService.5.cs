@@ -3,6 +3,7 @@ using System.ServiceModel;
 using TALLEREN.DataModel;
 using TALLEREN.IHDASAccess;
 using DataDeal;
+using IHDDoctorOrderPrice = DataDeal.IHDDoctorOrderPrice;
 using TALLEREN.IService;
 using ModelMapping;
 using TALLEREN.ActCommon;
@@ -224,7 +225,7 @@ namespace TALLEREN.Service
         private void GetOrderCosts(NHibernate.ISession session, IHDOrder clsOrder, string strStorageCode, ref IHDClinicItemPriceList clsListClinicItemPrice
             , ref int nBillingAttr, IHDDosageUnitList clsListDosageUnit)
         {
-            IHDEnumClinicItemClass enumClinicItemClass = clsOrder.eOrderClass.Value;
+            IHDEnumClinicItemClass enumClinicItemClass = (IHDEnumClinicItemClass)clsOrder.eOrderClass.Value;
             {
                 int nExamBilling = 1;
                 //根据策略获得检查计费
@@ -241,7 +242,7 @@ namespace TALLEREN.Service
                 {
                     IHDSystemPolicy.SystemPolicyRule crSystemPolicyRule = new IHDSystemPolicy.SystemPolicyRule(new IHDSystemPolicy.SystemPolicyDAO(session));
                     crSystemPolicyRule.SetValidate(new IHDSystemPolicy.SystemPolicyValidater());
-                    crSystemPolicyRule.GetExamBilling(ref nLabTestBilling);
+                    crSystemPolicyRule.GetLabTestBilling(ref nLabTestBilling);
                 }
 
                 // Exam and lab orders are not priced when the policy value is 0. In that case they
@@ -373,7 +374,7 @@ namespace TALLEREN.Service
             IHDClinicItemList clsListClinicItem, int nExamBilling, int nLabTestBilling, IHDClinicItemPriceList clsDurgClinicItemPrice, ref IHDClinicItemPriceList clsListClinicItemPrice
             , ref int nBillingAttr, IHDDosageUnitList clsListDosageUnit)
         {
-            IHDEnumClinicItemClass enumClinicItemClass = clsOrder.eOrderClass.Value;
+            IHDEnumClinicItemClass enumClinicItemClass = (IHDEnumClinicItemClass)clsOrder.eOrderClass.Value;
             if ((enumClinicItemClass == IHDEnumClinicItemClass.SQCheckItems && nExamBilling == 0)
                 || (enumClinicItemClass == IHDEnumClinicItemClass.SQLabItems && nLabTestBilling == 0))
             {

@@ -1,0 +1,10 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// 诊疗项目规则接口
+    /// </summary>
+    public partial interface IClinicItemRules
+    {
+        void SetValidate(IHDClinicItemValidate clsValidate);
+    }
+}

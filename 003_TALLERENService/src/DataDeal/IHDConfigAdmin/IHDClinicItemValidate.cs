@@ -1,0 +1,9 @@
+namespace DataDeal.IHDConfigAdmin
+{
+    /// <summary>
+    /// IHDClinicItemValidate：参数校验
+    /// </summary>
+    public partial class IHDClinicItemValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDoctorOrderPrice
+{
+    /// <summary>
+    /// SearchListValidate：参数校验
+    /// </summary>
+    public partial class SearchListValidate : ValidateBase
+    {
+    }
+}

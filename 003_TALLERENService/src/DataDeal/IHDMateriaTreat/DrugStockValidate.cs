@@ -1,0 +1,9 @@
+namespace DataDeal.IHDMateriaTreat
+{
+    /// <summary>
+    /// DrugStockValidate：参数校验
+    /// </summary>
+    public partial class DrugStockValidate : ValidateBase
+    {
+    }
+}

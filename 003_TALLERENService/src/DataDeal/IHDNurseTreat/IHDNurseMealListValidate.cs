@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// IHDNurseMealListValidate：参数校验
+    /// </summary>
+    public partial class IHDNurseMealListValidate : ValidateBase
+    {
+    }
+}

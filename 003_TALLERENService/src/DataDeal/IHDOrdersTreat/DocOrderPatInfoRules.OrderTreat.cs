@@ -1,0 +1,17 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDOrdersTreat
+{
+    public partial class DocOrderPatInfoRules
+    {
+        /// <summary>
+        /// 在院病人的医师医嘱
+        /// </summary>
+        public int SearchInHospitalDoctorOrderList(IHDInHospitalDocOrderQry q, ref IHDDocOrderPatInfoList list)
+        {
+            m_clsValidate.CheckRequired(q, "clsDocOrderQry");
+            m_clsValidate.CheckRequired(list, "clsListDocOrderPatInfo");
+            return m_clsDAO.SearchInHospitalDoctorOrderList(q, ref list);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOrdersTreat
+{
+    /// <summary>
+    /// DocOrderPatInfoValidate：参数校验
+    /// </summary>
+    public partial class DocOrderPatInfoValidate : ValidateBase
+    {
+    }
+}

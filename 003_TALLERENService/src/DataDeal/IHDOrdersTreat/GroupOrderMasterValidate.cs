@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOrdersTreat
+{
+    /// <summary>
+    /// GroupOrderMasterValidate：参数校验
+    /// </summary>
+    public partial class GroupOrderMasterValidate : ValidateBase
+    {
+    }
+}

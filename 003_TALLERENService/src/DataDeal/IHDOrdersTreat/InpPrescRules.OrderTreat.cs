@@ -1,0 +1,52 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDOrdersTreat
+{
+    public partial class InpPrescRules
+    {
+        private void CheckKey(IHDInpPresc c)
+        {
+            m_clsValidate.CheckRequired(c, "clsInpPresc");
+            m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(c.nVisitId, "nVisitId");
+            m_clsValidate.CheckRequired(c.nItemNo, "nItemNo");
+        }
+
+        /// <summary>
+        /// 病人本次住院的处方（病人ID必填）
+        /// </summary>
+        public int GetInpPresc(string strPatientId, int nVisitId, ref IHDInpPrescList list)
+        {
+            m_clsValidate.CheckRequired(strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(list, "clsListInpPresc");
+            return m_clsDAO.GetInpPresc(strPatientId, nVisitId, ref list);
+        }
+
+        /// <summary>
+        /// 删除处方项目（病人ID必填）
+        /// </summary>
+        public int DeleteInpPresc(string strPatientId, int nVisitId, int nItemNo)
+        {
+            m_clsValidate.CheckRequired(strPatientId, "strPatientId");
+            return m_clsDAO.DeleteInpPresc(strPatientId, nVisitId, nItemNo);
+        }
+
+        /// <summary>
+        /// 保存（插入）处方项目（病人ID、就诊次、项目号必填）
+        /// </summary>
+        public int Save(IHDInpPresc c)
+        {
+            CheckKey(c);
+            return m_clsDAO.InsertInpPresc(c);
+        }
+
+        /// <summary>
+        /// 改写处方项目（病人ID、就诊次、项目号必填）
+        /// </summary>
+        public int Update(IHDInpPresc c)
+        {
+            CheckKey(c);
+            return m_clsDAO.UpdateInpPresc(c);
+        }
+    }
+}

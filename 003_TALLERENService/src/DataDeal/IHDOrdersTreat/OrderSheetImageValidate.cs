@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOrdersTreat
+{
+    /// <summary>
+    /// OrderSheetImageValidate：参数校验
+    /// </summary>
+    public partial class OrderSheetImageValidate : ValidateBase
+    {
+    }
+}

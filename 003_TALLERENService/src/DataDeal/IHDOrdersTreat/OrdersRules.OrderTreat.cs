@@ -1,0 +1,191 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDOrdersTreat
+{
+    public partial class OrdersRules
+    {
+        private void CheckKey(IHDOrder c, bool bSubNo)
+        {
+            m_clsValidate.CheckRequired(c, "clsOrder");
+            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
+            if (bSubNo) m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
+        }
+
+        /// <summary>
+        /// 删除医嘱（病人ID、就诊次、医嘱号必填）
+        /// </summary>
+        public int DeleteOrder(IHDOrder c)
+        {
+            CheckKey(c, false);
+            return m_clsDAO.DeleteOrder(c);
+        }
+
+        /// <summary>
+        /// 医嘱是否存在（病人ID、就诊次、医嘱号必填）
+        /// </summary>
+        public int ExistOrder(IHDExistOrderQry q, ref bool bExists)
+        {
+            m_clsValidate.CheckRequired(q, "clsExistOrderQry");
+            m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(q.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(q.nOrderNo, "nOrderNo");
+            return m_clsDAO.ExistOrder(q, ref bExists);
+        }
+
+        /// <summary>
+        /// 新的医嘱序号
+        /// </summary>
+        public int FetchNewOrderSerialNo(ref long lSerialNo)
+        {
+            return m_clsDAO.FetchNewOrderSerialNo(ref lSerialNo);
+        }
+
+        /// <summary>
+        /// 频次的缺省执行时间（频次必填）
+        /// </summary>
+        public int GetDefautSchedule(string strFreqDesc, ref string strDefautSchedule)
+        {
+            m_clsValidate.CheckRequired(strFreqDesc, "strFreqDesc");
+            return m_clsDAO.GetDefautSchedule(strFreqDesc, null, ref strDefautSchedule);
+        }
+
+        /// <summary>
+        /// 频次与途径的缺省执行时间（频次、途径必填）
+        /// </summary>
+        public int GetDefautSchedule(string strFreqDesc, string strAdministration, ref string strDefautSchedule)
+        {
+            m_clsValidate.CheckRequired(strFreqDesc, "strFreqDesc");
+            m_clsValidate.CheckRequired(strAdministration, "strAdministration");
+            return m_clsDAO.GetDefautSchedule(strFreqDesc, strAdministration, ref strDefautSchedule);
+        }
+
+        /// <summary>
+        /// 全部缺省执行时间
+        /// </summary>
+        public int GetDefautSchedule(ref IHDPerfromDefautScheduleList list)
+        {
+            m_clsValidate.CheckRequired(list, "clsListPerformSchedule");
+            return m_clsDAO.GetDefautSchedule(ref list);
+        }
+
+        /// <summary>
+        /// 病人最大医嘱号（病人ID必填）
+        /// </summary>
+        public int GetPatMaxOrderNo(string strPatID, int nVisitID, ref int nOrderNo)
+        {
+            m_clsValidate.CheckRequired(strPatID, "strPatID");
+            return m_clsDAO.GetPatMaxOrderNo(strPatID, nVisitID, ref nOrderNo);
+        }
+
+        /// <summary>
+        /// 病人医嘱条数（病人ID必填）
+        /// </summary>
+        public int GetPatOrderCount(string strPatID, int nVisitID, IHDOrderStatusList listStatus, IHDOrderRepeatIndicatorList listRepeat, ref int nCount)
+        {
+            m_clsValidate.CheckRequired(strPatID, "strPatID");
+            return m_clsDAO.GetPatOrderCount(strPatID, nVisitID, listStatus, listRepeat, ref nCount);
+        }
+
+        /// <summary>
+        /// 插入医嘱（主键必填）
+        /// </summary>
+        public int InsertOrder(IHDOrder c)
+        {
+            CheckKey(c, true);
+            return m_clsDAO.InsertOrder(c);
+        }
+
+        /// <summary>
+        /// 逐条插入医嘱，返回插入的总行数
+        /// </summary>
+        public int InsertOrder1(IHDOrderList list)
+        {
+            m_clsValidate.CheckRequired(list, "clsListOrder");
+            int n = 0;
+            foreach (IHDOrder c in list) n += InsertOrder(c);
+            return n;
+        }
+
+        /// <summary>
+        /// 按主键改写医嘱（主键必填）
+        /// </summary>
+        public int UpdateOrderWithOut(IHDOrder c)
+        {
+            CheckKey(c, true);
+            return m_clsDAO.UpdateOrderWithOut(c);
+        }
+
+        /// <summary>
+        /// 停医嘱（主键必填）
+        /// </summary>
+        public int UpdateStopOrder(IHDOrder c)
+        {
+            CheckKey(c, true);
+            return m_clsDAO.UpdateStopOrder(c);
+        }
+
+        /// <summary>
+        /// 医嘱执行情况（主键必填）
+        /// </summary>
+        public int UpdateOrderPerform(IHDOrder c)
+        {
+            CheckKey(c, true);
+            return m_clsDAO.UpdateOrderPerform(c);
+        }
+
+        /// <summary>
+        /// 打印标志 3（主键必填）
+        /// </summary>
+        public int UpdateOrderPrintFlag3(IHDOrderLabelInfo c)
+        {
+            m_clsValidate.CheckRequired(c, "clsOrderLabelInfo");
+            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
+            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
+            return m_clsDAO.UpdateOrderPrintFlag3(c);
+        }
+
+        /// <summary>
+        /// 查医师医嘱
+        /// </summary>
+        public int SearchDoctorOrderList(IHDDocOrderQry q, ref IHDDocOrderList list)
+        {
+            m_clsValidate.CheckRequired(q, "clsDocOrderQry");
+            m_clsValidate.CheckRequired(list, "clsListDocOrder");
+            return m_clsDAO.SearchDoctorOrderList(q, ref list);
+        }
+
+        /// <summary>
+        /// 查待执行医嘱
+        /// </summary>
+        public int SearchExecuteOrderList(IHDExecuteOrderQry q, ref IHDExecuteOrderList list)
+        {
+            m_clsValidate.CheckRequired(q, "clsExecuteOrderQry");
+            m_clsValidate.CheckRequired(list, "clsListExecuteOrder");
+            return m_clsDAO.SearchExecuteOrderList(q, ref list);
+        }
+
+        /// <summary>
+        /// 查医嘱标签
+        /// </summary>
+        public int SearchOrderLabelList(IHDOrderLabelQry q, ref IHDOrderLabelInfoList list)
+        {
+            m_clsValidate.CheckRequired(q, "clsOrderLabelQry");
+            m_clsValidate.CheckRequired(list, "listOrderLabelInfo");
+            return m_clsDAO.SearchOrderLabelList(q, ref list);
+        }
+
+        /// <summary>
+        /// 查医嘱
+        /// </summary>
+        public int SearchOrderList(IHDOrderQry q, ref IHDOrderList list)
+        {
+            m_clsValidate.CheckRequired(q, "clsOrderQry");
+            m_clsValidate.CheckRequired(list, "clsListOrder");
+            return m_clsDAO.SearchOrderList(q, ref list);
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDOrdersTreat
+{
+    public partial class PatReminderRecRules
+    {
+        /// <summary>
+        /// 删除提示记录（病人ID必填）
+        /// </summary>
+        public int DeleteReminderRec(string strPatientID, int? nVisitID)
+        {
+            m_clsValidate.CheckRequired(strPatientID, "strPatientID");
+            return m_clsDAO.DeleteReminderRec(strPatientID, nVisitID);
+        }
+
+        /// <summary>
+        /// 保存（插入）提示记录（病人ID、就诊次必填）
+        /// </summary>
+        public int Save(IHDReminderRec c)
+        {
+            m_clsValidate.CheckRequired(c, "clsReminderRec");
+            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
+            return m_clsDAO.InsertReminderRec(c);
+        }
+
+        /// <summary>
+        /// 查提示记录（病人ID必填）
+        /// </summary>
+        public int SearchReminderRec(string strPatientID, int? nVisitID, ref IHDReminderRecList list)
+        {
+            m_clsValidate.CheckRequired(strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(list, "clsReminderRecList");
+            return m_clsDAO.SearchReminderRec(strPatientID, nVisitID, ref list);
+        }
+    }
+}

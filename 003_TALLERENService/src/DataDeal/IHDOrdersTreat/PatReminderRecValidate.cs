@@ -1,0 +1,9 @@
+namespace DataDeal.IHDOrdersTreat
+{
+    /// <summary>
+    /// PatReminderRecValidate：参数校验
+    /// </summary>
+    public partial class PatReminderRecValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DataDeal.IHDSystemInfo
+{
+    public partial class SystemPolicyDAO
+    {
+        /// <summary>
+        /// 数据库时间
+        /// </summary>
+        public int GetDBSysDate(ref DateTime dtSysDate)
+        {
+            dtSysDate = DBSysDate();
+            return 1;
+        }
+    }
+}

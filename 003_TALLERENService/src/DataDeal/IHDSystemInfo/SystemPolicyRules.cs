@@ -1,0 +1,10 @@
+namespace DataDeal.IHDSystemInfo
+{
+    /// <summary>
+    /// SystemPolicyRules：业务规则，校验参数后交给 DAO，返回查到或改动的行数
+    /// </summary>
+    public partial class SystemPolicyRules : RulesBase<SystemPolicyDAO, SystemPolicyValidate>
+    {
+        public SystemPolicyRules(SystemPolicyDAO clsDAO) : base(clsDAO) { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDSystemInfo
+{
+    /// <summary>
+    /// SystemPolicyValidate：参数校验
+    /// </summary>
+    public partial class SystemPolicyValidate : ValidateBase
+    {
+    }
+}
