@@ -76,6 +76,20 @@ namespace TALLEREN.Tests
             T.Sql("INSERT INTO bed_rec (ward_code, bed_no, bed_label) VALUES ('W1', 3, '+3')");
         }
 
+        private static void Prices()
+        {
+            T.Sql("DELETE FROM clinic_item_name_dict; DELETE FROM clinic_vs_charge; DELETE FROM price_list; DELETE FROM perform_default_schedule; DELETE FROM system_policy");
+            T.Sql("INSERT INTO clinic_item_name_dict (item_class, item_code, item_name) VALUES (69, 'T1', '换药'), (69, 'R1', '静滴'), (69, 'T3', '雾化')");
+            T.Sql("INSERT INTO clinic_vs_charge VALUES (69, 'T1', 1, 'E', 'C1', '次', '次', 1), (69, 'R1', 1, 'E', 'C2', '次', '次', 2)");
+            T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date) VALUES ('E', 'C1', '换药费', '次', '次', 5, '2020-01-01')");
+            T.Sql("INSERT INTO perform_default_schedule VALUES (1, 'bid', '静滴', '08,16'), (2, 'bid', NULL, '09,17')");
+        }
+
+        private static IHDDocOrderPatInfo Info(IHDDocOrder d)
+        {
+            return new IHDDocOrderPatInfo { clsDocOrder = d, clsPatBasicInfo = new IHDPatBasicInfo { strPatientID = "P8" }, clsBedInfo = new IHDBedInfo { strBedLabel = "+3" } };
+        }
+
         [Fact]
         public void Doctor_orders_insert_search_update_delete()
         {
@@ -124,6 +138,174 @@ namespace TALLEREN.Tests
             IHDDocOrder bad = Doc(1, 1, null);
             bad.nOrderNo = null;
             Assert.Contains("nOrderNo", T.Fault(() => c.DeleteDoctorOrderList(new IHDDocOrderList { bad })));
+        }
+
+        [Fact]
+        public void Orders_insert_search_update_perform_delete()
+        {
+            ClearOrders();
+            IOrderTreatService c = C();
+            IHDOrderAndCost oc = new IHDOrderAndCost();
+            oc.clsOrder = Ord(1, 1, "换药");
+            oc.clsOrder.nBillingAttr = 0;
+            oc.clsListOrderCost = new IHDOrderCostList { Cost(1, 1, "C1"), Cost(1, 2, "C2") };
+            IHDOrderAndCost oc2 = new IHDOrderAndCost();
+            oc2.clsOrder = Ord(2, 1, "雾化");
+            oc2.clsOrder.nBillingAttr = 3;
+            oc2.clsListOrderCost = new IHDOrderCostList();
+            IHDOrderAndCostList list = new IHDOrderAndCostList { oc, oc2 };
+            Assert.Equal(1, c.InsertOrderList(ref list));
+            Assert.Equal(2, Count("orders_costs", "order_no = 1"));
+
+            IHDOrderList found = new IHDOrderList();
+            IHDOrderQry q = new IHDOrderQry();
+            q.clsListBillingAttr = new IHDEnumBillingAttrList { IHDEnumBillingAttr.NOT_BILLING };
+            Assert.Equal(0, c.SearchOrderList(q, ref found));
+            Assert.Equal("雾化", Assert.Single(found).strOrderText);
+            IHDActIndexInfoList acts = new IHDActIndexInfoList { new IHDActIndexInfo { strObjectID = "P8", nVisitID = 1, strIndex1 = "1|1" }, new IHDActIndexInfo { strObjectID = "P8", nVisitID = 1, strIndex1 = "" } };
+            found = new IHDOrderList();
+            Assert.Equal(0, c.GetOrderByActIndex(acts, ref found));
+            Assert.Equal("换药", Assert.Single(found).strOrderText);
+
+            int n = 0;
+            Assert.Equal(0, c.GetPatMaxOrderNo("P8", 1, ref n));
+            Assert.Equal(2, n);
+            Assert.Equal(1, c.GetPatOrderCount("P8", 1, new IHDOrderStatusList { IHDEnumOrderStatus.NEW }, new IHDOrderRepeatIndicatorList(), ref n));
+            Assert.Equal(2, n);
+            bool bExists = false;
+            Assert.Equal(0, c.ExistOrder(new IHDExistOrderQryList { new IHDExistOrderQry { strPatientID = "P8", nVisitID = 1, nOrderNo = 2, eOrderStatus = IHDEnumOrderStatus.NEW } }, ref bExists));
+            Assert.True(bExists);
+            List<long> lstNo = new List<long>();
+            Assert.Equal(0, c.FetchOrdersSerialNos(1, ref lstNo));
+            Assert.Single(lstNo);
+
+            found[0].strOrderText = "换药B";
+            found[0].eOrderStatus = IHDEnumOrderStatus.EXECUTE;
+            IHDActIndexInfoList outActs = new IHDActIndexInfoList();
+            Assert.Equal(1, c.UpdateOrderList(new IHDOrderList { found[0] }, new IHDActIndexTempList(), ref outActs));
+            Assert.Equal(1, Count("orders", "order_text = '换药B' AND order_status = " + (int)IHDEnumOrderStatus.EXECUTE));
+            found[0].strOrderPerformStatus = "1";
+            found[0].dtLastFerformDateTime = new DateTime(2026, 2, 1, 8, 0, 0);
+            Assert.Equal(1, c.UpdateOrderPerform(new IHDOrderList { found[0] }));
+            q = new IHDOrderQry();
+            q.bHasLastPerformDateTime = true;
+            found = new IHDOrderList();
+            Assert.Equal(0, c.SearchOrderList(q, ref found));
+            Assert.Equal("1", Assert.Single(found).strOrderPerformStatus);
+
+            Assert.Equal(2, c.DeleteOrderList(new IHDOrderList { Ord(1, 1, null) }));
+            Assert.Equal(0, Count("orders_costs", "order_no = 1"));
+            Assert.Equal(1, Count("orders", "patient_id = 'P8'"));
+            IHDOrder bad = Ord(2, 1, null);
+            bad.nVisitID = null;
+            Assert.Contains("nVisitID", T.Fault(() => c.UpdateOrderPerform(new IHDOrderList { bad })));
+        }
+
+        [Fact]
+        public void Insert_order_and_cost_list_prices_each_doctor_order()
+        {
+            ClearOrders();
+            Prices();
+            T.Sql("INSERT INTO orders (patient_id, visit_id, order_no, order_sub_no) VALUES ('P8', 1, 4, 1)");
+            IHDDocOrder d1 = Doc(1, 1, "换药");
+            d1.strAdministration = "静滴";
+            d1.strFrequency = "bid";
+            IHDDocOrder d2 = Doc(2, 1, "雾化");
+            IHDDocOrder d3 = Doc(3, 1, "未知项");
+            IHDOrderAndCostList result = new IHDOrderAndCostList();
+            Assert.Equal(0, C().InsertOrderAndCostList(new IHDDocOrderPatInfoList { Info(d1), Info(d2), Info(d3) }, null, ref result));
+            Assert.Equal(new int?[] { 5, 6, 7 }, result.ConvertAll(x => x.clsOrder.nOrderNo));
+            Assert.Equal(new int?[] { 0, 3, 2 }, result.ConvertAll(x => x.clsOrder.nBillingAttr));
+            Assert.Equal("08,16", result[0].clsOrder.strPerformSchedule);
+            Assert.Equal(new[] { "换药费", "静滴" }, result[0].clsListOrderCost.ConvertAll(x => x.strItemName));
+            Assert.Equal(new double?[] { 1, 2 }, result[0].clsListOrderCost.ConvertAll(x => x.dAmount));
+            Assert.Equal(IHDEnumChargeItemClass.TREATMENT, result[0].clsListOrderCost[0].eChargeItemClass);
+            Assert.Equal(2, Count("orders_costs", "order_no = 5"));
+            Assert.Equal(1, Count("orders", "order_no = 7 AND billing_attr = 2 AND order_status = " + (int)IHDEnumOrderStatus.NEW));
+            d3.nOrderSubNo = null;
+            Assert.Contains("nOrderSubNo不能为空", T.Fault(() => C().InsertOrderAndCostList(new IHDDocOrderPatInfoList { Info(d3) }, null, ref result)));
+        }
+
+        [Fact]
+        public void Transcribe_and_cancel_transcribing_doctor_orders()
+        {
+            ClearOrders();
+            Prices();
+            IOrderTreatService c = C();
+            T.Sql("INSERT INTO orders (patient_id, visit_id, order_no, order_sub_no) VALUES ('P8', 1, 5, 1)");
+            IHDDocOrder d1 = Doc(1, 1, "换药");
+            d1.strAdministration = "静滴";
+            d1.dtProcessingDateTime = new DateTime(2026, 3, 1, 9, 30, 0);
+            IHDDocOrder stop = Doc(2, 1, "旧医嘱");
+            stop.nRelatedOrderNo = 5;
+            stop.nRelatedOrderSubNo = 1;
+            stop.strDoctor = "D";
+            stop.strNurse = "N";
+            stop.dtStartDateTime = new DateTime(2026, 3, 2);
+            IHDDocOrderList docs = new IHDDocOrderList { d1, stop };
+            Assert.Equal(1, c.InsertDoctorOrderList(ref docs));
+            IHDDocOrderPatInfoList news = new IHDDocOrderPatInfoList { Info(d1) };
+            IHDDocOrderPatInfoList stops = new IHDDocOrderPatInfoList { Info(stop) };
+            IHDActIndexTempList temps = new IHDActIndexTempList { new IHDActIndexTemp { strObjectId = "P8", nVisitID = 1, strQryIndex1 = "ORDER_SUBMIT", strQryIndex2 = "1|1", eActOperatorId = IHDEnumActOperatorID.TempIndexFill } };
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, c.TranscribeDocOrders(ref news, ref stops, "W1", temps, ref acts));
+            Assert.Equal(1, Count("orders", "order_no = 6 AND billing_attr = 0 AND perform_schedule = '09:30'"));
+            Assert.Equal(2, Count("orders_costs", "order_no = 6"));
+            Assert.Equal(1, Count("doctor_orders", "order_no = 1 AND related_order_no = 6 AND order_status = " + (int)IHDEnumOrderStatus.EXECUTE));
+            Assert.Equal(1, Count("orders", "order_no = 5 AND stop_doctor = 'D' AND stop_nurse = 'N' AND stop_date_time = '2026-03-02'"));
+            stop.nRelatedOrderNo = 9;
+            stops = new IHDDocOrderPatInfoList { Info(stop) };
+            IHDDocOrderPatInfoList none = null;
+            Assert.Contains("的停医嘱出错", T.Fault(() => c.TranscribeDocOrders(ref none, ref stops, "W1", temps, ref acts)));
+
+            T.Sql("INSERT INTO remind (remind_id, patient_id, visit_id, remind_index) VALUES (-1, 'P8', 1, 'Q2')");
+            d1.strOrderText = "换药C";
+            IHDOrder o = Ord(6, 1, null);
+            o.nQueryOrderNo = 6;
+            o.nQueryOrderSubNo = 1;
+            IHDActIndexTemp consult = new IHDActIndexTemp { strObjectId = "P8", nVisitID = 1, strQryIndex2 = "Q2", strIndex1 = "I1", strIndex3 = "u1", eActOperatorId = IHDEnumActOperatorID.Consult, dtAcLastModifyTime = new DateTime(2026, 3, 3) };
+            Assert.Equal(0, c.CancelTranscribeDocOrders(new IHDDocOrderList { d1 }, new IHDOrderList { o }, true, new IHDActIndexTempList { consult }, ref acts));
+            Assert.Equal(0, Count("orders", "order_no = 6"));
+            Assert.Equal(0, Count("orders_costs", "order_no = 6"));
+            Assert.Equal(1, Count("doctor_orders", "order_no = 1 AND order_text = '换药C'"));
+            Assert.Equal(0, Count("remind", "remind_index = 'Q2'"));
+            Assert.Equal(1, Count("remind", "remind_index = 'I1' AND remind_user_name = 'u1' AND remind_type = " + (int)IHDEnumRemindType.DocConsult));
+        }
+
+        [Fact]
+        public void Nurse_and_doctor_save_executed_orders()
+        {
+            ClearOrders();
+            Prices();
+            InHospital();
+            IOrderTreatService c = C();
+            T.Sql("INSERT INTO orders (patient_id, visit_id, order_no, order_sub_no, order_text) VALUES ('P8', 1, 2, 1, '旧')");
+            T.Sql("INSERT INTO orders_costs (patient_id, visit_id, order_no, order_sub_no, item_no, item_code) VALUES ('P8', 1, 2, 1, 1, 'OLD')");
+            IHDOrder n = Ord(0, 0, "换药");
+            n.strAdministration = "静滴";
+            n.strFrequency = "bid";
+            IHDOrder upd = Ord(2, 1, "新");
+            IHDOrderCosts costs = new IHDOrderCosts { clsOrderCostQry = new IHDOrderCostQry { strPatientID = "P8", nVisitID = 1, nOrderNo = 2, nOrderSubNo = 1 }, clsListOrderCost = new IHDOrderCostList { Cost(2, 1, "NEW") } };
+            IHDOrderAndCostList result = new IHDOrderAndCostList();
+            Assert.Equal(0, c.NurseSaveExecutedOrders("W1", new IHDOrderList { n }, new IHDOrderList { upd }, new IHDOrderCostsList { costs }, ref result));
+            Assert.Equal(3, result[0].clsOrder.nOrderNo);
+            Assert.Equal("08,16", result[0].clsOrder.strPerformSchedule);
+            Assert.Equal(2, Count("orders_costs", "order_no = 3"));
+            Assert.Equal(1, Count("orders", "order_no = 2 AND order_text = '新'"));
+            Assert.Equal(1, Count("orders_costs", "order_no = 2 AND item_code = 'NEW'"));
+            costs.clsOrderCostQry.nVisitID = null;
+            Assert.Contains("nVisitID不能为空", T.Fault(() => c.NurseSaveExecutedOrders("W1", new IHDOrderList(), new IHDOrderList(), new IHDOrderCostsList { costs }, ref result)));
+
+            IHDPatConditionNursingClass pc = new IHDPatConditionNursingClass { strPatientID = "P8", ePatCondition = IHDEnumPatientStatus.CriticallyIll, dtLogDateTime = new DateTime(2026, 4, 1) };
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, c.DoctorSaveExecutedOrders(new IHDOrderList { upd }, new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts));
+            Assert.Equal(1, Count("pats_in_hospital", "patient_condition = " + (int)IHDEnumPatientStatus.DANGER + " AND nursing_class = 1"));
+            Assert.Equal(1, Count("adt_log", "action = " + (int)IHDEnumPatStatusChg.StatusTransToComposite + " AND log_date_time = '2026-04-01' AND ward_code = 'W1'"));
+            pc.ePatCondition = IHDEnumPatientStatus.NORMAL;
+            Assert.Equal(0, c.DoctorSaveExecutedOrders(new IHDOrderList(), new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts));
+            Assert.Equal(1, Count("adt_log", "action = " + (int)IHDEnumPatStatusChg.StatusCompositeToDanger));
+            pc.strPatientID = "PX";
+            Assert.Contains("PX病人不是在院病人", T.Fault(() => c.DoctorSaveExecutedOrders(new IHDOrderList(), new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts)));
         }
     }
 }
