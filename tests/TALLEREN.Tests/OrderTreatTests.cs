@@ -15,9 +15,9 @@ namespace TALLEREN.Tests
             return T.Client<IOrderTreatService>(typeof(OrderTreatService));
         }
 
-        private static int Count(string strTable, string strWhere)
+        private static int Count(string strTable, string strWhere, string strColumn = "patient_id")
         {
-            return T.Sql("UPDATE " + strTable + " SET patient_id = patient_id WHERE " + strWhere);
+            return T.Sql("UPDATE " + strTable + " SET " + strColumn + " = " + strColumn + " WHERE " + strWhere);
         }
 
         private static IHDDocOrder Doc(int nOrderNo, int nSubNo, string strText)
@@ -72,7 +72,7 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM pats_in_hospital; DELETE FROM pat_master_index; DELETE FROM bed_rec; DELETE FROM adt_log");
             T.Sql("INSERT INTO pat_master_index (patient_id, name, sex) VALUES ('P8', 'Zhang', '男')");
             T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, ward_code, dept_code, bed_no, patient_condition, nursing_class)"
-                + " VALUES ('P8', 1, 'W1', 'D1', 3, @p0, 1)", (int)IHDEnumPatientStatus.NORMAL);
+                + " VALUES ('P8', 1, 'W1', 'D1', 3, @p0, @p1)", (int)IHDEnumPatientStatus.NORMAL, (int)IHDEnumNursingClass.FIRST_CLASS);
             T.Sql("INSERT INTO bed_rec (ward_code, bed_no, bed_label) VALUES ('W1', 3, '+3')");
         }
 
@@ -299,13 +299,131 @@ namespace TALLEREN.Tests
             IHDPatConditionNursingClass pc = new IHDPatConditionNursingClass { strPatientID = "P8", ePatCondition = IHDEnumPatientStatus.CriticallyIll, dtLogDateTime = new DateTime(2026, 4, 1) };
             IHDActIndexInfoList acts = new IHDActIndexInfoList();
             Assert.Equal(0, c.DoctorSaveExecutedOrders(new IHDOrderList { upd }, new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts));
-            Assert.Equal(1, Count("pats_in_hospital", "patient_condition = " + (int)IHDEnumPatientStatus.DANGER + " AND nursing_class = 1"));
+            Assert.Equal(1, Count("pats_in_hospital", "patient_condition = " + (int)IHDEnumPatientStatus.DANGER + " AND nursing_class = " + (int)IHDEnumNursingClass.FIRST_CLASS));
             Assert.Equal(1, Count("adt_log", "action = " + (int)IHDEnumPatStatusChg.StatusTransToComposite + " AND log_date_time = '2026-04-01' AND ward_code = 'W1'"));
             pc.ePatCondition = IHDEnumPatientStatus.NORMAL;
             Assert.Equal(0, c.DoctorSaveExecutedOrders(new IHDOrderList(), new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts));
             Assert.Equal(1, Count("adt_log", "action = " + (int)IHDEnumPatStatusChg.StatusCompositeToDanger));
             pc.strPatientID = "PX";
             Assert.Contains("PX病人不是在院病人", T.Fault(() => c.DoctorSaveExecutedOrders(new IHDOrderList(), new IHDPatConditionNursingClassList { pc }, new IHDActIndexTempList(), ref acts)));
+        }
+
+        [Fact]
+        public void In_hospital_searches_labels_patrol_cards_and_meals()
+        {
+            ClearOrders();
+            InHospital();
+            T.Sql("DELETE FROM dept_dict; INSERT INTO dept_dict (dept_code, dept_name) VALUES ('D1', '外科')");
+            IOrderTreatService c = C();
+            IHDDocOrder d = Doc(1, 1, "换药");
+            d.strAdministration = "口服";
+            d.dtStartDateTime = new DateTime(2026, 5, 1);
+            IHDDocOrderList docs = new IHDDocOrderList { d, Doc(2, 1, "雾化") };
+            c.InsertDoctorOrderList(ref docs);
+            IHDOrderAndCost meal = new IHDOrderAndCost { clsOrder = Ord(1, 1, "半流食"), clsListOrderCost = new IHDOrderCostList() };
+            meal.clsOrder.eOrderClass = IHDEnumOrderClass.MEAL;
+            IHDOrderAndCost stop = new IHDOrderAndCost { clsOrder = Ord(2, 1, "口服药"), clsListOrderCost = new IHDOrderCostList() };
+            stop.clsOrder.eOrderStatus = IHDEnumOrderStatus.STOP;
+            stop.clsOrder.strAdministration = "口服";
+            stop.clsOrder.dtStartDateTime = new DateTime(2026, 5, 2);
+            IHDOrderAndCostList orders = new IHDOrderAndCostList { meal, stop };
+            c.InsertOrderList(ref orders);
+
+            IHDDocOrderPatInfoList dp = new IHDDocOrderPatInfoList();
+            Assert.Equal(0, c.SearchInHospitalDoctorOrderList(new IHDInHospitalDocOrderQry { strWardCode = "W1", clsListBedNo = new IHDBedNoList { 3 } }, ref dp));
+            Assert.Equal(2, dp.Count);
+            Assert.Equal("Zhang", dp[0].clsPatBasicInfo.strName);
+            Assert.Equal("+3", dp[0].clsBedInfo.strBedLabel);
+            Assert.Equal(1, c.SearchInHospitalDoctorOrderList(new IHDInHospitalDocOrderQry { strWardCode = "W9" }, ref dp));
+
+            IHDInHospitalOrderList ho = new IHDInHospitalOrderList();
+            Assert.Equal(0, c.SearchInHospitalOrderList(new IHDInHospitalOrderQry { strWardCode = "W1", clsListOrderStatus = new IHDOrderStatusList { IHDEnumOrderStatus.STOP } }, ref ho));
+            Assert.Equal("口服药", Assert.Single(ho).strOrderText);
+            Assert.Equal("Zhang", ho[0].strName);
+
+            IHDExecuteOrderList eo = new IHDExecuteOrderList();
+            Assert.Equal(0, c.SearchExecuteOrderList(new IHDExecuteOrderQry { strWardCode = "W1", eLIstExecuteOrderType = new IHDExecuteOrderTypeList { IHDEnumExecuteOrderType.NEW_ORDER } }, ref eo));
+            Assert.Equal("半流食", Assert.Single(eo).strOrderText);
+            Assert.Equal("+3", eo[0].strBedLabel);
+
+            IHDOrderLabelQry lq = new IHDOrderLabelQry { strWardCode = "W1", listAdministration = new List<string> { "口服" }, bSearchByPrintFlag1 = true };
+            IHDOrderLabelInfoList labels = new IHDOrderLabelInfoList();
+            Assert.Equal(0, c.SearchOrderLabelList(lq, ref labels));
+            Assert.Equal("外科", Assert.Single(labels).strDeptName);
+            labels[0].strPrintFlag3 = "1";
+            Assert.Equal(1, c.UpdateOrderPrintFlag3(labels));
+            Assert.Equal(1, Count("orders", "order_no = 2 AND print_flag3 = '1'"));
+            lq.bSearchByDate = true;
+            lq.dtStartDate = new DateTime(2026, 5, 3);
+            labels = new IHDOrderLabelInfoList();
+            Assert.Equal(1, c.SearchOrderLabelList(lq, ref labels));
+
+            IHDOrderLabelInfoList cards = new IHDOrderLabelInfoList();
+            Assert.Equal(0, c.SearchPatrolCardList(new IHDOrderLabelQry { strWardCode = "W1", listAdministration = new List<string> { "口服" } }, ref cards));
+            Assert.Equal("换药", Assert.Single(cards).strOrderText);
+            Assert.Equal(3, cards[0].nBedNo);
+
+            IHDNurseMealList meals = new IHDNurseMealList();
+            Assert.Equal(0, c.GetAllPatientMeal("W1", ref meals));
+            Assert.Equal("半流食", Assert.Single(meals).strOrderText);
+            Assert.Equal("+3", meals[0].strBedLabel);
+            Assert.Contains("strWardCode", T.Fault(() => c.GetAllPatientMeal(null, ref meals)));
+        }
+
+        [Fact]
+        public void Group_orders_and_user_group_orders()
+        {
+            T.Sql("DELETE FROM group_order_master; DELETE FROM group_order_items; DELETE FROM user_group_order");
+            IOrderTreatService c = C();
+            string strID = null;
+            Assert.Equal(0, c.FetchNewGroupOrderID(ref strID));
+            IHDGroupOrderItem i1 = new IHDGroupOrderItem { strGroupOrderID = strID, nItemNo = 1, nItemSubNo = 1, strOrderText = "换药", eOrderClass = IHDEnumOrderClass.TREATMENT };
+            Assert.Equal(1, c.InsertGroupOrder(new IHDGroupOrder { strGroupOrderID = strID, strTitle = "术后", strDeptCode = "D1" }, new IHDGroupOrderItemList { i1 }));
+            IHDGroupOrderList groups = new IHDGroupOrderList();
+            Assert.Equal(0, c.GetGroupOrderList("D1", ref groups));
+            Assert.Equal("术后", Assert.Single(groups).strTitle);
+            string strFound = null;
+            Assert.Equal(0, c.GetGroupOrderID("D1", "术后", ref strFound));
+            Assert.Equal(strID, strFound);
+
+            IHDGroupOrderItem i2 = new IHDGroupOrderItem { strGroupOrderID = strID, nItemNo = 2, nItemSubNo = 1, strOrderText = "雾化" };
+            Assert.Equal(1, c.UpdateGroupOrder(strID, "术后一", new IHDGroupOrderItemList { i1, i2 }));
+            IHDGroupOrderItemList items = new IHDGroupOrderItemList();
+            Assert.Equal(0, c.GetGroupOrderItemList(strID, ref items));
+            Assert.Equal(new[] { "换药", "雾化" }, items.ConvertAll(x => x.strOrderText));
+            Assert.Equal(IHDEnumOrderClass.TREATMENT, items[0].eOrderClass);
+            Assert.Equal(1, c.UpdateGroupOrderItem(strID, new IHDGroupOrderItemList { i2 }));
+            Assert.Equal(1, c.UpdateGroupOrderTitle(strID, "术后二"));
+            items = new IHDGroupOrderItemList();
+            c.GetGroupOrderItemList(strID, ref items);
+            Assert.Equal("雾化", Assert.Single(items).strOrderText);
+            Assert.Equal(1, Count("group_order_master", "title = '术后二'", "title"));
+
+            Assert.Equal(0, c.AddUserGroupOrderList("u1", new List<string> { strID }));
+            IHDGroupOrderList mine = new IHDGroupOrderList();
+            Assert.Equal(1, c.GetUserGroupOrderList("u1", ref mine));
+            Assert.Equal("术后二", Assert.Single(mine).strTitle);
+            Assert.Equal(0, c.DeleteUserGroupOrderList("u1", new List<string> { strID }));
+            mine = new IHDGroupOrderList();
+            c.GetUserGroupOrderList("u1", ref mine);
+            Assert.Empty(mine);
+            Assert.Equal(1, c.DeleteGroupOrder(strID));
+            groups = new IHDGroupOrderList();
+            Assert.Equal(1, c.GetGroupOrderList("D1", ref groups));
+            Assert.Contains("strTitle", T.Fault(() => c.GetGroupOrderID("D1", null, ref strFound)));
+
+            Assert.Equal(0, c.InsertUserOrder(new IHDUserOrder { strGroupOrderID = "U1", strTitle = "我的", strDBUser = "u1" }, new IHDGroupOrderItemList { new IHDGroupOrderItem { strGroupOrderID = "U1", nItemNo = 1, strOrderText = "换药" } }));
+            IHDUserOrderList users = new IHDUserOrderList();
+            Assert.Equal(0, c.GetUserOrderList("u1", ref users));
+            Assert.Equal("我的", Assert.Single(users).strTitle);
+            strFound = null;
+            Assert.Equal(0, c.GetPersonalGroupOrderID("我的", "u1", ref strFound));
+            Assert.Equal("U1", strFound);
+            Assert.Equal(0, c.UpdateUserOrder("U1", "我的二", new IHDGroupOrderItemList { new IHDGroupOrderItem { strGroupOrderID = "U1", nItemNo = 1, strOrderText = "雾化" } }));
+            Assert.Equal(1, Count("group_order_items", "group_order_id = 'U1' AND order_text = '雾化'", "order_text"));
+            Assert.Contains("找不到对应记录", T.Fault(() => c.UpdateUserOrder("U9", "x", new IHDGroupOrderItemList())));
+            Assert.Equal(0, c.DeleteUserOrder("U1"));
+            Assert.Equal(0, Count("group_order_items", "group_order_id = 'U1'", "order_text"));
         }
     }
 }
