@@ -425,5 +425,119 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.DeleteUserOrder("U1"));
             Assert.Equal(0, Count("group_order_items", "group_order_id = 'U1'", "order_text"));
         }
+
+        [Fact]
+        public void Save_doctor_order_list_and_add_medical_word()
+        {
+            ClearOrders();
+            T.Sql("DELETE FROM medical_word_rec");
+            IOrderTreatService c = C();
+            IHDDocOrderList docs = new IHDDocOrderList { Doc(1, 1, "甲"), Doc(2, 1, "乙") };
+            c.InsertDoctorOrderList(ref docs);
+            T.Sql("INSERT INTO remind (remind_id, patient_id, visit_id, remind_index) VALUES (-1, 'P8', 1, 'S1')");
+            IHDDocOrder upd = Doc(2, 1, "乙改");
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, c.SaveDoctorOrderList(new IHDDocOrderList { Doc(1, 1, null) }, new IHDDocOrderList { upd }, new IHDDocOrderList { Doc(3, 1, "丙") },
+                new IHDActIndexTempList { new IHDActIndexTemp { strObjectId = "P8", nVisitID = 1, strQryIndex1 = "S1" } }, ref acts));
+            IHDDocOrderList found = new IHDDocOrderList();
+            c.SearchDoctorOrderList(new IHDDocOrderQry { strPatientID = "P8" }, ref found);
+            Assert.Equal(new[] { "乙改", "丙" }, found.ConvertAll(x => x.strOrderText));
+            Assert.Equal(0, Count("remind", "remind_index = 'S1'"));
+
+            T.Sql("INSERT INTO medical_word_rec (patient_id, visit_id, rec_no) VALUES ('P8', 1, 4)");
+            IHDDocOrder d = found[0];
+            IHDMedicalWordRec w = new IHDMedicalWordRec { strPatientID = "P8", nVisitID = 1, strMedicalTitle = "病危通知" };
+            Assert.Equal(0, c.UpdateDoctorOrderAddMedicalWord(ref d, ref w));
+            Assert.Equal(5, w.nRecNo);
+            Assert.Equal("5", d.strRelativeNO);
+            Assert.Equal(1, Count("doctor_orders", "order_no = 2 AND relative_no = '5' AND order_perform_status = " + (int)IHDEnumOrderPerformStatus.Archived));
+            IHDMedicalWordRecList words = new IHDMedicalWordRecList();
+            Assert.Equal(0, c.GetMedicalWordRecList(new IHDMedicalWordRecQry { strPatientID = "P8", strTitle = "病危通知" }, ref words));
+            Assert.Equal(5, Assert.Single(words).nRecNo);
+            Assert.NotNull(words[0].dtRecDate);
+            w = null;
+            Assert.Contains("clsMedicalWordRec不能为空", T.Fault(() => c.UpdateDoctorOrderAddMedicalWord(ref d, ref w)));
+        }
+
+        [Fact]
+        public void Huanyao_records_and_inpatient_prescriptions()
+        {
+            T.Sql("DELETE FROM huanyao_rec; DELETE FROM inp_presc");
+            IOrderTreatService c = C();
+            IHDHuanyaoRec h = new IHDHuanyaoRec { strPatientId = "P8", nVisitId = 1, dtHuanyaoDate = new DateTime(2026, 6, 1), strDHY = "大换药", nTDFLAmount = 2 };
+            IHDHuanyaoRec h2 = new IHDHuanyaoRec { strPatientId = "P8", nVisitId = 1, dtHuanyaoDate = new DateTime(2026, 6, 5) };
+            Assert.Equal(1, c.InsertHuanyaoRec(new IHDHuanyaoRecList { h, h2 }));
+            IHDHuanyaoRecQry q = new IHDHuanyaoRecQry { strPatientId = "P8", dtHuanyaoDateEnd = new DateTime(2026, 6, 2) };
+            IHDHuanyaoRecList list = new IHDHuanyaoRecList();
+            Assert.Equal(0, c.GetHuanyaoRec(q, ref list));
+            Assert.Equal("大换药", Assert.Single(list).strDHY);
+            Assert.Equal(2, list[0].nTDFLAmount);
+            int n = 0;
+            Assert.Equal(0, c.GetHuanyaoRecCount(new IHDHuanyaoRecQry { strPatientId = "P8" }, ref n));
+            Assert.Equal(2, n);
+            Assert.Equal(0, c.DeleteHuanyaoRec(q));
+            Assert.Equal(1, c.GetHuanyaoRecCount(q, ref n));
+            Assert.Contains("strPatientId", T.Fault(() => c.GetHuanyaoRecCount(new IHDHuanyaoRecQry(), ref n)));
+
+            IHDInpPresc p1 = new IHDInpPresc { strPatientId = "P8", nVisitId = 1, nPrescNo = 1, nItemNo = 1, strDrugCode = "A1", dAmount = 2 };
+            IHDInpPresc p2 = new IHDInpPresc { strPatientId = "P8", nVisitId = 1, nPrescNo = 1, nItemNo = 2, strDrugCode = "A2" };
+            Assert.Equal(0, c.SaveInpPresc(new IHDInpPrescList(), new IHDInpPrescList { p1, p2 }, new IHDInpPrescList()));
+            p1.dAmount = 3;
+            Assert.Equal(0, c.SaveInpPresc(new IHDInpPrescList { p2 }, new IHDInpPrescList(), new IHDInpPrescList { p1 }));
+            IHDInpPrescList presc = new IHDInpPrescList();
+            Assert.Equal(0, c.GetInpPresc("P8", 1, ref presc));
+            Assert.Equal(3, Assert.Single(presc).dAmount);
+            p2.nItemNo = null;
+            Assert.Contains("clsInpPresc_Delete.nItemNo不能为空", T.Fault(() => c.SaveInpPresc(new IHDInpPrescList { p2 }, new IHDInpPrescList(), new IHDInpPrescList())));
+        }
+
+        [Fact]
+        public void Order_sheet_images_reminder_records_schedules_and_insurance()
+        {
+            ClearOrders();
+            Prices();
+            T.Sql("DELETE FROM order_sheet_image; DELETE FROM pat_reminder_rec; DELETE FROM insurance_vs_item");
+            IOrderTreatService c = C();
+            IHDOrderAndCostList orders = new IHDOrderAndCostList { new IHDOrderAndCost { clsOrder = Ord(1, 1, "换药"), clsListOrderCost = new IHDOrderCostList() } };
+            c.InsertOrderList(ref orders);
+            IHDOrderSheetImage l1 = new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, eOrderSheetType = IHDEnumOrderSheetType.REPEAT_ORDER, nPageNo = 1, nLineNo = 1, nOrderNo = 1, nOrderSubNo = 1 };
+            IHDOrderSheetImage l2 = new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, eOrderSheetType = IHDEnumOrderSheetType.REPEAT_ORDER, nPageNo = 2, nLineNo = 1, nOrderNo = 9, nOrderSubNo = 1 };
+            Assert.Equal(0, c.InsertOrderSheetImage(new IHDOrderSheetImageList { l1, l2 }));
+            IHDOrderSheetImageQry q = new IHDOrderSheetImageQry { strPatientId = "P8", nVisitID = 1, nPageNo = 2 };
+            Assert.Equal(1, c.SaveOrdersSheetImage(q, new IHDOrderSheetImageList { l2, new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, nPageNo = 2, nLineNo = 2 } }));
+            IHDOrderSheetImageList lines = new IHDOrderSheetImageList();
+            Assert.Equal(0, c.SearchOrderSheetImage(q, ref lines));
+            Assert.Equal(new int?[] { 1, 2 }, lines.ConvertAll(x => x.nLineNo));
+            IHDOrderSheetImageDataList data = new IHDOrderSheetImageDataList();
+            Assert.Equal(0, c.SearchOrderSheetImageData(new IHDOrderSheetImageDataQry { strPatientId = "P8", nListPageNo = new List<int> { 1 } }, ref data));
+            Assert.Equal("换药", Assert.Single(data).clsOrder.strOrderText);
+            Assert.Equal(0, c.DeleteOrdersSheetImage(q));
+            lines = new IHDOrderSheetImageList();
+            Assert.Equal(1, c.SearchOrderSheetImage(q, ref lines));
+
+            IHDReminderRec r1 = new IHDReminderRec { strPatientID = "P8", nVisitID = 1, nItemNo = 1, strContext = "复查" };
+            T.Sql("INSERT INTO pat_reminder_rec (patient_id, visit_id, item_no, context) VALUES ('P8', 1, 9, '旧'), ('P9', 2, 1, '他人')");
+            Assert.Equal(0, c.SaveReminderRec("P8", 1, new IHDReminderRecList { r1 }));
+            IHDReminderRecList recs = new IHDReminderRecList();
+            Assert.Equal(0, c.SearchReminderRec("P8", null, ref recs));
+            Assert.Equal("复查", Assert.Single(recs).strContext);
+            Assert.Contains("strPatientID", T.Fault(() => c.SearchReminderRec(null, null, ref recs)));
+
+            string strSchedule = null;
+            Assert.Equal(0, c.GetDefautSchedule("bid", ref strSchedule));
+            Assert.Equal("08,16", strSchedule);
+            Assert.Equal(0, c.GetDefautSchedule1("bid", "口服", ref strSchedule));
+            Assert.Equal("08,16", strSchedule);
+            Assert.Equal(0, c.GetDefautSchedule1("bid", "静滴", ref strSchedule));
+            Assert.Equal(1, c.GetScheduleDefaut("bid", ref strSchedule));
+            Assert.Contains("strAdministration", T.Fault(() => c.GetDefautSchedule1("bid", null, ref strSchedule)));
+
+            T.Sql("INSERT INTO insurance_vs_item (item_class, item_code, charge_type, insure_code, insure_name, fee_grade, fee_ratio) VALUES ('E', 'C1', '医保', 'Y1', '换药', '甲', '0.1')");
+            IHDInsuranceResult ins = new IHDInsuranceResult();
+            Assert.Equal(0, c.SearchInsuranceInfo(new IHDInsuranceQuery { strItemClass = "E", strItemCode = "C1", strChargeType = "医保" }, ref ins));
+            Assert.Equal("Y1", ins.strInsureCode);
+            Assert.Equal("甲", ins.strFeeGrade);
+            Assert.Contains("strItemCode", T.Fault(() => c.SearchInsuranceInfo(new IHDInsuranceQuery { strItemClass = "E" }, ref ins)));
+        }
     }
 }
