@@ -539,5 +539,46 @@ namespace TALLEREN.Tests
             Assert.Equal("甲", ins.strFeeGrade);
             Assert.Contains("strItemCode", T.Fault(() => c.SearchInsuranceInfo(new IHDInsuranceQuery { strItemClass = "E" }, ref ins)));
         }
+
+        [Fact]
+        public void Drug_orders_are_priced_in_whole_packs_of_their_dose()
+        {
+            ClearOrders();
+            Prices();
+            T.Sql("DELETE FROM dosage_units_dict; DELETE FROM drug_dict; DELETE FROM drug_stock");
+            T.Sql("INSERT INTO dosage_units_dict (serial_no, dosage_units, conversion_ratio, base_unit) VALUES (1, 'g', 1, 'g'), (2, 'mg', 0.001, 'g')");
+            T.Sql("INSERT INTO clinic_item_name_dict (item_class, item_code, item_name) VALUES (65, 'M1', '阿莫西林')");
+            T.Sql("INSERT INTO clinic_vs_charge VALUES (65, 'M1', 1, 'A', 'A1', '0.25g', '粒', 1)");
+            T.Sql("INSERT INTO drug_dict (drug_code, drug_name, drug_spec, units, dose_units, dose_per_unit) VALUES ('A1', '阿莫西林', '0.25g', '粒', 'mg', 250)");
+            IHDDocOrder d = Doc(1, 1, "阿莫西林");
+            d.eOrderClass = IHDEnumOrderClass.MEDICAL;
+            d.strOrderCode = "A1";
+            d.dDosage = 0.6;
+            d.strDosageUnits = "g";
+            IHDDocOrder own = Doc(2, 1, "阿莫西林");
+            own.eOrderClass = IHDEnumOrderClass.MEDICAL;
+            own.nDrugBillingAttr = 1;
+            IHDOrderAndCostList result = new IHDOrderAndCostList();
+            Assert.Equal(0, C().InsertOrderAndCostList(new IHDDocOrderPatInfoList { Info(d), Info(own) }, null, ref result));
+            Assert.Equal(3, Assert.Single(result[0].clsListOrderCost).dAmount);
+            Assert.Equal("粒", result[0].clsListOrderCost[0].strUnits);
+            Assert.Equal(IHDEnumChargeItemClass.MEDICAL, result[0].clsListOrderCost[0].eChargeItemClass);
+            Assert.Equal(0, result[0].clsOrder.nBillingAttr);
+            Assert.Empty(result[1].clsListOrderCost);
+            Assert.Equal(3, result[1].clsOrder.nBillingAttr);
+
+            ClearOrders();
+            IHDDocOrderList docs = new IHDDocOrderList { d };
+            C().InsertDoctorOrderList(ref docs);
+            IHDDocOrderPatInfoList news = new IHDDocOrderPatInfoList { Info(d) };
+            IHDDocOrderPatInfoList stops = null;
+            IHDActIndexInfoList acts = new IHDActIndexInfoList();
+            Assert.Equal(0, C().TranscribeDocOrders(ref news, ref stops, "W1", new IHDActIndexTempList(), ref acts));
+            Assert.Equal(1, Count("orders_costs", "order_no = 1 AND amount = 3 AND item_spec = '0.25g' AND units = '粒'"));
+            d.strDosageUnits = "片";
+            ClearOrders();
+            Assert.Equal(0, C().InsertOrderAndCostList(new IHDDocOrderPatInfoList { Info(d) }, null, ref result));
+            Assert.Equal(1, Count("orders", "billing_attr = 2"));
+        }
     }
 }
