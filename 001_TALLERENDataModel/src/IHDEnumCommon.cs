@@ -19,7 +19,11 @@ namespace TALLEREN.DataModel
         [EnumMember]
         IN_HOSPITAL = 2,
         [EnumMember]
-        OTHER = 9
+        OTHER = 9,
+        [EnumMember]
+        Clinical = 4,//临床
+        [EnumMember]
+        Medical = 8//医技
     }
 
     /// <summary>
@@ -155,11 +159,11 @@ namespace TALLEREN.DataModel
         NURSE = 'H', //(护理)
         [EnumMember]
         MEAL = 'I', //   (膳食)
-        [EnumMember]
         /// <summary>
         /// 订单服务用的名字，同 MEDICAL
         /// </summary>
         DRUG = MEDICAL,
+        [EnumMember]
         OTHER = 'Z' //  (其他)
     }
     /// <summary>

@@ -20,6 +20,10 @@ namespace TALLEREN.DataModel
         [EnumMember]
         NORMAL = '3',   // 正常
         [EnumMember]
+        DepartureStatus = '4', // 离开病区
+        [EnumMember]
+        DiedStatus = '5', // 死亡
+        [EnumMember]
         Unknown = '0',   // 未知
         /// <summary>
         /// 订单服务用的名字，同 DANGER
@@ -64,13 +68,20 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_DISMISSION = 'N', //撤销出院
         [EnumMember]
-        StatusCompositeToDanger = 'O', //病危转出
+        PatAdtDeparture = 'O', //离开病区
         [EnumMember]
-        StatusDangerToComposite = 'P', //病重转出
+        PatAdtReturn = 'P', //返回病区
         [EnumMember]
-        StatusTransToComposite = 'Q', //转入病危
+        PatAdtResurgence = 'Q', //撤销死亡
+        PatAdtDeath = DEAD, //死亡
         [EnumMember]
-        StatusTransToDanger = 'R' //转入病重
+        StatusCompositeToDanger = 'R', //病危转出
+        [EnumMember]
+        StatusDangerToComposite = 'S', //病重转出
+        [EnumMember]
+        StatusTransToComposite = 'T', //转入病危
+        [EnumMember]
+        StatusTransToDanger = 'U' //转入病重
         #endregion
     }
 

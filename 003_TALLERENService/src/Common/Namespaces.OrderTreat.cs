@@ -1,11 +1,5 @@
 // Namespaces that OrderTreatService/OrderPriceService name in their using lines and whose types
-// they do not use; and the short names that OrderTreatService.2/.5 use for DataDeal areas.
-global using IHDOrdersTreat = DataDeal.IHDOrdersTreat;
-global using IHDMedicalWordTreat = DataDeal.IHDMedicalWordTreat;
-global using IHDMateriaTreat = DataDeal.IHDMateriaTreat;
-global using IHDSystemPolicy = DataDeal.IHDSystemPolicy;
-global using IHDConfigAdmin = DataDeal.IHDConfigAdmin;
-
+// they do not use.
 namespace DataDeal.IHDClinicExam { }
 namespace DataDeal.IHDPatOperation { }
 namespace DataDeal.IHDOrdersCheck { }

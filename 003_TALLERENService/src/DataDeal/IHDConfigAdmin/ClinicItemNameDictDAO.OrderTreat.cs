@@ -23,25 +23,5 @@ namespace DataDeal.IHDConfigAdmin
             c.nOrderSubNo = N(r, "order_sub_no");
             return c;
         }
-
-        /// <summary>
-        /// 查诊疗项目名称字典：名称、代码、输入码、类别列表、标准标志
-        /// </summary>
-        public int GetClinicItemList(IHDClinicItemQry q, ref IHDClinicItemList list)
-        {
-            StringBuilder sb = new StringBuilder("SELECT * FROM clinic_item_name_dict WHERE 1 = 1");
-            if (q.strItemName != null) sb.Append(" AND item_name = :item_name");
-            if (q.strItemCode != null) sb.Append(" AND item_code = :item_code");
-            if (q.strInputCode != null) sb.Append(" AND input_code = :input_code");
-            if (q.eListClinicItemClass != null && q.eListClinicItemClass.Count > 0) sb.Append(" AND item_class IN (:classes)");
-            if (q.eStdIndicator != null) sb.Append(" AND std_indicator = :std_indicator");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY item_class, item_code").ToString());
-            if (q.strItemName != null) s.P("item_name", q.strItemName);
-            if (q.strItemCode != null) s.P("item_code", q.strItemCode);
-            if (q.strInputCode != null) s.P("input_code", q.strInputCode);
-            if (q.eListClinicItemClass != null && q.eListClinicItemClass.Count > 0) s.SetParameterList("classes", q.eListClinicItemClass.Select(e => (int)e).ToList());
-            if (q.eStdIndicator != null) s.P("std_indicator", q.eStdIndicator);
-            return Fill(list, s, r => ReadClinicItem(r));
-        }
     }
 }

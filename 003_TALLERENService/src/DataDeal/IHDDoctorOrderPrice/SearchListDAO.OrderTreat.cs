@@ -29,8 +29,8 @@ namespace DataDeal.IHDDoctorOrderPrice
         public int GetClinicItemPriceList(IHDEnumClinicItemClass eClass, string strOrderText, string strAdministration, ref IHDClinicItemPriceList list)
         {
             return Fill(list, Sql("SELECT " + PRICE_COLUMNS + " FROM clinic_item_name_dict n"
-                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.item_class AND v.clinic_item_code = n.item_code"
-                + " WHERE (n.item_class = :item_class AND n.item_name = :order_text) OR n.item_name = :administration"
+                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
+                + " WHERE (n.clinic_item_class = :item_class AND n.item_name = :order_text) OR n.item_name = :administration"
                 + " ORDER BY n.item_name = :administration, v.charge_item_no")
                 .P("item_class", eClass).P("order_text", strOrderText).P("administration", strAdministration), r => ReadPrice(r));
         }
@@ -41,8 +41,8 @@ namespace DataDeal.IHDDoctorOrderPrice
         public int GetClinicItemPriceList(ref IHDClinicItemPriceList list)
         {
             return Fill(list, Sql("SELECT t.patient_id, t.visit_id, t.order_no, t.order_sub_no, " + PRICE_COLUMNS + " FROM doctor_orders_temp t"
-                + " JOIN clinic_item_name_dict n ON (n.item_class = t.order_class AND n.item_name = t.order_text) OR (t.order_sub_no = 1 AND n.item_name = t.administration)"
-                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.item_class AND v.clinic_item_code = n.item_code"
+                + " JOIN clinic_item_name_dict n ON (n.clinic_item_class = t.order_class AND n.item_name = t.order_text) OR (t.order_sub_no = 1 AND n.item_name = t.administration)"
+                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
                 + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, n.item_name = t.administration, v.charge_item_no"), r => ReadPrice(r));
         }
 
@@ -57,8 +57,8 @@ namespace DataDeal.IHDDoctorOrderPrice
                 return 0;
             }
             return Fill(list, Sql("SELECT t.patient_id, t.visit_id, t.order_no, t.order_sub_no, v.charge_item_code, d.drug_name, d.drug_spec, d.units, d.dose_units, d.dose_per_unit"
-                + " FROM doctor_orders_temp t JOIN clinic_item_name_dict n ON n.item_class = t.order_class AND n.item_name = t.order_text"
-                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.item_class AND v.clinic_item_code = n.item_code"
+                + " FROM doctor_orders_temp t JOIN clinic_item_name_dict n ON n.clinic_item_class = t.order_class AND n.item_name = t.order_text"
+                + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
                 + " JOIN drug_dict d ON d.drug_code = v.charge_item_code WHERE v.charge_item_code IN (:codes)"
                 + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, d.drug_spec").SetParameterList("codes", listCode), r => new IHDClinicItemPrice
             {

@@ -13,16 +13,5 @@ namespace DataDeal.IHDPatInfo
             m_clsValidate.CheckRequired(c, "clsInPatBasicInfo");
             return m_clsDAO.GetInPatBasicInfo(q, ref c);
         }
-
-        /// <summary>
-        /// 改写在院记录（病人ID、就诊次必填）
-        /// </summary>
-        public int UpdateInPatBasicInfo(IHDInPatBasicInfo c)
-        {
-            m_clsValidate.CheckRequired(c, "clsInPatBasicInfo");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            return m_clsDAO.UpdateInPatBasicInfo(c);
-        }
     }
 }
