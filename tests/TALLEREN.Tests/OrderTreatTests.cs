@@ -80,7 +80,7 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM clinic_item_name_dict; DELETE FROM clinic_vs_charge; DELETE FROM price_list; DELETE FROM perform_default_schedule; DELETE FROM system_policy");
             T.Sql("INSERT INTO clinic_item_name_dict (clinic_item_class, item_code, item_name) VALUES (69, 'T1', '换药'), (69, 'R1', '静滴'), (69, 'T3', '雾化')");
-            T.Sql("INSERT INTO clinic_vs_charge (clinic_item_class, clinic_item_code, charge_item_no, charge_item_class, charge_item_code, charge_item_spec, units, amount) VALUES (69, 'T1', 1, 'E', 'C1', '次', '次', 1), (69, 'R1', 1, 'E', 'C2', '次', '次', 2)");
+            T.Sql("INSERT INTO clinic_vs_charge (clinic_item_class, clinic_item_code, charge_item_no, charge_item_class, charge_item_code, charge_item_spec, units, amount) VALUES (69, 'T1', 1, 69, 'C1', '次', '次', 1), (69, 'R1', 1, 69, 'C2', '次', '次', 2)");
             T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date) VALUES ('E', 'C1', '换药费', '次', '次', 5, '2020-01-01')");
             T.Sql("INSERT INTO perform_default_schedule VALUES (1, 'bid', '静滴', '08,16'), (2, 'bid', NULL, '09,17')");
         }
@@ -548,7 +548,7 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM dosage_units_dict; DELETE FROM drug_dict; DELETE FROM drug_stock");
             T.Sql("INSERT INTO dosage_units_dict (serial_no, dosage_units, conversion_ratio, base_unit) VALUES (1, 'g', 1, 'g'), (2, 'mg', 0.001, 'g')");
             T.Sql("INSERT INTO clinic_item_name_dict (clinic_item_class, item_code, item_name) VALUES (65, 'M1', '阿莫西林')");
-            T.Sql("INSERT INTO clinic_vs_charge (clinic_item_class, clinic_item_code, charge_item_no, charge_item_class, charge_item_code, charge_item_spec, units, amount) VALUES (65, 'M1', 1, 'A', 'A1', '0.25g', '粒', 1)");
+            T.Sql("INSERT INTO clinic_vs_charge (clinic_item_class, clinic_item_code, charge_item_no, charge_item_class, charge_item_code, charge_item_spec, units, amount) VALUES (65, 'M1', 1, 65, 'A1', '0.25g', '粒', 1)");
             T.Sql("INSERT INTO drug_dict (drug_code, drug_name, drug_spec, units, dose_units, dose_per_unit) VALUES ('A1', '阿莫西林', '0.25g', '粒', 'mg', 250)");
             IHDDocOrder d = Doc(1, 1, "阿莫西林");
             d.eOrderClass = IHDEnumOrderClass.MEDICAL;

@@ -9,8 +9,8 @@ namespace DataDeal.IHDDoctorOrderPrice
 {
     public partial class SearchListDAO
     {
-        private const string PRICE_COLUMNS = "v.charge_item_class, v.charge_item_code, v.charge_item_spec, v.units, v.amount,"
-            + " COALESCE((SELECT p.item_name FROM price_list p WHERE p.item_class = v.charge_item_class AND p.item_code = v.charge_item_code"
+        private const string PRICE_COLUMNS = "chr(v.charge_item_class) AS charge_item_class, v.charge_item_code, v.charge_item_spec, v.units, v.amount,"
+            + " COALESCE((SELECT p.item_name FROM price_list p WHERE p.item_class = chr(v.charge_item_class) AND p.item_code = v.charge_item_code"
             + " AND p.item_spec = v.charge_item_spec AND p.units = v.units ORDER BY p.start_date DESC LIMIT 1), n.item_name) AS price_item_name";
 
         private static IHDClinicItemPrice ReadPrice(IDictionary r)
