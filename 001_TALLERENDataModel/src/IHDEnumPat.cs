@@ -10,7 +10,7 @@ namespace TALLEREN.DataModel
     public enum IHDEnumPatientStatus
     {
         /// <summary>
-        /// Digit codes from '1' (49) to '3' (51). These are the same codes as the first three of
+        /// Digit codes from '1' (49) to '7' (55). The first three are the same codes as the first three of
         /// IHDEnumPatAdmCondition. This type has no '0' member.
         /// </summary>
         [EnumMember]
@@ -20,9 +20,14 @@ namespace TALLEREN.DataModel
         [EnumMember]
         NORMAL = '3',   // 正常
         [EnumMember]
-        DepartureStatus = '4', // 离开病区
+        DepartureStatus = '6', // 离开病区
         [EnumMember]
-        DiedStatus = '5', // 死亡
+        DiedStatus = '7', // 死亡
+        In = NORMAL,   // 在院（ADTService 用名）
+        [EnumMember]
+        Discharged = '4',   // 已下出院医嘱
+        [EnumMember]
+        NotArrived = '5',   // 转入未到
         [EnumMember]
         Unknown = '0',   // 未知
         /// <summary>
@@ -68,20 +73,37 @@ namespace TALLEREN.DataModel
         [EnumMember]
         CANCEL_DISMISSION = 'N', //撤销出院
         [EnumMember]
-        PatAdtDeparture = 'O', //离开病区
+        PatAdtDeparture = 'V', //离开病区
         [EnumMember]
-        PatAdtReturn = 'P', //返回病区
+        PatAdtReturn = 'W', //返回病区
         [EnumMember]
-        PatAdtResurgence = 'Q', //撤销死亡
+        PatAdtResurgence = 'X', //撤销死亡
         PatAdtDeath = DEAD, //死亡
+        #endregion
+        #region ADTService 用名
+        Enter = ADMISSION_DEPT, //入科
+        Transfer = TRANSFER_DEPT, //转入
+        LeaveHospital = DISMISSION, //出院
         [EnumMember]
-        StatusCompositeToDanger = 'R', //病危转出
+        LeaveReport = 'O', //出院报告
         [EnumMember]
-        StatusDangerToComposite = 'S', //病重转出
+        LeaveByDoctorOrder = 'P', //遵医嘱离院
         [EnumMember]
-        StatusTransToComposite = 'T', //转入病危
+        InitLeaveExec = 'Q', //转出
         [EnumMember]
-        StatusTransToDanger = 'U' //转入病重
+        LeaveCmdCancelled = 'R', //出院医嘱取消
+        [EnumMember]
+        TransCmdCancelled = 'S', //转科医嘱取消
+        [EnumMember]
+        ReportCanceled = 'T', //未到取消
+        [EnumMember]
+        LeaveReportCanceled = 'U', //出院报告取消
+        #endregion
+        #region 订单服务用名：原为病危/病重时取消，新为病危/病重时报告
+        StatusCompositeToDanger = CANCEL_DIEING, //取消病危
+        StatusDangerToComposite = CANCEL_SERIOUS, //取消病重
+        StatusTransToComposite = REPORT_DIEING, //病危
+        StatusTransToDanger = REPORT_SERIOUS //病重
         #endregion
     }
 

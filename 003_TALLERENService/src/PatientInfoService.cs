@@ -6,6 +6,7 @@ using NHibernate;
 using DataDeal;
 using DataDeal.IHDPatInfo;
 using DataDeal.IHDADT;
+using DataDeal.IHDUserAdmin;
 using DataDeal.IHDDiagInfo;
 using DataDeal.IHDOperationTreat;
 using DataDeal.IHDExamInfo;

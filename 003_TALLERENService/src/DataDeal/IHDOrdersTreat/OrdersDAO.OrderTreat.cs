@@ -83,18 +83,6 @@ namespace DataDeal.IHDOrdersTreat
         }
 
         /// <summary>
-        /// 按病人ID、就诊次、医嘱号（子医嘱号给出时再加子医嘱号）删除医嘱
-        /// </summary>
-        public int DeleteOrder(IHDOrder c)
-        {
-            ISQLQuery s = Sql("DELETE FROM orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no"
-                + (c.nOrderSubNo != null ? " AND order_sub_no = :order_sub_no" : ""))
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("order_no", c.nOrderNo);
-            if (c.nOrderSubNo != null) s.P("order_sub_no", c.nOrderSubNo);
-            return Execute(s);
-        }
-
-        /// <summary>
         /// 医嘱是否存在（状态给出时按状态），返回查到的条数
         /// </summary>
         public int ExistOrder(IHDExistOrderQry q, ref bool bExists)
@@ -171,54 +159,6 @@ namespace DataDeal.IHDOrdersTreat
             if (listRepeat != null && listRepeat.Count > 0) s.SetParameterList("repeats", listRepeat.Select(e => (int)e).ToList());
             nCount = System.Convert.ToInt32(Scalar(s));
             return nCount;
-        }
-
-        /// <summary>
-        /// 插入一条医嘱
-        /// </summary>
-        public int InsertOrder(IHDOrder c)
-        {
-            return Execute(Sql("INSERT INTO orders (order_perform_status, hospital_id, order_no, order_sub_no, patient_id, visit_id, repeat_indicator, order_class, order_text, order_code, dosage, dosage_units, administration, start_date_time, stop_date_time, duration, duration_units, frequency, freq_counter, freq_interval, freq_interval_unit, freq_detail, perform_schedule, perform_result, ordering_dept, doctor, stop_doctor, nurse, stop_nurse, enter_date_time, stop_order_date_time, order_status, drug_billing_attr, billing_attr, last_perform_date_time, last_accting_date_time, query_order_no, query_order_sub_no, order_type_name)"
-                + " VALUES (:order_perform_status, :hospital_id, :order_no, :order_sub_no, :patient_id, :visit_id, :repeat_indicator, :order_class, :order_text, :order_code, :dosage, :dosage_units, :administration, :start_date_time, :stop_date_time, :duration, :duration_units, :frequency, :freq_counter, :freq_interval, :freq_interval_unit, :freq_detail, :perform_schedule, :perform_result, :ordering_dept, :doctor, :stop_doctor, :nurse, :stop_nurse, :enter_date_time, :stop_order_date_time, :order_status, :drug_billing_attr, :billing_attr, :last_perform_date_time, :last_accting_date_time, :query_order_no, :query_order_sub_no, :order_type_name)")
-                .P("order_perform_status", c.strOrderPerformStatus)
-                .P("hospital_id", c.strHospitalID)
-                .P("order_no", c.nOrderNo)
-                .P("order_sub_no", c.nOrderSubNo)
-                .P("patient_id", c.strPatientID)
-                .P("visit_id", c.nVisitID)
-                .P("repeat_indicator", c.eRepeatIndicator)
-                .P("order_class", c.eOrderClass)
-                .P("order_text", c.strOrderText)
-                .P("order_code", c.strOrderCode)
-                .P("dosage", c.dDosage)
-                .P("dosage_units", c.strDosageUnits)
-                .P("administration", c.strAdministration)
-                .P("start_date_time", c.dtStartDateTime)
-                .P("stop_date_time", c.dtStopDateTime)
-                .P("duration", c.nDuration)
-                .P("duration_units", c.strDurationUnits)
-                .P("frequency", c.strFrequency)
-                .P("freq_counter", c.nFreqCounter)
-                .P("freq_interval", c.nFreqinterval)
-                .P("freq_interval_unit", c.strFreqintervalUnit)
-                .P("freq_detail", c.strFreqDetail)
-                .P("perform_schedule", c.strPerformSchedule)
-                .P("perform_result", c.strPerformResult)
-                .P("ordering_dept", c.strOrderingDept)
-                .P("doctor", c.strDoctor)
-                .P("stop_doctor", c.strStopDoctor)
-                .P("nurse", c.strNurse)
-                .P("stop_nurse", c.strStopNurse)
-                .P("enter_date_time", c.dtEnterDateTime)
-                .P("stop_order_date_time", c.dtStopOrderDateTime)
-                .P("order_status", c.eOrderStatus)
-                .P("drug_billing_attr", c.nDrugBillingAttr)
-                .P("billing_attr", c.nBillingAttr)
-                .P("last_perform_date_time", c.dtLastFerformDateTime)
-                .P("last_accting_date_time", c.dtLastAcctingDateTime)
-                .P("query_order_no", c.nQueryOrderNo)
-                .P("query_order_sub_no", c.nQueryOrderSubNo)
-                .P("order_type_name", c.strOrderTypeName));
         }
 
         /// <summary>

@@ -14,15 +14,6 @@ namespace DataDeal.IHDOrdersTreat
         }
 
         /// <summary>
-        /// 删除医嘱（病人ID、就诊次、医嘱号必填）
-        /// </summary>
-        public int DeleteOrder(IHDOrder c)
-        {
-            CheckKey(c, false);
-            return m_clsDAO.DeleteOrder(c);
-        }
-
-        /// <summary>
         /// 医嘱是否存在（病人ID、就诊次、医嘱号必填）
         /// </summary>
         public int ExistOrder(IHDExistOrderQry q, ref bool bExists)
@@ -86,15 +77,6 @@ namespace DataDeal.IHDOrdersTreat
         {
             m_clsValidate.CheckRequired(strPatID, "strPatID");
             return m_clsDAO.GetPatOrderCount(strPatID, nVisitID, listStatus, listRepeat, ref nCount);
-        }
-
-        /// <summary>
-        /// 插入医嘱（主键必填）
-        /// </summary>
-        public int InsertOrder(IHDOrder c)
-        {
-            CheckKey(c, true);
-            return m_clsDAO.InsertOrder(c);
         }
 
         /// <summary>
