@@ -22,20 +22,12 @@ namespace DataDeal.IHDOrdersTreat
         }
 
         /// <summary>
-        /// 插入医师医嘱（病人ID、就诊次、医嘱号、子医嘱号必填）
-        /// </summary>
-        public int InsertDoctorOrder(IHDDocOrder c)
-        {
-            CheckKey(c);
-            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
-            return m_clsDAO.InsertDoctorOrder(c);
-        }
-
-        /// <summary>
-        /// 保存（插入）医师医嘱
+        /// 保存（插入）医师医嘱（子医嘱号必填）
         /// </summary>
         public int Save(IHDDocOrder c)
         {
+            m_clsValidate.CheckRequired(c, "clsDocOrder");
+            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
             return InsertDoctorOrder(c);
         }
 
