@@ -103,7 +103,19 @@ namespace TALLEREN.DataModel
         [EnumMember]
         AcceptedbyWard = '9', //(病区已接收)
         [EnumMember]
-        Aduited = 'A'   //(已审核)
+        Aduited = 'A',   //(已审核)
+        /// <summary>
+        /// 订单服务用的名字，同 NEW
+        /// </summary>
+        Entered = NEW,
+        /// <summary>
+        /// 订单服务用的名字，同 NEW
+        /// </summary>
+        osNew = NEW,
+        /// <summary>
+        /// 订单服务用的名字，同 EXECUTE
+        /// </summary>
+        Executed = EXECUTE
     }
 
     /// <summary>
@@ -122,6 +134,8 @@ namespace TALLEREN.DataModel
         PRIMARY_REPORT = '7',    //初步报告
         [EnumMember]
         VALIDATE_REPORT = '8',  //核实报告
+        [EnumMember]
+        Archived = '9',  //已归档
     }
     /// <summary>
     /// Letter codes: MEDICAL 'A' is 65 and OTHER 'Z' is 90. Convert with (char) to get the stored
@@ -149,6 +163,10 @@ namespace TALLEREN.DataModel
         NURSE = 'H', //(护理)
         [EnumMember]
         MEAL = 'I', //   (膳食)
+        /// <summary>
+        /// 订单服务用的名字，同 MEDICAL
+        /// </summary>
+        DRUG = MEDICAL,
         [EnumMember]
         OTHER = 'Z' //  (其他)
     }
@@ -221,7 +239,15 @@ namespace TALLEREN.DataModel
         [EnumMember]
         PRINT_BODY_TEMPRATURE = 6,
         [EnumMember]
-        CANCEL_COLLATE = 7
+        CANCEL_COLLATE = 7,
+        /// <summary>
+        /// 订单服务用的名字，同 ORDER_TRANSCRIB
+        /// </summary>
+        Order = ORDER_TRANSCRIB,
+        [EnumMember]
+        DocConsult = 8, //会诊
+        [EnumMember]
+        RequestDocAnswerFeedBack = 9 //会诊答复反馈
     }
 
     /// <summary>
