@@ -36,12 +36,15 @@ build() {
     dotnet build "$ROOT/TALLEREN.sln" -c Release -v q -nologo
 }
 
-# start_stub NAME: starts stubs/NAME in the background when it is in the build.
+# start_stub NAME PORT: starts stubs/NAME in the background and waits until it listens on PORT.
 start_stub() {
     exe="$ROOT/stubs/$1/bin/Release/net48/$1.exe"
     if [ -f "$exe" ]; then
         (cd "$(dirname "$exe")" && exec mono "$exe") &
         STUB_PIDS="$STUB_PIDS $!"
-        sleep 3
+        for i in $(seq 60); do
+            python3 -c "import socket; socket.create_connection(('127.0.0.1', $2), 1)" 2>/dev/null && break
+            sleep 1
+        done
     fi
 }

@@ -8,6 +8,6 @@ make_db talleren
 build
 STUB_PIDS=""
 trap 'kill $STUB_PIDS 2>/dev/null || true' EXIT INT TERM
-start_stub ActServer
+start_stub ActServer 8801
 cd "$ROOT/004_TALLERENHost/bin/Release/net48"
 mono TALLERENHost.exe

@@ -8,7 +8,7 @@ make_db "${TALLEREN_TEST_DB:-talleren_test}" fresh
 build
 STUB_PIDS=""
 trap 'kill $STUB_PIDS 2>/dev/null || true' EXIT
-start_stub ActServer
+start_stub ActServer 8801
 RUNNER=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd "$ROOT/tests/TALLEREN.Tests/bin/Release/net48"
 set +e

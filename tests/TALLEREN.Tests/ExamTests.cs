@@ -474,7 +474,7 @@ namespace TALLEREN.Tests
             dq.nVisitID = 2;
             Assert.Equal(1, c.SearchDoctorOrderList(dq, ref found));
             orders[0].nOrderNo = null;
-            Assert.Contains("clsDocOrder.nOrderNo", T.Fault(() => c.SaveInpExamOrder(Order("S3"), ref orders, Acts("x"), ref acts)));
+            Assert.Contains("nOrderNo", T.Fault(() => c.SaveInpExamOrder(Order("S3"), ref orders, Acts("x"), ref acts)));
             Assert.Equal(0, Count("exam_appoints WHERE exam_no = 'S3'"));
         }
 

@@ -54,16 +54,6 @@ namespace DataDeal.IHDOrdersTreat
             };
         }
 
-        /// <summary>
-        /// 按病人ID、住院次数、医嘱号（子医嘱号给出时再加子医嘱号）删除医师医嘱
-        /// </summary>
-        public int DeleteDoctorOrder(IHDDocOrder c)
-        {
-            NHibernate.ISQLQuery q = Sql("DELETE FROM doctor_orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no"
-                + (c.nOrderSubNo != null ? " AND order_sub_no = :order_sub_no" : "")).P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("order_no", c.nOrderNo);
-            if (c.nOrderSubNo != null) q.P("order_sub_no", c.nOrderSubNo);
-            return Execute(q);
-        }
 
         /// <summary>
         /// 新增医师医嘱
