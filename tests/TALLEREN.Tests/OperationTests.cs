@@ -74,9 +74,9 @@ namespace TALLEREN.Tests
             list = new IHDPatOperationInfoList
             {
                 new IHDPatOperationInfo { strPatientID = "P2", nVisitID = 1, nOperationNo = 3 },
-                new IHDPatOperationInfo { strPatientID = "P2", nVisitID = 1 }
+                new IHDPatOperationInfo { strPatientID = "P2", nOperationNo = 4 }
             };
-            Assert.Equal("DataDeal.CIHDDBInvalidParamExp: nOperationNo", T.Fault(() => c.InsertPatOperInfoList(list)));
+            Assert.Equal("DataDeal.CIHDDBInvalidParamExp: nVisitID", T.Fault(() => c.InsertPatOperInfoList(list)));
             got = new IHDPatOperationInfoList();
             c.GetPatOperInfo("P2", 1, ref got);
             Assert.Single(got);
