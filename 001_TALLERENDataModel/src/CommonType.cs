@@ -50,6 +50,8 @@ namespace TALLEREN.DataModel
         EventLevel = 0x2,
         [EnumMember]
         StdLevel = 0x4,
+        [EnumMember]
+        HOSPITAL_DATA = 0x8,
     }
 
     [Serializable]

@@ -147,7 +147,13 @@ namespace TALLEREN.DataModel
         [EnumMember]
         PAT_OPER_INFO = 8,
         [EnumMember]
-        PAT_BLOOD_TRANSFUSION = 0x10
+        PAT_BLOOD_TRANSFUSION = 0x10,
+        // The names DiagInfoService.SaveSummary uses for the same bits (not contract members).
+        Height = PAT_VISIT_INFO,
+        DiagCategory = PAT_DIAGNOSIS,
+        pathophy = PAT_DIAG_COMP,
+        operation = PAT_OPER_INFO,
+        Transfusion = PAT_BLOOD_TRANSFUSION
     }
 
     //定义枚举体时，枚举元素值为ASCII码表中的数

@@ -19,6 +19,12 @@ namespace TALLEREN.DataModel
         [EnumMember]
         Normal = 0x4,
         [EnumMember]
-        Dead = 0x8
+        Dead = 0x8,
+        // The names IntegViewService gives these conditions (not contract members).
+        DangerStatus = Critical,
+        CriticalStatus = Severe,
+        NormalStatus = Normal,
+        DeathDocument = Dead,
+        EndOfLifeStatus = END
     }
 }

@@ -1,0 +1,12 @@
+// Namespaces that RemindService names in its using lines and whose types it does not use.
+namespace DataDeal.IHDCommon
+{
+}
+
+namespace DataDeal.Common
+{
+}
+
+namespace DataDeal.IHDHospitalDic
+{
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDBloodTreat
+{
+    /// <summary>
+    /// BloodTransfusionValidate：参数校验
+    /// </summary>
+    public partial class BloodTransfusionValidate : ValidateBase
+    {
+    }
+}

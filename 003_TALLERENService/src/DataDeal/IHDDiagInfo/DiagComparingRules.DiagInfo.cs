@@ -1,0 +1,32 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDDiagInfo
+{
+    public partial class DiagComparingRules
+    {
+        /// <summary>
+        /// 插入病理生理对照列表，每项病人ID、就诊ID必填，返回插入的行数
+        /// </summary>
+        public int InsertPatDiagComparing(IHDPatDiagCompList clsListPatDiagComp)
+        {
+            m_clsValidate.CheckRequired(clsListPatDiagComp, "clsListPatDiagComp");
+            int n = 0;
+            foreach (IHDPatDiagComp c in clsListPatDiagComp)
+            {
+                m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
+                m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
+                n += m_clsDAO.InsertPatDiagComparing(c);
+            }
+            return n;
+        }
+
+        /// <summary>
+        /// 删除病人就诊的病理生理对照，病人ID必填
+        /// </summary>
+        public int DeletePatDiagComp(string strPatID, int nVisitID)
+        {
+            m_clsValidate.CheckRequired(strPatID, "strPatID");
+            return m_clsDAO.DeletePatDiagComp(strPatID, nVisitID);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDDiagInfo
+{
+    /// <summary>
+    /// DiagnosticCategoryValidate：参数校验
+    /// </summary>
+    public partial class DiagnosticCategoryValidate : ValidateBase
+    {
+    }
+}

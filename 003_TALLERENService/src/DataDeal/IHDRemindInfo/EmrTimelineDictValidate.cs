@@ -1,0 +1,9 @@
+namespace DataDeal.IHDRemindInfo
+{
+    /// <summary>
+    /// EmrTimelineDictValidate：参数校验
+    /// </summary>
+    public partial class EmrTimelineDictValidate : ValidateBase
+    {
+    }
+}

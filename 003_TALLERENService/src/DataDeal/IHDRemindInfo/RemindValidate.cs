@@ -1,0 +1,9 @@
+namespace DataDeal.IHDRemindInfo
+{
+    /// <summary>
+    /// RemindValidate：参数校验
+    /// </summary>
+    public partial class RemindValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDRemindInfo
+{
+    /// <summary>
+    /// TrailItemsValidate：参数校验
+    /// </summary>
+    public partial class TrailItemsValidate : ValidateBase
+    {
+    }
+}

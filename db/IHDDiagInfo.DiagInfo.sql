@@ -1,0 +1,28 @@
+-- Diagnoses, diagnosis categories and pathophysiology comparisons (DataDeal.IHDDiagInfo, DiagInfoService)
+CREATE TABLE IF NOT EXISTS diagnosis (
+    patient_id varchar,
+    visit_id integer
+);
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diagnosis_type integer;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_no integer;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_desc varchar;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_date timestamp;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_days integer;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_result varchar;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS oper_treat_indicator integer;
+ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS consulting_doctor varchar;
+CREATE TABLE IF NOT EXISTS diagnostic_category (
+    patient_id varchar NOT NULL,
+    visit_id integer NOT NULL,
+    diagnosis_type integer,
+    diagnosis_no integer,
+    diagnosis_code varchar
+);
+CREATE TABLE IF NOT EXISTS diag_comparing (
+    patient_id varchar NOT NULL,
+    visit_id integer NOT NULL,
+    diag_comp_group_name varchar,
+    diag_comp_group_code varchar,
+    diag_corr_name varchar,
+    diag_corr_code varchar
+);
