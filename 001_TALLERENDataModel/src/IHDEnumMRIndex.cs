@@ -20,7 +20,10 @@ namespace TALLEREN.DataModel
         [EnumMember]
         ARCHIVED = 'A',              //已打印
         [EnumMember]
-        OFFLINE = 'F'                //已发回
+        OFFLINE = 'F',               //已发回
+        // The names RecordService uses: a normal (open) index and a submitted (closed) one (not contract members).
+        Index_Normal = OPEN,
+        Index_Submited = CLOSED
     }
     /// <summary>
     /// TRANSFERRING is '*', which is 42. Its value is below NOT_ARCHIVE '0' (48), so ordering by
@@ -36,6 +39,9 @@ namespace TALLEREN.DataModel
         ARCHIVED = '1', // 归档
         [EnumMember]
         TRANSFERRING = '*', //传输中
+        // The names RecordService uses: back on line for the ward, or lent to a doctor (not contract members).
+        Inpatient = NOT_ARCHIVE,
+        Temporary = ARCHIVED,
     }
 
     #endregion

@@ -1,0 +1,40 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class CancelSubmitMrRecRules
+    {
+        /// <summary>
+        /// 新的撤消记录序号（序列）
+        /// </summary>
+        public int FetchNewCancelSubmitMrRecNo()
+        {
+            return m_clsDAO.FetchNewCancelSubmitMrRecNo();
+        }
+
+        /// <summary>
+        /// 保存撤消记录列表，每条病人ID必填；返回插入的行数
+        /// </summary>
+        public int SaveCancelSubmitMrRec(IHDCancelSubmitMrRecList clsListCancelSubmitMrRec)
+        {
+            m_clsValidate.CheckRequired(clsListCancelSubmitMrRec, "clsListCancelSubmitMrRec");
+            int n = 0;
+            foreach (IHDCancelSubmitMrRec c in clsListCancelSubmitMrRec)
+            {
+                m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
+                n += m_clsDAO.InsertCancelSubmitMrRec(c);
+            }
+            return n;
+        }
+
+        /// <summary>
+        /// 撤消记录（按提交科室、提交医生、撤消时间范围），返回条数
+        /// </summary>
+        public int SearchCancelSubmitMrRec(IHDCancelSubmitMrRecQry clsCancelSubmitMrRecQry, ref IHDCancelSubmitMrRecList clsListCancelSubmitMrRec)
+        {
+            m_clsValidate.CheckRequired(clsCancelSubmitMrRecQry, "clsCancelSubmitMrRecQry");
+            m_clsValidate.CheckRequired(clsListCancelSubmitMrRec, "clsListCancelSubmitMrRec");
+            return m_clsDAO.SearchCancelSubmitMrRec(clsCancelSubmitMrRecQry, ref clsListCancelSubmitMrRec);
+        }
+    }
+}

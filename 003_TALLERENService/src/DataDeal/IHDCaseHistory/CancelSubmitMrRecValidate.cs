@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// CancelSubmitMrRecValidate：参数校验
+    /// </summary>
+    public partial class CancelSubmitMrRecValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class IHDDeptCostsListRule
+    {
+        /// <summary>
+        /// 科室费用明细（按计价时间范围、开单科室、执行科室），返回条数
+        /// </summary>
+        public int GetDeptCosts(IHDDeptCostsQry clsDeptCostsQry, ref IHDDeptCostsList clsListDeptCosts)
+        {
+            m_clsValidate.CheckRequired(clsDeptCostsQry, "clsDeptCostsQry");
+            m_clsValidate.CheckRequired(clsListDeptCosts, "clsListDeptCosts");
+            return m_clsDAO.GetDeptCosts(clsDeptCostsQry, ref clsListDeptCosts);
+        }
+    }
+}

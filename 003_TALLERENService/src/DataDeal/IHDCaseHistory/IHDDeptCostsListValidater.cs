@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// IHDDeptCostsListValidater：参数校验
+    /// </summary>
+    public partial class IHDDeptCostsListValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// IHDMedicalQCMSGExpListValidater：参数校验
+    /// </summary>
+    public partial class IHDMedicalQCMSGExpListValidater : ValidateBase
+    {
+    }
+}

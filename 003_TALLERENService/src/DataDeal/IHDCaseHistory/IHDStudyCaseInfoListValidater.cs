@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// IHDStudyCaseInfoListValidater：参数校验
+    /// </summary>
+    public partial class IHDStudyCaseInfoListValidater : ValidateBase
+    {
+    }
+}

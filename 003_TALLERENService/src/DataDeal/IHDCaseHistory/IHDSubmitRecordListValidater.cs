@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// IHDSubmitRecordListValidater：参数校验
+    /// </summary>
+    public partial class IHDSubmitRecordListValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// InfectDiagReportValidater：参数校验
+    /// </summary>
+    public partial class InfectDiagReportValidater : ValidateBase
+    {
+    }
+}

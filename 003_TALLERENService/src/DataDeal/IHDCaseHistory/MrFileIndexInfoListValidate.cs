@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// MrFileIndexInfoListValidate：参数校验
+    /// </summary>
+    public partial class MrFileIndexInfoListValidate : ValidateBase
+    {
+    }
+}

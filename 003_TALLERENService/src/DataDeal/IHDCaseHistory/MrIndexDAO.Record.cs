@@ -1,0 +1,44 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class MrIndexDAO
+    {
+        /// <summary>
+        /// 插入一条病案索引
+        /// </summary>
+        public int InsertMrIndex(IHDMRIndex c)
+        {
+            return Execute(Sql("INSERT INTO mr_index (patient_id, visti_id, mr_status, storage_volume_label, access_path, last_access_date_time, submit_doctor_id)"
+                + " VALUES (:patient_id, :visti_id, :mr_status, :storage_volume_label, :access_path, :last_access_date_time, :submit_doctor_id)")
+                .P("patient_id", c.strPatientID).P("visti_id", c.nVistiID).P("mr_status", c.eMRStatus)
+                .P("storage_volume_label", c.strStorageVolumeLabel).P("access_path", c.strAccessPath)
+                .P("last_access_date_time", c.dtLastAccessDateTime).P("submit_doctor_id", c.strSubmitDoctorID));
+        }
+
+        /// <summary>
+        /// 病人就诊的病案状态
+        /// </summary>
+        public int GetMRIndexStatus(string strPatientID, int nVisitID, ref IHDEnumMRIndexStatus? eMRIndexStatus)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT mr_status FROM mr_index WHERE patient_id = :patient_id AND visti_id = :visti_id")
+                .P("patient_id", strPatientID).P("visti_id", nVisitID));
+            if (list.Count > 0)
+            {
+                eMRIndexStatus = E<IHDEnumMRIndexStatus>(list[0], "mr_status");
+            }
+            return list.Count;
+        }
+
+        /// <summary>
+        /// 设病人就诊的病案状态与提交医生
+        /// </summary>
+        public int UpdateMRIndexStatus(string strPatientID, int nVisitID, string strSubmitDoctorID, IHDEnumMRIndexStatus eMRIndexStatus)
+        {
+            return Execute(Sql("UPDATE mr_index SET mr_status = :mr_status, submit_doctor_id = :submit_doctor_id WHERE patient_id = :patient_id AND visti_id = :visti_id")
+                .P("mr_status", eMRIndexStatus).P("submit_doctor_id", strSubmitDoctorID).P("patient_id", strPatientID).P("visti_id", nVisitID));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// MrIndexValidater：参数校验
+    /// </summary>
+    public partial class MrIndexValidater : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// MrOnLineValidater：参数校验
+    /// </summary>
+    public partial class MrOnLineValidater : ValidateBase
+    {
+    }
+}

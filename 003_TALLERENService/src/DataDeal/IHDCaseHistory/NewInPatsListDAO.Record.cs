@@ -1,0 +1,30 @@
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+using DataDeal.IHDPatInfo;
+
+namespace DataDeal.IHDCaseHistory
+{
+    public partial class NewInPatsListDAO
+    {
+        /// <summary>
+        /// 入院时间在数据库当天的在院病人，按科室列表、病人ID过滤
+        /// </summary>
+        public int GetNewInPats(IHDNewInPatsQry q, ref IHDInPatBasicInfoList clsList)
+        {
+            bool bDepts = q.strListDeptCode != null && q.strListDeptCode.Count > 0;
+            StringBuilder sb = new StringBuilder("SELECT h.*, m.name, m.sex, m.inp_no, m.charge_type, m.name_phonetic, m.birth_place, m.date_of_birth,"
+                + " m.next_of_kin, m.next_of_kin_phone, m.identity, m.mailing_address, m.zip_code, m.phone_number_home,"
+                + " CAST(date_part('year', age(m.date_of_birth)) AS integer) AS age, d.dept_name, b.bed_label"
+                + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id"
+                + " LEFT JOIN dept_dict d ON d.dept_code = h.dept_code LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
+                + " WHERE h.admission_date_time >= CURRENT_DATE AND h.admission_date_time < CURRENT_DATE + 1");
+            if (bDepts) sb.Append(" AND h.dept_code IN (:depts)");
+            if (q.strPatientId != null) sb.Append(" AND h.patient_id = :patient_id");
+            ISQLQuery s = Sql(sb.Append(" ORDER BY h.admission_date_time, h.patient_id").ToString());
+            if (bDepts) s.SetParameterList("depts", q.strListDeptCode);
+            if (q.strPatientId != null) s.P("patient_id", q.strPatientId);
+            return Fill(clsList, s, r => PatMasterIndexDAO.ReadInPatBasicInfo(r));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// NewInPatsListValidate：参数校验
+    /// </summary>
+    public partial class NewInPatsListValidate : ValidateBase
+    {
+    }
+}

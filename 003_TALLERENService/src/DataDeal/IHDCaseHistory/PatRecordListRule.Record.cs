@@ -1,0 +1,47 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// 病案检索规则接口
+    /// </summary>
+    public partial interface IPatRecordListRule
+    {
+        int SearchPatRecord(IHDPatRecordQry clsPatRecQry, ref IHDPatRecordList clsListPatRecord);
+        int SearchPatRecord(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatRecordQry clsPatRecQry, ref IHDPatRecordList clsListPatRecord);
+        int SearchPatRecordCount(IHDPatRecordQry clsPatRecQry, ref int nCount);
+    }
+
+    public partial class PatRecordListRule : IPatRecordListRule
+    {
+        /// <summary>
+        /// 病案检索（出院病人的住院记录），返回条数
+        /// </summary>
+        public int SearchPatRecord(IHDPatRecordQry clsPatRecQry, ref IHDPatRecordList clsListPatRecord)
+        {
+            m_clsValidate.CheckRequired(clsPatRecQry, "clsPatRecQry");
+            m_clsValidate.CheckRequired(clsListPatRecord, "clsListPatRecord");
+            int nPageCount = 0;
+            return m_clsDAO.SearchPatRecord(0, 0, 0, ref nPageCount, clsPatRecQry, ref clsListPatRecord);
+        }
+
+        /// <summary>
+        /// 病案检索的一页（页号从 1 起，页数按调用者给的记录数算），返回条数
+        /// </summary>
+        public int SearchPatRecord(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatRecordQry clsPatRecQry, ref IHDPatRecordList clsListPatRecord)
+        {
+            m_clsValidate.CheckRequired(clsPatRecQry, "clsPatRecQry");
+            m_clsValidate.CheckRequired(clsListPatRecord, "clsListPatRecord");
+            return m_clsDAO.SearchPatRecord(nPageIndex, nPageSize, nRecordCount, ref nPageCount, clsPatRecQry, ref clsListPatRecord);
+        }
+
+        /// <summary>
+        /// 符合条件的病案数，返回该数
+        /// </summary>
+        public int SearchPatRecordCount(IHDPatRecordQry clsPatRecQry, ref int nCount)
+        {
+            m_clsValidate.CheckRequired(clsPatRecQry, "clsPatRecQry");
+            return m_clsDAO.SearchPatRecordCount(clsPatRecQry, ref nCount);
+        }
+    }
+}

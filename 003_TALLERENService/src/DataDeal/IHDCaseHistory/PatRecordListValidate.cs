@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// PatRecordListValidate：参数校验
+    /// </summary>
+    public partial class PatRecordListValidate : ValidateBase
+    {
+    }
+}

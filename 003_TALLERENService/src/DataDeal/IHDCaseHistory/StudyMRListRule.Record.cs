@@ -1,0 +1,16 @@
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// 借阅病案规则接口
+    /// </summary>
+    public partial interface IStudyMRListRule
+    {
+        int GetStudyMR(IHDStudyMRQry clsStudyMRQry, ref IHDBasicMRInfoList clsListBasicMRInfo);
+    }
+
+    public partial class StudyMRListRule : IStudyMRListRule
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDCaseHistory
+{
+    /// <summary>
+    /// TransferringMRListValidate：参数校验
+    /// </summary>
+    public partial class TransferringMRListValidate : ValidateBase
+    {
+    }
+}

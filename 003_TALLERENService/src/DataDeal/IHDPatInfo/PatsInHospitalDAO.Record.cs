@@ -1,0 +1,17 @@
+using System;
+
+namespace DataDeal.IHDPatInfo
+{
+    public partial class PatsInHospitalDAO
+    {
+        /// <summary>
+        /// 病人该次住院的在院记录数
+        /// </summary>
+        public int GetPatCount(string strPatientID, int nVisitID, ref int nPatCount)
+        {
+            nPatCount = Convert.ToInt32(Scalar(Sql("SELECT count(*) FROM pats_in_hospital WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .P("patient_id", strPatientID).P("visit_id", nVisitID)));
+            return nPatCount;
+        }
+    }
+}
