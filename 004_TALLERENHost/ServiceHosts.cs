@@ -70,6 +70,8 @@ namespace TALLEREN.Host
                     clsHost.AddServiceEndpoint(tContract, Binding(), "");
                 }
                 clsHost.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                // One instance a call, as IIS gives a sessionless binding; Mono otherwise builds it before the call's headers are readable.
+                clsHost.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.PerCall;
                 clsHost.Open();
                 listHost.Add(clsHost);
             }
