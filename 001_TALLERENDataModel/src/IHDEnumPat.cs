@@ -29,6 +29,8 @@ namespace TALLEREN.DataModel
     public enum IHDEnumPatStatusChg
     {
         #region 病人状态
+        EnumPatStatusChg_Admission = ADMISSION, //入院（NurseDispService 用名）
+        EnumPatStatusChg_Ending = DEAD, //死亡（NurseDispService 用名）
         [EnumMember]
         REPORT_DIEING = 'A',  //病危
         [EnumMember]

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// CriticalNurserecordSheetValidate：参数校验
+    /// </summary>
+    public partial class CriticalNurserecordSheetValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDNurseTreat
+{
+    public partial class CustomizeSignInfoRules
+    {
+        /// <summary>
+        /// 病人起止日期间的自定义体征，病人ID必填
+        /// </summary>
+        public int GetCustomizeSignInfo(string strPatientId, int? nVisitId, DateTime dtFrom, DateTime dtTo, List<string> listItemName, ref IHDVitalSignsRecList clsList)
+        {
+            m_clsValidate.CheckRequired(strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsList, "clsList");
+            return m_clsDAO.GetCustomizeSignInfo(strPatientId, nVisitId, dtFrom, dtTo, listItemName, ref clsList);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// CustomizeSignInfoValidate：参数校验
+    /// </summary>
+    public partial class CustomizeSignInfoValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System.Collections;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDNurseTreat
+{
+    public partial class IHDNormalNurseRecordDAO
+    {
+        /// <summary>
+        /// 病人本次住院的一般护理记录首页，找到时换掉 clsNormalNurseRecord
+        /// </summary>
+        public int GetNormalNurseRecord(IHDNormalNurseRecordSheetQry q, ref IHDNormalNurseRecord clsNormalNurseRecord)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT * FROM normal_nurserecord_summary WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .P("patient_id", q.strPatientID).P("visit_id", q.nVisitId));
+            if (list.Count > 0)
+            {
+                clsNormalNurseRecord = NormalNurserecordSummaryDAO.ReadNormalNurseRecord(list[0]);
+            }
+            return list.Count;
+        }
+    }
+}

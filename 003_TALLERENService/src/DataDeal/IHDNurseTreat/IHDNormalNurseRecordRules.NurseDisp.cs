@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDNurseTreat
+{
+    public partial class IHDNormalNurseRecordRules
+    {
+        /// <summary>
+        /// 病人本次住院的一般护理记录首页，病人ID必填
+        /// </summary>
+        public int GetNormalNurseRecord(IHDNormalNurseRecordSheetQry clsQry, ref IHDNormalNurseRecord clsNormalNurseRecord)
+        {
+            m_clsValidate.CheckRequired(clsQry, "clsQry");
+            m_clsValidate.CheckRequired(clsQry.strPatientID, "clsQry.strPatientID");
+            return m_clsDAO.GetNormalNurseRecord(clsQry, ref clsNormalNurseRecord);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// IHDNormalOrSpecialImageSheetListValidate：参数校验
+    /// </summary>
+    public partial class IHDNormalOrSpecialImageSheetListValidate : ValidateBase
+    {
+    }
+}

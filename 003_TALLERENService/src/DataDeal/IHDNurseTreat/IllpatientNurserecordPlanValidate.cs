@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// IllpatientNurserecordPlanValidate：参数校验
+    /// </summary>
+    public partial class IllpatientNurserecordPlanValidate : ValidateBase
+    {
+    }
+}

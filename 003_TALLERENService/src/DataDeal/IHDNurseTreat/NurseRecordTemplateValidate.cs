@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// NurseRecordTemplateValidate：参数校验
+    /// </summary>
+    public partial class NurseRecordTemplateValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// NurserecordImagesheetValidate：参数校验
+    /// </summary>
+    public partial class NurserecordImagesheetValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// NursingOrderDictValidate：参数校验
+    /// </summary>
+    public partial class NursingOrderDictValidate : ValidateBase
+    {
+    }
+}

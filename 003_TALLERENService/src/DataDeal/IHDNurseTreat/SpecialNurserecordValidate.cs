@@ -1,0 +1,9 @@
+namespace DataDeal.IHDNurseTreat
+{
+    /// <summary>
+    /// SpecialNurserecordValidate：参数校验
+    /// </summary>
+    public partial class SpecialNurserecordValidate : ValidateBase
+    {
+    }
+}

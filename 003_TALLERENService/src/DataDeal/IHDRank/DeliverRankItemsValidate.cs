@@ -1,0 +1,9 @@
+namespace DataDeal.IHDRank
+{
+    /// <summary>
+    /// DeliverRankItemsValidate：参数校验
+    /// </summary>
+    public partial class DeliverRankItemsValidate : ValidateBase
+    {
+    }
+}

@@ -1,0 +1,61 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using NHibernate;
+using TALLEREN.DataModel;
+
+namespace DataDeal.IHDRank
+{
+    public partial class IHDRankDAO
+    {
+        /// <summary>
+        /// 交班主表的新序号（序列 deliver_rank_master_seq），返回 1
+        /// </summary>
+        public int FetchNewDeliverRankID(ref long lSerialId)
+        {
+            lSerialId = NextVal("deliver_rank_master_seq");
+            return 1;
+        }
+
+        /// <summary>
+        /// 交班信息：给了的级别表、交班日期（当天）与病区选主表，给了病人（住院次）时只取有其明细的主表与其明细
+        /// </summary>
+        public int GetDeliverRankInfo(IHDRankQry q, ref IHDDeliverRankList clsList)
+        {
+            StringBuilder sbItem = new StringBuilder();
+            if (q.strPatientID != null) sbItem.Append(" AND i.patient_id = :patient_id");
+            if (q.nVisitID != null) sbItem.Append(" AND i.visit_id = :visit_id");
+            StringBuilder sb = new StringBuilder("SELECT * FROM deliver_rank_master m WHERE 1 = 1");
+            bool bRanks = q.strListRankCode != null && q.strListRankCode.Count > 0;
+            if (bRanks) sb.Append(" AND m.rank_code IN (:ranks)");
+            if (q.dtDeliverDate != null) sb.Append(" AND m.deliver_date >= :day AND m.deliver_date < :next_day");
+            if (q.strWardCode != null) sb.Append(" AND m.ward_code = :ward_code");
+            if (sbItem.Length > 0) sb.Append(" AND EXISTS (SELECT 1 FROM deliver_rank_items i WHERE i.related_serial_no = m.serial_no" + sbItem + ")");
+            ISQLQuery s = Sql(sb.Append(" ORDER BY m.deliver_date, m.serial_no").ToString());
+            if (bRanks) s.SetParameterList("ranks", q.strListRankCode);
+            if (q.dtDeliverDate != null) s.P("day", q.dtDeliverDate.Value.Date).P("next_day", q.dtDeliverDate.Value.Date.AddDays(1));
+            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
+            SetItemConditions(s, q);
+            return Fill(clsList, s, r =>
+            {
+                IHDDeliverRank c = new IHDDeliverRank();
+                c.clsDeliverRankMaster = DeliverRankMasterDAO.ReadDeliverRankMaster(r);
+                c.clsListDeliverRankItem = new IHDDeliverRankItemList();
+                ISQLQuery si = Sql("SELECT * FROM deliver_rank_items i WHERE i.related_serial_no = :serial_no" + sbItem + " ORDER BY i.item_no, i.item_sub_no")
+                    .P("serial_no", c.clsDeliverRankMaster.lSerialNo);
+                SetItemConditions(si, q);
+                Fill(c.clsListDeliverRankItem, si, DeliverRankItemsDAO.ReadDeliverRankItems);
+                return c;
+            });
+        }
+
+        /// <summary>
+        /// 明细条件（病人、住院次）的参数值
+        /// </summary>
+        private static void SetItemConditions(ISQLQuery s, IHDRankQry q)
+        {
+            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
+            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
+        }
+    }
+}
