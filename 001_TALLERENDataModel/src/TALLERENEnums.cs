@@ -91,7 +91,12 @@ namespace TALLEREN.DataModel
         /// OTHER 其他费用
         /// </summary>
         [EnumMember]
-        OTHER = 90
+        OTHER = 90,
+
+        /// <summary>
+        /// 药品（DrugService 的名字），即西药费
+        /// </summary>
+        Drug = MEDICAL
     }
     #endregion
 
@@ -2162,7 +2167,10 @@ namespace TALLEREN.DataModel
         /// 有计费
         /// </summary>
         [EnumMember]
-        HAVE_BILL
+        HAVE_BILL,
+        Can_Cancel = CAN_CANCEL,
+        CanNotCancel_Order = HAVE_ORDER,
+        CanNotCancel_Bill = HAVE_BILL
     }
     #endregion
 
