@@ -6,7 +6,7 @@ namespace DataDeal
     /// <summary>
     /// 数据库会话工厂：PostgreSQL 上的 NHibernate 会话，连接串取自配置 connectionStrings 中的 TALLEREN
     /// </summary>
-    public partial class NHibernateDatabaseFactory
+    public class NHibernateDatabaseFactory
     {
         /// <summary>
         /// 连接串名称
