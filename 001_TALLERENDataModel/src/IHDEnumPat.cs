@@ -27,7 +27,17 @@ namespace TALLEREN.DataModel
         [EnumMember]
         Discharged = '4',   // 已下出院医嘱
         [EnumMember]
-        NotArrived = '5'   // 转入未到
+        NotArrived = '5',   // 转入未到
+        [EnumMember]
+        Unknown = '0',   // 未知
+        /// <summary>
+        /// 订单服务用的名字，同 DANGER
+        /// </summary>
+        CriticallyIll = DANGER,
+        /// <summary>
+        /// 订单服务用的名字，同 INTENSIVE
+        /// </summary>
+        Dangerous = INTENSIVE
     }
     [Flags]
     [DataContract]
@@ -89,7 +99,13 @@ namespace TALLEREN.DataModel
         [EnumMember]
         ReportCanceled = 'T', //未到取消
         [EnumMember]
-        LeaveReportCanceled = 'U' //出院报告取消
+        LeaveReportCanceled = 'U', //出院报告取消
+        #endregion
+        #region 订单服务用名：原为病危/病重时取消，新为病危/病重时报告
+        StatusCompositeToDanger = CANCEL_DIEING, //取消病危
+        StatusDangerToComposite = CANCEL_SERIOUS, //取消病重
+        StatusTransToComposite = REPORT_DIEING, //病危
+        StatusTransToDanger = REPORT_SERIOUS //病重
         #endregion
     }
 

@@ -5,6 +5,8 @@ using System.ServiceModel;
 using TALLEREN.IService;
 
 using DataDeal;
+using IHDOrdersTreat = DataDeal.IHDOrdersTreat;
+using IHDMedicalWordTreat = DataDeal.IHDMedicalWordTreat;
 using NHibernate;
 
 namespace TALLEREN.Service

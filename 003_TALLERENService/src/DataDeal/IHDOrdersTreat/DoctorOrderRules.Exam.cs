@@ -5,7 +5,7 @@ namespace DataDeal.IHDOrdersTreat
     public partial class DoctorOrderRules
     {
         /// <summary>
-        /// 插入一条医嘱：医嘱、病人ID、住院次数、医嘱号必填
+        /// 新增医师医嘱，病人ID、住院次数、医嘱号必填
         /// </summary>
         public int InsertDoctorOrder(IHDDocOrder clsDocOrder)
         {
