@@ -30,6 +30,9 @@ namespace DataDeal
                     cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, "NHibernate.Driver.NpgsqlDriver");
                     cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, "NHibernate.Dialect.PostgreSQL83Dialect");
                     cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionStringName, CONNECTION_STRING_NAME);
+                    // Sessions use their own ADO.NET transactions only: under Mono a WCF call can leave an
+                    // ambient System.Transactions transaction on the thread, which a session must not join.
+                    cfg.SetProperty(NHibernate.Cfg.Environment.TransactionStrategy, "NHibernate.Transaction.AdoNetTransactionFactory");
                     m_clsSessionFactory = cfg.BuildSessionFactory();
                 }
             }
