@@ -96,38 +96,7 @@ namespace DataDeal.IHDPatInfo
             {
                 return 0;
             }
-            IDictionary r = (IDictionary)list[0];
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.strWardCode = S(r, "ward_code");
-            c.strDeptCode = S(r, "dept_code");
-            c.nBedNo = N(r, "bed_no");
-            c.dtAdmWardDateTime = DT(r, "adm_ward_date_time");
-            c.strDiagnosis = S(r, "diagnosis");
-            c.ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition");
-            c.eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class");
-            c.dtOperatingDate = DT(r, "operating_date");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.dPrepayments = D(r, "prepayments");
-            c.dTotalCosts = D(r, "total_costs");
-            c.dTotalCharges = D(r, "total_charges");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.dtBillingDateTime = DT(r, "billing_date_time");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.strInpNo = S(r, "inp_no");
-            c.strChargeType = S(r, "charge_type");
-            c.strNamePhonetic = S(r, "name_phonetic");
-            c.strBirthPlace = S(r, "birth_place");
-            c.dtBirthDate = DT(r, "date_of_birth");
-            c.strNextOfKin = S(r, "next_of_kin");
-            c.strNextOfKinPhone = S(r, "next_of_kin_phone");
-            c.strIdentity = S(r, "identity");
-            c.strMailingAddress = S(r, "mailing_address");
-            c.strZipCode = S(r, "zip_code");
-            c.strHomePhone = S(r, "phone_number_home");
-            c.strDeptName = S(r, "dept_name");
-            c.nAge = N(r, "age");
+            c = ReadInPatBasicInfo((IDictionary)list[0]);
             return list.Count;
         }
     }
