@@ -3,5 +3,3 @@ CREATE TABLE IF NOT EXISTS bed_rec (
     ward_code varchar NOT NULL,
     bed_no integer NOT NULL
 );
-ALTER TABLE bed_rec ADD COLUMN IF NOT EXISTS bed_label varchar;
-ALTER TABLE bed_rec ADD COLUMN IF NOT EXISTS bed_class varchar;

@@ -3,9 +3,6 @@ CREATE TABLE IF NOT EXISTS mr_on_line (
     patient_id varchar,
     visit_id integer
 );
-ALTER TABLE mr_on_line ADD COLUMN IF NOT EXISTS mr_online_status integer;
-ALTER TABLE mr_on_line ADD COLUMN IF NOT EXISTS request_doctor_id varchar;
-ALTER TABLE mr_on_line ADD COLUMN IF NOT EXISTS request_date_time timestamp;
 CREATE TABLE IF NOT EXISTS mr_index (
     patient_id varchar NOT NULL,
     visti_id integer NOT NULL,
@@ -86,4 +83,3 @@ CREATE TABLE IF NOT EXISTS infect_diag_rep_info (
     blinfect_name varchar,
     otherinfect_name varchar
 );
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS doctor_dept varchar;

@@ -12,7 +12,6 @@ ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS units varchar;
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS ordered_by varchar(16);
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS performed_by varchar;
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS doctor varchar(20);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS charges numeric;
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS costs numeric(12, 4);
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS operator_no varchar;
 ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS rcpt_no varchar;

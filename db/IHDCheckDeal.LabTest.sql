@@ -1,24 +1,18 @@
 -- Lab tests: applies, items, results, report items, sheets, item classes, templates, interest items (DataDeal.IHDCheckDeal, LabTestService)
 CREATE TABLE IF NOT EXISTS lab_test_master (test_no varchar);
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS priority_indicator integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS patient_id varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS name varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS sex varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS charge_type varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS visit_id integer;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS working_id varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS execute_date timestamp;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS age integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS subject varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS test_cause varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS relevant_clinic_diag varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS specimen varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS notes_for_spcm varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS requested_date_time timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS ordering_dept varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS ordering_provider varchar;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS result_status integer;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS results_rpt_date_time timestamp;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS spcm_sample_date_time timestamp;
 ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS spcm_received_date_time timestamp;

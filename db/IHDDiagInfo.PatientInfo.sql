@@ -3,11 +3,3 @@ CREATE TABLE IF NOT EXISTS diagnosis (
     patient_id varchar NOT NULL,
     visit_id integer NOT NULL
 );
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diagnosis_type integer;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_no integer;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_desc varchar;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_date timestamp;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_days integer;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS diag_result varchar;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS oper_treat_indicator integer;
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS consulting_doctor varchar;

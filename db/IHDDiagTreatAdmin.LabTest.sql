@@ -1,25 +1,3 @@
 -- Outpatient treatment records and orders (DataDeal.IHDDiagTreatAdmin, LabTestService)
 CREATE TABLE IF NOT EXISTS outp_treat_rec (visit_date timestamp);
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS visit_no integer;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS serial_no varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS item_no integer;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS clinic_item_class integer;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS item_code varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS item_name varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS item_spec varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS units varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS amount integer;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS frequency varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS cost numeric;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS charges numeric;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS charge_indicator integer;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS apoint_no varchar;
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS apoint_item_no integer;
 CREATE TABLE IF NOT EXISTS outp_orders (patient_id varchar);
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS visit_date timestamp;
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS visit_no integer;
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS serial_no varchar;
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS ordered_by varchar;
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS doctor varchar;
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS order_date timestamp;

@@ -13,5 +13,4 @@ ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS units varchar;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS amount numeric;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS total_amount numeric;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS costs numeric;
-CREATE TABLE IF NOT EXISTS clinic_vs_charge (clinic_item_class integer);
 ALTER TABLE clinic_vs_charge ADD COLUMN IF NOT EXISTS clinic_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_no integer, ADD COLUMN IF NOT EXISTS charge_item_class integer, ADD COLUMN IF NOT EXISTS charge_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_spec varchar, ADD COLUMN IF NOT EXISTS amount integer, ADD COLUMN IF NOT EXISTS units varchar;

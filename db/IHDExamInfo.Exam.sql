@@ -1,6 +1,5 @@
 -- Exams (DataDeal.IHDExamInfo, IHDDataView); price_list columns of the RIS price sync (after IHDChargeInfo.sql)
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS memo varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS input_code varchar;
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS enter_date timestamp;
 CREATE TABLE IF NOT EXISTS exam_master (exam_no varchar);
 ALTER TABLE exam_master ADD COLUMN IF NOT EXISTS priority_indicator integer;

@@ -1,7 +1,5 @@
 -- Drug stock and drug dictionary (DataDeal.IHDMateriaTreat)
-CREATE TABLE IF NOT EXISTS drug_stock ();
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS storage varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_code varchar;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_spec varchar;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS units varchar;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS bathch_no varchar;
@@ -18,7 +16,6 @@ ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS dose_units varchar;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS per_amount numeric;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS administration varchar;
 ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS notes varchar;
-CREATE TABLE IF NOT EXISTS drug_dict ();
 ALTER TABLE drug_dict ADD COLUMN IF NOT EXISTS drug_code varchar;
 ALTER TABLE drug_dict ADD COLUMN IF NOT EXISTS drug_name varchar;
 ALTER TABLE drug_dict ADD COLUMN IF NOT EXISTS drug_spec varchar;

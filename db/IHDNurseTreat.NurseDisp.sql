@@ -209,11 +209,6 @@ CREATE TABLE IF NOT EXISTS nurserecord_imagesheet (
 );
 -- vital signs and customised signs (columns as IHDVitalSignsRec)
 CREATE TABLE IF NOT EXISTS vital_signs_rec (patient_id varchar, visit_id integer);
-ALTER TABLE vital_signs_rec ADD COLUMN IF NOT EXISTS recoding_date timestamp;
-ALTER TABLE vital_signs_rec ADD COLUMN IF NOT EXISTS time_point timestamp;
-ALTER TABLE vital_signs_rec ADD COLUMN IF NOT EXISTS vital_signs varchar;
-ALTER TABLE vital_signs_rec ADD COLUMN IF NOT EXISTS vital_signs_values numeric;
-ALTER TABLE vital_signs_rec ADD COLUMN IF NOT EXISTS units varchar;
 CREATE TABLE IF NOT EXISTS customize_sign_info (patient_id varchar, visit_id integer);
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS recoding_date timestamp;
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS time_point timestamp;

@@ -8,7 +8,6 @@ ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_desc varchar;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_code varchar;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS wound_grade varchar;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS heal varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_date timestamp;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS anaesthesia_method varchar;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS operator varchar;
 ALTER TABLE operation ADD COLUMN IF NOT EXISTS first_assistant varchar;

@@ -143,29 +143,17 @@ CREATE TABLE IF NOT EXISTS drug_storage_dept (storage_code varchar PRIMARY KEY);
 ALTER TABLE drug_storage_dept ADD COLUMN IF NOT EXISTS storage_name varchar,
     ADD COLUMN IF NOT EXISTS storage_type varchar,
     ADD COLUMN IF NOT EXISTS limit_day integer;
-CREATE TABLE IF NOT EXISTS drug_stock (drug_code varchar);
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS storage varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_name varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_spec varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS units varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS firm_id varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS package_spec varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS package_units varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS quantity numeric;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS supply_indicator integer;
 CREATE TABLE IF NOT EXISTS special_disease_item (item_code varchar);
 ALTER TABLE special_disease_item ADD COLUMN IF NOT EXISTS item_spec varchar,
     ADD COLUMN IF NOT EXISTS units varchar,
     ADD COLUMN IF NOT EXISTS sm varchar;
 ALTER TABLE charge_price_schedule ADD COLUMN IF NOT EXISTS charge_special_indicator integer;
-CREATE TABLE IF NOT EXISTS drug_name_dict (drug_code varchar);
 ALTER TABLE drug_name_dict ADD COLUMN IF NOT EXISTS drug_name varchar,
     ADD COLUMN IF NOT EXISTS std_indicator integer,
     ADD COLUMN IF NOT EXISTS input_code varchar,
     ADD COLUMN IF NOT EXISTS item_class varchar(1),
     ADD COLUMN IF NOT EXISTS user_flag varchar(1);
 ALTER TABLE outp_bill_items_temp ADD COLUMN IF NOT EXISTS rcpt_no varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS performed_by varchar;
 ALTER TABLE price_list ADD COLUMN IF NOT EXISTS class_on_outp_rcpt varchar(1);
 CREATE TABLE IF NOT EXISTS outp_doctor_assistant (visit_date timestamp);
 ALTER TABLE outp_doctor_assistant ADD COLUMN IF NOT EXISTS visit_no integer,

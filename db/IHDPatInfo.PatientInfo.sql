@@ -7,13 +7,6 @@ ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS hospital_id varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS hospital_name varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS patient_class integer;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS pat_adm_condition integer;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS admission_date_time timestamp;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS dept_admission_to varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS discharge_date_time timestamp;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS dept_discharge_from varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS discharge_disposition varchar(1);
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS doctor_in_charge varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS charge_type varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS catalog_date timestamp;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS alergy_drugs varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS director varchar;
@@ -24,8 +17,6 @@ ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS marital_status varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS identity varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS occupation varchar;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS service_agency varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS total_costs numeric;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS total_payments numeric;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS body_height numeric;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS body_weight numeric;
 ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS insurance_no varchar;
@@ -130,6 +121,3 @@ CREATE TABLE IF NOT EXISTS orders (
     patient_id varchar,
     visit_id integer
 );
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_code varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS start_date_time timestamp;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS stop_date_time timestamp;

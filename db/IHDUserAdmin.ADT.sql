@@ -7,4 +7,3 @@ CREATE TABLE IF NOT EXISTS orders (
     patient_id varchar,
     visit_id integer
 );
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS enter_date_time timestamp;
