@@ -150,12 +150,47 @@ namespace TALLEREN.Service
         }
 
         /// <summary>
-        /// This returns 0 without touching the session or clsPatBasicInfo, so the caller's object
-        /// is passed back unchanged.
+        /// 病人的费别：从病人主索引读病人基本信息（含费别 strChargeType）交回 clsPatBasicInfo，返回 0；
+        /// 没有该病人时 clsPatBasicInfo 不变，返回 1
         /// </summary>
         public int GetChargeTypeInfo(string strPatCode, ref IHDPatBasicInfo clsPatBasicInfo)
         {
-            return 0;
+            ISession session = NHibernateDatabaseFactory.GetISession();
+
+
+            try
+            {
+                StartSW();
+
+                if (strPatCode == null || strPatCode == string.Empty)
+                {
+                    throw new CIHDDBInvalidParamExp("strPatCode");
+                }
+                DataDeal.IHDPatInfo.PatMasterIndexRules rules = new DataDeal.IHDPatInfo.PatMasterIndexRules(new DataDeal.IHDPatInfo.PatMasterIndexDAO(session));
+                rules.SetValidate(new DataDeal.IHDPatInfo.PatMasterIndexValidate());
+                IHDPatBasicQry clsPatBasicQry = new IHDPatBasicQry();
+                clsPatBasicQry.strPatientId = strPatCode;
+                IHDPatBasicInfoList clsPatBasicInfoList = new IHDPatBasicInfoList();
+
+                int nRet = 1;
+                if (rules.GetPatBasicInfo(clsPatBasicQry, ref clsPatBasicInfoList) > 0)
+                {
+                    clsPatBasicInfo = clsPatBasicInfoList[0];
+                    nRet = 0;
+                }
+                StopSW("OutDocOperationService.ToRegisterService.GetChargeTypeInfo");
+
+                return nRet;
+            }
+            catch (System.Exception ex)
+            {
+                AddErrorLog(ex);
+                throw new Exception(ex.TargetSite.ToString(), ex);
+            }
+            finally
+            {
+                session.Disconnect();
+            }
         }
 
         /// <summary>
@@ -494,12 +529,40 @@ namespace TALLEREN.Service
         }
 
         /// <summary>
-        /// This returns 0 without saving anything, so callers cannot tell that no registration was
-        /// inserted.
+        /// 挂号：插入一条就诊记录（就诊日期、就诊号、病人ID必填），返回 0
         /// </summary>
         public int InsertRegister(IHDClinicMaster clsClinicMaster)
         {
-            return 0;
+            ISession session = NHibernateDatabaseFactory.GetISession();
+            using (ITransaction transaction = session.BeginTransaction())
+            {
+                try
+                {
+                    StartSW();
+                    DataDeal.IHDDiagTreatAdmin.ClinicMasterRules rules = new DataDeal.IHDDiagTreatAdmin.ClinicMasterRules(
+                        new DataDeal.IHDDiagTreatAdmin.ClinicMasterDAO(session));
+                    rules.SetValidate(new DataDeal.IHDDiagTreatAdmin.ClinicMasterValidate());
+
+                    rules.InsertClinlicMaster(clsClinicMaster);
+
+                    int nRet = 0;
+                    transaction.Commit();
+                    StopSW("OutDocOperationService.ToRegisterService.InsertRegister");
+
+                    return nRet;
+                }
+                catch (System.Exception ex)
+                {
+                    transaction.Rollback();
+
+                    AddErrorLog(ex);
+                    throw new Exception(ex.TargetSite.ToString(), ex);
+                }
+                finally
+                {
+                    session.Disconnect();
+                }
+            }
         }
 
         // 医生更新患者状态
@@ -508,8 +571,7 @@ namespace TALLEREN.Service
             // 取得ISession
             ISession session = NHibernateDatabaseFactory.GetISession();
             // The transaction is opened on the same session the DAO uses, so the rules' writes
-            // belong to it; only this method writes, and it is the only one that opens a
-            // transaction.
+            // belong to it.
             using (ITransaction transaction = session.BeginTransaction())
             {
                 try
@@ -549,11 +611,39 @@ namespace TALLEREN.Service
         }
 
         /// <summary>
-        /// This returns 0 without saving clsOutpOrderDesc.
+        /// 保存门诊医嘱主记录（病人ID必填），返回 0
         /// </summary>
         public int SaveOrderDesc(IHDTBDOutpOrderDesc clsOutpOrderDesc)
         {
-            return 0;
+            ISession session = NHibernateDatabaseFactory.GetISession();
+            using (ITransaction transaction = session.BeginTransaction())
+            {
+                try
+                {
+                    StartSW();
+                    OutpOrderDescRules rules = new OutpOrderDescRules(new OutpOrderDescDAO(session));
+                    rules.SetValidate(new OutpOrderDescValidate());
+
+                    rules.InsertOutpOrderDesc(clsOutpOrderDesc);
+
+                    int nRet = 0;
+                    transaction.Commit();
+                    StopSW("OutDocOperationService.ToRegisterService.SaveOrderDesc");
+
+                    return nRet;
+                }
+                catch (System.Exception ex)
+                {
+                    transaction.Rollback();
+
+                    AddErrorLog(ex);
+                    throw new Exception(ex.TargetSite.ToString(), ex);
+                }
+                finally
+                {
+                    session.Disconnect();
+                }
+            }
         }
 
         public int GetClinicPriceInfo(string strClinicType, ref TALLEREN.DataModel.IHDTBClinicTypeDict clsClinicTypeDict)

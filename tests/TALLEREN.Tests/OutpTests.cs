@@ -76,12 +76,10 @@ namespace TALLEREN.Tests
         }
 
         [Fact]
-        public void ToRegister_card_prepay_insurance_visit_code_and_charge_type()
+        public void ToRegister_card_insurance_visit_code_and_charge_type_by_name()
         {
-            T.Sql("DELETE FROM pat_master_index; DELETE FROM outp_prepay_rcpt; DELETE FROM outp_bill_items; DELETE FROM insurance_accounts; DELETE FROM charge_type_dict");
+            T.Sql("DELETE FROM pat_master_index; DELETE FROM insurance_accounts; DELETE FROM charge_type_dict");
             T.Sql("INSERT INTO pat_master_index (patient_id, name, card_status, rund_code) VALUES ('P1', 'Li', '1', 'R9')");
-            T.Sql("INSERT INTO outp_prepay_rcpt (patient_id, amount) VALUES ('P1', 100), ('P1', 50.5), ('P2', 7)");
-            T.Sql("INSERT INTO outp_bill_items (patient_id, visit_date, charges) VALUES ('P1', LOCALTIMESTAMP, 12), ('P1', LOCALTIMESTAMP, 3), ('P1', '2020-01-01', 99)");
             T.Sql("INSERT INTO insurance_accounts (insurance_no, patient_id, insurance_type, account_balance) VALUES ('I2', 'P1', 'city', 20.5), ('I1', 'P1', 'army', NULL)");
             T.Sql("INSERT INTO charge_type_dict (charge_type_code, charge_type_name) VALUES (3, 'INS')");
             IToRegisterService c = T.Client<IToRegisterService>(typeof(ToRegisterService));
@@ -89,12 +87,6 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.GetPatCardStatus("P1", ref strStatus, ref strRun));
             Assert.Equal(new[] { "1", "R9" }, new[] { strStatus, strRun });
             Assert.Contains("strPatCode", T.Fault(() => c.GetPatCardStatus("", ref strStatus, ref strRun)));
-            double dPay = -1, dCharge = -1;
-            Assert.Equal(0, c.GetPrePay("P1", ref dPay, ref dCharge));
-            Assert.Equal(new[] { 150.5, 15 }, new[] { dPay, dCharge });
-            dPay = dCharge = -1;
-            Assert.Equal(0, c.GetPrePay("P3", ref dPay, ref dCharge));
-            Assert.Equal(new[] { -1.0, -1 }, new[] { dPay, dCharge });
             IHDInsuranceAccountsList ins = new IHDInsuranceAccountsList();
             Assert.Equal(0, c.GetInsuranceInfoList("P1", ref ins));
             Assert.Equal(new[] { "I1", "I2" }, ins.ConvertAll(x => x.InsuranceNo));
@@ -106,9 +98,58 @@ namespace TALLEREN.Tests
             int nType = 0;
             Assert.Equal(0, c.GetChargeTypeByName("INS", ref nType));
             Assert.Equal(3, nType);
-            IHDPatBasicInfo pat = new IHDPatBasicInfo { strName = "kept" };
-            Assert.Equal(0, c.GetChargeTypeInfo("P1", ref pat));
-            Assert.Equal("kept", pat.strName);
+        }
+
+        [Fact]
+        public void ToRegister_registers_reads_back_saves_order_desc_and_charge_type()
+        {
+            T.Sql("DELETE FROM clinic_master; DELETE FROM pat_master_index; DELETE FROM outp_order_desc");
+            T.Sql("INSERT INTO pat_master_index (patient_id, name, charge_type) VALUES ('P1', 'Li', 'INS')");
+            IToRegisterService clsRegister = T.Client<IToRegisterService>(typeof(ToRegisterService));
+            IHDClinicMaster clsClinicMaster = new IHDClinicMaster { dtVisitDate = VD.Date, nVisitNO = 11, strPatientID = "P1", strName = "Li", strVisitDept = "0101", strChargeType = "INS" };
+            Assert.Equal(0, clsRegister.InsertRegister(clsClinicMaster));
+            IHDClinicMasterList clsList = new IHDClinicMasterList();
+            Assert.Equal(0, clsRegister.GetClinicMasterInfoList("0101", ref clsList));
+            Assert.Equal(11, Assert.Single(clsList).nVisitNO);
+            IHDPatAndClinicMaster clsPatAndClinic = null;
+            Assert.Equal(0, clsRegister.GetClinicMasterState(new IHDClinicMaster { dtVisitDate = VD.Date, nVisitNO = 11 }, null, ref clsPatAndClinic));
+            Assert.Equal(new[] { "P1", "INS" }, new[] { clsPatAndClinic.strPatientID, clsPatAndClinic.strChargeType });
+            clsClinicMaster.nVisitNO = null;
+            Assert.Contains("clsClinicMaster.nVisitNO", T.Fault(() => clsRegister.InsertRegister(clsClinicMaster)));
+
+            Assert.Equal(0, clsRegister.SaveOrderDesc(new IHDTBDOutpOrderDesc { dtVisitDate = VD.Date, nVisitNO = 11, strPatientID = "P1", strOrderedByDoctor = "d1" }));
+            IHDTBDOutpOrderDesc clsOrderDesc = null;
+            Assert.Equal(0, T.Client<IOutDocPrescService>(typeof(OutDocPrescService)).GetOutpOrderDesc(VD.Date, 11, ref clsOrderDesc));
+            Assert.Equal("d1", clsOrderDesc.strOrderedByDoctor);
+
+            IHDPatBasicInfo clsPat = new IHDPatBasicInfo();
+            Assert.Equal(0, clsRegister.GetChargeTypeInfo("P1", ref clsPat));
+            Assert.Equal("INS", clsPat.strChargeType);
+            IHDPatBasicInfo clsNone = new IHDPatBasicInfo { strName = "kept" };
+            Assert.Equal(1, clsRegister.GetChargeTypeInfo("P9", ref clsNone));
+            Assert.Equal("kept", clsNone.strName);
+        }
+
+        [Fact]
+        public void ToRegister_prepay_counts_todays_bills_saved_through_OutPresc()
+        {
+            T.Sql("DELETE FROM outp_prepay_rcpt; DELETE FROM outp_doctor_presc_master; DELETE FROM outp_order_desc; DELETE FROM outp_bill_items; DELETE FROM outp_doctor_order_items");
+            T.Sql("INSERT INTO outp_prepay_rcpt (patient_id, amount) VALUES ('P1', 100), ('P1', 50.5), ('P2', 7)");
+            IOutPrescService clsPresc = T.Client<IOutPrescService>(typeof(OutPrescService));
+            foreach (DateTime dtVisit in new[] { DateTime.Today, new DateTime(2020, 1, 1) })
+            {
+                Assert.Equal(0, clsPresc.SaveOutpPrescEnoughAmount(new IHDOutpDoctorPrescMaster { PatientID = "P1", VisitDate = dtVisit, VisitNO = 21, OutpID = 1 },
+                    new IHDTBDOutpOrderDesc { dtVisitDate = dtVisit, nVisitNO = 21, strPatientID = "P1" },
+                    new IHDTBDOutpBillItems { dtVisitDate = dtVisit, nVisitNO = 21, nItemNO = 1, strItemCode = "A01", dCharge = 12 },
+                    new IHDOutpDoctorOrderItems { dtVisitDate = dtVisit, nVisitNO = 21, OrderNO = 1, nItemNO = 1, strPhamCode = "A01" }));
+            }
+            IToRegisterService clsRegister = T.Client<IToRegisterService>(typeof(ToRegisterService));
+            double dPay = -1, dCharge = -1;
+            Assert.Equal(0, clsRegister.GetPrePay("P1", ref dPay, ref dCharge));
+            Assert.Equal(new[] { 150.5, 12 }, new[] { dPay, dCharge });
+            dCharge = -1;
+            Assert.Equal(0, clsRegister.GetPrePay("P3", ref dPay, ref dCharge));
+            Assert.Equal(0, dCharge);
         }
 
         [Fact]
@@ -163,8 +204,6 @@ namespace TALLEREN.Tests
             Assert.Equal(0, n);
             Assert.Equal(0, c.GetMaxOutPatientCode("P1", ref n));
             Assert.Equal(3, n);
-            Assert.Equal(0, c.InsertRegister(new IHDClinicMaster()));
-            Assert.Equal(0, c.SaveOrderDesc(new IHDTBDOutpOrderDesc()));
 
             IHDClinicMaster m = new IHDClinicMaster();
             m.dtVisitDate = new DateTime(2026, 3, 2);

@@ -44,11 +44,12 @@ namespace DataDeal.IHDOutDocOperation
         }
 
         /// <summary>
-        /// 病人当日的门诊记账合计
+        /// 病人当日的门诊记账合计：费用项目按就诊日期和就诊号归到门诊医嘱主记录的病人，没有为 0
         /// </summary>
         public int GetOutpBillCharge(string strPatCode, ref double dTotalCharge)
         {
-            return ScalarDouble(Sql("SELECT SUM(charges) FROM outp_bill_items WHERE patient_id = :patient_id AND visit_date >= CURRENT_DATE AND visit_date < CURRENT_DATE + 1")
+            return ScalarDouble(Sql("SELECT COALESCE(SUM(b.charges), 0) FROM outp_bill_items b WHERE (b.visit_date, b.visit_no) IN (SELECT visit_date, visit_no"
+                + " FROM outp_order_desc WHERE patient_id = :patient_id) AND b.visit_date >= CURRENT_DATE AND b.visit_date < CURRENT_DATE + 1")
                 .P("patient_id", strPatCode), ref dTotalCharge);
         }
 
