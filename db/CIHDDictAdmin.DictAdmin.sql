@@ -1,5 +1,5 @@
 -- Dictionaries read by DictAdminService (DataDeal.CIHDDictAdmin). Each table is made if absent and
--- then given the columns read here, so that other files defining the same tables combine with this one.
+-- then given the columns read here.
 CREATE TABLE IF NOT EXISTS administration_dict (serial_no integer);
 ALTER TABLE administration_dict ADD COLUMN IF NOT EXISTS administration_code varchar, ADD COLUMN IF NOT EXISTS administration_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS anaesthesia_dict (serial_no integer);
@@ -20,23 +20,30 @@ CREATE TABLE IF NOT EXISTS blood_component (blood_type varchar);
 ALTER TABLE blood_component ADD COLUMN IF NOT EXISTS blood_type_name varchar, ADD COLUMN IF NOT EXISTS blood_match boolean, ADD COLUMN IF NOT EXISTS unit varchar, ADD COLUMN IF NOT EXISTS stop_date timestamp, ADD COLUMN IF NOT EXISTS temperature varchar, ADD COLUMN IF NOT EXISTS useful_life integer, ADD COLUMN IF NOT EXISTS sort_num integer;
 CREATE TABLE IF NOT EXISTS blood_type_dict (serial_no integer);
 ALTER TABLE blood_type_dict ADD COLUMN IF NOT EXISTS blood_type_code varchar, ADD COLUMN IF NOT EXISTS blood_type_name varchar;
-CREATE TABLE IF NOT EXISTS bzdm_vs_ybdm (charge_type varchar);
-ALTER TABLE bzdm_vs_ybdm ADD COLUMN IF NOT EXISTS dm varchar, ADD COLUMN IF NOT EXISTS ybmc varchar, ADD COLUMN IF NOT EXISTS zfbl varchar, ADD COLUMN IF NOT EXISTS mc varchar, ADD COLUMN IF NOT EXISTS gg varchar, ADD COLUMN IF NOT EXISTS dw varchar, ADD COLUMN IF NOT EXISTS memo varchar;
 CREATE TABLE IF NOT EXISTS charge_type_dict (
     charge_type_code integer PRIMARY KEY,
-    charge_type_name varchar(40) NOT NULL
+    charge_type_name varchar(40) NOT NULL,
+    serial_no integer,
+    charge_price_indicator integer,
+    med_type varchar(1),
+    storage_type varchar
 );
-ALTER TABLE charge_type_dict ADD COLUMN IF NOT EXISTS serial_no integer, ADD COLUMN IF NOT EXISTS charge_price_indicator integer, ADD COLUMN IF NOT EXISTS med_type varchar(1);
 CREATE TABLE IF NOT EXISTS deliver_rank_dict (serial_no integer);
 ALTER TABLE deliver_rank_dict ADD COLUMN IF NOT EXISTS priority integer, ADD COLUMN IF NOT EXISTS deliver_rank_code varchar, ADD COLUMN IF NOT EXISTS deliver_rank_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS dept_dict (
     dept_code varchar(16) PRIMARY KEY,
     dept_name varchar(60),
-    dept_group varchar(40)
+    dept_group varchar(40),
+    dept_alias varchar,
+    clinic_attr integer,
+    outp_or_inp integer,
+    internal_or_sergery integer,
+    input_code varchar
 );
-ALTER TABLE dept_dict ADD COLUMN IF NOT EXISTS dept_alias varchar, ADD COLUMN IF NOT EXISTS clinic_attr integer, ADD COLUMN IF NOT EXISTS outp_or_inp integer, ADD COLUMN IF NOT EXISTS internal_or_sergery integer, ADD COLUMN IF NOT EXISTS input_code varchar;
-CREATE TABLE IF NOT EXISTS dept_vs_ward (dept_code varchar);
-ALTER TABLE dept_vs_ward ADD COLUMN IF NOT EXISTS ward_code varchar;
+CREATE TABLE IF NOT EXISTS dept_vs_ward (
+    dept_code varchar,
+    ward_code varchar
+);
 CREATE TABLE IF NOT EXISTS diag_comp_group_dict (serial_no integer);
 ALTER TABLE diag_comp_group_dict ADD COLUMN IF NOT EXISTS diag_comp_group_code varchar(1), ADD COLUMN IF NOT EXISTS diag_comp_group_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS diag_corr_dict (serial_no integer);
@@ -51,14 +58,29 @@ CREATE TABLE IF NOT EXISTS dict_config (outer_coding_index integer);
 ALTER TABLE dict_config ADD COLUMN IF NOT EXISTS std_code_length integer, ADD COLUMN IF NOT EXISTS text_length integer, ADD COLUMN IF NOT EXISTS outer_code_length integer, ADD COLUMN IF NOT EXISTS dict_table_name varchar, ADD COLUMN IF NOT EXISTS data_filter varchar, ADD COLUMN IF NOT EXISTS out_code_field varchar, ADD COLUMN IF NOT EXISTS text_field varchar, ADD COLUMN IF NOT EXISTS std_code_field varchar;
 CREATE TABLE IF NOT EXISTS discharge_disposition_dict (serial_no integer);
 ALTER TABLE discharge_disposition_dict ADD COLUMN IF NOT EXISTS discharge_type_code varchar(1), ADD COLUMN IF NOT EXISTS discharge_type_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
-CREATE TABLE IF NOT EXISTS dosage_units_dict (serial_no integer);
-ALTER TABLE dosage_units_dict ADD COLUMN IF NOT EXISTS input_code varchar, ADD COLUMN IF NOT EXISTS dosage_units varchar, ADD COLUMN IF NOT EXISTS conversion_ratio numeric, ADD COLUMN IF NOT EXISTS base_unit varchar;
-CREATE TABLE IF NOT EXISTS drug_name_dict (drug_code varchar);
-ALTER TABLE drug_name_dict ADD COLUMN IF NOT EXISTS drug_name varchar, ADD COLUMN IF NOT EXISTS yb_apply varchar(1);
-CREATE TABLE IF NOT EXISTS drug_stock (drug_code varchar);
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS storage varchar, ADD COLUMN IF NOT EXISTS med_type varchar;
-CREATE TABLE IF NOT EXISTS drug_storage_dept (storage_code varchar);
-ALTER TABLE drug_storage_dept ADD COLUMN IF NOT EXISTS storage_name varchar, ADD COLUMN IF NOT EXISTS storage_type varchar, ADD COLUMN IF NOT EXISTS upper_storage_code varchar;
+CREATE TABLE IF NOT EXISTS dosage_units_dict (
+    serial_no integer,
+    input_code varchar,
+    dosage_units varchar,
+    conversion_ratio numeric,
+    base_unit varchar
+);
+CREATE TABLE IF NOT EXISTS drug_name_dict (
+    drug_code varchar,
+    drug_name varchar,
+    yb_apply varchar(1),
+    std_indicator integer,
+    input_code varchar,
+    item_class varchar(1),
+    user_flag varchar(1)
+);
+CREATE TABLE IF NOT EXISTS drug_storage_dept (
+    storage_code varchar,
+    storage_name varchar,
+    storage_type varchar,
+    upper_storage_code varchar,
+    limit_day integer
+);
 CREATE TABLE IF NOT EXISTS heal_dict (serial_no integer);
 ALTER TABLE heal_dict ADD COLUMN IF NOT EXISTS heal_code varchar(1), ADD COLUMN IF NOT EXISTS heal_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS identity_dict (serial_no integer);
@@ -79,8 +101,11 @@ CREATE TABLE IF NOT EXISTS nursing_class_dict (serial_no integer);
 ALTER TABLE nursing_class_dict ADD COLUMN IF NOT EXISTS nursing_class_code integer, ADD COLUMN IF NOT EXISTS nursing_class_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS official_drug_catalog (drug_code varchar);
 ALTER TABLE official_drug_catalog ADD COLUMN IF NOT EXISTS med_type varchar, ADD COLUMN IF NOT EXISTS charge_type varchar, ADD COLUMN IF NOT EXISTS constrain integer;
-CREATE TABLE IF NOT EXISTS operating_room (room_no varchar);
-ALTER TABLE operating_room ADD COLUMN IF NOT EXISTS dept_code varchar;
+CREATE TABLE IF NOT EXISTS operating_room (
+    room_no varchar,
+    dept_code varchar,
+    available boolean
+);
 CREATE TABLE IF NOT EXISTS operation_dict (operation_code varchar);
 ALTER TABLE operation_dict ADD COLUMN IF NOT EXISTS operation_name varchar, ADD COLUMN IF NOT EXISTS operation_scale varchar;
 CREATE TABLE IF NOT EXISTS operation_note (serial_no integer);
@@ -105,8 +130,13 @@ CREATE TABLE IF NOT EXISTS reck_item_class_dict (serial_no integer);
 ALTER TABLE reck_item_class_dict ADD COLUMN IF NOT EXISTS class_code varchar, ADD COLUMN IF NOT EXISTS class_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS sex_dict (serial_no integer);
 ALTER TABLE sex_dict ADD COLUMN IF NOT EXISTS sex_code varchar, ADD COLUMN IF NOT EXISTS sex_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
-CREATE TABLE IF NOT EXISTS staff_group_dict (group_class varchar);
-ALTER TABLE staff_group_dict ADD COLUMN IF NOT EXISTS group_code varchar, ADD COLUMN IF NOT EXISTS group_name varchar, ADD COLUMN IF NOT EXISTS dept_code varchar, ADD COLUMN IF NOT EXISTS ward_code varchar;
+CREATE TABLE IF NOT EXISTS staff_group_dict (
+    group_class varchar,
+    group_code varchar,
+    group_name varchar,
+    dept_code varchar,
+    ward_code varchar
+);
 CREATE TABLE IF NOT EXISTS treating_result_dict (serial_no integer);
 ALTER TABLE treating_result_dict ADD COLUMN IF NOT EXISTS treating_result_code varchar(1), ADD COLUMN IF NOT EXISTS treating_result_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS wound_grade_dict (serial_no integer);

@@ -1,22 +1,22 @@
 -- Admission, transfer and discharge (DataDeal.IHDADT)
 CREATE TABLE IF NOT EXISTS adt_log (
     patient_id varchar,
-    visit_id integer
+    visit_id integer,
+    log_date_time timestamp,
+    ward_code varchar,
+    dept_code varchar,
+    action integer
 );
-ALTER TABLE adt_log ADD COLUMN IF NOT EXISTS log_date_time timestamp;
-ALTER TABLE adt_log ADD COLUMN IF NOT EXISTS ward_code varchar;
-ALTER TABLE adt_log ADD COLUMN IF NOT EXISTS dept_code varchar;
-ALTER TABLE adt_log ADD COLUMN IF NOT EXISTS action integer;
 CREATE TABLE IF NOT EXISTS transfer (
     patient_id varchar,
-    visit_id integer
+    visit_id integer,
+    dept_stayed varchar,
+    admission_date_time timestamp,
+    discharge_date_time timestamp,
+    dept_transfered_to varchar,
+    doctor_in_charge varchar,
+    doctor_dept varchar
 );
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS dept_stayed varchar;
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS admission_date_time timestamp;
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS discharge_date_time timestamp;
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS dept_transfered_to varchar;
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS doctor_in_charge varchar;
-ALTER TABLE transfer ADD COLUMN IF NOT EXISTS doctor_dept varchar;
 CREATE TABLE IF NOT EXISTS pats_in_transferring (
     patient_id varchar
 );

@@ -62,21 +62,21 @@ CREATE TABLE IF NOT EXISTS apply_check_item (
 );
 CREATE TABLE IF NOT EXISTS blood_transfusion (
     patient_id varchar,
-    visit_id integer
+    visit_id integer,
+    whole_blood integer,
+    red_cell integer,
+    pure_red_cell integer,
+    platelet integer,
+    cryoagglutinin integer,
+    plasma integer,
+    auto_transfusion integer,
+    whole_blood2 numeric,
+    red_cell2 numeric,
+    pure_red_cell2 numeric,
+    platelet21 numeric,
+    platelet22 numeric,
+    plasma2 numeric,
+    auto_transfusion2 numeric,
+    others numeric,
+    other_blood_name varchar
 );
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS whole_blood integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS red_cell integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS pure_red_cell integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS platelet integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS cryoagglutinin integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS plasma integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS auto_transfusion integer;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS whole_blood2 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS red_cell2 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS pure_red_cell2 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS platelet21 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS platelet22 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS plasma2 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS auto_transfusion2 numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS others numeric;
-ALTER TABLE blood_transfusion ADD COLUMN IF NOT EXISTS other_blood_name varchar;

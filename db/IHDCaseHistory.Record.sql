@@ -1,8 +1,4 @@
 -- Medical records: on-line status, record index, file index, cancelled submits, infectious-disease reports (DataDeal.IHDCaseHistory, RecordService)
-CREATE TABLE IF NOT EXISTS mr_on_line (
-    patient_id varchar,
-    visit_id integer
-);
 CREATE TABLE IF NOT EXISTS mr_index (
     patient_id varchar NOT NULL,
     visti_id integer NOT NULL,

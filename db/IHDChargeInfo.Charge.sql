@@ -1,38 +1,44 @@
--- Inpatient bills, charge temps, medical costs, bill templates, settlements (DataDeal.IHDChargeInfo, issue 9)
-CREATE TABLE IF NOT EXISTS inp_bill_detail ();
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS patient_id varchar(20);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS visit_id integer;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS item_no integer;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS item_class varchar(1);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS item_code varchar(20);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS item_name varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS item_spec varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS amount numeric;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS units varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS ordered_by varchar(16);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS doctor varchar(20);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS costs numeric(12, 4);
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS operator_no varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS rcpt_no varchar;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS billing_date_time timestamp;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS special_charges numeric;
-ALTER TABLE inp_bill_detail ADD COLUMN IF NOT EXISTS class_on_reckoning varchar;
-CREATE TABLE IF NOT EXISTS price_list ();
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS item_class varchar(1);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS item_code varchar(20);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS item_name varchar(100);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS item_spec varchar(50);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS units varchar(16);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS price numeric(12, 4);
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS start_date timestamp;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS stop_date timestamp;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS input_code varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS prefer_price numeric;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS foreigner_price numeric;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS fee_type_mask integer;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS amount_per_package integer;
+-- Inpatient bills, prices and price coefficients, charge temps, medical costs, bill templates, settlements (DataDeal.IHDChargeInfo, issue 9)
+CREATE TABLE IF NOT EXISTS inp_bill_detail (
+    patient_id varchar(20),
+    visit_id integer,
+    item_no integer,
+    item_class varchar(1),
+    item_code varchar(20),
+    ordered_by varchar(16),
+    doctor varchar(20),
+    costs numeric(12, 4),
+    billing_date_time timestamp,
+    charges numeric,
+    item_name varchar,
+    item_spec varchar,
+    amount numeric,
+    units varchar,
+    performed_by varchar,
+    operator_no varchar,
+    rcpt_no varchar,
+    special_charges numeric,
+    class_on_reckoning varchar
+);
+CREATE TABLE IF NOT EXISTS price_list (
+    item_class varchar(1),
+    item_code varchar(20),
+    item_name varchar(100),
+    item_spec varchar(50),
+    units varchar(16),
+    price numeric(12, 4),
+    start_date timestamp,
+    stop_date timestamp,
+    input_code varchar,
+    prefer_price numeric,
+    foreigner_price numeric,
+    performed_by varchar,
+    fee_type_mask integer,
+    amount_per_package integer,
+    memo varchar,
+    enter_date timestamp,
+    class_on_outp_rcpt varchar(1)
+);
 CREATE TABLE IF NOT EXISTS inp_charge_item_temp ();
 ALTER TABLE inp_charge_item_temp ADD COLUMN IF NOT EXISTS patient_id varchar,
     ADD COLUMN IF NOT EXISTS visit_id integer,
@@ -80,3 +86,9 @@ ALTER TABLE inp_settle_master ADD COLUMN IF NOT EXISTS rcpt_no varchar,
     ADD COLUMN IF NOT EXISTS settling_date timestamp,
     ADD COLUMN IF NOT EXISTS total_costs numeric,
     ADD COLUMN IF NOT EXISTS total_charges numeric;
+CREATE TABLE IF NOT EXISTS charge_price_schedule (
+    charge_type varchar(40) PRIMARY KEY,
+    price_coeff_numerator numeric(8, 4),
+    price_coeff_denominator numeric(8, 4),
+    charge_special_indicator integer
+);

@@ -1,30 +1,38 @@
 -- Lab tests: applies, items, results, report items, sheets, item classes, templates, interest items (DataDeal.IHDCheckDeal, LabTestService)
-CREATE TABLE IF NOT EXISTS lab_test_master (test_no varchar);
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS priority_indicator integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS name varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS sex varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS charge_type varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS working_id varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS execute_date timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS age integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS test_cause varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS relevant_clinic_diag varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS specimen varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS notes_for_spcm varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS requested_date_time timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS results_rpt_date_time timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS spcm_sample_date_time timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS spcm_received_date_time timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS transcriptionist varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS verifiedby varchar;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS costs numeric;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS charges numeric;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS billing_indicator integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS print_indicator integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS patient_source integer;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS visit_date timestamp;
-ALTER TABLE lab_test_master ADD COLUMN IF NOT EXISTS visit_no integer;
+CREATE TABLE IF NOT EXISTS lab_test_master (
+    test_no varchar,
+    patient_id varchar,
+    visit_id integer,
+    subject varchar,
+    ordering_dept varchar,
+    ordering_provider varchar,
+    result_status integer,
+    priority_indicator integer,
+    name varchar,
+    sex varchar,
+    charge_type varchar,
+    working_id varchar,
+    execute_date timestamp,
+    age integer,
+    test_cause varchar,
+    relevant_clinic_diag varchar,
+    specimen varchar,
+    notes_for_spcm varchar,
+    requested_date_time timestamp,
+    performed_by varchar,
+    results_rpt_date_time timestamp,
+    spcm_sample_date_time timestamp,
+    spcm_received_date_time timestamp,
+    transcriptionist varchar,
+    verifiedby varchar,
+    costs numeric,
+    charges numeric,
+    billing_indicator integer,
+    print_indicator integer,
+    patient_source integer,
+    visit_date timestamp,
+    visit_no integer
+);
 CREATE TABLE IF NOT EXISTS lab_test_items (test_no varchar);
 ALTER TABLE lab_test_items ADD COLUMN IF NOT EXISTS item_no integer;
 ALTER TABLE lab_test_items ADD COLUMN IF NOT EXISTS item_name varchar;
@@ -57,8 +65,12 @@ ALTER TABLE lab_report_item_dict ADD COLUMN IF NOT EXISTS notes varchar;
 ALTER TABLE lab_report_item_dict ADD COLUMN IF NOT EXISTS default_value varchar;
 CREATE TABLE IF NOT EXISTS lab_item_vs_class (item_code varchar);
 ALTER TABLE lab_item_vs_class ADD COLUMN IF NOT EXISTS item_class varchar;
-CREATE TABLE IF NOT EXISTS lab_sheet_master (lab_sheet_id varchar);
-ALTER TABLE lab_sheet_master ADD COLUMN IF NOT EXISTS class_name varchar;
+CREATE TABLE IF NOT EXISTS lab_sheet_master (
+    lab_sheet_id varchar,
+    class_name varchar,
+    sheet_title varchar,
+    dept_code varchar
+);
 CREATE TABLE IF NOT EXISTS lab_sheet_items (lab_sheet_id varchar);
 ALTER TABLE lab_sheet_items ADD COLUMN IF NOT EXISTS lab_item_no integer;
 ALTER TABLE lab_sheet_items ADD COLUMN IF NOT EXISTS lab_item_name varchar;

@@ -1,5 +1,4 @@
 -- Configuration (DataDeal.IHDConfigAdmin): ConfigAdminService, and the dept/ward lookups of UserAdminService.
--- Tables that other files may define too are made with one column and get the rest by ALTER.
 CREATE TABLE IF NOT EXISTS exam_class_vs_dept (exam_class varchar);
 ALTER TABLE exam_class_vs_dept ADD COLUMN IF NOT EXISTS exam_sub_class varchar, ADD COLUMN IF NOT EXISTS dept_code varchar;
 CREATE TABLE IF NOT EXISTS exam_class_dict (serial_no integer);
@@ -10,30 +9,20 @@ CREATE TABLE IF NOT EXISTS exam_subclass_dict (serial_no integer);
 ALTER TABLE exam_subclass_dict ADD COLUMN IF NOT EXISTS exam_class_name varchar, ADD COLUMN IF NOT EXISTS exam_sub_class_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS exam_rpt_pattern (exam_class varchar);
 ALTER TABLE exam_rpt_pattern ADD COLUMN IF NOT EXISTS exam_sub_class varchar, ADD COLUMN IF NOT EXISTS desc_item varchar, ADD COLUMN IF NOT EXISTS desc_name varchar, ADD COLUMN IF NOT EXISTS description varchar, ADD COLUMN IF NOT EXISTS descrtption_code varchar, ADD COLUMN IF NOT EXISTS input_code varchar;
-ALTER TABLE lab_sheet_master ADD COLUMN IF NOT EXISTS sheet_title varchar, ADD COLUMN IF NOT EXISTS class_name varchar, ADD COLUMN IF NOT EXISTS dept_code varchar;
 CREATE TABLE IF NOT EXISTS speciman_dict (serial_no integer);
 ALTER TABLE speciman_dict ADD COLUMN IF NOT EXISTS speciman_code varchar, ADD COLUMN IF NOT EXISTS speciman_name varchar, ADD COLUMN IF NOT EXISTS input_code varchar, ADD COLUMN IF NOT EXISTS dept_code varchar;
 CREATE TABLE IF NOT EXISTS charge_type_vs_identity (identity varchar);
 ALTER TABLE charge_type_vs_identity ADD COLUMN IF NOT EXISTS charge_type varchar;
-CREATE TABLE IF NOT EXISTS clinic_vs_charge (clinic_item_class integer);
-ALTER TABLE clinic_vs_charge ADD COLUMN IF NOT EXISTS clinic_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_no integer, ADD COLUMN IF NOT EXISTS charge_item_class integer, ADD COLUMN IF NOT EXISTS charge_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_spec varchar, ADD COLUMN IF NOT EXISTS amount integer, ADD COLUMN IF NOT EXISTS units varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS perform_by varchar;
 CREATE TABLE IF NOT EXISTS clinic_item_name_dict (clinic_item_class integer);
 ALTER TABLE clinic_item_name_dict ADD COLUMN IF NOT EXISTS item_name varchar, ADD COLUMN IF NOT EXISTS item_code varchar, ADD COLUMN IF NOT EXISTS input_code varchar, ADD COLUMN IF NOT EXISTS std_indicator integer;
-CREATE TABLE IF NOT EXISTS operating_room (dept_code varchar);
-ALTER TABLE operating_room ADD COLUMN IF NOT EXISTS room_no varchar, ADD COLUMN IF NOT EXISTS available boolean;
 CREATE TABLE IF NOT EXISTS outer_coding_config (dict_name varchar);
 ALTER TABLE outer_coding_config ADD COLUMN IF NOT EXISTS outer_code_length integer;
 CREATE TABLE IF NOT EXISTS clinic_index (
     clinic_label varchar(40) PRIMARY KEY,
     clinic_dept varchar(16),
-    clinic_name varchar(60)
+    clinic_name varchar(60),
+    time_desc varchar
 );
-ALTER TABLE clinic_index ADD COLUMN IF NOT EXISTS time_desc varchar;
-CREATE TABLE IF NOT EXISTS drug_stock (storage varchar);
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_code varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS drug_name varchar;
-ALTER TABLE drug_stock ADD COLUMN IF NOT EXISTS input_code varchar;
 CREATE TABLE IF NOT EXISTS app_update (app_name varchar);
 ALTER TABLE app_update ADD COLUMN IF NOT EXISTS new_ver varchar, ADD COLUMN IF NOT EXISTS package_path varchar, ADD COLUMN IF NOT EXISTS update_date timestamp;
 CREATE TABLE IF NOT EXISTS app_update_patch (app_name varchar);
@@ -45,4 +34,3 @@ ALTER TABLE app_update_info ADD COLUMN IF NOT EXISTS role_class integer, ADD COL
 CREATE TABLE IF NOT EXISTS information (app_name varchar);
 ALTER TABLE information ADD COLUMN IF NOT EXISTS role_class integer, ADD COLUMN IF NOT EXISTS title varchar, ADD COLUMN IF NOT EXISTS content varchar, ADD COLUMN IF NOT EXISTS content_type integer;
 CREATE TABLE IF NOT EXISTS sketch_class_index (content bytea);
-ALTER TABLE staff_group_dict ADD COLUMN IF NOT EXISTS group_code varchar, ADD COLUMN IF NOT EXISTS group_name varchar, ADD COLUMN IF NOT EXISTS dept_code varchar, ADD COLUMN IF NOT EXISTS ward_code varchar;

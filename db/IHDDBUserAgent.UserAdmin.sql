@@ -1,6 +1,10 @@
 -- Users, passwords, computers and CA login sessions (DataDeal.IHDDBUserAgent, DataDeal.IHDUserAdmin)
-CREATE TABLE IF NOT EXISTS users (user_id varchar);
-ALTER TABLE users ADD COLUMN IF NOT EXISTS db_user varchar, ADD COLUMN IF NOT EXISTS user_name varchar, ADD COLUMN IF NOT EXISTS dept_code varchar;
+CREATE TABLE IF NOT EXISTS users (
+    user_id varchar,
+    db_user varchar,
+    user_name varchar,
+    dept_code varchar
+);
 CREATE TABLE IF NOT EXISTS users_password (db_user varchar);
 ALTER TABLE users_password ADD COLUMN IF NOT EXISTS password varchar;
 CREATE TABLE IF NOT EXISTS computer (computer_id varchar);

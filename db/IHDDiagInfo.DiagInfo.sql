@@ -1,9 +1,16 @@
 -- Diagnoses, diagnosis categories and pathophysiology comparisons (DataDeal.IHDDiagInfo, DiagInfoService)
 CREATE TABLE IF NOT EXISTS diagnosis (
     patient_id varchar,
-    visit_id integer
+    visit_id integer,
+    diagnosis_type integer,
+    diag_no integer,
+    diag_desc varchar,
+    diag_date timestamp,
+    diag_days integer,
+    diag_result varchar,
+    oper_treat_indicator integer,
+    consulting_doctor varchar
 );
-ALTER TABLE diagnosis ADD COLUMN IF NOT EXISTS consulting_doctor varchar;
 CREATE TABLE IF NOT EXISTS diagnostic_category (
     patient_id varchar NOT NULL,
     visit_id integer NOT NULL,

@@ -43,30 +43,34 @@ ALTER TABLE outp_presc ADD COLUMN IF NOT EXISTS item_no integer,
     ADD COLUMN IF NOT EXISTS presc_class varchar,
     ADD COLUMN IF NOT EXISTS meno varchar,
     ADD COLUMN IF NOT EXISTS dispensary_name varchar;
-CREATE TABLE IF NOT EXISTS outp_treat_rec (serial_no varchar);
-ALTER TABLE outp_treat_rec ADD COLUMN IF NOT EXISTS item_no integer,
-    ADD COLUMN IF NOT EXISTS visit_date timestamp,
-    ADD COLUMN IF NOT EXISTS visit_no integer,
-    ADD COLUMN IF NOT EXISTS item_class integer,
-    ADD COLUMN IF NOT EXISTS item_code varchar,
-    ADD COLUMN IF NOT EXISTS item_name varchar,
-    ADD COLUMN IF NOT EXISTS item_spec varchar,
-    ADD COLUMN IF NOT EXISTS units varchar,
-    ADD COLUMN IF NOT EXISTS amount integer,
-    ADD COLUMN IF NOT EXISTS frequency varchar,
-    ADD COLUMN IF NOT EXISTS performed_by varchar,
-    ADD COLUMN IF NOT EXISTS cost numeric,
-    ADD COLUMN IF NOT EXISTS charges numeric,
-    ADD COLUMN IF NOT EXISTS charge_indicator integer,
-    ADD COLUMN IF NOT EXISTS apoint_no varchar,
-    ADD COLUMN IF NOT EXISTS apoint_item_no integer;
-CREATE TABLE IF NOT EXISTS outp_orders (serial_no varchar);
-ALTER TABLE outp_orders ADD COLUMN IF NOT EXISTS patient_id varchar,
-    ADD COLUMN IF NOT EXISTS visit_date timestamp,
-    ADD COLUMN IF NOT EXISTS visit_no integer,
-    ADD COLUMN IF NOT EXISTS ordered_by varchar,
-    ADD COLUMN IF NOT EXISTS doctor varchar,
-    ADD COLUMN IF NOT EXISTS order_date timestamp;
+CREATE TABLE IF NOT EXISTS outp_treat_rec (
+    visit_no integer,
+    serial_no varchar,
+    visit_date timestamp,
+    item_no integer,
+    item_code varchar,
+    item_name varchar,
+    item_spec varchar,
+    units varchar,
+    amount integer,
+    frequency varchar,
+    performed_by varchar,
+    cost numeric,
+    charges numeric,
+    charge_indicator integer,
+    apoint_no varchar,
+    apoint_item_no integer,
+    item_class integer
+);
+CREATE TABLE IF NOT EXISTS outp_orders (
+    patient_id varchar,
+    visit_no integer,
+    serial_no varchar,
+    visit_date timestamp,
+    ordered_by varchar,
+    doctor varchar,
+    order_date timestamp
+);
 CREATE SEQUENCE IF NOT EXISTS outp_order_serial_no_seq;
 CREATE SEQUENCE IF NOT EXISTS outp_presc_id_seq;
 CREATE TABLE IF NOT EXISTS followup_visit_plan (plan_no varchar PRIMARY KEY);

@@ -13,4 +13,3 @@ ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS units varchar;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS amount numeric;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS total_amount numeric;
 ALTER TABLE orders_costs ADD COLUMN IF NOT EXISTS costs numeric;
-ALTER TABLE clinic_vs_charge ADD COLUMN IF NOT EXISTS clinic_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_no integer, ADD COLUMN IF NOT EXISTS charge_item_class integer, ADD COLUMN IF NOT EXISTS charge_item_code varchar, ADD COLUMN IF NOT EXISTS charge_item_spec varchar, ADD COLUMN IF NOT EXISTS amount integer, ADD COLUMN IF NOT EXISTS units varchar;

@@ -208,31 +208,18 @@ CREATE TABLE IF NOT EXISTS nurserecord_imagesheet (
     description varchar
 );
 -- vital signs and customised signs (columns as IHDVitalSignsRec)
-CREATE TABLE IF NOT EXISTS vital_signs_rec (patient_id varchar, visit_id integer);
+CREATE TABLE IF NOT EXISTS vital_signs_rec (
+    patient_id varchar,
+    visit_id integer,
+    recoding_date timestamp,
+    time_point timestamp,
+    vital_signs varchar,
+    vital_signs_values numeric,
+    units varchar
+);
 CREATE TABLE IF NOT EXISTS customize_sign_info (patient_id varchar, visit_id integer);
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS recoding_date timestamp;
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS time_point timestamp;
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS vital_signs varchar;
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS vital_signs_values numeric;
 ALTER TABLE customize_sign_info ADD COLUMN IF NOT EXISTS units varchar;
--- ward orders and operations that the ward counts read
-CREATE TABLE IF NOT EXISTS orders (patient_id varchar, visit_id integer);
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_no integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_sub_no integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS repeat_indicator integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_class integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_text varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_code varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS dosage numeric;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS dosage_units varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS administration varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS start_date_time timestamp;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS stop_date_time timestamp;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS frequency varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS ordering_dept varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS doctor varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS nurse varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_status integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS enter_date_time timestamp;
-CREATE TABLE IF NOT EXISTS operation (patient_id varchar NOT NULL, visit_id integer NOT NULL);
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_date timestamp;

@@ -1,15 +1,16 @@
 -- Operations of a visit (DataDeal.IHDOperationTreat, DiagInfoService.SaveSummary)
 CREATE TABLE IF NOT EXISTS operation (
-    patient_id varchar,
-    visit_id integer
+    patient_id varchar NOT NULL,
+    visit_id integer NOT NULL,
+    operation_date timestamp,
+    operation_no integer,
+    operation_desc varchar,
+    operation_code varchar,
+    wound_grade varchar,
+    heal varchar,
+    anaesthesia_method varchar,
+    operator varchar,
+    first_assistant varchar,
+    second_assistant varchar,
+    anesthesia_doctor varchar
 );
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_no integer;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_desc varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operation_code varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS wound_grade varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS heal varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS anaesthesia_method varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS operator varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS first_assistant varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS second_assistant varchar;
-ALTER TABLE operation ADD COLUMN IF NOT EXISTS anesthesia_doctor varchar;

@@ -1,14 +1,91 @@
 -- Doctor orders, orders, group orders, changed-drug records, inpatient prescriptions, order sheets,
 -- reminder records and default schedules (DataDeal.IHDOrdersTreat)
-ALTER TABLE doctor_orders ADD COLUMN IF NOT EXISTS serial_no bigint;
-ALTER TABLE doctor_orders ADD COLUMN IF NOT EXISTS related_order_serial_no bigint;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_perform_status varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS hospital_id varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS query_order_no integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS query_order_sub_no integer;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_type_name varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS print_flag1 varchar;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS print_flag3 varchar;
+CREATE TABLE IF NOT EXISTS doctor_orders (
+    patient_id varchar,
+    visit_id integer,
+    order_no integer,
+    order_sub_no integer,
+    start_stop_indicator integer,
+    start_date_time timestamp,
+    repeat_indicator integer,
+    order_class integer,
+    order_text varchar,
+    order_code varchar,
+    dosage numeric,
+    dosage_units varchar,
+    administration varchar,
+    duration integer,
+    duration_units varchar,
+    frequency varchar,
+    freq_counter integer,
+    freq_interval integer,
+    freq_interval_unit varchar,
+    freq_detail varchar,
+    ordering_dept varchar,
+    doctor varchar,
+    nurse varchar,
+    order_status integer,
+    enter_date_time timestamp,
+    processing_date_time timestamp,
+    drug_billing_attr integer,
+    billing_attr integer,
+    order_print_indicator integer,
+    related_order_no integer,
+    related_order_sub_no integer,
+    order_start_date_time timestamp,
+    query_order_no integer,
+    query_order_sub_no integer,
+    relative_no varchar,
+    print_flag varchar,
+    relative_apply_type varchar,
+    order_perform_status integer,
+    order_type_name varchar,
+    serial_no bigint,
+    related_order_serial_no bigint
+);
+CREATE TABLE IF NOT EXISTS orders (
+    patient_id varchar,
+    visit_id integer,
+    order_no integer,
+    order_sub_no integer,
+    repeat_indicator integer,
+    order_class integer,
+    order_text varchar,
+    order_code varchar,
+    dosage numeric,
+    dosage_units varchar,
+    administration varchar,
+    start_date_time timestamp,
+    stop_date_time timestamp,
+    frequency varchar,
+    ordering_dept varchar,
+    doctor varchar,
+    nurse varchar,
+    order_status integer,
+    enter_date_time timestamp,
+    duration integer,
+    duration_units varchar,
+    freq_counter integer,
+    freq_interval integer,
+    freq_interval_unit varchar,
+    freq_detail varchar,
+    perform_schedule varchar,
+    perform_result varchar,
+    stop_doctor varchar,
+    stop_nurse varchar,
+    stop_order_date_time timestamp,
+    drug_billing_attr integer,
+    billing_attr integer,
+    last_perform_date_time timestamp,
+    last_accting_date_time timestamp,
+    order_perform_status varchar,
+    hospital_id varchar,
+    query_order_no integer,
+    query_order_sub_no integer,
+    order_type_name varchar,
+    print_flag1 varchar,
+    print_flag3 varchar
+);
 CREATE TABLE IF NOT EXISTS group_order_master (group_order_id varchar PRIMARY KEY, title varchar, dept_code varchar, db_user varchar);
 CREATE TABLE IF NOT EXISTS group_order_items ();
 ALTER TABLE group_order_items ADD COLUMN IF NOT EXISTS group_order_id varchar;
@@ -107,7 +184,6 @@ ALTER TABLE pat_reminder_rec ADD COLUMN IF NOT EXISTS enter_date_time timestamp;
 CREATE TABLE IF NOT EXISTS perform_default_schedule (serial_no integer, freq_desc varchar, administration varchar, defaut_schedule varchar);
 CREATE TABLE IF NOT EXISTS insurance_vs_item (item_class varchar, item_code varchar, item_spec varchar, charge_type varchar,
     insure_code varchar, insure_name varchar, fee_grade varchar, fee_ratio varchar, memo varchar);
-CREATE TABLE IF NOT EXISTS bed_rec (ward_code varchar, bed_no integer);
 CREATE SEQUENCE IF NOT EXISTS doctor_orders_serial_no_seq;
 CREATE SEQUENCE IF NOT EXISTS orders_serial_no_seq;
 CREATE SEQUENCE IF NOT EXISTS group_order_id_seq;

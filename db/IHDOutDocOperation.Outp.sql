@@ -20,8 +20,28 @@ ALTER TABLE disease_dict ADD COLUMN IF NOT EXISTS disease varchar,
     ADD COLUMN IF NOT EXISTS symptom varchar;
 CREATE TABLE IF NOT EXISTS outp_prepay_rcpt (patient_id varchar);
 ALTER TABLE outp_prepay_rcpt ADD COLUMN IF NOT EXISTS amount numeric;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS patient_id varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS charges numeric;
+CREATE TABLE IF NOT EXISTS outp_bill_items (
+    visit_date timestamp,
+    visit_no integer,
+    item_no integer,
+    item_class varchar(1),
+    item_code varchar(20),
+    ordered_by varchar(16),
+    doctor varchar(20),
+    costs numeric(12, 4),
+    patient_id varchar,
+    charges numeric,
+    rcpt_no varchar,
+    class_on_rcpt varchar,
+    item_name varchar,
+    item_spec varchar,
+    amount numeric,
+    units varchar,
+    performed_by varchar,
+    special_charge numeric,
+    purchase_price numeric,
+    minus_flag varchar
+);
 CREATE TABLE IF NOT EXISTS clinic_type_dict (clinic_type varchar PRIMARY KEY);
 ALTER TABLE clinic_type_dict ADD COLUMN IF NOT EXISTS serial_no integer,
     ADD COLUMN IF NOT EXISTS price numeric,
@@ -48,16 +68,6 @@ CREATE TABLE IF NOT EXISTS reform_price (clinic_code varchar);
 ALTER TABLE reform_price ADD COLUMN IF NOT EXISTS charge_type varchar,
     ADD COLUMN IF NOT EXISTS clinic_price numeric,
     ADD COLUMN IF NOT EXISTS charge_price numeric;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS rcpt_no varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS class_on_rcpt varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS item_name varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS item_spec varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS amount numeric;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS units varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS performed_by varchar;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS special_charge numeric;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS purchase_price numeric;
-ALTER TABLE outp_bill_items ADD COLUMN IF NOT EXISTS minus_flag varchar;
 CREATE TABLE IF NOT EXISTS outp_bill_items_temp (visit_date timestamp);
 ALTER TABLE outp_bill_items_temp ADD COLUMN IF NOT EXISTS visit_no integer,
     ADD COLUMN IF NOT EXISTS item_no integer,
@@ -70,7 +80,8 @@ ALTER TABLE outp_bill_items_temp ADD COLUMN IF NOT EXISTS visit_no integer,
     ADD COLUMN IF NOT EXISTS units varchar,
     ADD COLUMN IF NOT EXISTS performed_by varchar,
     ADD COLUMN IF NOT EXISTS costs numeric,
-    ADD COLUMN IF NOT EXISTS charges numeric;
+    ADD COLUMN IF NOT EXISTS charges numeric,
+    ADD COLUMN IF NOT EXISTS rcpt_no varchar;
 CREATE TABLE IF NOT EXISTS outp_doctor_presc_master (patient_id varchar);
 ALTER TABLE outp_doctor_presc_master ADD COLUMN IF NOT EXISTS outp_id integer,
     ADD COLUMN IF NOT EXISTS visit_date timestamp,
@@ -138,23 +149,10 @@ CREATE TABLE IF NOT EXISTS drug_constrained_level (charge_type varchar);
 ALTER TABLE drug_constrained_level ADD COLUMN IF NOT EXISTS item_code varchar,
     ADD COLUMN IF NOT EXISTS item_spec varchar,
     ADD COLUMN IF NOT EXISTS constrained_level integer;
-ALTER TABLE charge_type_dict ADD COLUMN IF NOT EXISTS storage_type varchar;
-CREATE TABLE IF NOT EXISTS drug_storage_dept (storage_code varchar PRIMARY KEY);
-ALTER TABLE drug_storage_dept ADD COLUMN IF NOT EXISTS storage_name varchar,
-    ADD COLUMN IF NOT EXISTS storage_type varchar,
-    ADD COLUMN IF NOT EXISTS limit_day integer;
 CREATE TABLE IF NOT EXISTS special_disease_item (item_code varchar);
 ALTER TABLE special_disease_item ADD COLUMN IF NOT EXISTS item_spec varchar,
     ADD COLUMN IF NOT EXISTS units varchar,
     ADD COLUMN IF NOT EXISTS sm varchar;
-ALTER TABLE charge_price_schedule ADD COLUMN IF NOT EXISTS charge_special_indicator integer;
-ALTER TABLE drug_name_dict ADD COLUMN IF NOT EXISTS drug_name varchar,
-    ADD COLUMN IF NOT EXISTS std_indicator integer,
-    ADD COLUMN IF NOT EXISTS input_code varchar,
-    ADD COLUMN IF NOT EXISTS item_class varchar(1),
-    ADD COLUMN IF NOT EXISTS user_flag varchar(1);
-ALTER TABLE outp_bill_items_temp ADD COLUMN IF NOT EXISTS rcpt_no varchar;
-ALTER TABLE price_list ADD COLUMN IF NOT EXISTS class_on_outp_rcpt varchar(1);
 CREATE TABLE IF NOT EXISTS outp_doctor_assistant (visit_date timestamp);
 ALTER TABLE outp_doctor_assistant ADD COLUMN IF NOT EXISTS visit_no integer,
     ADD COLUMN IF NOT EXISTS patient_id varchar,

@@ -1,32 +1,41 @@
 -- Patients: visits, images, media library, allergies, insurance (DataDeal.IHDPatInfo, PatientInfoService)
 CREATE TABLE IF NOT EXISTS pat_visit (
-    patient_id varchar NOT NULL,
-    visit_id integer NOT NULL
+    patient_id varchar,
+    visit_id integer,
+    admission_date_time timestamp,
+    dept_admission_to varchar,
+    discharge_date_time timestamp,
+    dept_discharge_from varchar,
+    discharge_disposition varchar(1),
+    doctor_in_charge varchar,
+    charge_type varchar,
+    total_costs numeric,
+    total_payments numeric,
+    hospital_id varchar,
+    hospital_name varchar,
+    patient_class integer,
+    pat_adm_condition integer,
+    catalog_date timestamp,
+    alergy_drugs varchar,
+    director varchar,
+    attending_doctor varchar,
+    consulting_doctor varchar,
+    cataloger varchar,
+    marital_status varchar,
+    identity varchar,
+    occupation varchar,
+    service_agency varchar,
+    body_height numeric,
+    body_weight numeric,
+    insurance_no varchar,
+    medical_pay_way varchar,
+    blood_type varchar,
+    blood_type_rh boolean,
+    admitted_by varchar,
+    follow_indicator integer,
+    icu_days integer,
+    ccu_days integer
 );
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS hospital_id varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS hospital_name varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS patient_class integer;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS pat_adm_condition integer;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS catalog_date timestamp;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS alergy_drugs varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS director varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS attending_doctor varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS consulting_doctor varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS cataloger varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS marital_status varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS identity varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS occupation varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS service_agency varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS body_height numeric;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS body_weight numeric;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS insurance_no varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS medical_pay_way varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS blood_type varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS blood_type_rh boolean;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS admitted_by varchar;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS follow_indicator integer;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS icu_days integer;
-ALTER TABLE pat_visit ADD COLUMN IF NOT EXISTS ccu_days integer;
 CREATE TABLE IF NOT EXISTS inp_insurance_settle (
     patient_id varchar NOT NULL,
     visit_id integer NOT NULL,
@@ -116,8 +125,4 @@ CREATE TABLE IF NOT EXISTS insurance_accounts (
     working_status integer,
     fund_type varchar,
     subsidy_type varchar
-);
-CREATE TABLE IF NOT EXISTS orders (
-    patient_id varchar,
-    visit_id integer
 );

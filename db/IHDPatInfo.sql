@@ -22,7 +22,9 @@ CREATE TABLE IF NOT EXISTS pat_master_index (
     next_of_kin_addr varchar(100),
     next_of_kin_zip_code varchar(8),
     next_of_kin_phone varchar(20),
-    secret_level integer
+    secret_level integer,
+    card_status varchar,
+    rund_code varchar
 );
 CREATE TABLE IF NOT EXISTS pats_in_hospital (
     patient_id varchar(20) NOT NULL,

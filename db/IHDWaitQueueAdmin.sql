@@ -1,9 +1,4 @@
 -- Outpatient wait queue (DataDeal.IHDWaitQueueAdmin)
-CREATE TABLE IF NOT EXISTS clinic_index (
-    clinic_label varchar(40) PRIMARY KEY,
-    clinic_dept varchar(16),
-    clinic_name varchar(60)
-);
 CREATE TABLE IF NOT EXISTS outp_wait_queue (
     queue_name varchar(40),
     visit_date timestamp NOT NULL,

@@ -130,7 +130,7 @@ namespace TALLEREN.Tests
             T.Sql("INSERT INTO pats_in_hospital (patient_id, visit_id, dept_code, admission_date_time) VALUES ('P1', 1, 'D0', @p0)", D0);
             T.Sql("INSERT INTO pat_visit (patient_id, visit_id, admission_date_time, dept_admission_to) VALUES ('P1', 1, @p0, 'D1')", D0);
             T.Sql("INSERT INTO pats_in_transferring (patient_id, dept_transferred_from, dept_transferred_to, transfer_date_time) VALUES ('P1', NULL, 'D1', @p0)", D0);
-            T.Sql("INSERT INTO users (db_user, user_dept) VALUES ('u1', 'D9')");
+            T.Sql("INSERT INTO users (db_user, dept_code) VALUES ('u1', 'D9')");
             IHDTransferInfo t = Transfer(1, "W1", "D1", WARD_IN, IHDEnumPatientStatus.NotArrived);
             t.strDeptTransferredTo = "D2";
             t.strDBUser = "u1";

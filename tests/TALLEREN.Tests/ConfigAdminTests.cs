@@ -154,7 +154,7 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM charge_type_vs_identity; DELETE FROM clinic_vs_charge; DELETE FROM price_list; DELETE FROM charge_price_schedule; DELETE FROM clinic_item_name_dict");
             T.Sql("INSERT INTO charge_type_vs_identity (identity, charge_type) VALUES ('Staff', 'Self'), ('Staff', 'Insured'), ('Farmer', 'Rural')");
-            T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date, stop_date, prefer_price, perform_by) VALUES"
+            T.Sql("INSERT INTO price_list (item_class, item_code, item_name, item_spec, units, price, start_date, stop_date, prefer_price, performed_by) VALUES"
                 + " ('E', 'E1', 'Scan', '1', 'time', 100, '2020-01-01', NULL, 80, '03'), ('E', 'E1', 'Scan', '2', 'time', 150, '2020-01-01', NULL, 120, '03'),"
                 + " ('E', 'E1', 'Scan', '1', 'time', 90, '2010-01-01', '2020-01-01', NULL, NULL), ('A', 'D1', 'Drug', '1', 'box', 10, '2020-01-01', NULL, NULL, NULL)");
             T.Sql("INSERT INTO charge_price_schedule (charge_type, price_coeff_numerator, price_coeff_denominator) VALUES ('Insured', 1, 2)");

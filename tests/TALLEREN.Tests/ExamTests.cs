@@ -274,7 +274,7 @@ namespace TALLEREN.Tests
 
             Assert.Equal(0, c.ImportHistoryData("P1"));
             Assert.Equal(0, c.ImportHistoryData("P1"));
-            Assert.Equal(3, T.Sql("UPDATE act_index SET act_code = act_code WHERE subject_id = 'P1' AND act_class_code = 'EXAM'"));
+            Assert.Equal(3, T.Sql("UPDATE act_index SET act_code = act_code WHERE pat_id = 'P1' AND hospital_code = '0001' AND serial_no IS NOT NULL AND act_class_code = 'EXAM'"));
             Assert.Contains("strPatientID", T.Fault(() => c.ImportHistoryData(null)));
         }
 
@@ -568,7 +568,7 @@ namespace TALLEREN.Tests
             IHDPatExamList exams = new IHDPatExamList();
             c.GetFZPatExamMasterList(new IHDPatExamQry { strPatID = "P1", eQryType = IHDEnumQryType.OUT_IN_PATIENT }, ref exams);
             Assert.Equal("ecg/1.xml", Assert.Single(Assert.Single(exams).clsListExamEcgPath).strPath);
-            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visti_id) VALUES ('M3', 'P3', 4)");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id) VALUES ('M3', 'P3', 4)");
             exams = new IHDPatExamList();
             Assert.Equal(0, c.GetFZPatExamMasterList(new IHDPatExamQry { strPatID = "P3", eQryType = IHDEnumQryType.IN_PATIENT, nVisitID = 4 }, ref exams));
             Assert.Equal(4, Assert.Single(exams).nVistiID);

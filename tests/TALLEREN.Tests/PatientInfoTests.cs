@@ -401,7 +401,7 @@ namespace TALLEREN.Tests
         public void In_hospital_searches_and_dept_synthetic_info()
         {
             Seed();
-            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visti_id, visti_no, visit_date, exam_class, result_status) VALUES"
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id, visit_no, visit_date, exam_class, result_status) VALUES"
                 + " ('E1', 'P1', 1, NULL, NULL, 'CT', 52), ('E2', 'P1', NULL, 7, '2026-02-01 10:00', 'US', NULL)");
             T.Sql("INSERT INTO lab_test_master (test_no, patient_id, visit_id, subject) VALUES ('L1', 'P1', 1, 'Blood')");
             IPatientInfoService c = Client();

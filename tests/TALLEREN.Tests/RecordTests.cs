@@ -282,7 +282,7 @@ namespace TALLEREN.Tests
         public void Integrated_view_exams_lab_tests_adt_logs_and_initialize()
         {
             T.Sql("DELETE FROM exam_master; DELETE FROM lab_test_master; DELETE FROM adt_log");
-            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visti_id, exam_class, exam_date_time) VALUES ('E2', 'P1', 2, 'MR', '2026-03-02'), ('E1', 'P1', 1, 'CT', '2026-03-01')");
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, visit_id, exam_class, exam_date_time) VALUES ('E2', 'P1', 2, 'MR', '2026-03-02'), ('E1', 'P1', 1, 'CT', '2026-03-01')");
             T.Sql("INSERT INTO lab_test_master (test_no, patient_id, visit_id, subject, requested_date_time) VALUES ('L1', 'P1', 1, 'Blood', '2026-03-01')");
             T.Sql("INSERT INTO adt_log (patient_id, visit_id, log_date_time, action) VALUES ('P1', 1, '2026-03-02', 2), ('P1', 1, '2026-03-01', 1), ('P2', 1, '2026-03-01', 1)");
             IIntegViewService c = T.Client<IIntegViewService>(typeof(IntegViewService));

@@ -43,7 +43,7 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetPriceItemListBySpec(IHDPriceItemQry clsPriceItemQry, ref IHDPriceItemList clsListPriceItem)
         {
-            StringBuilder sb = new StringBuilder("SELECT item_class, item_code, item_spec, units, price, prefer_price, foreigner_price, perform_by, fee_type_mask FROM price_list WHERE 1 = 1" + CURRENT);
+            StringBuilder sb = new StringBuilder("SELECT item_class, item_code, item_spec, units, price, prefer_price, foreigner_price, performed_by, fee_type_mask FROM price_list WHERE 1 = 1" + CURRENT);
             if (clsPriceItemQry.eChargeItemClass != null) sb.Append(" AND item_class = :item_class");
             if (clsPriceItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
             if (clsPriceItemQry.strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
@@ -79,7 +79,7 @@ namespace DataDeal.IHDConfigAdmin
             cls.dPrice = D(r, "price");
             cls.dPreferPrice = D(r, "prefer_price");
             cls.dForeignerPrice = D(r, "foreigner_price");
-            cls.strPerformBy = S(r, "perform_by");
+            cls.strPerformBy = S(r, "performed_by");
             cls.nFeeTypeMask = N(r, "fee_type_mask");
             return cls;
         }

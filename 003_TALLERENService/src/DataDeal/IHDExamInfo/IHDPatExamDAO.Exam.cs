@@ -169,22 +169,18 @@ namespace DataDeal.IHDExamInfo
         }
 
         /// <summary>
-        /// 病人的检查记录（bAppoints 为真时取预约申请单 exam_appoints，否则取检查主记录 exam_master，
-        /// 其就诊号、住院次数与申请科室也可记在 IHDPatExam 名下的 visti_no、visti_id、req_dept_code、req_dept_name 列）；就诊日期按日比较
+        /// 病人的检查记录（bAppoints 为真时取预约申请单 exam_appoints，否则取检查主记录 exam_master）；就诊日期按日比较
         /// </summary>
         internal int GetPatExamList(bool bAppoints, IHDPatExamQry clsQry, IHDPatExamList clsList)
         {
-            string strVisitID = bAppoints ? "m.visit_id" : "COALESCE(m.visit_id, m.visti_id)";
-            string strVisitNo = bAppoints ? "m.visit_no" : "COALESCE(m.visit_no, m.visti_no)";
-            StringBuilder sb = new StringBuilder("SELECT m.*, " + strVisitID + " AS pat_visit_id, " + strVisitNo + " AS pat_visit_no, "
-                + (bAppoints ? "m.req_dept AS pat_req_dept, r.dept_name" : "COALESCE(m.req_dept, m.req_dept_code) AS pat_req_dept, COALESCE(r.dept_name, m.req_dept_name)")
-                + " AS pat_req_dept_name, p.dept_name AS performed_by_name FROM " + (bAppoints ? "exam_appoints" : "exam_master") + " m"
+            StringBuilder sb = new StringBuilder("SELECT m.*, r.dept_name AS req_dept_name, p.dept_name AS performed_by_name FROM "
+                + (bAppoints ? "exam_appoints" : "exam_master") + " m"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept LEFT JOIN dept_dict p ON p.dept_code = m.performed_by WHERE m.patient_id = :patient_id");
             bool bOut = clsQry.eQryType == IHDEnumQryType.OUT_PATIENT;
             bool bIn = clsQry.eQryType == IHDEnumQryType.IN_PATIENT;
             if (bOut && clsQry.dtVisitDate != null) sb.Append(" AND CAST(m.visit_date AS date) = CAST(:visit_date AS date)");
-            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND " + strVisitNo + " = :visit_no");
-            if (bIn && clsQry.nVisitID != null) sb.Append(" AND " + strVisitID + " = :visit_id");
+            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND m.visit_no = :visit_no");
+            if (bIn && clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
             if (!string.IsNullOrEmpty(clsQry.strExamNo)) sb.Append(" AND m.exam_no = :exam_no");
             ISQLQuery q = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).P("patient_id", clsQry.strPatID);
             if (bOut && clsQry.dtVisitDate != null) q.P("visit_date", clsQry.dtVisitDate);
@@ -195,8 +191,8 @@ namespace DataDeal.IHDExamInfo
             {
                 strName = S(r, "name"),
                 strPatientID = S(r, "patient_id"),
-                nVistiID = N(r, "pat_visit_id"),
-                nVistiNO = N(r, "pat_visit_no"),
+                nVistiID = N(r, "visit_id"),
+                nVistiNO = N(r, "visit_no"),
                 dtVisitDate = DT(r, "visit_date"),
                 strStudyUID = bAppoints ? null : S(r, "study_uid"),
                 strExamClass = S(r, "exam_class"),
@@ -226,8 +222,8 @@ namespace DataDeal.IHDExamInfo
                 strFacility = S(r, "facility"),
                 dtScheculedDateTime = DT(r, "scheduled_date"),
                 strExamGroup = S(r, "exam_group"),
-                strReqDeptName = S(r, "pat_req_dept_name"),
-                strReqDeptCode = S(r, "pat_req_dept")
+                strReqDeptName = S(r, "req_dept_name"),
+                strReqDeptCode = S(r, "req_dept")
             });
         }
 

@@ -15,7 +15,7 @@ namespace DataDeal.IHDIntegView
         {
             string strPatientID = p.OriginalPatientID ?? p.PatientID;
             bool bVisit = !string.IsNullOrEmpty(visitID);
-            ISQLQuery s = Sql("SELECT * FROM exam_master WHERE patient_id = :patient_id" + (bVisit ? " AND visti_id = :visit_id" : "")
+            ISQLQuery s = Sql("SELECT * FROM exam_master WHERE patient_id = :patient_id" + (bVisit ? " AND visit_id = :visit_id" : "")
                 + " ORDER BY exam_date_time, exam_no").P("patient_id", strPatientID);
             if (bVisit) s.P("visit_id", Convert.ToInt32(visitID));
             return Fill(clsList, s, r =>

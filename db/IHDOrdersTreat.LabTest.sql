@@ -1,2 +1,0 @@
--- Doctor orders (DataDeal.IHDOrdersTreat, LabTestService)
-CREATE TABLE IF NOT EXISTS doctor_orders (patient_id varchar);
