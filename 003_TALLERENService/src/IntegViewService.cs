@@ -65,10 +65,10 @@ namespace TALLEREN.Service
         #region 本院代码与名称
 
         /// <summary>
-        /// This value is used until Initialize reads config/hospital/code. Every query in
-        /// single-database mode is rewritten to use it.
+        /// This value, the host's LocalHospital setting, is used until Initialize reads config/hospital/code.
+        /// Every query in single-database mode is rewritten to use it.
         /// </summary>
-        protected string localHospitalCode = "600158"; // 单元测试
+        protected string localHospitalCode = m_strLocalHospital;
         /// <summary>
         /// 本院
         /// </summary>
@@ -83,9 +83,9 @@ namespace TALLEREN.Service
         }
 
         /// <summary>
-        /// This name is used until Initialize reads config/hospital/name.
+        /// This name, the host's LocalHospitalName setting, is used until Initialize reads config/hospital/name.
         /// </summary>
-        protected string localHospitalName = "示例诊所";
+        protected string localHospitalName = m_strLocalHospitalName;
 
         /// <summary>
         /// 本院

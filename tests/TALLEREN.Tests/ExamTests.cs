@@ -274,7 +274,10 @@ namespace TALLEREN.Tests
 
             Assert.Equal(0, c.ImportHistoryData("P1"));
             Assert.Equal(0, c.ImportHistoryData("P1"));
-            Assert.Equal(3, T.Sql("UPDATE act_index SET act_code = act_code WHERE pat_id = 'P1' AND hospital_code = '0001' AND serial_no IS NOT NULL AND act_class_code = 'EXAM'"));
+            ActIndexList acts = new ActIndexList();
+            Assert.Equal(0, T.Client<IIntegViewService>(typeof(IntegViewService)).SearchActIndex(new ActIndexQry { HospitalCode = "0001", PatID = "P1" }, ref acts));
+            Assert.Equal(3, acts.Count);
+            Assert.All(acts, x => Assert.Equal("0001 7", x.HospitalCode + " " + x.ExamState));
             Assert.Contains("strPatientID", T.Fault(() => c.ImportHistoryData(null)));
         }
 

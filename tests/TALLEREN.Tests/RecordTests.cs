@@ -234,9 +234,9 @@ namespace TALLEREN.Tests
         {
             T.Sql("DELETE FROM act_index; DELETE FROM act_index_depict");
             T.Sql("INSERT INTO act_index (serial_no, act_code, act_time, hospital_code, hospital, pat_id, pat_local_id, visit_id) VALUES"
-                + " (1, 'PAT_STATUS', '2026-03-01 08:00', '600158', 'Hosp', 'E1', 'P1', 1), (2, 'PAT_STATUS', '2026-03-02 08:00', '600158', 'Hosp', 'E1', 'P1', 1),"
-                + " (3, 'PAT_STATUS', '2026-03-03 08:00', '600158', 'Hosp', 'E1', 'P1', 2), (4, 'INP_VISIT', '2026-03-01 07:00', '600158', 'Hosp', 'E1', 'P1', 1),"
-                + " (5, 'OP_VISIT', '2026-02-01 10:00', '600158', 'Hosp', 'E1', 'P1', NULL), (6, 'UNKNOWN', '2026-02-02 10:00', '600158', 'Hosp', 'E1', 'P1', NULL)");
+                + " (1, 'PAT_STATUS', '2026-03-01 08:00', '0001', 'Hosp', 'E1', 'P1', 1), (2, 'PAT_STATUS', '2026-03-02 08:00', '0001', 'Hosp', 'E1', 'P1', 1),"
+                + " (3, 'PAT_STATUS', '2026-03-03 08:00', '0001', 'Hosp', 'E1', 'P1', 2), (4, 'INP_VISIT', '2026-03-01 07:00', '0001', 'Hosp', 'E1', 'P1', 1),"
+                + " (5, 'OP_VISIT', '2026-02-01 10:00', '0001', 'Hosp', 'E1', 'P1', NULL), (6, 'UNKNOWN', '2026-02-02 10:00', '0001', 'Hosp', 'E1', 'P1', NULL)");
             T.Sql("INSERT INTO act_index_depict (serial_no, depict_no, depict) VALUES (1, 1, '病危'), (2, 1, '好转'), (3, 1, '一般'),"
                 + " (4, 2, 'x'), (4, 1, 'D1'), (4, 3, 'Medicine'), (4, 4, 'J18'), (5, 1, 'D2'), (5, 2, 'a'), (5, 3, 'Surgery')");
         }
@@ -265,8 +265,8 @@ namespace TALLEREN.Tests
             Assert.Equal(new[] { "门诊", "住院" }, events.ConvertAll(x => x.EventType));
             Assert.Equal(new[] { 1, 2 }, events.ConvertAll(x => x.EventNo));
             Assert.Equal(new[] { "Hosp", "D1", "x", "Medicine" }, events[1].ContentList);
-            Assert.Equal(new[] { "E1", "600158", "P1", "1" }, events[1].IndexList);
-            Assert.Equal(new[] { "E1", "600158", "P1", "", "2026-02-01" }, events[0].IndexList);
+            Assert.Equal(new[] { "E1", "0001", "P1", "1" }, events[1].IndexList);
+            Assert.Equal(new[] { "E1", "0001", "P1", "", "2026-02-01" }, events[0].IndexList);
             ActDetailList detail = new ActDetailList();
             IntegViewActIndex act = new IntegViewActIndex { ActCode = "SALVIGE", ActTime = DAY, ActEndTime = DAY.AddHours(1), Hospital = "Hosp", HospitalAlias = "H" };
             act.ActDepictList.AddRange(new[] { "a", "b", "c", "d" });
@@ -290,7 +290,7 @@ namespace TALLEREN.Tests
             ExamInfoList exams = new ExamInfoList();
             Assert.Equal(0, c.GetExamInfoList(pat, null, ref exams));
             Assert.Equal(new[] { "CT", "MR" }, exams.ConvertAll(x => x.ExamClass));
-            Assert.Equal("600158", exams[0].HospitalCode);
+            Assert.Equal("0001", exams[0].HospitalCode);
             exams = new ExamInfoList();
             Assert.Equal(0, c.GetExamInfoList(pat, "2", ref exams));
             Assert.Equal("MR", Assert.Single(exams).ExamClass);
