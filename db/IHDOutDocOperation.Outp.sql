@@ -29,7 +29,6 @@ CREATE TABLE IF NOT EXISTS outp_bill_items (
     ordered_by varchar(16),
     doctor varchar(20),
     costs numeric(12, 4),
-    patient_id varchar,
     charges numeric,
     rcpt_no varchar,
     class_on_rcpt varchar,
