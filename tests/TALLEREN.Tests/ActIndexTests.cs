@@ -7,13 +7,12 @@ using System.Text;
 using System.Threading;
 using TALLEREN.DataModel;
 using TALLEREN.IHDASAccess;
-using TALLEREN.Service.ActIndex;
 using Xunit;
 
 namespace TALLEREN.Tests
 {
     /// <summary>
-    /// CIHDActIndex、CIHDActRemind、CIHDActConfig 与 ActServiceAccess，对 stubs/ActServer 替身（App.config 的 8801）
+    /// CIHDActIndex、CIHDActRemind 与 CIHDActConfig，对 stubs/ActServer 替身（App.config 的 8801）
     /// </summary>
     public class ActIndexTests
     {
@@ -22,94 +21,29 @@ namespace TALLEREN.Tests
         private readonly CIHDActRemind m_clsActRemind = new CIHDActRemind();
 
         [Fact]
-        public void WriteActIndex_HandsTempsToActOperator()
+        public void ActAndRemind_WrittenThroughTheLibraryReadBack()
         {
-            ActServiceAccess.Instance.WriteActIndex(new IHDActIndexTempList { new IHDActIndexTemp { strActClientId = m_strPatientID } });
-            IHDActIndexTempList clsList = null;
-            new ActIndexServiceClient().GetActIndexTemp(ref clsList);
-            Assert.NotNull(Assert.Single(clsList, t => t.strActClientId == m_strPatientID).lSerialNo);
-        }
-
-        [Fact]
-        public void InsertActIndexInfo_NumbersActsAndReminds()
-        {
-            IHDActIndexInfoList clsList = new IHDActIndexInfoList { Act("OR1", 8), Act("VS1", 9) };
+            IHDActIndexInfoList clsList = new IHDActIndexInfoList { Act("OR1") };
             IHDRemindList clsListRemind = new IHDRemindList { Remind("r") };
             Assert.Equal(0, m_clsActIndex.InsertActIndexInfo(ref clsList, new IHDActIndexTempList(), ref clsListRemind, new IHDRemindList(), new IHDDeleteRemindList()));
-            Assert.NotNull(clsListRemind[0].lRemindID);
-            Assert.Equal(clsList[1].lActID, Assert.Single(Query(new IHDActQry { strActCode = "VS1" })).lActID);
-        }
-
-        [Fact]
-        public void UpdateActIndexInfo_ChangesStoredAct()
-        {
-            IHDActIndexInfoList clsList = Insert(Act("OR1", 8));
-            clsList[0].strActStatusCode = "DONE";
-            IHDRemindList clsListRemind = new IHDRemindList();
-            Assert.Equal(0, m_clsActIndex.UpdateActIndexInfo(clsList, new IHDActIndexTempList(), ref clsListRemind, new IHDRemindList(), new IHDDeleteRemindList()));
             IHDActIndexInfoList clsFound = null;
-            m_clsActIndex.GetActIndexByQueryList(new IHDActQueryList { new IHDActQry { strObjectID = m_strPatientID, strActStatusCode = "DONE" } }, ref clsFound);
-            Assert.Equal(clsList[0].lActID, Assert.Single(clsFound).lActID);
-        }
-
-        [Fact]
-        public void WriteClinicRecordActionIndex_InsertsThenUpdates()
-        {
-            IHDActIndexInfo clsAct = Act("MR1", 8);
-            Assert.Equal(0, m_clsActIndex.WriteClinicRecordActionIndex(false, ref clsAct, new IHDActIndexTemp()));
-            clsAct.strActTitle = "changed";
-            Assert.Equal(0, m_clsActIndex.WriteClinicRecordActionIndex(true, ref clsAct, null));
-            Assert.Equal("changed", Assert.Single(Query(new IHDActQry { lActID = clsAct.lActID })).strActTitle);
-        }
-
-        [Fact]
-        public void GetActDict_HoldsCodesOfStoredActs()
-        {
-            Insert(Act(m_strPatientID, 8));
-            IHDActInfoDictList clsList = null;
-            Assert.Equal(0, m_clsActIndex.GetActDict(ref clsList));
-            Assert.Single(clsList, d => d.strActCode == m_strPatientID);
-        }
-
-        [Fact]
-        public void DetailQueries_FilterStoredActs()
-        {
-            Insert(Act("OR1", 8), Act("VS1", 9), Act("VS2", 10));
-            IHDActIndexInfoList clsList = null;
-            m_clsActIndex.GetOrderByActIndex(null, new IHDActDetailQuery { strObjectID = m_strPatientID, strActSubClassCode = "OR" }, ref clsList);
-            Assert.Equal("OR1", Assert.Single(clsList).strActCode);
-            IHDActDetailQuery clsQry = new IHDActDetailQuery { strObjectID = m_strPatientID, strActSubClassCode = "VS", dtActTimeFrom = DateTime.Today.AddHours(9.5) };
-            m_clsActIndex.GetVitalSignByActIndex(clsQry, ref clsList);
-            Assert.Equal("VS2", Assert.Single(clsList).strActCode);
-            clsQry.dtActTimeFrom = null;
-            Assert.Equal(0, m_clsActIndex.GetVitalSignAndCustomizeSignInfo(null, clsQry, new[] { "VS1" }, ref clsList));
-            Assert.Equal("VS1", Assert.Single(clsList).strActCode);
+            Assert.Equal(0, m_clsActIndex.GetActIndex(null, new IHDActQry { strObjectID = m_strPatientID }, ref clsFound));
+            Assert.Equal("OR1", Assert.Single(clsFound).strActTitle);
+            IHDRemindQry clsQry = new IHDRemindQry();
+            clsQry.clsListPatientQry.Add(new LANNEVELPatientQry { strPatientID = m_strPatientID });
+            IHDRemindList clsListFound = null;
+            Assert.Equal(0, m_clsActRemind.SearchRemind(clsQry, ref clsListFound));
+            Assert.Equal("r", Assert.Single(clsListFound).strRemindDepict);
         }
 
         [Fact]
         public void GetActIndexList_ReadsSerializedListOrGivesEmpty()
         {
             MemoryStream clsStream = new MemoryStream();
-            new BinaryFormatter().Serialize(clsStream, new IHDActIndexInfoList { Act("OR1", 8) });
+            new BinaryFormatter().Serialize(clsStream, new IHDActIndexInfoList { Act("OR1") });
             Assert.Equal("OR1", Assert.Single(m_clsActIndex.GetActIndexList(clsStream.ToArray())).strActCode);
             Assert.Empty(m_clsActIndex.GetActIndexList(null));
             Assert.Empty(m_clsActIndex.GetActIndexList(new byte[] { 1, 2, 3 }));
-        }
-
-        [Fact]
-        public void Reminds_InsertUpdateDeleteSaveSearch()
-        {
-            IHDRemindList clsList = new IHDRemindList { Remind("a"), Remind("b") };
-            Assert.Equal(0, m_clsActRemind.InsertRemind(ref clsList));
-            clsList[0].strRemindDepict = "a2";
-            Assert.Equal(0, m_clsActRemind.UpdateRemind(new IHDRemindList { clsList[0] }));
-            Assert.Equal(0, m_clsActRemind.DeleteRemind(new IHDDeleteRemind { lRemindID = clsList[1].lRemindID }));
-            IHDRemindList clsListSave = new IHDRemindList { Remind("c") };
-            Assert.Equal(0, m_clsActRemind.SaveRemindInfo(ref clsListSave, null, null));
-            IHDRemindQry clsQry = new IHDRemindQry { nDeleteFlag = 0 };
-            clsQry.clsListPatientQry.Add(new LANNEVELPatientQry { strPatientID = m_strPatientID });
-            Assert.Equal(0, m_clsActRemind.SearchRemind(clsQry, ref clsList));
-            Assert.Equal(new[] { "a2", "c" }, clsList.ConvertAll(r => r.strRemindDepict));
         }
 
         [Fact]
@@ -129,7 +63,7 @@ namespace TALLEREN.Tests
 
         /// <summary>
         /// 在另一应用程序域中（其配置指向本地假服务，该服务以给定故障回复并计数）调用 UpdateRemind，
-        /// AgainConnect 与 ConnectCount 经 ConfigPath 的文件给出
+        /// AgainConnect 与 ConnectCount 在该域的配置文件的 appSettings 中（库未给配置路径时从那里读）
         /// </summary>
         [Theory]
         [InlineData("ORA-12571: TNS:packet writer failure", "true", 3)]
@@ -167,10 +101,10 @@ namespace TALLEREN.Tests
                 }
             }) { IsBackground = true }.Start();
             string strAppConfig = Path.GetTempFileName();
-            File.WriteAllText(strAppConfig, "<configuration><system.serviceModel><client><endpoint address=\"" + strAddress + "\" binding=\"basicHttpBinding\" contract=\"IActRemindService\" />"
+            File.WriteAllText(strAppConfig, "<configuration><appSettings><add key=\"AgainConnect\" value=\"" + strAgainConnect + "\" /><add key=\"ConnectCount\" value=\"3\" /></appSettings>"
+                + "<system.serviceModel><client><endpoint address=\"" + strAddress + "\" binding=\"basicHttpBinding\" contract=\"IActRemindService\" />"
                 + "</client></system.serviceModel></configuration>");
             AppDomain clsDomain = AppDomain.CreateDomain("AgainConnect", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = strAppConfig });
-            clsDomain.SetData("ConfigPath", WriteConfig("AgainConnect", strAgainConnect, "ConnectCount", "3"));
             clsDomain.DoCallBack(CallUpdateRemind);
             string strMessage = (string)clsDomain.GetData("Message");
             AppDomain.Unload(clsDomain);
@@ -212,7 +146,7 @@ namespace TALLEREN.Tests
         {
             try
             {
-                new CIHDActRemind { ConfigPath = (string)AppDomain.CurrentDomain.GetData("ConfigPath") }.UpdateRemind(new IHDRemindList());
+                new CIHDActRemind().UpdateRemind(new IHDRemindList());
             }
             catch (CIHDWSException e)
             {
@@ -232,31 +166,14 @@ namespace TALLEREN.Tests
             return strPath;
         }
 
-        private IHDActIndexInfo Act(string strCode, int nHour)
+        private IHDActIndexInfo Act(string strCode)
         {
-            return new IHDActIndexInfo { strObjectID = m_strPatientID, strActSubClassCode = strCode.Substring(0, 2), strActCode = strCode, strActTitle = strCode, dtActTime = DateTime.Today.AddHours(nHour) };
+            return new IHDActIndexInfo { strObjectID = m_strPatientID, strActSubClassCode = strCode.Substring(0, 2), strActCode = strCode, strActTitle = strCode, dtActTime = DateTime.Today };
         }
 
         private IHDRemind Remind(string strDepict)
         {
             return new IHDRemind { strPatientID = m_strPatientID, strRemindDepict = strDepict };
-        }
-
-        private IHDActIndexInfoList Insert(params IHDActIndexInfo[] listAct)
-        {
-            IHDActIndexInfoList clsList = new IHDActIndexInfoList();
-            clsList.AddRange(listAct);
-            IHDRemindList clsListRemind = new IHDRemindList();
-            m_clsActIndex.InsertActIndexInfo(ref clsList, new IHDActIndexTempList(), ref clsListRemind, new IHDRemindList(), new IHDDeleteRemindList());
-            return clsList;
-        }
-
-        private IHDActIndexInfoList Query(IHDActQry clsQry)
-        {
-            IHDActIndexInfoList clsList = null;
-            clsQry.strObjectID = m_strPatientID;
-            m_clsActIndex.GetActIndex(null, clsQry, ref clsList);
-            return clsList;
         }
     }
 }

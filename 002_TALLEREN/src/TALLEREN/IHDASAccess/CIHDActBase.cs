@@ -41,11 +41,6 @@ namespace TALLEREN.IHDASAccess
             {
                 return m_strConfigPath;
             }
-            set
-            {
-                m_strConfigPath = value;
-                m_clsSettings = null;
-            }
         }
 
         /// <summary>
