@@ -162,7 +162,7 @@ namespace TALLEREN.DataModel
     public enum IHDEnumSystemClass
     {
         /// <summary>
-        /// As the comment above says, each value is a character code from '0' to '3'.
+        /// As the comment above says, each value is a character code from '0' to '4'.
         /// </summary>
         [EnumMember]
         EXAM = 0x30,

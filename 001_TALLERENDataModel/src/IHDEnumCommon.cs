@@ -9,6 +9,7 @@ namespace TALLEREN.DataModel
     /// Members go over the wire by name because of EnumMember, so renaming one changes the contract
     /// for every service that exchanges it. The numbers are also kept in data, so never renumber.
     /// OTHER is 9, not a bit after IN_HOSPITAL.
+    /// Clinical (4) and Medical (16) are bits that OTHER (1 | 8) does not hold.
     /// </summary>
     [Flags]
     [DataContract]
@@ -23,7 +24,7 @@ namespace TALLEREN.DataModel
         [EnumMember]
         Clinical = 4,//临床
         [EnumMember]
-        Medical = 8//医技
+        Medical = 16//医技
     }
 
     /// <summary>
@@ -119,8 +120,8 @@ namespace TALLEREN.DataModel
     }
 
     /// <summary>
-    /// The codes go on from '5' to '8' after IHDEnumOrderStatus ends at '4', so the two sets of
-    /// codes do not overlap.
+    /// The codes go on from '5' to '9' after IHDEnumOrderStatus's '0' to '4', but the two sets overlap
+    /// at '9': Archived here, AcceptedbyWard there.
     /// </summary>
     [Flags]
     [DataContract]

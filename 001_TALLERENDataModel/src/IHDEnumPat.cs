@@ -10,8 +10,8 @@ namespace TALLEREN.DataModel
     public enum IHDEnumPatientStatus
     {
         /// <summary>
-        /// Digit codes from '1' (49) to '7' (55). The first three are the same codes as the first three of
-        /// IHDEnumPatAdmCondition. This type has no '0' member.
+        /// Digit codes from '0' (48) to '7' (55). '1' to '3' are the same codes as the first three of
+        /// IHDEnumPatAdmCondition; '0' is Unknown here.
         /// </summary>
         [EnumMember]
         DANGER = '1',  // 危

@@ -12,7 +12,7 @@ namespace TALLEREN.DataModel
     {
 
         /// <summary>
-        /// Plain integers from 1 to 5. The outpatient and inpatient roles are not in pairs by
+        /// Plain integers from 1 to 9. The outpatient and inpatient roles (1 to 4) are not in pairs by
         /// number.
         /// </summary>
         [EnumMember]

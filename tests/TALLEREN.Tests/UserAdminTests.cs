@@ -42,8 +42,8 @@ namespace TALLEREN.Tests
                 + " DELETE FROM role_vs_right; DELETE FROM user_app_grants; DELETE FROM dept_dict; DELETE FROM dept_vs_ward");
             T.Sql("INSERT INTO users (user_id, db_user, user_name, dept_code) VALUES ('U1', 'LI', 'Li Ming', '01'), ('U2', 'WANG', 'Wang Fang', '01'), ('U3', 'ZHAO', 'Zhao Lei', '02')");
             T.Sql("INSERT INTO users_password (db_user, password) VALUES ('LI', 'pw1'), ('WANG', 'pw2')");
-            T.Sql("INSERT INTO computer (computer_id, ip_address, mac_address, hd_id, computer_name, dept_code, ward_code, secret_level, valid, position) VALUES ('C1', '10.0.0.1', 'AA', 'HD1', 'PC1', '01', 'W1', 0, true, 4), ('C2', '10.0.0.2', 'BB', 'HD2', 'PC2', '01', 'W1', 1, false, 8),"
-                + " ('C3', '10.0.0.3', 'CC', 'HD3', 'PC3', '01', 'W1', 0, true, 8)");
+            T.Sql("INSERT INTO computer (computer_id, ip_address, mac_address, hd_id, computer_name, dept_code, ward_code, secret_level, valid, position) VALUES ('C1', '10.0.0.1', 'AA', 'HD1', 'PC1', '01', 'W1', 0, true, 4), ('C2', '10.0.0.2', 'BB', 'HD2', 'PC2', '01', 'W1', 1, false, 16),"
+                + " ('C3', '10.0.0.3', 'CC', 'HD3', 'PC3', '01', 'W1', 0, true, 16)");
             T.Sql("INSERT INTO dept_dict (dept_code, dept_name) VALUES ('01', 'Internal'), ('W1', 'Ward 1'), ('W2', 'Ward 2')");
             T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('01', 'W1')");
             T.Sql("INSERT INTO roles (role_id, role_name, role_class_id, class_name, grade, priority) VALUES (1, 'Doctor', 6, 'Clinical', 1, 2), (2, 'Ward nurse', 7, 'Ward', 1, 1), (3, 'Scribe', 9, 'Scribe', 1, 3)");
