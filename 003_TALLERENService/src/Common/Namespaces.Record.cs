@@ -3,10 +3,6 @@ namespace DataDeal.IHDCommon
 {
 }
 
-namespace DataDeal.Common
-{
-}
-
 namespace DataDeal.IHDHospitalDic
 {
 }

@@ -13,18 +13,7 @@ namespace DataDeal.CIHDDictAdmin
                 + " WHERE (:dept_code IS NULL OR dept_code = :dept_code) AND (:ios IS NULL OR internal_or_sergery = :ios)"
                 + " AND (:attr IS NULL OR clinic_attr = :attr) AND (:outp IS NULL OR outp_or_inp = :outp) ORDER BY dept_code")
                 .P("dept_code", clsDeptInfoQry.strDeptCode).P("ios", clsDeptInfoQry.nInteralOrSergery)
-                .P("attr", clsDeptInfoQry.eDeptClinicAttr).P("outp", clsDeptInfoQry.eDeptOutpOrInp), r =>
-            {
-                IHDDeptInfo cls = new IHDDeptInfo();
-                cls.strDeptCode = S(r, "dept_code");
-                cls.strDeptName = S(r, "dept_name");
-                cls.strDeptAlias = S(r, "dept_alias");
-                cls.eClinicAttr = E<IHDEnumDeptClinicAttr>(r, "clinic_attr");
-                cls.eOutpOrInp = E<IHDEnumDeptOutpOrInp>(r, "outp_or_inp");
-                cls.nInternalOrSergery = N(r, "internal_or_sergery");
-                cls.strInputCode = S(r, "input_code");
-                return cls;
-            });
+                .P("attr", clsDeptInfoQry.eDeptClinicAttr).P("outp", clsDeptInfoQry.eDeptOutpOrInp), IHDDeptInfoDAO.ReadDept);
         }
     }
 }

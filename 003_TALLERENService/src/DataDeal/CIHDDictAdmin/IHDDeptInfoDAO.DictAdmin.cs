@@ -24,25 +24,6 @@ namespace DataDeal.CIHDDictAdmin
         }
 
         /// <summary>
-        /// 设有手术间的科室
-        /// </summary>
-        public int GetDeptOperationRoomList(ref IHDDeptInfoList clsListDeptInfo)
-        {
-            return Fill(clsListDeptInfo, Sql("SELECT dept_code, dept_name, dept_alias, clinic_attr, outp_or_inp, internal_or_sergery, input_code FROM dept_dict WHERE dept_code IN (SELECT dept_code FROM operating_room) ORDER BY dept_code"), r =>
-            {
-                IHDDeptInfo cls = new IHDDeptInfo();
-                cls.strDeptCode = S(r, "dept_code");
-                cls.strDeptName = S(r, "dept_name");
-                cls.strDeptAlias = S(r, "dept_alias");
-                cls.eClinicAttr = E<IHDEnumDeptClinicAttr>(r, "clinic_attr");
-                cls.eOutpOrInp = E<IHDEnumDeptOutpOrInp>(r, "outp_or_inp");
-                cls.nInternalOrSergery = N(r, "internal_or_sergery");
-                cls.strInputCode = S(r, "input_code");
-                return cls;
-            });
-        }
-
-        /// <summary>
         /// 某类工作组所在的科室及各科室的组，按科室、组排序
         /// </summary>
         public int GetStaffGroupDeptList(string strGroupClass, ref IHDGroupDeptInfoList clsGroupDeptInfoList)
@@ -62,12 +43,7 @@ namespace DataDeal.CIHDDictAdmin
                     clsDept.clsListGroupInfo = new IHDGroupInfoList();
                     clsGroupDeptInfoList.Add(clsDept);
                 }
-                IHDGroupInfo clsGroup = new IHDGroupInfo();
-                clsGroup.strGroupCode = S(r, "group_code");
-                clsGroup.strGroupName = S(r, "group_name");
-                clsGroup.strWardCode = S(r, "ward_code");
-                clsGroup.strWardName = S(r, "ward_name");
-                clsDept.clsListGroupInfo.Add(clsGroup);
+                clsDept.clsListGroupInfo.Add(DataDeal.IHDConfigAdmin.IHDGroupDeptDAO.ReadGroup(r));
             }
             return listRow.Count;
         }

@@ -14,12 +14,11 @@ namespace DataDeal.CIHDDictAdmin
         }
 
         /// <summary>
-        /// 设有手术间的科室
+        /// 设有手术间的科室（即手术科室）
         /// </summary>
         public int GetDeptOperationRoomList(ref IHDDeptInfoList clsListDeptInfo)
         {
-            m_clsValidate.CheckRequired(clsListDeptInfo, "clsListDeptInfo");
-            return m_clsDAO.GetDeptOperationRoomList(ref clsListDeptInfo);
+            return GetOperateingDept(ref clsListDeptInfo);
         }
 
         /// <summary>

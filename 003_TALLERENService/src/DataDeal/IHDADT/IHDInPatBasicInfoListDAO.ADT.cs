@@ -14,24 +14,7 @@ namespace DataDeal.IHDADT
                 + " WHERE h.ward_code = :ward_code"
                 + " AND NOT EXISTS (SELECT 1 FROM orders o WHERE o.patient_id = h.patient_id AND o.visit_id = h.visit_id AND o.enter_date_time >= h.adm_ward_date_time)"
                 + " AND NOT EXISTS (SELECT 1 FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id AND b.billing_date_time >= h.adm_ward_date_time)"
-                + " ORDER BY h.bed_no").P("ward_code", strWardCode), r => new IHDInPatBasicInfo
-                {
-                    strPatientID = S(r, "patient_id"),
-                    nVisitID = N(r, "visit_id"),
-                    strWardCode = S(r, "ward_code"),
-                    strDeptCode = S(r, "dept_code"),
-                    strDeptName = S(r, "dept_name"),
-                    nBedNo = N(r, "bed_no"),
-                    dtAdmWardDateTime = DT(r, "adm_ward_date_time"),
-                    dtAdmissionDateTime = DT(r, "admission_date_time"),
-                    strDiagnosis = S(r, "diagnosis"),
-                    ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition"),
-                    eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class"),
-                    strDoctorInCharge = S(r, "doctor_in_charge"),
-                    strName = S(r, "name"),
-                    strSex = S(r, "sex"),
-                    strInpNo = S(r, "inp_no")
-                });
+                + " ORDER BY h.bed_no").P("ward_code", strWardCode), DataDeal.IHDPatInfo.PatMasterIndexDAO.ReadInPatBasicInfo);
         }
     }
 }

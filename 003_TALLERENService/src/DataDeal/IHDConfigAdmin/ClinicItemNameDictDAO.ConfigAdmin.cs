@@ -25,16 +25,7 @@ namespace DataDeal.IHDConfigAdmin
             if (clsClinicItemQry.strItemName != null) q.P("item_name", clsClinicItemQry.strItemName + "%");
             if (clsClinicItemQry.strInputCode != null) q.P("input_code", clsClinicItemQry.strInputCode + "%");
             if (clsClinicItemQry.eStdIndicator != null) q.P("std_indicator", clsClinicItemQry.eStdIndicator);
-            return Fill(clsListClinicItem, q, r =>
-            {
-                IHDClinicItem cls = new IHDClinicItem();
-                cls.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "clinic_item_class");
-                cls.strItemName = S(r, "item_name");
-                cls.strItemCode = S(r, "item_code");
-                cls.strInputCode = S(r, "input_code");
-                cls.eStdIndicator = E<IHDEnumStdIndicator>(r, "std_indicator");
-                return cls;
-            });
+            return Fill(clsListClinicItem, q, ReadClinicItem);
         }
     }
 }

@@ -79,7 +79,10 @@ namespace DataDeal.IHDConfigAdmin
                 .P("user_name", strUserName).P("group_class", strGroupClass));
         }
 
-        private static IHDGroupInfo ReadGroup(IDictionary r)
+        /// <summary>
+        /// 组行（组代码、组名与病区）
+        /// </summary>
+        internal static IHDGroupInfo ReadGroup(IDictionary r)
         {
             IHDGroupInfo cls = new IHDGroupInfo();
             cls.strGroupCode = S(r, "group_code");

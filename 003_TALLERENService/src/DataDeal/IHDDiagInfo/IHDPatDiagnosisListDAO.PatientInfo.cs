@@ -24,19 +24,9 @@ namespace DataDeal.IHDDiagInfo
             if (q.nDiagnosisNo != null) s.P("diag_no", q.nDiagnosisNo);
             return Fill(clsList, s, r =>
             {
-                IHDPatDiagnosis c = new IHDPatDiagnosis();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.eDiagnosisType = E<IHDEnumDiagnosisType>(r, "diagnosis_type");
-                c.nDiagNo = N(r, "diag_no");
-                c.strDiagDesc = S(r, "diag_desc");
-                c.dtDiagDate = DT(r, "diag_date");
-                c.nDiagDays = N(r, "diag_days");
-                c.strDiagResult = S(r, "diag_result");
-                c.nOperTreatIndicator = N(r, "oper_treat_indicator");
-                c.strConsultingDoctor = S(r, "consulting_doctor");
-                c.dtAdmissionDateTime = DT(r, "admission_date_time");
-                return c;
+                IHDPatDiagnosis clsDiagnosis = ReadPatDiagnosis(r);
+                clsDiagnosis.strConsultingDoctor = S(r, "consulting_doctor");
+                return clsDiagnosis;
             });
         }
     }

@@ -122,32 +122,11 @@ namespace DataDeal.IHDNurseTreat
             + " WHERE h.ward_code = :ward_code";
 
         /// <summary>
-        /// 医嘱的一行
+        /// 医嘱的一行（orders 行的映射在 OrdersDAO.FillOrder）
         /// </summary>
-        private static IHDOrder ReadOrder(IDictionary r)
+        private static IHDOrder ReadOrder(IDictionary dictRow)
         {
-            return new IHDOrder
-            {
-                strPatientID = S(r, "patient_id"),
-                nVisitID = N(r, "visit_id"),
-                nOrderNo = N(r, "order_no"),
-                nOrderSubNo = N(r, "order_sub_no"),
-                eRepeatIndicator = E<IHDEnumOrderRepeatIndicator>(r, "repeat_indicator"),
-                eOrderClass = E<IHDEnumOrderClass>(r, "order_class"),
-                strOrderText = S(r, "order_text"),
-                strOrderCode = S(r, "order_code"),
-                dDosage = D(r, "dosage"),
-                strDosageUnits = S(r, "dosage_units"),
-                strAdministration = S(r, "administration"),
-                dtStartDateTime = DT(r, "start_date_time"),
-                dtStopDateTime = DT(r, "stop_date_time"),
-                strFrequency = S(r, "frequency"),
-                strOrderingDept = S(r, "ordering_dept"),
-                strDoctor = S(r, "doctor"),
-                strNurse = S(r, "nurse"),
-                eOrderStatus = E<IHDEnumOrderStatus>(r, "order_status"),
-                dtEnterDateTime = DT(r, "enter_date_time")
-            };
+            return DataDeal.IHDOrdersTreat.OrdersDAO.FillOrder(dictRow, new IHDOrder());
         }
 
         /// <summary>

@@ -23,16 +23,7 @@ namespace DataDeal.IHDNurseTreat
             if (q.dtRecodingDate != null) s.P("recoding_date", q.dtRecodingDate);
             if (q.dtTimePoint != null) s.P("time_point", q.dtTimePoint);
             if (q.strVitalSigns != null) s.P("vital_signs", q.strVitalSigns);
-            return Fill(clsListVitalSignsRec, s, r => new IHDVitalSignsRec
-            {
-                strPatientID = S(r, "patient_id"),
-                nVisitID = N(r, "visit_id"),
-                dtRecodingDate = DT(r, "recoding_date"),
-                dtTimePoint = DT(r, "time_point"),
-                strVitalSigns = S(r, "vital_signs"),
-                dVitalSignsValues = D(r, "vital_signs_values"),
-                strUnits = S(r, "units")
-            });
+            return Fill(clsListVitalSignsRec, s, ReadVitalSignsRec);
         }
 
         /// <summary>

@@ -1,60 +1,9 @@
-using System.Collections;
 using TALLEREN.DataModel;
 
 namespace DataDeal.IHDOrdersTreat
 {
     public partial class DoctorOrderDAO
     {
-        /// <summary>
-        /// 一行医师医嘱
-        /// </summary>
-        internal static IHDDocOrder ReadExamDocOrder(IDictionary r)
-        {
-            return new IHDDocOrder
-            {
-                strPatientID = S(r, "patient_id"),
-                nVisitID = N(r, "visit_id"),
-                nOrderNo = N(r, "order_no"),
-                nOrderSubNo = N(r, "order_sub_no"),
-                nStartStopIndicator = N(r, "start_stop_indicator"),
-                dtStartDateTime = DT(r, "start_date_time"),
-                eRepeatIndicator = E<IHDEnumOrderRepeatIndicator>(r, "repeat_indicator"),
-                eOrderClass = E<IHDEnumOrderClass>(r, "order_class"),
-                strOrderText = S(r, "order_text"),
-                strOrderCode = S(r, "order_code"),
-                dDosage = D(r, "dosage"),
-                strDosageUnits = S(r, "dosage_units"),
-                strAdministration = S(r, "administration"),
-                nDuration = N(r, "duration"),
-                strDurationUnits = S(r, "duration_units"),
-                strFrequency = S(r, "frequency"),
-                nFreqCounter = N(r, "freq_counter"),
-                nFreqInterval = N(r, "freq_interval"),
-                strFreqIntervalUnit = S(r, "freq_interval_unit"),
-                strFreqDetail = S(r, "freq_detail"),
-                strOrderingDept = S(r, "ordering_dept"),
-                strDoctor = S(r, "doctor"),
-                strNurse = S(r, "nurse"),
-                eOrderStatus = E<IHDEnumOrderStatus>(r, "order_status"),
-                dtEnterDateTime = DT(r, "enter_date_time"),
-                dtProcessingDateTime = DT(r, "processing_date_time"),
-                nDrugBillingAttr = N(r, "drug_billing_attr"),
-                nBillingAttr = N(r, "billing_attr"),
-                nOrderPrintIndicator = N(r, "order_print_indicator"),
-                nRelatedOrderNo = N(r, "related_order_no"),
-                nRelatedOrderSubNo = N(r, "related_order_sub_no"),
-                dtOrderStartDateTime = DT(r, "order_start_date_time"),
-                nQueryOrderNo = N(r, "query_order_no"),
-                nQueryOrderSubNo = N(r, "query_order_sub_no"),
-                strRelativeNO = S(r, "relative_no"),
-                strPrintFlag = S(r, "print_flag"),
-                strRelativeApplyType = S(r, "relative_apply_type"),
-                eOrderPerformStatus = E<IHDEnumOrderPerformStatus>(r, "order_perform_status"),
-                strOrderTypeName = S(r, "order_type_name")
-            };
-        }
-
-
         /// <summary>
         /// 新增医师医嘱
         /// </summary>

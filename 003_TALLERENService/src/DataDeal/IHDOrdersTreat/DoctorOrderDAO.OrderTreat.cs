@@ -119,15 +119,7 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int ExistDocOrder(IHDExistOrderQry q, ref bool bExists)
         {
-            StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM doctor_orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no");
-            if (q.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
-            if (q.eOrderStatus != null) sb.Append(" AND order_status = :order_status");
-            ISQLQuery s = Sql(sb.ToString()).P("patient_id", q.strPatientID).P("visit_id", q.nVisitID).P("order_no", q.nOrderNo);
-            if (q.nOrderSubNo != null) s.P("order_sub_no", q.nOrderSubNo);
-            if (q.eOrderStatus != null) s.P("order_status", q.eOrderStatus);
-            int nCount = System.Convert.ToInt32(Scalar(s));
-            bExists = nCount > 0;
-            return nCount;
+            return new OrdersDAO(m_clsSession).ExistOrder("doctor_orders", q, ref bExists);
         }
 
         /// <summary>
@@ -135,8 +127,7 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int FetchNewDocOrderSerialNo(ref long lSerialNo)
         {
-            lSerialNo = NextVal("doctor_orders_serial_no_seq");
-            return 1;
+            return new OrdersDAO(m_clsSession).FetchNewOrderSerialNo("doctor_orders", ref lSerialNo);
         }
 
         /// <summary>

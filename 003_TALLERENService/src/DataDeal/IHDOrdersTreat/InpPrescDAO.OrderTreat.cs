@@ -62,32 +62,8 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int InsertInpPresc(IHDInpPresc c)
         {
-            return Execute(Sql("INSERT INTO inp_presc (patient_id, visit_id, presc_no, presc_id, item_no, charge_item_class, drug_code, drug_name, drug_spec, firm_id, units, repetition, amount, dosage, dosage_units, administration, frequency, provided_indicator, costs, charges, charge_indicator, dispensary, presc_class, memo)"
-                + " VALUES (:patient_id, :visit_id, :presc_no, :presc_id, :item_no, :charge_item_class, :drug_code, :drug_name, :drug_spec, :firm_id, :units, :repetition, :amount, :dosage, :dosage_units, :administration, :frequency, :provided_indicator, :costs, :charges, :charge_indicator, :dispensary, :presc_class, :memo)")
-                .P("patient_id", c.strPatientId)
-                .P("visit_id", c.nVisitId)
-                .P("presc_no", c.nPrescNo)
-                .P("presc_id", c.strPrescId)
-                .P("item_no", c.nItemNo)
-                .P("charge_item_class", c.eChargeItemClass)
-                .P("drug_code", c.strDrugCode)
-                .P("drug_name", c.strDrugNmae)
-                .P("drug_spec", c.strDrugSpec)
-                .P("firm_id", c.strFirmId)
-                .P("units", c.strUnits)
-                .P("repetition", c.nRepetition)
-                .P("amount", c.dAmount)
-                .P("dosage", c.dDosage)
-                .P("dosage_units", c.strDosageUnits)
-                .P("administration", c.strAdministration)
-                .P("frequency", c.strFrequency)
-                .P("provided_indicator", c.nProvidedIndicator)
-                .P("costs", c.dCosts)
-                .P("charges", c.dCharges)
-                .P("charge_indicator", c.eChargeIndicator)
-                .P("dispensary", c.strDispensary)
-                .P("presc_class", c.strPrescClass)
-                .P("memo", c.strMemo));
+            return Execute(BindInpPresc(Sql("INSERT INTO inp_presc (patient_id, visit_id, presc_no, presc_id, item_no, charge_item_class, drug_code, drug_name, drug_spec, firm_id, units, repetition, amount, dosage, dosage_units, administration, frequency, provided_indicator, costs, charges, charge_indicator, dispensary, presc_class, memo)"
+                + " VALUES (:patient_id, :visit_id, :presc_no, :presc_id, :item_no, :charge_item_class, :drug_code, :drug_name, :drug_spec, :firm_id, :units, :repetition, :amount, :dosage, :dosage_units, :administration, :frequency, :provided_indicator, :costs, :charges, :charge_indicator, :dispensary, :presc_class, :memo)"), c));
         }
 
         /// <summary>
@@ -95,32 +71,40 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int UpdateInpPresc(IHDInpPresc c)
         {
-            return Execute(Sql("UPDATE inp_presc SET presc_no = :presc_no, presc_id = :presc_id, charge_item_class = :charge_item_class, drug_code = :drug_code, drug_name = :drug_name, drug_spec = :drug_spec, firm_id = :firm_id, units = :units, repetition = :repetition, amount = :amount, dosage = :dosage, dosage_units = :dosage_units, administration = :administration, frequency = :frequency, provided_indicator = :provided_indicator, costs = :costs, charges = :charges, charge_indicator = :charge_indicator, dispensary = :dispensary, presc_class = :presc_class, memo = :memo"
-                + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND item_no = :item_no")
-                .P("patient_id", c.strPatientId)
-                .P("visit_id", c.nVisitId)
-                .P("presc_no", c.nPrescNo)
-                .P("presc_id", c.strPrescId)
-                .P("item_no", c.nItemNo)
-                .P("charge_item_class", c.eChargeItemClass)
-                .P("drug_code", c.strDrugCode)
-                .P("drug_name", c.strDrugNmae)
-                .P("drug_spec", c.strDrugSpec)
-                .P("firm_id", c.strFirmId)
-                .P("units", c.strUnits)
-                .P("repetition", c.nRepetition)
-                .P("amount", c.dAmount)
-                .P("dosage", c.dDosage)
-                .P("dosage_units", c.strDosageUnits)
-                .P("administration", c.strAdministration)
-                .P("frequency", c.strFrequency)
-                .P("provided_indicator", c.nProvidedIndicator)
-                .P("costs", c.dCosts)
-                .P("charges", c.dCharges)
-                .P("charge_indicator", c.eChargeIndicator)
-                .P("dispensary", c.strDispensary)
-                .P("presc_class", c.strPrescClass)
-                .P("memo", c.strMemo));
+            return Execute(BindInpPresc(Sql("UPDATE inp_presc SET presc_no = :presc_no, presc_id = :presc_id, charge_item_class = :charge_item_class, drug_code = :drug_code, drug_name = :drug_name, drug_spec = :drug_spec, firm_id = :firm_id, units = :units, repetition = :repetition, amount = :amount, dosage = :dosage, dosage_units = :dosage_units, administration = :administration, frequency = :frequency, provided_indicator = :provided_indicator, costs = :costs, charges = :charges, charge_indicator = :charge_indicator, dispensary = :dispensary, presc_class = :presc_class, memo = :memo"
+                + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND item_no = :item_no"), c));
+        }
+
+        /// <summary>
+        /// 给插入与改写处方项目的语句绑定处方项目的各列
+        /// </summary>
+        private static ISQLQuery BindInpPresc(ISQLQuery clsQuery, IHDInpPresc clsInpPresc)
+        {
+            return clsQuery
+                .P("patient_id", clsInpPresc.strPatientId)
+                .P("visit_id", clsInpPresc.nVisitId)
+                .P("presc_no", clsInpPresc.nPrescNo)
+                .P("presc_id", clsInpPresc.strPrescId)
+                .P("item_no", clsInpPresc.nItemNo)
+                .P("charge_item_class", clsInpPresc.eChargeItemClass)
+                .P("drug_code", clsInpPresc.strDrugCode)
+                .P("drug_name", clsInpPresc.strDrugNmae)
+                .P("drug_spec", clsInpPresc.strDrugSpec)
+                .P("firm_id", clsInpPresc.strFirmId)
+                .P("units", clsInpPresc.strUnits)
+                .P("repetition", clsInpPresc.nRepetition)
+                .P("amount", clsInpPresc.dAmount)
+                .P("dosage", clsInpPresc.dDosage)
+                .P("dosage_units", clsInpPresc.strDosageUnits)
+                .P("administration", clsInpPresc.strAdministration)
+                .P("frequency", clsInpPresc.strFrequency)
+                .P("provided_indicator", clsInpPresc.nProvidedIndicator)
+                .P("costs", clsInpPresc.dCosts)
+                .P("charges", clsInpPresc.dCharges)
+                .P("charge_indicator", clsInpPresc.eChargeIndicator)
+                .P("dispensary", clsInpPresc.strDispensary)
+                .P("presc_class", clsInpPresc.strPrescClass)
+                .P("memo", clsInpPresc.strMemo);
         }
     }
 }

@@ -87,7 +87,15 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int ExistOrder(IHDExistOrderQry q, ref bool bExists)
         {
-            StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no");
+            return ExistOrder("orders", q, ref bExists);
+        }
+
+        /// <summary>
+        /// 医嘱表 strTable（orders 或 doctor_orders）中的医嘱是否存在（状态给出时按状态），返回查到的条数
+        /// </summary>
+        internal int ExistOrder(string strTable, IHDExistOrderQry q, ref bool bExists)
+        {
+            StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM " + strTable + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no");
             if (q.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
             if (q.eOrderStatus != null) sb.Append(" AND order_status = :order_status");
             ISQLQuery s = Sql(sb.ToString()).P("patient_id", q.strPatientID).P("visit_id", q.nVisitID).P("order_no", q.nOrderNo);
@@ -103,7 +111,15 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int FetchNewOrderSerialNo(ref long lSerialNo)
         {
-            lSerialNo = NextVal("orders_serial_no_seq");
+            return FetchNewOrderSerialNo("orders", ref lSerialNo);
+        }
+
+        /// <summary>
+        /// 医嘱表 strTable（orders 或 doctor_orders）的新序号（序列 strTable_serial_no_seq）
+        /// </summary>
+        internal int FetchNewOrderSerialNo(string strTable, ref long lSerialNo)
+        {
+            lSerialNo = NextVal(strTable + "_serial_no_seq");
             return 1;
         }
 
