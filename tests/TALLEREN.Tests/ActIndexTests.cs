@@ -12,8 +12,10 @@ using Xunit;
 namespace TALLEREN.Tests
 {
     /// <summary>
-    /// CIHDActIndex、CIHDActRemind 与 CIHDActConfig，对 stubs/ActServer 替身（App.config 的 8801）
+    /// CIHDActIndex、CIHDActRemind 与 CIHDActConfig，对 stubs/ActServer 替身（App.config 的 8801）；
+    /// 与打开服务的测试同组：Mono 下与服务打开同时发出的首个调用会超时
     /// </summary>
+    [Collection("host")]
     public class ActIndexTests
     {
         private readonly string m_strPatientID = Guid.NewGuid().ToString("N");
