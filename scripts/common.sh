@@ -1,7 +1,6 @@
 # Shared by test.sh and start.sh: installs what is missing, starts PostgreSQL, makes databases.
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-export MONO_IOMAP=all
 export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 
 install_deps() {

@@ -909,8 +909,8 @@ namespace TALLEREN.Service
                         }
                         else
                         {
-                            // This copy is built from the new order's data, not from the old
-                            // appointment that was just read.
+                            // This retiring copy keeps the old number. Its other fields are built
+                            // from the new order's data, not from the old appointment just read.
                             lsPatExamMaster.chLocalIDClass = clsPatExamOrder.chLocalIDClass;
                             lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = clsPatExamOrder.dtDateOfBirth;
                             lsPatExamMaster.clsPatBasicInfo.strBirthPlace = clsPatExamOrder.strBirthPlace;
@@ -936,7 +936,7 @@ namespace TALLEREN.Service
                             lsPatExamMaster.strClinSymp = clsPatExamOrder.strClinSymp;
                             lsPatExamMaster.strExamClass = clsPatExamOrder.strExamClass;
                             lsPatExamMaster.strExamGroup = clsPatExamOrder.strExamGroup;
-                            lsPatExamMaster.strExamNo = clsPatExamOrder.strExamNo;
+                            lsPatExamMaster.strExamNo = strOldExamNo;
                             lsPatExamMaster.strExamReason = clsPatExamOrder.strExamReason;
                             lsPatExamMaster.strExamSubClass = clsPatExamOrder.strExamSubClass;
                             lsPatExamMaster.strNotice = clsPatExamOrder.strNotice;
@@ -967,7 +967,7 @@ namespace TALLEREN.Service
                     }
 
                     //新建新申请单到检查主表
-                    IHDPatExamMaster pexammaster = new IHDPatExamMaster();
+                    lsPatExamMaster = new IHDPatExamMaster();
                     lsPatExamMaster.chLocalIDClass = clsPatExamOrder.chLocalIDClass;
                     lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = clsPatExamOrder.dtDateOfBirth;
                     lsPatExamMaster.clsPatBasicInfo.strBirthPlace = clsPatExamOrder.strBirthPlace;

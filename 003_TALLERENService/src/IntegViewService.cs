@@ -748,11 +748,10 @@ namespace TALLEREN.Service
         {
             try
             {
-                string strPath = System.Reflection.Assembly.GetExecutingAssembly().CodeBase.Substring(8);
-                // The path is cut at the last "/", so "C:/app/bin/TALLEREN.Service.dll" gives
-                // "C:/app/bin" and config.xml is read from the folder of this assembly.
-                int index = strPath.LastIndexOf("/");
-                string strFileName = strPath.Substring(0, index) + "/config.xml";
+                // config.xml is read from the folder of this assembly (the project ships one beside
+                // it). LocalPath keeps the leading "/" of a Unix path, which CodeBase.Substring(8) cut.
+                string strPath = new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath;
+                string strFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(strPath), "config.xml");
 
                 System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                 // With the resolver set to null, references to external entities or DTDs in

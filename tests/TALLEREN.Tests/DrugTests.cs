@@ -52,10 +52,11 @@ namespace TALLEREN.Tests
             Assert.Equal("Aspirin", exp[0].strDrugName);
             Assert.Equal(50, exp[0].nUpperLevel);
 
-            Assert.Equal(0, c.UpdateDrugStockQuanty("D1", "10mgF1", "S2", 2));
+            // The quantity comes off once: first from the batch that expires first.
+            Assert.Equal(0, c.UpdateDrugStockQuanty("D1", "10mgF1", "S1", 4));
             stock = new IHDDrugStockInfoList();
-            c.SearchDrugStockDetail(new IHDDrugStockQry { strStorage = "S2" }, ref stock);
-            Assert.Equal(5, stock[0].dQuantity);
+            c.SearchDrugStockDetail(new IHDDrugStockQry { strStorage = "S1" }, ref stock);
+            Assert.Equal(new[] { "B2 0", "B1 4" }, stock.ConvertAll(s => s.strBathchNo + " " + s.dQuantity));
             Assert.Contains("strStorage", T.Fault(() => c.UpdateDrugStockQuanty("D1", "10mgF1", null, 2)));
         }
 
@@ -158,12 +159,14 @@ namespace TALLEREN.Tests
             recs.Add(Rec("P5", 2));
             recs.Add(Rec("P5", 1));
             var orders = new IHDOrderList();
-            orders.Add(new IHDOrder { strPatientID = "P5", nVisitID = 1, nOrderNo = 1, nOrderSubNo = 1, strOrderText = "new", eOrderStatus = IHDEnumOrderStatus.Aduited });
+            orders.Add(new IHDOrder { strPatientID = "P5", nVisitID = 1, nOrderNo = 1, nOrderSubNo = 1, strOrderText = "new", eOrderStatus = IHDEnumOrderStatus.Aduited,
+                strOrderTypeName = "西药", strHospitalID = "H1", strOrderPerformStatus = "1", nQueryOrderNo = 3, nQueryOrderSubNo = 2 });
             Assert.Equal(0, c.SaveDrugDispence(charges, quanty, recs, orders));
             Assert.Equal(1, T.Sql("UPDATE inp_charge_item_temp SET item_class = item_class WHERE item_class = 'A' AND serial_no IS NOT NULL"));
             Assert.Equal(1, T.Sql("UPDATE drug_stock SET quantity = quantity WHERE storage = 'S2' AND quantity = 3"));
             Assert.Equal(1, T.Sql("UPDATE drug_dispense_rec SET costs = costs WHERE dispensary_amount = 2 AND costs = 24 AND charges = 24"));
-            Assert.Equal(1, T.Sql("UPDATE orders SET order_status = order_status WHERE order_text = 'new' AND order_status = @p0", (int)IHDEnumOrderStatus.Aduited));
+            Assert.Equal(1, T.Sql("UPDATE orders SET order_status = order_status WHERE order_text = 'new' AND order_status = @p0 AND order_type_name = '西药'"
+                + " AND hospital_id = 'H1' AND order_perform_status = '1' AND query_order_no = 3 AND query_order_sub_no = 2", (int)IHDEnumOrderStatus.Aduited));
             Assert.Equal(0, T.Sql("UPDATE orders SET order_text = order_text WHERE order_text = 'old'"));
 
             // A missing stock row or a null quantity undoes everything.

@@ -223,8 +223,7 @@ namespace TALLEREN.Tests
             rq.strExamNo = null;
             Assert.Contains("CIHDDBInvalidParamExp: strExamNo", T.Fault(() => c.GetExamMasterItemReportList(rq, ref reports)));
 
-            System.IO.Directory.CreateDirectory("c:"); // Mono reads c:\1.log as c:/1.log under the working directory
-            c.CreateTextFile("hello exam");
+            c.CreateTextFile("hello exam"); // Mono writes c:\1.log as a file of that name in the working folder
             Assert.Equal("hello exam", System.IO.File.ReadAllText(@"c:\1.log"));
         }
 
@@ -407,7 +406,7 @@ namespace TALLEREN.Tests
         public void Exam_orders_are_cancelled_replaced_and_saved_with_orders()
         {
             ClearExams();
-            T.Sql("INSERT INTO exam_master (exam_no, patient_id, result_status) VALUES ('M1', 'P1', @p0), ('M2', 'P1', @p0), ('M3', 'P1', @p0)", (int)IHDEnumResultStatus.SCHEDULED);
+            T.Sql("INSERT INTO exam_master (exam_no, patient_id, result_status, technician) VALUES ('M1', 'P1', @p0, NULL), ('M2', 'P1', @p0, 'T9'), ('M3', 'P1', @p0, NULL)", (int)IHDEnumResultStatus.SCHEDULED);
             T.Sql("INSERT INTO exam_appoints (exam_no, patient_id, name, result_status) VALUES ('A1', 'P1', 'Li', 48), ('A2', 'P1', 'Li', 48)");
             IExamService c = T.Client<IExamService>(typeof(ExamService));
             IHDActIndexInfoList acts = new IHDActIndexInfoList();
@@ -421,8 +420,14 @@ namespace TALLEREN.Tests
 
             Assert.Equal(0, c.UpdatePatExamOrder("M2", Order("N1", "CT1")));
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'M2' AND result_status = @p0", (int)IHDEnumResultStatus.APPLY_CANCELED));
-            Assert.Equal(1, Count("exam_master WHERE exam_no = 'N1' AND req_dept = 'D1' AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'N1' AND req_dept = 'D1' AND technician IS NULL AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
             Assert.Equal(1, Count("exam_items WHERE exam_no = 'N1'"));
+            // An appointment replaced: it is retired under its own number, the new order stored once.
+            Assert.Equal(0, c.UpdatePatExamOrder("A2", Order("N2", "CT1")));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'A2' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'N2' AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'N2'"));
+            Assert.Equal(0, Count("exam_appoints WHERE exam_no = 'A2'"));
 
             Exception err = null; // own thread: the test thread carries an ambient System.Transactions transaction that NHibernate would join
             System.Threading.Thread th = new System.Threading.Thread(() =>

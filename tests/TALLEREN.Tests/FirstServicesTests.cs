@@ -36,6 +36,8 @@ namespace TALLEREN.Tests
             Assert.Equal(2, read.Count);
             Assert.Equal("Ward B", read.Find(r => (string)r[0] == "B2")[1]);
             Assert.Null(read.Find(r => (string)r[0] == "B2")[2]);
+            // Sent back as read: the NULLs of its integer columns go in too.
+            Assert.Equal(0, c.UpdateDictInfo("dept_dict", read));
             Assert.Contains("strTableName", T.Fault(() => c.GetDictInfo("no_such_table", ref read)));
             Assert.Contains("strTableName", T.Fault(() => c.UpdateDictInfo("dept_dict; DROP TABLE x", rows)));
         }

@@ -321,9 +321,9 @@ namespace TALLEREN.Tests
                 + " ('P2', 1, 4, 1, @p3, '会阴分娩', @p0, NULL), ('P2', 1, 5, 1, @p3, '剖宫分娩', @p0, @p0), ('P3', 1, 1, 1, @p2, 'x', @p0, NULL)",
                 DAY, DAY.AddDays(-5), (int)IHDEnumOrderClass.OPERATION, (int)IHDEnumOrderClass.NURSE);
             T.Sql("INSERT INTO operation (patient_id, visit_id, operation_no, operation_date) VALUES ('P1', 1, 1, @p0), ('P2', 1, 1, @p1), ('P3', 1, 1, @p0)", DAY, DAY.AddDays(-5));
-            T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('D1', 'W1')");
+            T.Sql("INSERT INTO dept_vs_ward (dept_code, ward_code) VALUES ('D1', 'W1'), ('D2', 'W1')");
             T.Sql("INSERT INTO adt_log (patient_id, visit_id, ward_code, dept_code, log_date_time, action) VALUES"
-                + " ('P1', 1, 'W1', 'D1', @p0, @p1), ('P2', 1, 'W1', 'D1', @p0, @p2), ('P3', 1, 'W2', 'D2', @p0, @p1)",
+                + " ('P1', 1, 'W1', 'D1', @p0, @p1), ('P2', 1, 'W1', 'D1', @p0, @p2), ('P3', 1, 'W2', 'D2', @p0, @p1), ('P4', 1, 'W1', 'D2', @p0, @p1)",
                 DAY, (int)IHDEnumPatStatusChg.DEAD, (int)IHDEnumPatStatusChg.DISMISSION);
             INurseDispService c = Client();
             DateTime dtFrom = DAY.AddDays(-1), dtTo = DAY.AddDays(1);
@@ -333,8 +333,9 @@ namespace TALLEREN.Tests
             Assert.Equal(new[] { 1, 2 }, new[] { nOperating, nBirth });
             Assert.Equal(0, c.GetOperationNum("W1", dtFrom, dtTo, ref nOperation));
             Assert.Equal(1, nOperation);
+            // One death in each of the ward's two departments: each department counts its own.
             Assert.Equal(0, c.GetDeadPatNum("W1", dtFrom, dtTo, ref nDead));
-            Assert.Equal(1, nDead);
+            Assert.Equal(2, nDead);
             Assert.Equal(0, c.GetDeadPatNum("W9", dtFrom, dtTo, ref nDead));
             Assert.Equal(0, nDead);
 

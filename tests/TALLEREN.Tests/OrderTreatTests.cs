@@ -236,6 +236,7 @@ namespace TALLEREN.Tests
             IHDDocOrder d1 = Doc(1, 1, "换药");
             d1.strAdministration = "静滴";
             d1.dtProcessingDateTime = new DateTime(2026, 3, 1, 9, 30, 0);
+            d1.strOrderTypeName = "治疗";
             IHDDocOrder stop = Doc(2, 1, "旧医嘱");
             stop.nRelatedOrderNo = 5;
             stop.nRelatedOrderSubNo = 1;
@@ -249,7 +250,7 @@ namespace TALLEREN.Tests
             IHDActIndexTempList temps = new IHDActIndexTempList { new IHDActIndexTemp { strObjectId = "P8", nVisitID = 1, strQryIndex1 = "ORDER_SUBMIT", strQryIndex2 = "1|1", eActOperatorId = IHDEnumActOperatorID.TempIndexFill } };
             IHDActIndexInfoList acts = new IHDActIndexInfoList();
             Assert.Equal(0, c.TranscribeDocOrders(ref news, ref stops, "W1", temps, ref acts));
-            Assert.Equal(1, Count("orders", "order_no = 6 AND billing_attr = 0 AND perform_schedule = '09:30'"));
+            Assert.Equal(1, Count("orders", "order_no = 6 AND billing_attr = 0 AND perform_schedule = '09:30' AND order_type_name = '治疗'"));
             Assert.Equal(2, Count("orders_costs", "order_no = 6"));
             Assert.Equal(1, Count("doctor_orders", "order_no = 1 AND related_order_no = 6 AND order_status = " + (int)IHDEnumOrderStatus.EXECUTE));
             Assert.Equal(1, Count("orders", "order_no = 5 AND stop_doctor = 'D' AND stop_nurse = 'N' AND stop_date_time = '2026-03-02'"));
@@ -259,6 +260,7 @@ namespace TALLEREN.Tests
             Assert.Contains("的停医嘱出错", T.Fault(() => c.TranscribeDocOrders(ref none, ref stops, "W1", temps, ref acts)));
 
             T.Sql("INSERT INTO remind (remind_id, patient_id, visit_id, remind_index) VALUES (-1, 'P8', 1, 'Q2')");
+            T.Sql("INSERT INTO orders_costs (patient_id, visit_id, order_no, order_sub_no, item_no, item_code) VALUES ('P8', 1, 5, 1, 1, 'KEEP')");
             d1.strOrderText = "换药C";
             IHDOrder o = Ord(6, 1, null);
             o.nQueryOrderNo = 6;
@@ -267,6 +269,7 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.CancelTranscribeDocOrders(new IHDDocOrderList { d1 }, new IHDOrderList { o }, true, new IHDActIndexTempList { consult }, ref acts));
             Assert.Equal(0, Count("orders", "order_no = 6"));
             Assert.Equal(0, Count("orders_costs", "order_no = 6"));
+            Assert.Equal(1, Count("orders_costs", "order_no = 5"));
             Assert.Equal(1, Count("doctor_orders", "order_no = 1 AND order_text = '换药C'"));
             Assert.Equal(0, Count("remind", "remind_index = 'Q2'"));
             Assert.Equal(1, Count("remind", "remind_index = 'I1' AND remind_user_name = 'u1' AND remind_type = " + (int)IHDEnumRemindType.DocConsult));

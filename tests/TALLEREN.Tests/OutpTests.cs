@@ -495,11 +495,15 @@ namespace TALLEREN.Tests
             Assert.Equal("Y2", Assert.Single(treats).strItemCode);
             Assert.Equal(1, c.GetOutpTreats(VD, 4, ref treats));
 
-            IHDOutpOrder o = new IHDOutpOrder { strPatientID = "P1", dtVisitDate = VD, nVisitNO = 3, strSerialNO = s1, dtOrderDate = new DateTime(2000, 1, 1) };
+            // The latest order is the one with the highest serial number: 10 after 9.
+            IHDOutpOrder o = new IHDOutpOrder { strPatientID = "P1", dtVisitDate = VD, nVisitNO = 3, strSerialNO = "9" };
+            Assert.Equal(0, c.InsertOutpOrders(ref o));
+            o = new IHDOutpOrder { strPatientID = "P1", dtVisitDate = VD, nVisitNO = 3, strSerialNO = "10", dtOrderDate = new DateTime(2000, 1, 1) };
             Assert.Equal(0, c.InsertOutpOrders(ref o));
             Assert.True((DateTime.Now - o.dtOrderDate.Value).Duration() < TimeSpan.FromHours(1));
             IHDOutpOrder read = null;
             Assert.Equal(0, c.GetOutpOrders(VD, 3, ref read));
+            Assert.Equal("10", read.strSerialNO);
             Assert.Equal(o.dtOrderDate, read.dtOrderDate);
             Assert.Equal(1, c.GetOutpOrders(VD, 4, ref read));
             o.strSerialNO = null;

@@ -284,7 +284,7 @@ namespace TALLEREN.Tests
             T.Sql("DELETE FROM exam_master; DELETE FROM lab_test_master; DELETE FROM adt_log");
             T.Sql("INSERT INTO exam_master (exam_no, patient_id, visti_id, exam_class, exam_date_time) VALUES ('E2', 'P1', 2, 'MR', '2026-03-02'), ('E1', 'P1', 1, 'CT', '2026-03-01')");
             T.Sql("INSERT INTO lab_test_master (test_no, patient_id, visit_id, subject, requested_date_time) VALUES ('L1', 'P1', 1, 'Blood', '2026-03-01')");
-            T.Sql("INSERT INTO adt_log (patient_id, visit_id, log_date_time, action) VALUES ('P1', 1, '2026-03-02', 2), ('P1', 1, '2026-03-01', 1), ('P2', 1, '2026-03-01', 1)");
+            T.Sql("INSERT INTO adt_log (patient_id, visit_id, log_date_time, action) VALUES ('P1', 1, '2026-03-02', 70), ('P1', 1, '2026-03-01', 67), ('P2', 1, '2026-03-01', 67)");
             IIntegViewService c = T.Client<IIntegViewService>(typeof(IntegViewService));
             PatientInfo pat = new PatientInfo { PatientID = "E1", OriginalHospitalID = "H9", OriginalPatientID = "P1" };
             ExamInfoList exams = new ExamInfoList();
@@ -303,9 +303,12 @@ namespace TALLEREN.Tests
             Assert.Equal("Blood", labs[0].LabTestType);
             ADTLogList logs = new ADTLogList();
             Assert.Equal(0, c.GetADTLogList(new ADTLogQry { PatientID = "P1" }, ref logs));
-            Assert.Equal(new[] { "1", "2" }, logs.ConvertAll(x => x.ActionCode));
+            Assert.Equal(new[] { "C", "F" }, logs.ConvertAll(x => x.ActionCode));
+            logs = new ADTLogList();
+            Assert.Equal(0, c.GetADTLogList(new ADTLogQry { PatientID = "P1", ActionCodes = new[] { "C" } }, ref logs));
+            Assert.Equal("C", Assert.Single(logs).ActionCode);
             Assert.Equal(-1, c.GetADTLogList(null, ref logs));
-            Assert.Contains("config.xml", T.Fault(() => c.Initialize()));
+            Assert.Equal(0, c.Initialize());
         }
     }
     [Collection("host")]
@@ -454,9 +457,9 @@ namespace TALLEREN.Tests
         public void Submitting_and_cancelling_records_with_searches_and_counts()
         {
             Seed();
-            T.Sql("INSERT INTO mr_index (patient_id, visti_id, mr_status) VALUES ('P1', 1, 79); INSERT INTO mr_on_line (patient_id, visit_id, request_doctor_id) VALUES ('P1', 1, 'U1')");
+            T.Sql("INSERT INTO mr_index (patient_id, visti_id, mr_status) VALUES ('P1', 1, 79); INSERT INTO mr_on_line (patient_id, visit_id, request_doctor_id) VALUES ('P1', 1, 'DOC1')");
             IRecordService c = Client();
-            Assert.Equal(0, c.SubmitRecord("P1", 1, "U1"));
+            Assert.Equal(0, c.SubmitRecord("P1", 1, "DOC1"));
             Assert.Equal(0, Rows("mr_on_line SET visit_id = 1 WHERE patient_id = 'P1'"));
             IHDSubmitRecordList subs = new IHDSubmitRecordList();
             Assert.Equal(0, c.SearchSubmitRecord(new IHDSubmitRecordQry { strInPNo = "I1" }, ref subs));
@@ -464,7 +467,7 @@ namespace TALLEREN.Tests
             int nCount = 0;
             Assert.Equal(0, c.SearchSubmitRecordCount(new IHDSubmitRecordQry(), ref nCount));
             Assert.Equal(1, nCount);
-            Assert.Equal(1, c.SubmitRecord("P2", 1, "U1"));
+            Assert.Equal(1, c.SubmitRecord("P2", 1, "DOC1"));
             Assert.Equal(E + "strUserID", T.Fault(() => c.CancelSubmitRecord("P1", 1, "DOC1", DAY)));
             IRecordService h = Client();
             using (new OperationContextScope((IContextChannel)h))

@@ -48,9 +48,18 @@ namespace DataDeal
         }
 
         /// <summary>
-        /// 查询并把每行读成一项加到 list，返回查到的行数
+        /// 查询并把每行读成一项放入 list：list 先清空，只含这次查到的行；返回查到的行数
         /// </summary>
         protected int Fill<TItem>(List<TItem> list, IQuery clsQuery, Func<IDictionary, TItem> fnRead)
+        {
+            list.Clear();
+            return Append(list, clsQuery, fnRead);
+        }
+
+        /// <summary>
+        /// 查询并把每行读成一项加到 list 已有的项之后（一个列表由几次查询合成时用），返回查到的行数
+        /// </summary>
+        protected int Append<TItem>(List<TItem> list, IQuery clsQuery, Func<IDictionary, TItem> fnRead)
         {
             IList<IDictionary> listRow = Select(clsQuery);
             foreach (IDictionary r in listRow)
@@ -146,6 +155,11 @@ namespace DataDeal
     /// </summary>
     public static class DAOQueryExtensions
     {
+        /// <summary>
+        /// 不带类型的参数（DbType.Object）：object 的 null 由数据库按所在的列推断类型，任何类型的列都接受
+        /// </summary>
+        private static readonly IType m_clsUntypedType = new UriType(new NHibernate.SqlTypes.SqlType(System.Data.DbType.Object));
+
         public static ISQLQuery P<T>(this ISQLQuery clsQuery, string strName, T value)
         {
             Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
@@ -167,7 +181,7 @@ namespace DataDeal
             }
             else if (t == typeof(object))
             {
-                clsType = o == null ? (IType)NHibernateUtil.String : NHibernateUtil.GuessType(o.GetType());
+                clsType = o == null ? m_clsUntypedType : NHibernateUtil.GuessType(o.GetType());
             }
             else
             {

@@ -24,6 +24,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDrugStorageDeptInfo(ref IHDDrugStorageDeptList clsListDrugStorageDept)
         {
+            clsListDrugStorageDept.Clear();
             IList<IDictionary> listRow = Select(Sql("SELECT storage_code, storage_name, storage_type, upper_storage_code FROM drug_storage_dept ORDER BY storage_type, storage_code"));
             foreach (IDictionary r in listRow)
             {

@@ -47,6 +47,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetStaffGroupDeptList(string strGroupClass, ref IHDGroupDeptInfoList clsGroupDeptInfoList)
         {
+            clsGroupDeptInfoList.Clear();
             IList<IDictionary> listRow = Select(Sql("SELECT g.dept_code, d.dept_name, g.group_code, g.group_name, g.ward_code, w.dept_name AS ward_name FROM staff_group_dict g"
                 + " LEFT JOIN dept_dict d ON d.dept_code = g.dept_code LEFT JOIN dept_dict w ON w.dept_code = g.ward_code"
                 + " WHERE g.group_class = :group_class ORDER BY g.dept_code, g.group_code").P("group_class", strGroupClass));

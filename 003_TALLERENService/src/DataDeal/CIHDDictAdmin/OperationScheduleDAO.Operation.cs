@@ -75,9 +75,10 @@ namespace DataDeal.CIHDDictAdmin
         public int GetOperationScheduleResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {
             int n = 0;
+            clsList.Clear();
             foreach (IHDOperationOperIdInfo o in clsListOperId)
             {
-                n += Fill(clsList, Sql("SELECT patient_id, visit_id, schedule_id FROM operation_schedule"
+                n += Append(clsList, Sql("SELECT patient_id, visit_id, schedule_id FROM operation_schedule"
                     + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id")
                     .P("patient_id", o.strPatientID).P("visit_id", o.nVisitID).P("schedule_id", o.nOperID), r =>
                 {

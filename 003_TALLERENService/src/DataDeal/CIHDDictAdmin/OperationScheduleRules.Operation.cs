@@ -61,7 +61,7 @@ namespace DataDeal.CIHDDictAdmin
         }
 
         /// <summary>
-        /// 给定手术中已预约者的状态，加到 clsList，返回找到的个数
+        /// 给定手术中已预约者的状态，放入 clsList，返回找到的个数
         /// </summary>
         public int GetOperationScheduleResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {

@@ -6,7 +6,7 @@ namespace DataDeal.IHDCaseHistory
     public partial class IHDMedicalQCMSGExpListDAO
     {
         /// <summary>
-        /// 病人（给了就诊时该次）的病案质量反馈，按发出时间排序
+        /// 病人（给了就诊时该次）的病案质量反馈，按发出时间排序；加在 clsList 已有的项之后（规则逐病人合成一个列表）
         /// </summary>
         public int GetMedicalQCMSG(LANNEVELPatientQry q, ref IHDMedicalQCMSGExpList clsList)
         {
@@ -17,7 +17,7 @@ namespace DataDeal.IHDCaseHistory
                 + " WHERE q.patient_id = :patient_id" + (q.nVisitID != null ? " AND q.visit_id = :visit_id" : "")
                 + " ORDER BY q.issued_date_time, q.qc_msg_code").P("patient_id", q.strPatientID);
             if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
-            return Fill(clsList, s, r =>
+            return Append(clsList, s, r =>
             {
                 IHDMedicalQCMSGExp c = new IHDMedicalQCMSGExp();
                 c.strPatientId = S(r, "patient_id");

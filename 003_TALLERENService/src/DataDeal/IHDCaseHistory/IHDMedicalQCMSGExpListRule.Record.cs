@@ -12,6 +12,7 @@ namespace DataDeal.IHDCaseHistory
             m_clsValidate.CheckRequired(clsListPatientQry, "clsListPatientQry");
             m_clsValidate.CheckRequired(clsListMedicalQCMSG, "clsListMedicalQCMSG");
             int n = 0;
+            clsListMedicalQCMSG.Clear();
             foreach (LANNEVELPatientQry q in clsListPatientQry)
             {
                 m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");

@@ -14,7 +14,7 @@ namespace DataDeal.IHDCaseHistory
         {
             StringBuilder sb = new StringBuilder(strSelect + " FROM mr_index i JOIN pat_master_index m ON m.patient_id = i.patient_id"
                 + " LEFT JOIN pat_visit v ON v.patient_id = i.patient_id AND v.visit_id = i.visti_id"
-                + " LEFT JOIN users u ON u.user_id = i.submit_doctor_id WHERE i.mr_status = :status");
+                + " LEFT JOIN users u ON u.db_user = i.submit_doctor_id WHERE i.mr_status = :status");
             if (q.strInPNo != null) sb.Append(" AND m.inp_no = :inp_no");
             if (q.strPatientId != null) sb.Append(" AND i.patient_id = :patient_id");
             if (q.nVisitId != null) sb.Append(" AND i.visti_id = :visit_id");

@@ -214,6 +214,7 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         public int GetTemplateBillInfoList(string strDeptCode, ref IHDTemplateBillMasterList clsList)
         {
+            clsList.Clear();
             IHDTemplateBillMasterList listMaster = new IHDTemplateBillMasterList();
             int nCount = Fill(listMaster, Sql("SELECT * FROM template_bill_master WHERE dept_code = :dept_code ORDER BY template_bill_id")
                 .P("dept_code", strDeptCode), r => new IHDTemplateBillMaster

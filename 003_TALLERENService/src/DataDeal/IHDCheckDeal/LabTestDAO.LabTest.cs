@@ -204,6 +204,7 @@ namespace DataDeal.IHDCheckDeal
             {
                 c.clsListLabTestItem = GetLabTestItems(c.strTestNo);
             }
+            clsList.Clear();
             clsList.AddRange(clsFound);
             return nCount;
         }
@@ -226,9 +227,10 @@ namespace DataDeal.IHDCheckDeal
         public int GetRemindCaption(IHDRemindCaptionQryList clsListQry, ref IHDRemindCaptionList clsList)
         {
             int nCount = 0;
+            clsList.Clear();
             foreach (IHDRemindCaptionQry q in clsListQry)
             {
-                nCount += Fill(clsList, LabSqlWhere("SELECT patient_id, visit_id, subject FROM lab_test_master", "ORDER BY test_no",
+                nCount += Append(clsList, LabSqlWhere("SELECT patient_id, visit_id, subject FROM lab_test_master", "ORDER BY test_no",
                     "result_status = :result_status", "result_status", IHDEnumLabResultStatus.VALIDATE_REPORT,
                     "patient_id = :patient_id", "patient_id", q.strPatientID,
                     "visit_id = :visit_id", "visit_id", q.nVisitID,
@@ -294,6 +296,7 @@ namespace DataDeal.IHDCheckDeal
                         strPrintContext = S(r, "print_context")
                     });
             }
+            clsList.Clear();
             clsList.AddRange(clsFound);
             return nCount;
         }

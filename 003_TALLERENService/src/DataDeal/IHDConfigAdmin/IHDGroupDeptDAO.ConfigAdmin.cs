@@ -33,6 +33,7 @@ namespace DataDeal.IHDConfigAdmin
         public int GetDeptInfoList(string strUserName, string strGroupClass, ref IHDGroupDeptInfoList clsListGroupDeptInfo)
         {
             int nCount = 0;
+            clsListGroupDeptInfo.Clear();
             IHDGroupDeptInfo clsLast = null;
             foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
             {

@@ -10,9 +10,10 @@ namespace DataDeal.IHDDiagTreatAdmin
         public int SearchOutpPrescs(IHDPrescsQryList clsListPresecQry, ref IHDOutpPrescList clsListOutpPresc)
         {
             int nRut = 0;
+            clsListOutpPresc.Clear();
             foreach (LANNEVELPrescsQry q in clsListPresecQry)
             {
-                nRut += Fill(clsListOutpPresc, Sql("SELECT * FROM outp_presc WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
+                nRut += Append(clsListOutpPresc, Sql("SELECT * FROM outp_presc WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
                     .P("visit_date", q.dtVisitDate).P("visit_no", q.nVisitNO), OutpPrescDAO.ReadPresc);
             }
             return nRut;

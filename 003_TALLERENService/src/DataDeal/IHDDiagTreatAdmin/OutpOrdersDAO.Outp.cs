@@ -8,11 +8,11 @@ namespace DataDeal.IHDDiagTreatAdmin
     public partial class OutpOrdersDAO
     {
         /// <summary>
-        /// 一次就诊的门诊医嘱（医嘱单号最大的一张）
+        /// 一次就诊的门诊医嘱（医嘱单号最大的一张；单号是序列取的数字串，按数大小比：位数多的大，位数同时按字面）
         /// </summary>
         public int GetOutpOrders(DateTime dtVisitDate, int nVisitNO, ref IHDOutpOrder clsOutpOrder)
         {
-            IList<IDictionary> list = Select(Sql("SELECT * FROM outp_orders WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no DESC")
+            IList<IDictionary> list = Select(Sql("SELECT * FROM outp_orders WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY length(serial_no) DESC, serial_no DESC")
                 .P("visit_date", dtVisitDate).P("visit_no", nVisitNO));
             if (list.Count > 0)
             {

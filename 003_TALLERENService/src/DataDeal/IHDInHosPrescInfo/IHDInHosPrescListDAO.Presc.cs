@@ -17,6 +17,7 @@ namespace DataDeal.IHDInHosPrescInfo
             if (bVisit) sb.Append(" AND visit_id IN (:visit_ids)");
             ISQLQuery s = Sql(sb.Append(" ORDER BY presc_date, presc_no").ToString()).P("patient_id", strPatientId);
             if (bVisit) s.SetParameterList("visit_ids", nListVisitId);
+            clsList.Clear();
             IHDInHosPrescList listPresc = new IHDInHosPrescList();
             int nCount = Fill(listPresc, s, r => new IHDInHosPresc
             {

@@ -119,20 +119,21 @@ namespace DataDeal.IHDIntegView
                     dict[L(r, "serial_no").Value].ActDepictList.Add(S(r, "depict"));
                 }
             }
+            clsList.Clear();
             clsList.AddRange(clsFound);
             return nCount;
         }
 
         /// <summary>
-        /// ADT 日志（adt_log），动作代码为动作的数值文本
+        /// ADT 日志（adt_log），动作代码为动作数值所代表的字符（如 67 即 "C"）
         /// </summary>
         public int SearchADTLogList(ADTLogQry q, ref ADTLogList clsList)
         {
             bool bCodes = q.ActionCodes != null && q.ActionCodes.Length > 0;
-            StringBuilder sb = new StringBuilder("SELECT visit_id, log_date_time, CAST(action AS varchar) AS action_code FROM adt_log WHERE 1 = 1");
+            StringBuilder sb = new StringBuilder("SELECT visit_id, log_date_time, chr(action) AS action_code FROM adt_log WHERE 1 = 1");
             if (q.PatientID != null) sb.Append(" AND patient_id = :patient_id");
             if (q.VisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (bCodes) sb.Append(" AND CAST(action AS varchar) IN (:action_codes)");
+            if (bCodes) sb.Append(" AND chr(action) IN (:action_codes)");
             ISQLQuery s = Sql(sb.Append(" ORDER BY log_date_time").ToString());
             if (q.PatientID != null) s.P("patient_id", q.PatientID);
             if (q.VisitID != null) s.P("visit_id", q.VisitID);

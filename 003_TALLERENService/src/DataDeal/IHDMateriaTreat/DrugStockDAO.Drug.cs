@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 using NHibernate;
 using TALLEREN.DataModel;
@@ -59,12 +60,12 @@ namespace DataDeal.IHDMateriaTreat
         }
 
         /// <summary>
-        /// 一个库房的药品库存：同药品、规格、厂家、包装的各批次数量合计
+        /// 一个库房的药品库存：同药品、规格、厂家、包装的各批次数量合计；加在 clsList 已有的项之后（DrugService.SearchDrugStock 逐库房合成一个列表）
         /// </summary>
         public int SearchDrugStock(IHDDrugStockQry q, ref IHDDrugStockInfoList clsList)
         {
             const string strStock = "s.storage, s.drug_code, s.drug_spec, s.units, s.firm_id, s.supply_indicator, s.package_spec, s.package_units, s.sub_storage";
-            return Fill(clsList, StockQuery("SELECT " + strStock + ", " + DICT_COLUMNS + ", SUM(s.quantity) AS quantity", q, false, " GROUP BY " + strStock
+            return Append(clsList, StockQuery("SELECT " + strStock + ", " + DICT_COLUMNS + ", SUM(s.quantity) AS quantity", q, false, " GROUP BY " + strStock
                 + ", d.dose_units, d.per_amount, d.administration, d.notes, d.drug_name ORDER BY s.drug_code, s.drug_spec, s.firm_id"), r => ReadStock(r, new IHDDrugStockInfo()));
         }
 
@@ -93,12 +94,23 @@ namespace DataDeal.IHDMateriaTreat
         }
 
         /// <summary>
-        /// 发药扣库存：库房中该药品、规格厂家的库存数量减去 dQuanty
+        /// 发药扣库存：库房中该药品、规格厂家的库存共减去 dQuanty 一次，按效期先后从各批次扣，每批至多扣到 0，
+        /// 不够的记在最后一批；返回批次行数
         /// </summary>
         public int UpdateDrugStockQuanty(string strDrugCode, string strDrugSpecandFirmId, string strStorage, double dQuanty)
         {
-            return Execute(Sql("UPDATE drug_stock SET quantity = quantity - :quantity WHERE drug_code = :drug_code AND drug_spec || firm_id = :spec_firm"
-                + " AND storage = :storage").P("quantity", dQuanty).P("drug_code", strDrugCode).P("spec_firm", strDrugSpecandFirmId).P("storage", strStorage));
+            IList<IDictionary> listBatch = Select(Sql("SELECT CAST(ctid AS varchar) AS row_id, quantity FROM drug_stock WHERE drug_code = :drug_code"
+                + " AND drug_spec || firm_id = :spec_firm AND storage = :storage ORDER BY expire_date FOR UPDATE")
+                .P("drug_code", strDrugCode).P("spec_firm", strDrugSpecandFirmId).P("storage", strStorage));
+            double dLeft = dQuanty;
+            for (int nIndex = 0; nIndex < listBatch.Count; nIndex++)
+            {
+                double dTake = nIndex == listBatch.Count - 1 ? dLeft : System.Math.Min(System.Math.Max(D(listBatch[nIndex], "quantity") ?? 0, 0), dLeft);
+                Execute(Sql("UPDATE drug_stock SET quantity = quantity - :quantity WHERE ctid = CAST(:row_id AS tid)")
+                    .P("quantity", dTake).P("row_id", S(listBatch[nIndex], "row_id")));
+                dLeft -= dTake;
+            }
+            return listBatch.Count;
         }
 
         /// <summary>

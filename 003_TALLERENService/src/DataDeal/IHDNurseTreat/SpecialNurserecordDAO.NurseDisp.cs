@@ -151,11 +151,11 @@ namespace DataDeal.IHDNurseTreat
         }
 
         /// <summary>
-        /// 病区在院病人开始时间在时间段内、医嘱内容含 strKeyword 的医嘱，加到 lstOrder
+        /// 病区在院病人开始时间在时间段内、医嘱内容含 strKeyword 的医嘱，加到 lstOrder 已有的项之后（NurseDispService.GetSpecialAccountContent 由五次查询合成一个列表）
         /// </summary>
         public int GetWardOrderByText(string strWardCode, string strKeyword, DateTime dtFrom, DateTime dtTo, ref IHDOrderList lstOrder)
         {
-            return Fill(lstOrder, Sql("SELECT o.* " + WARD_ORDERS + " AND o.order_text LIKE :keyword"
+            return Append(lstOrder, Sql("SELECT o.* " + WARD_ORDERS + " AND o.order_text LIKE :keyword"
                 + " AND o.start_date_time >= :dt_from AND o.start_date_time <= :dt_to ORDER BY o.patient_id, o.order_no, o.order_sub_no")
                 .P("ward_code", strWardCode).P("keyword", "%" + strKeyword + "%").P("dt_from", dtFrom).P("dt_to", dtTo), ReadOrder);
         }
@@ -194,7 +194,7 @@ namespace DataDeal.IHDNurseTreat
         }
 
         /// <summary>
-        /// 病区在院病人未停的手术医嘱（医嘱类别 OPERATION），加到 lstOrder
+        /// 病区在院病人未停的手术医嘱（医嘱类别 OPERATION），放入 lstOrder
         /// </summary>
         public int GetOperationOrderList(string strWardCode, ref IHDOrderList lstOrder)
         {
@@ -203,7 +203,7 @@ namespace DataDeal.IHDNurseTreat
         }
 
         /// <summary>
-        /// 病区在院病人未停、内容含 strKeyword 的医嘱，加到 lstOrder
+        /// 病区在院病人未停、内容含 strKeyword 的医嘱，放入 lstOrder
         /// </summary>
         public int GetCurrentWardOrderByText(string strWardCode, string strKeyword, ref IHDOrderList lstOrder)
         {

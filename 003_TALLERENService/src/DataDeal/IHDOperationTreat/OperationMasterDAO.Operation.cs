@@ -6,14 +6,15 @@ namespace DataDeal.IHDOperationTreat
     public partial class OperationMasterDAO
     {
         /// <summary>
-        /// 给定的各手术中已执行者的状态，加到 clsList，返回找到的个数
+        /// 给定的各手术中已执行者的状态，放入 clsList，返回找到的个数
         /// </summary>
         public int GetOperationResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {
             int n = 0;
+            clsList.Clear();
             foreach (IHDOperationOperIdInfo o in clsListOperId)
             {
-                n += Fill(clsList, Sql("SELECT patient_id, visit_id, oper_id, oper_result_status FROM operation_master"
+                n += Append(clsList, Sql("SELECT patient_id, visit_id, oper_id, oper_result_status FROM operation_master"
                     + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND oper_id = :oper_id")
                     .P("patient_id", o.strPatientID).P("visit_id", o.nVisitID).P("oper_id", o.nOperID), r =>
                 {

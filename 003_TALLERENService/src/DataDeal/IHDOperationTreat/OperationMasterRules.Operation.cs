@@ -12,7 +12,7 @@ namespace DataDeal.IHDOperationTreat
         public OperationMasterRules(ISession session) : this(new OperationMasterDAO(session)) { }
 
         /// <summary>
-        /// 给定手术中已执行者的状态，加到 clsList，返回找到的个数
+        /// 给定手术中已执行者的状态，放入 clsList，返回找到的个数
         /// </summary>
         public int GetOperationResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {

@@ -21,11 +21,13 @@ namespace DataDeal.IHDOrdersTreat
             return Execute(Sql("INSERT INTO orders (patient_id, visit_id, order_no, order_sub_no, repeat_indicator, order_class, order_text, order_code, dosage,"
                 + " dosage_units, administration, start_date_time, stop_date_time, duration, duration_units, frequency, freq_counter, freq_interval,"
                 + " freq_interval_unit, freq_detail, perform_schedule, perform_result, ordering_dept, doctor, stop_doctor, nurse, stop_nurse, enter_date_time,"
-                + " stop_order_date_time, order_status, drug_billing_attr, billing_attr, last_perform_date_time, last_accting_date_time) VALUES (:patient_id,"
+                + " stop_order_date_time, order_status, drug_billing_attr, billing_attr, last_perform_date_time, last_accting_date_time, order_type_name, hospital_id,"
+                + " order_perform_status, query_order_no, query_order_sub_no) VALUES (:patient_id,"
                 + " :visit_id, :order_no, :order_sub_no, :repeat_indicator, :order_class, :order_text, :order_code, :dosage, :dosage_units, :administration,"
                 + " :start_date_time, :stop_date_time, :duration, :duration_units, :frequency, :freq_counter, :freq_interval, :freq_interval_unit, :freq_detail,"
                 + " :perform_schedule, :perform_result, :ordering_dept, :doctor, :stop_doctor, :nurse, :stop_nurse, :enter_date_time, :stop_order_date_time,"
-                + " :order_status, :drug_billing_attr, :billing_attr, :last_perform_date_time, :last_accting_date_time)")
+                + " :order_status, :drug_billing_attr, :billing_attr, :last_perform_date_time, :last_accting_date_time, :order_type_name, :hospital_id,"
+                + " :order_perform_status, :query_order_no, :query_order_sub_no)")
                 .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("order_no", c.nOrderNo).P("order_sub_no", c.nOrderSubNo)
                 .P("repeat_indicator", c.eRepeatIndicator).P("order_class", c.eOrderClass).P("order_text", c.strOrderText).P("order_code", c.strOrderCode)
                 .P("dosage", c.dDosage).P("dosage_units", c.strDosageUnits).P("administration", c.strAdministration).P("start_date_time", c.dtStartDateTime)
@@ -35,7 +37,9 @@ namespace DataDeal.IHDOrdersTreat
                 .P("ordering_dept", c.strOrderingDept).P("doctor", c.strDoctor).P("stop_doctor", c.strStopDoctor).P("nurse", c.strNurse)
                 .P("stop_nurse", c.strStopNurse).P("enter_date_time", c.dtEnterDateTime).P("stop_order_date_time", c.dtStopOrderDateTime)
                 .P("order_status", c.eOrderStatus).P("drug_billing_attr", c.nDrugBillingAttr).P("billing_attr", c.nBillingAttr)
-                .P("last_perform_date_time", c.dtLastFerformDateTime).P("last_accting_date_time", c.dtLastAcctingDateTime));
+                .P("last_perform_date_time", c.dtLastFerformDateTime).P("last_accting_date_time", c.dtLastAcctingDateTime)
+                .P("order_type_name", c.strOrderTypeName).P("hospital_id", c.strHospitalID).P("order_perform_status", c.strOrderPerformStatus)
+                .P("query_order_no", c.nQueryOrderNo).P("query_order_sub_no", c.nQueryOrderSubNo));
         }
     }
 }

@@ -530,6 +530,7 @@ namespace DataDeal.IHDPatInfo
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
             int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_ORDER), r => ReadOutPatInfo(r));
             AddDiagnosis(listRead, q);
+            clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
         }
@@ -542,6 +543,7 @@ namespace DataDeal.IHDPatInfo
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
             int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadOutPatInfo(r));
             AddDiagnosis(listRead, q);
+            clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
         }
@@ -554,6 +556,7 @@ namespace DataDeal.IHDPatInfo
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
             int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_ORDER), r => ReadOutPatInfo(r));
             AddOperation(listRead);
+            clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
         }
@@ -566,6 +569,7 @@ namespace DataDeal.IHDPatInfo
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
             int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadOutPatInfo(r));
             AddOperation(listRead);
+            clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
         }

@@ -57,6 +57,7 @@ namespace DataDeal.IHDPatInfo
         {
             string[,] arrOrder = { { "TJHL", q.strTJHLOrderCodes }, { "YJHL", q.strYJHLOrderCodes }, { "EJHL", q.strEJHLOrderCodes }, { "SJHL", q.strSJHLOrderCodes } };
             int nRows = 0;
+            clsList.Clear();
             for (int i = 0; i < arrOrder.GetLength(0); i++)
             {
                 nRows += AddSummary(clsList, arrOrder[i, 0], arrOrder[i, 1], "SELECT COALESCE(sum(CAST(COALESCE(stop_date_time, LOCALTIMESTAMP) AS date)"

@@ -53,6 +53,7 @@ namespace DataDeal.IHDSystemPolicy
             m_clsValidate.CheckRequired(clsListSaveMarkMode, "clsListSaveMarkMode");
             string strValue = null;
             int nCount = m_clsDAO.GetPolicyValue(SAVE_MARK_MODE, ref strValue);
+            clsListSaveMarkMode.Clear();
             foreach (char ch in strValue ?? string.Empty)
             {
                 clsListSaveMarkMode.Add((IHDEnumSaveMarkMode)ch);
@@ -68,6 +69,7 @@ namespace DataDeal.IHDSystemPolicy
             m_clsValidate.CheckRequired(clsListComputerValid, "clsListComputerValid");
             string strValue = null;
             int nCount = m_clsDAO.GetPolicyValue(COMPUTER_VALIDATE_MODE, ref strValue);
+            clsListComputerValid.Clear();
             foreach (char ch in strValue ?? string.Empty)
             {
                 clsListComputerValid.Add((IHDEnumComputerValid)ch);
