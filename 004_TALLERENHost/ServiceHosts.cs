@@ -17,14 +17,14 @@ namespace TALLEREN.Host
         public static List<Type> Services()
         {
             List<Type> listService = new List<Type>();
-            foreach (Type t in typeof(IHDWSBase).Assembly.GetTypes())
+            foreach (Type tClass in typeof(IHDWSBase).Assembly.GetTypes())
             {
-                if (t.IsClass && !t.IsAbstract && Contracts(t).Count > 0)
+                if (tClass.IsClass && !tClass.IsAbstract && Contracts(tClass).Count > 0)
                 {
-                    listService.Add(t);
+                    listService.Add(tClass);
                 }
             }
-            listService.Sort((x, y) => string.CompareOrdinal(x.Name, y.Name));
+            listService.Sort((tFirst, tSecond) => string.CompareOrdinal(tFirst.Name, tSecond.Name));
             return listService;
         }
 
@@ -33,7 +33,7 @@ namespace TALLEREN.Host
         /// </summary>
         public static List<Type> Contracts(Type tService)
         {
-            return new List<Type>(tService.GetInterfaces()).FindAll(t => t.Namespace == "TALLEREN.IService");
+            return new List<Type>(tService.GetInterfaces()).FindAll(tInterface => tInterface.Namespace == "TALLEREN.IService");
         }
 
         /// <summary>

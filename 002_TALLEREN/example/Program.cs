@@ -26,7 +26,7 @@ namespace ActExample
             clsActIndex.ActOperator(new IHDActIndexTempList { clsTemp });
             IHDActIndexTempList clsListTemp = new IHDActIndexTempList();
             new ActIndexServiceClient().GetActIndexTemp(ref clsListTemp);
-            Console.WriteLine("ActOperator: stored temps of " + strPatientID + ": " + clsListTemp.FindAll(t => t.strActClientId == strPatientID).Count);
+            Console.WriteLine("ActOperator: stored temps of " + strPatientID + ": " + clsListTemp.FindAll(clsStoredTemp => clsStoredTemp.strActClientId == strPatientID).Count);
 
             IHDActIndexInfoList clsListInfo = new IHDActIndexInfoList
             {
@@ -54,7 +54,7 @@ namespace ActExample
             IHDActInfoDictList clsListDict = new IHDActInfoDictList();
             nRet = clsActIndex.GetActDict(ref clsListDict);
             Console.Write("GetActDict: ret=" + nRet + ", codes:");
-            clsListDict.ForEach(d => Console.Write(" " + d.strActCode + "=" + d.strActName));
+            clsListDict.ForEach(clsDict => Console.Write(" " + clsDict.strActCode + "=" + clsDict.strActName));
             Console.WriteLine();
 
             IHDActIndexInfoList clsListFound = new IHDActIndexInfoList();
@@ -110,18 +110,18 @@ namespace ActExample
         private static void ShowActs(string strOperation, int nRet, IEnumerable<IHDActIndexInfo> listAct)
         {
             Console.WriteLine(strOperation + ": ret=" + nRet);
-            foreach (IHDActIndexInfo a in listAct)
+            foreach (IHDActIndexInfo clsActIndexInfo in listAct)
             {
-                Console.WriteLine(string.Format("  lActID={0} {1}/{2} {3} {4:HH:mm} status={5}", a.lActID, a.strActSubClassCode, a.strActCode, a.strActTitle, a.dtActTime, a.strActStatusCode));
+                Console.WriteLine(string.Format("  lActID={0} {1}/{2} {3} {4:HH:mm} status={5}", clsActIndexInfo.lActID, clsActIndexInfo.strActSubClassCode, clsActIndexInfo.strActCode, clsActIndexInfo.strActTitle, clsActIndexInfo.dtActTime, clsActIndexInfo.strActStatusCode));
             }
         }
 
         private static void ShowReminds(string strOperation, int nRet, IEnumerable<IHDRemind> listRemind)
         {
             Console.WriteLine(strOperation + ": ret=" + nRet);
-            foreach (IHDRemind r in listRemind)
+            foreach (IHDRemind clsRemind in listRemind)
             {
-                Console.WriteLine(string.Format("  lRemindID={0} {1} deleted={2}", r.lRemindID, r.strRemindDepict, r.nDeleteFlag));
+                Console.WriteLine(string.Format("  lRemindID={0} {1} deleted={2}", clsRemind.lRemindID, clsRemind.strRemindDepict, clsRemind.nDeleteFlag));
             }
         }
     }

@@ -95,7 +95,7 @@ namespace ActServer
         /// </summary>
         public int GetActIndex(IHDActQry clsActQry, ref IHDActIndexInfoList clsListActIndex)
         {
-            return Find(a => Match(a, clsActQry), ref clsListActIndex);
+            return Find(clsAct => Match(clsAct, clsActQry), ref clsListActIndex);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace ActServer
         /// </summary>
         public int GetOrderByActIndex(IHDActDetailQuery clsOrderActQry, ref IHDActIndexInfoList clsListActIndex)
         {
-            return Find(a => Match(a, clsOrderActQry), ref clsListActIndex);
+            return Find(clsAct => Match(clsAct, clsOrderActQry), ref clsListActIndex);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace ActServer
         /// </summary>
         public int GetVitalSignByActIndex(IHDActDetailQuery clsVitalSignActQry, ref IHDActIndexInfoList clsListActIndex)
         {
-            return Find(a => Match(a, clsVitalSignActQry), ref clsListActIndex);
+            return Find(clsAct => Match(clsAct, clsVitalSignActQry), ref clsListActIndex);
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace ActServer
         /// </summary>
         public int GetVitalSignAndCustomizeSignInfo(IHDActDetailQuery clsVitalSignActQry, string[] listItemName, ref IHDActIndexInfoList clsListActIndex)
         {
-            return Find(a => Match(a, clsVitalSignActQry)
-                && (listItemName == null || listItemName.Length == 0 || Array.IndexOf(listItemName, a.strActTitle) >= 0), ref clsListActIndex);
+            return Find(clsAct => Match(clsAct, clsVitalSignActQry)
+                && (listItemName == null || listItemName.Length == 0 || Array.IndexOf(listItemName, clsAct.strActTitle) >= 0), ref clsListActIndex);
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace ActServer
         /// </summary>
         public int GetActIndexByQueryList(IHDActQueryList clsListActQry, ref IHDActIndexInfoList clsListActIndex)
         {
-            return Find(a => clsListActQry.Exists(q => Match(a, q)), ref clsListActIndex);
+            return Find(clsAct => clsListActQry.Exists(clsQry => Match(clsAct, clsQry)), ref clsListActIndex);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace ActServer
         public int SearchRemind(IHDRemindQry clsRemindQry, ref IHDRemindList clsListRemind)
         {
             clsListRemind = new IHDRemindList();
-            clsListRemind.AddRange(m_clsListRemind.FindAll(r => Match(r, clsRemindQry)));
+            clsListRemind.AddRange(m_clsListRemind.FindAll(clsStored => Match(clsStored, clsRemindQry)));
             return Result(clsListRemind.Count);
         }
 
@@ -187,7 +187,7 @@ namespace ActServer
         {
             clsInfo.lActID = ++m_lLastID;
             m_clsListActIndex.Add(clsInfo);
-            if (!m_clsListActDict.Exists(d => d.strActCode == clsInfo.strActCode))
+            if (!m_clsListActDict.Exists(clsDict => clsDict.strActCode == clsInfo.strActCode))
             {
                 m_clsListActDict.Add(new IHDActInfoDict { strActCode = clsInfo.strActCode, strActName = clsInfo.strActDepict, strActClassCode = clsInfo.strActClassCode, strActSubClassCode = clsInfo.strActSubClassCode });
             }
@@ -195,7 +195,7 @@ namespace ActServer
 
         private int UpdateActIndex(IHDActIndexInfo clsInfo)
         {
-            int nIndex = m_clsListActIndex.FindIndex(a => a.lActID == clsInfo.lActID);
+            int nIndex = m_clsListActIndex.FindIndex(clsAct => clsAct.lActID == clsInfo.lActID);
             if (nIndex < 0)
             {
                 return 0;
@@ -216,7 +216,7 @@ namespace ActServer
             }
             foreach (IHDRemind clsRemind in clsListUpdate ?? new IHDRemindList())
             {
-                int nIndex = m_clsListRemind.FindIndex(r => r.lRemindID == clsRemind.lRemindID);
+                int nIndex = m_clsListRemind.FindIndex(clsStored => clsStored.lRemindID == clsRemind.lRemindID);
                 if (nIndex >= 0)
                 {
                     m_clsListRemind[nIndex] = clsRemind;
@@ -229,13 +229,13 @@ namespace ActServer
         private int DeleteReminds(IHDDeleteRemindList clsListDelete)
         {
             int nCount = 0;
-            foreach (IHDRemind r in m_clsListRemind)
+            foreach (IHDRemind clsRemind in m_clsListRemind)
             {
-                if (r.nDeleteFlag != 1 && (clsListDelete ?? new IHDDeleteRemindList()).Exists(d => Is(d.strPatientID, r.strPatientID)
-                    && Among(d.nListVisitID, r.nVisitID) && Among(d.eListRemindType, r.eRemindType) && Is(d.strRemindIndex, r.strRemindIndex)
-                    && Is(d.dtStartDateTime, r.dtStartDateTime) && Is(d.lRemindID, r.lRemindID)))
+                if (clsRemind.nDeleteFlag != 1 && (clsListDelete ?? new IHDDeleteRemindList()).Exists(clsDelete => Is(clsDelete.strPatientID, clsRemind.strPatientID)
+                    && Among(clsDelete.nListVisitID, clsRemind.nVisitID) && Among(clsDelete.eListRemindType, clsRemind.eRemindType) && Is(clsDelete.strRemindIndex, clsRemind.strRemindIndex)
+                    && Is(clsDelete.dtStartDateTime, clsRemind.dtStartDateTime) && Is(clsDelete.lRemindID, clsRemind.lRemindID)))
                 {
-                    r.nDeleteFlag = 1;
+                    clsRemind.nDeleteFlag = 1;
                     nCount++;
                 }
             }
@@ -249,27 +249,27 @@ namespace ActServer
             return Result(clsListActIndex.Count);
         }
 
-        private static bool Match(IHDActIndexInfo a, IHDActQry q)
+        private static bool Match(IHDActIndexInfo clsActIndexInfo, IHDActQry clsActQry)
         {
-            return q == null || (Is(q.lActID, a.lActID) && Is(q.strActCode, a.strActCode) && Is(q.strActSubClassCode, a.strActSubClassCode)
-                && Is(q.strActStatusCode, a.strActStatusCode) && Is(q.strObjectID, a.strObjectID) && Is(q.nVisitID, a.nVisitID)
-                && Is(q.dtVisitDate, a.dtVisitDate) && Is(q.strIndex1, a.strIndex1) && Is(q.strIndex2, a.strIndex2) && Is(q.strIndex3, a.strIndex3)
-                && Within(a.dtActTime, q.dtActTimeFrom, q.dtActTimeTo) && Within(a.dtActLastModifyTime, q.dtModifyTimeFrom, q.dtModifyTimeTo));
+            return clsActQry == null || (Is(clsActQry.lActID, clsActIndexInfo.lActID) && Is(clsActQry.strActCode, clsActIndexInfo.strActCode) && Is(clsActQry.strActSubClassCode, clsActIndexInfo.strActSubClassCode)
+                && Is(clsActQry.strActStatusCode, clsActIndexInfo.strActStatusCode) && Is(clsActQry.strObjectID, clsActIndexInfo.strObjectID) && Is(clsActQry.nVisitID, clsActIndexInfo.nVisitID)
+                && Is(clsActQry.dtVisitDate, clsActIndexInfo.dtVisitDate) && Is(clsActQry.strIndex1, clsActIndexInfo.strIndex1) && Is(clsActQry.strIndex2, clsActIndexInfo.strIndex2) && Is(clsActQry.strIndex3, clsActIndexInfo.strIndex3)
+                && Within(clsActIndexInfo.dtActTime, clsActQry.dtActTimeFrom, clsActQry.dtActTimeTo) && Within(clsActIndexInfo.dtActLastModifyTime, clsActQry.dtModifyTimeFrom, clsActQry.dtModifyTimeTo));
         }
 
-        private static bool Match(IHDActIndexInfo a, IHDActDetailQuery q)
+        private static bool Match(IHDActIndexInfo clsActIndexInfo, IHDActDetailQuery clsActDetailQuery)
         {
-            return q == null || (Is(q.strActCode, a.strActCode) && Is(q.strActSubClassCode, a.strActSubClassCode) && Is(q.strActStatusCode, a.strActStatusCode)
-                && Is(q.strObjectID, a.strObjectID) && Is(q.strActKeyWord, a.strActKeyWord) && Within(a.dtActTime, q.dtActTimeFrom, q.dtActTimeTo));
+            return clsActDetailQuery == null || (Is(clsActDetailQuery.strActCode, clsActIndexInfo.strActCode) && Is(clsActDetailQuery.strActSubClassCode, clsActIndexInfo.strActSubClassCode) && Is(clsActDetailQuery.strActStatusCode, clsActIndexInfo.strActStatusCode)
+                && Is(clsActDetailQuery.strObjectID, clsActIndexInfo.strObjectID) && Is(clsActDetailQuery.strActKeyWord, clsActIndexInfo.strActKeyWord) && Within(clsActIndexInfo.dtActTime, clsActDetailQuery.dtActTimeFrom, clsActDetailQuery.dtActTimeTo));
         }
 
-        private static bool Match(IHDRemind r, IHDRemindQry q)
+        private static bool Match(IHDRemind clsRemind, IHDRemindQry clsRemindQry)
         {
-            return q == null || (Among(q.eListRemindType, r.eRemindType) && Is(q.strRemindUserID, r.strRemindUserID) && Is(q.nDeleteFlag, r.nDeleteFlag)
-                && Is(q.strRemindIndex, r.strRemindIndex) && Is(q.dtStartDateTime, r.dtStartDateTime) && Is(q.lRemindID, r.lRemindID)
-                && Among(q.clsRemindIDList, r.lRemindID) && Is(q.strRemindUserName, r.strRemindUserName)
-                && (q.clsListPatientQry == null || q.clsListPatientQry.Count == 0
-                    || q.clsListPatientQry.Exists(p => Is(p.strPatientID, r.strPatientID) && Is(p.nVisitID, r.nVisitID))));
+            return clsRemindQry == null || (Among(clsRemindQry.eListRemindType, clsRemind.eRemindType) && Is(clsRemindQry.strRemindUserID, clsRemind.strRemindUserID) && Is(clsRemindQry.nDeleteFlag, clsRemind.nDeleteFlag)
+                && Is(clsRemindQry.strRemindIndex, clsRemind.strRemindIndex) && Is(clsRemindQry.dtStartDateTime, clsRemind.dtStartDateTime) && Is(clsRemindQry.lRemindID, clsRemind.lRemindID)
+                && Among(clsRemindQry.clsRemindIDList, clsRemind.lRemindID) && Is(clsRemindQry.strRemindUserName, clsRemind.strRemindUserName)
+                && (clsRemindQry.clsListPatientQry == null || clsRemindQry.clsListPatientQry.Count == 0
+                    || clsRemindQry.clsListPatientQry.Exists(clsPatient => Is(clsPatient.strPatientID, clsRemind.strPatientID) && Is(clsPatient.nVisitID, clsRemind.nVisitID))));
         }
 
         /// <summary>

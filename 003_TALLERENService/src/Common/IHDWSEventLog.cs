@@ -45,9 +45,9 @@ namespace TALLEREN.ActCommon
         /// <summary>
         /// 记录异常
         /// </summary>
-        public static void WriteLog(Exception e, eLogLevel eLevel, string strSource, string strClientID)
+        public static void WriteLog(Exception clsException, eLogLevel eLevel, string strSource, string strClientID)
         {
-            Write(string.Format("[{0}] client {1} {2} {3}", eLevel, strClientID, strSource, e));
+            Write(string.Format("[{0}] client {1} {2} {3}", eLevel, strClientID, strSource, clsException));
         }
 
         /// <summary>
@@ -69,9 +69,9 @@ namespace TALLEREN.ActCommon
         /// <summary>
         /// 记录 CA 异常
         /// </summary>
-        public static void WriteCALog(Exception e, eLogLevel eLevel, string strSource)
+        public static void WriteCALog(Exception clsException, eLogLevel eLevel, string strSource)
         {
-            Write(string.Format("[{0}] CA {1} {2}", eLevel, strSource, e));
+            Write(string.Format("[{0}] CA {1} {2}", eLevel, strSource, clsException));
         }
     }
 }

@@ -62,9 +62,9 @@ namespace DataDeal
         protected int Append<TItem>(List<TItem> list, IQuery clsQuery, Func<IDictionary, TItem> fnRead)
         {
             IList<IDictionary> listRow = Select(clsQuery);
-            foreach (IDictionary r in listRow)
+            foreach (IDictionary clsRow in listRow)
             {
-                list.Add(fnRead(r));
+                list.Add(fnRead(clsRow));
             }
             return listRow.Count;
         }
@@ -90,7 +90,7 @@ namespace DataDeal
         /// </summary>
         protected long NextVal(string strSequence)
         {
-            return Convert.ToInt64(Scalar(Sql("SELECT nextval(:seq)").P("seq", strSequence)));
+            return Convert.ToInt64(Scalar(Sql("SELECT nextval(:seq)").SetParam("seq", strSequence)));
         }
 
         /// <summary>
@@ -102,50 +102,50 @@ namespace DataDeal
         }
 
         #region 读列值
-        protected static object V(IDictionary r, string strColumn)
+        protected static object ReadValue(IDictionary clsRow, string strColumn)
         {
-            object o = r[strColumn];
-            return (o == null || o is DBNull) ? null : o;
+            object objValue = clsRow[strColumn];
+            return (objValue == null || objValue is DBNull) ? null : objValue;
         }
-        protected static string S(IDictionary r, string strColumn)
+        protected static string ReadString(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? null : Convert.ToString(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? null : Convert.ToString(objValue);
         }
-        protected static int? N(IDictionary r, string strColumn)
+        protected static int? ReadInt(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? (int?)null : Convert.ToInt32(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (int?)null : Convert.ToInt32(objValue);
         }
-        protected static long? L(IDictionary r, string strColumn)
+        protected static long? ReadLong(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? (long?)null : Convert.ToInt64(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (long?)null : Convert.ToInt64(objValue);
         }
-        protected static double? D(IDictionary r, string strColumn)
+        protected static double? ReadDouble(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? (double?)null : Convert.ToDouble(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (double?)null : Convert.ToDouble(objValue);
         }
-        protected static decimal? M(IDictionary r, string strColumn)
+        protected static decimal? ReadDecimal(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? (decimal?)null : Convert.ToDecimal(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (decimal?)null : Convert.ToDecimal(objValue);
         }
-        protected static DateTime? DT(IDictionary r, string strColumn)
+        protected static DateTime? ReadDateTime(IDictionary clsRow, string strColumn)
         {
-            object o = V(r, strColumn);
-            return o == null ? (DateTime?)null : Convert.ToDateTime(o);
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (DateTime?)null : Convert.ToDateTime(objValue);
         }
-        protected static char? C(IDictionary r, string strColumn)
+        protected static char? ReadChar(IDictionary clsRow, string strColumn)
         {
-            string s = S(r, strColumn);
-            return string.IsNullOrEmpty(s) ? (char?)null : s[0];
+            string strValue = ReadString(clsRow, strColumn);
+            return string.IsNullOrEmpty(strValue) ? (char?)null : strValue[0];
         }
-        protected static T? E<T>(IDictionary r, string strColumn) where T : struct
+        protected static T? ReadEnum<T>(IDictionary clsRow, string strColumn) where T : struct
         {
-            object o = V(r, strColumn);
-            return o == null ? (T?)null : (T)Enum.ToObject(typeof(T), Convert.ToInt32(o));
+            object objValue = ReadValue(clsRow, strColumn);
+            return objValue == null ? (T?)null : (T)Enum.ToObject(typeof(T), Convert.ToInt32(objValue));
         }
         #endregion
     }
@@ -160,34 +160,34 @@ namespace DataDeal
         /// </summary>
         private static readonly IType m_clsUntypedType = new UriType(new NHibernate.SqlTypes.SqlType(System.Data.DbType.Object));
 
-        public static ISQLQuery P<T>(this ISQLQuery clsQuery, string strName, T value)
+        public static ISQLQuery SetParam<T>(this ISQLQuery clsQuery, string strName, T value)
         {
-            Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
-            object o = value;
+            Type clsValueType = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            object objValue = value;
             IType clsType;
-            if (t.IsEnum)
+            if (clsValueType.IsEnum)
             {
                 clsType = NHibernateUtil.Int32;
-                if (o != null) o = Convert.ToInt32(o);
+                if (objValue != null) objValue = Convert.ToInt32(objValue);
             }
-            else if (t == typeof(char))
+            else if (clsValueType == typeof(char))
             {
                 clsType = NHibernateUtil.String;
-                if (o != null) o = o.ToString();
+                if (objValue != null) objValue = objValue.ToString();
             }
-            else if (t == typeof(DateTime))
+            else if (clsValueType == typeof(DateTime))
             {
                 clsType = NHibernateUtil.DateTime;
             }
-            else if (t == typeof(object))
+            else if (clsValueType == typeof(object))
             {
-                clsType = o == null ? m_clsUntypedType : NHibernateUtil.GuessType(o.GetType());
+                clsType = objValue == null ? m_clsUntypedType : NHibernateUtil.GuessType(objValue.GetType());
             }
             else
             {
-                clsType = NHibernateUtil.GuessType(t);
+                clsType = NHibernateUtil.GuessType(clsValueType);
             }
-            clsQuery.SetParameter(strName, o, clsType);
+            clsQuery.SetParameter(strName, objValue, clsType);
             return clsQuery;
         }
     }

@@ -24,12 +24,12 @@ namespace TALLEREN.ActCommon.ActLog
         /// 记录异常
         /// </summary>
         /// <param name="strSource">出处</param>
-        /// <param name="e">异常</param>
-        public void WriteLog(string strSource, Exception e)
+        /// <param name="ex">异常</param>
+        public void WriteLog(string strSource, Exception ex)
         {
             lock (m_objLock)
             {
-                File.AppendAllText(m_strLogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1}: {2}{3}", DateTime.Now, strSource, e, Environment.NewLine));
+                File.AppendAllText(m_strLogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1}: {2}{3}", DateTime.Now, strSource, ex, Environment.NewLine));
             }
         }
     }

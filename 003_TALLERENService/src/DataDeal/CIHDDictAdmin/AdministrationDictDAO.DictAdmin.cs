@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDrugAdminList(ref IHDDrugAdminList clsListDrugAdmin)
         {
-            return Fill(clsListDrugAdmin, Sql("SELECT serial_no, administration_code, administration_name, input_code FROM administration_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDrugAdmin, Sql("SELECT serial_no, administration_code, administration_name, input_code FROM administration_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELDrugAdmin cls = new LANNEVELDrugAdmin();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strAdministrationCode = S(r, "administration_code");
-                cls.strAdministrationName = S(r, "administration_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strAdministrationCode = ReadString(clsRow, "administration_code");
+                cls.strAdministrationName = ReadString(clsRow, "administration_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

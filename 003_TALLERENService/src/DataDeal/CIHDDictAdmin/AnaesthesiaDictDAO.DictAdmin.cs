@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetAnaesthesiaList(ref IHDAnaesthesiaList clsListAnaesthesia)
         {
-            return Fill(clsListAnaesthesia, Sql("SELECT serial_no, anaesthesia_code, anaesthesia_name, input_code FROM anaesthesia_dict ORDER BY serial_no"), r =>
+            return Fill(clsListAnaesthesia, Sql("SELECT serial_no, anaesthesia_code, anaesthesia_name, input_code FROM anaesthesia_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDAnaesthesia cls = new IHDAnaesthesia();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chAnaesthesiaCode = C(r, "anaesthesia_code");
-                cls.strAnaesthesiaName = S(r, "anaesthesia_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chAnaesthesiaCode = ReadChar(clsRow, "anaesthesia_code");
+                cls.strAnaesthesiaName = ReadString(clsRow, "anaesthesia_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

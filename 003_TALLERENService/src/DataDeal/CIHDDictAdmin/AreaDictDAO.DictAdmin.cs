@@ -11,10 +11,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetAreaNameByCode(string strAreaCode, ref string strAreaName)
         {
-            IList<IDictionary> list = Select(Sql("SELECT area_name FROM area_dict WHERE area_code = :code").P("code", strAreaCode));
+            IList<IDictionary> list = Select(Sql("SELECT area_name FROM area_dict WHERE area_code = :code").SetParam("code", strAreaCode));
             if (list.Count > 0)
             {
-                strAreaName = S(list[0], "area_name");
+                strAreaName = ReadString(list[0], "area_name");
             }
             return list.Count;
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBedApprovedTypeList(ref IHDBedApprovedTypeList clsListBedApprovedType)
         {
-            return Fill(clsListBedApprovedType, Sql("SELECT serial_no, bed_approved_type, bed_approved_type_name, input_code FROM bed_approved_type_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBedApprovedType, Sql("SELECT serial_no, bed_approved_type, bed_approved_type_name, input_code FROM bed_approved_type_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDBedApprovedType cls = new IHDBedApprovedType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eBedApprovedType = E<IHDEnumBedApprovedType>(r, "bed_approved_type");
-                cls.strBedApprovedTypeName = S(r, "bed_approved_type_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eBedApprovedType = ReadEnum<IHDEnumBedApprovedType>(clsRow, "bed_approved_type");
+                cls.strBedApprovedTypeName = ReadString(clsRow, "bed_approved_type_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBedClassList(ref IHDBedClassList clsListBedClass)
         {
-            return Fill(clsListBedClass, Sql("SELECT serial_no, bed_class_code, bed_class_name, input_code FROM bed_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBedClass, Sql("SELECT serial_no, bed_class_code, bed_class_name, input_code FROM bed_class_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDBedClass cls = new IHDBedClass();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strBedClassCode = S(r, "bed_class_code");
-                cls.strBedClassName = S(r, "bed_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strBedClassCode = ReadString(clsRow, "bed_class_code");
+                cls.strBedClassName = ReadString(clsRow, "bed_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

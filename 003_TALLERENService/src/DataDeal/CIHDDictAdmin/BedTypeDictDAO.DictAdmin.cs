@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBedTypeList(ref IHDBedTypeList clsListBedType)
         {
-            return Fill(clsListBedType, Sql("SELECT serial_no, bed_type, bed_type_name, input_code FROM bed_type_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBedType, Sql("SELECT serial_no, bed_type, bed_type_name, input_code FROM bed_type_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDBedType cls = new IHDBedType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eBedType = E<IHDEnumBedType>(r, "bed_type");
-                cls.strBedTypeName = S(r, "bed_type_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eBedType = ReadEnum<IHDEnumBedType>(clsRow, "bed_type");
+                cls.strBedTypeName = ReadString(clsRow, "bed_type_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

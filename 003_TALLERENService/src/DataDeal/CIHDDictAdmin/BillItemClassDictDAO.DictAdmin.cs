@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBillItemClassDictList(ref IHDBillItemClassDictInfoList clsListBillItemClassDictInfo)
         {
-            return Fill(clsListBillItemClassDictInfo, Sql("SELECT serial_no, class_code, class_name, input_code FROM bill_item_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBillItemClassDictInfo, Sql("SELECT serial_no, class_code, class_name, input_code FROM bill_item_class_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDBillItemClassDictInfo cls = new IHDBillItemClassDictInfo();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strClassCode = C(r, "class_code");
-                cls.strClassName = S(r, "class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strClassCode = ReadChar(clsRow, "class_code");
+                cls.strClassName = ReadString(clsRow, "class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

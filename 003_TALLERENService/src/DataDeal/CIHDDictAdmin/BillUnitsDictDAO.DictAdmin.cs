@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBillUnitsList(ref IHBillUnitsList clsListBillUnits)
         {
-            return Fill(clsListBillUnits, Sql("SELECT serial_no, bill_units_code, bill_units_name, input_code FROM bill_units_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBillUnits, Sql("SELECT serial_no, bill_units_code, bill_units_name, input_code FROM bill_units_dict ORDER BY serial_no"), clsRow =>
             {
                 IHBillUnits cls = new IHBillUnits();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strBillUnitsCode = S(r, "bill_units_code");
-                cls.strBillUnitsName = S(r, "bill_units_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strBillUnitsCode = ReadString(clsRow, "bill_units_code");
+                cls.strBillUnitsName = ReadString(clsRow, "bill_units_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

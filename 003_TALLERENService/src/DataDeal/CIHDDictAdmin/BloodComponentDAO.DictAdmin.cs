@@ -10,17 +10,17 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBloodComponentList(ref IHDBloodComponentList clsListBloodComponent)
         {
-            return Fill(clsListBloodComponent, Sql("SELECT blood_type, blood_type_name, blood_match, unit, stop_date, temperature, useful_life, sort_num FROM blood_component ORDER BY sort_num"), r =>
+            return Fill(clsListBloodComponent, Sql("SELECT blood_type, blood_type_name, blood_match, unit, stop_date, temperature, useful_life, sort_num FROM blood_component ORDER BY sort_num"), clsRow =>
             {
                 IHDBloodComponent cls = new IHDBloodComponent();
-                cls.strBloodType = S(r, "blood_type");
-                cls.strBloodTypeName = S(r, "blood_type_name");
-                cls.bBloodMatch = Convert.ToBoolean(V(r, "blood_match") ?? false);
-                cls.strUnit = S(r, "unit");
-                cls.dtStopDate = DT(r, "stop_date");
-                cls.strTemperature = S(r, "temperature");
-                cls.nUsefulLife = N(r, "useful_life");
-                cls.nSortNum = N(r, "sort_num");
+                cls.strBloodType = ReadString(clsRow, "blood_type");
+                cls.strBloodTypeName = ReadString(clsRow, "blood_type_name");
+                cls.bBloodMatch = Convert.ToBoolean(ReadValue(clsRow, "blood_match") ?? false);
+                cls.strUnit = ReadString(clsRow, "unit");
+                cls.dtStopDate = ReadDateTime(clsRow, "stop_date");
+                cls.strTemperature = ReadString(clsRow, "temperature");
+                cls.nUsefulLife = ReadInt(clsRow, "useful_life");
+                cls.nSortNum = ReadInt(clsRow, "sort_num");
                 return cls;
             });
         }

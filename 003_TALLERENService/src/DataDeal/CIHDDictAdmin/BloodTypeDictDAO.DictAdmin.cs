@@ -9,12 +9,12 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetBloodTypeList(ref IHDBloodTypeList clsListBloodType)
         {
-            return Fill(clsListBloodType, Sql("SELECT serial_no, blood_type_code, blood_type_name FROM blood_type_dict ORDER BY serial_no"), r =>
+            return Fill(clsListBloodType, Sql("SELECT serial_no, blood_type_code, blood_type_name FROM blood_type_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELBloodType cls = new LANNEVELBloodType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strBloodTypeCode = S(r, "blood_type_code");
-                cls.strBloodTypeName = S(r, "blood_type_name");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strBloodTypeCode = ReadString(clsRow, "blood_type_code");
+                cls.strBloodTypeName = ReadString(clsRow, "blood_type_name");
                 return cls;
             });
         }

@@ -12,12 +12,12 @@ namespace DataDeal.CIHDDictAdmin
         {
             return Fill(clsList, Sql("SELECT * FROM bzdm_vs_ybdm z WHERE z.charge_type = :charge_type AND z.dm IN (SELECT b.item_code FROM inp_bill_detail b"
                 + " WHERE b.patient_id = :patient_id AND b.visit_id = :visit_id) ORDER BY z.dm, z.gg")
-                .P("charge_type", strChargeType).P("patient_id", strPatientID).P("visit_id", nVisitID), r => new IHDBZDM_VS_YBDM
+                .SetParam("charge_type", strChargeType).SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow => new IHDBZDM_VS_YBDM
                 {
-                    StrChargeType = S(r, "charge_type"), StrDM = S(r, "dm"), StrMC = S(r, "mc"), StrGG = S(r, "gg"), StrDW = S(r, "dw"),
-                    StrYBDM = S(r, "ybdm"), StrYBMC = S(r, "ybmc"), StrYBDW = S(r, "ybdw"), StrMZFL = S(r, "mzfl"), StrZYFL = S(r, "zyfl"),
-                    StrSFYB = S(r, "sfyb"), StrZFBL = S(r, "zfbl"), dYBDJ = M(r, "ybdj"), StrPYT = S(r, "pyt"), StrOPER = S(r, "oper"),
-                    DtOpdate = DT(r, "opdate") ?? DateTime.MinValue, StrMemo = S(r, "memo")
+                    StrChargeType = ReadString(clsRow, "charge_type"), StrDM = ReadString(clsRow, "dm"), StrMC = ReadString(clsRow, "mc"), StrGG = ReadString(clsRow, "gg"), StrDW = ReadString(clsRow, "dw"),
+                    StrYBDM = ReadString(clsRow, "ybdm"), StrYBMC = ReadString(clsRow, "ybmc"), StrYBDW = ReadString(clsRow, "ybdw"), StrMZFL = ReadString(clsRow, "mzfl"), StrZYFL = ReadString(clsRow, "zyfl"),
+                    StrSFYB = ReadString(clsRow, "sfyb"), StrZFBL = ReadString(clsRow, "zfbl"), dYBDJ = ReadDecimal(clsRow, "ybdj"), StrPYT = ReadString(clsRow, "pyt"), StrOPER = ReadString(clsRow, "oper"),
+                    DtOpdate = ReadDateTime(clsRow, "opdate") ?? DateTime.MinValue, StrMemo = ReadString(clsRow, "memo")
                 });
         }
     }

@@ -10,15 +10,15 @@ namespace DataDeal.CIHDDictAdmin
         public int GetBZDMList(string strChargeType, string strDrugCode, ref IHDBZDMVSYBDMList clsBZDMVSYBDMList)
         {
             return Fill(clsBZDMVSYBDMList, Sql("SELECT ybmc, zfbl, mc, gg, dw, memo FROM bzdm_vs_ybdm WHERE charge_type = :charge_type AND dm = :dm ORDER BY ybmc")
-                .P("charge_type", strChargeType).P("dm", strDrugCode), r =>
+                .SetParam("charge_type", strChargeType).SetParam("dm", strDrugCode), clsRow =>
             {
                 IHDBZDMVSYBDM cls = new IHDBZDMVSYBDM();
-                cls.strYBMC = S(r, "ybmc");
-                cls.strZFBL = S(r, "zfbl");
-                cls.strMC = S(r, "mc");
-                cls.strGG = S(r, "gg");
-                cls.strDW = S(r, "dw");
-                cls.strMemo = S(r, "memo");
+                cls.strYBMC = ReadString(clsRow, "ybmc");
+                cls.strZFBL = ReadString(clsRow, "zfbl");
+                cls.strMC = ReadString(clsRow, "mc");
+                cls.strGG = ReadString(clsRow, "gg");
+                cls.strDW = ReadString(clsRow, "dw");
+                cls.strMemo = ReadString(clsRow, "memo");
                 return cls;
             });
         }

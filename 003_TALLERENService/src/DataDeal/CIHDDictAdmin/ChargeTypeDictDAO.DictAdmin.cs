@@ -11,13 +11,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetChargeTypeList(ref IHDChargeTypeList clsListChargeType)
         {
-            return Fill(clsListChargeType, Sql("SELECT serial_no, charge_type_code, charge_type_name, charge_price_indicator FROM charge_type_dict ORDER BY serial_no, charge_type_code"), r =>
+            return Fill(clsListChargeType, Sql("SELECT serial_no, charge_type_code, charge_type_name, charge_price_indicator FROM charge_type_dict ORDER BY serial_no, charge_type_code"), clsRow =>
             {
                 LANNEVELChargeType cls = new LANNEVELChargeType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strChargeTypeCode = S(r, "charge_type_code");
-                cls.strChargeTypeName = S(r, "charge_type_name");
-                cls.nChargePriceIndicator = N(r, "charge_price_indicator");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strChargeTypeCode = ReadString(clsRow, "charge_type_code");
+                cls.strChargeTypeName = ReadString(clsRow, "charge_type_name");
+                cls.nChargePriceIndicator = ReadInt(clsRow, "charge_price_indicator");
                 return cls;
             });
         }
@@ -27,8 +27,8 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetCheckDrug(string strChargeType, ref char strMedType)
         {
-            IList<IDictionary> list = Select(Sql("SELECT med_type FROM charge_type_dict WHERE charge_type_name = :name").P("name", strChargeType));
-            char? ch = list.Count > 0 ? C(list[0], "med_type") : null;
+            IList<IDictionary> list = Select(Sql("SELECT med_type FROM charge_type_dict WHERE charge_type_name = :name").SetParam("name", strChargeType));
+            char? ch = list.Count > 0 ? ReadChar(list[0], "med_type") : null;
             if (ch != null)
             {
                 strMedType = ch.Value;

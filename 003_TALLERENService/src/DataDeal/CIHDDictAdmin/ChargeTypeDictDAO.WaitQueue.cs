@@ -18,12 +18,12 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetChargeTypeByName(string strChargeTypeName, ref int nChargeTypeCode)
         {
-            object o = Scalar(Sql("SELECT charge_type_code FROM charge_type_dict WHERE charge_type_name = :name").P("name", strChargeTypeName));
-            if (o == null)
+            object objValue = Scalar(Sql("SELECT charge_type_code FROM charge_type_dict WHERE charge_type_name = :name").SetParam("name", strChargeTypeName));
+            if (objValue == null)
             {
                 return 0;
             }
-            nChargeTypeCode = Convert.ToInt32(o);
+            nChargeTypeCode = Convert.ToInt32(objValue);
             return 1;
         }
     }

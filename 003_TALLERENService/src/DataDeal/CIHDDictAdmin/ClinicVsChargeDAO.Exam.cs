@@ -13,19 +13,19 @@ namespace DataDeal.CIHDDictAdmin
                 + " charge_item_code, charge_item_spec, units, amount FROM clinic_vs_charge WHERE 1 = 1";
             if (chClinicClass != null) strSql += " AND clinic_item_class = ascii(:clinic_item_class)";
             if (!string.IsNullOrEmpty(strItemCode)) strSql += " AND clinic_item_code = :clinic_item_code";
-            NHibernate.ISQLQuery q = Sql(strSql + " ORDER BY clinic_item_class, clinic_item_code, charge_item_no");
-            if (chClinicClass != null) q.P("clinic_item_class", chClinicClass);
-            if (!string.IsNullOrEmpty(strItemCode)) q.P("clinic_item_code", strItemCode);
-            return Fill(clsListClinicCharge, q, r => new IHDRISClinicVSCharge
+            NHibernate.ISQLQuery clsQuery = Sql(strSql + " ORDER BY clinic_item_class, clinic_item_code, charge_item_no");
+            if (chClinicClass != null) clsQuery.SetParam("clinic_item_class", chClinicClass);
+            if (!string.IsNullOrEmpty(strItemCode)) clsQuery.SetParam("clinic_item_code", strItemCode);
+            return Fill(clsListClinicCharge, clsQuery, clsRow => new IHDRISClinicVSCharge
             {
-                chClinicClass = C(r, "clinic_item_class"),
-                strClinicItemCode = S(r, "clinic_item_code"),
-                chChargeItemClass = C(r, "charge_item_class"),
-                nChargeItemNo = N(r, "charge_item_no"),
-                strChargeItemCode = S(r, "charge_item_code"),
-                strChargeItemSpec = S(r, "charge_item_spec"),
-                strUnits = S(r, "units"),
-                nAmount = N(r, "amount")
+                chClinicClass = ReadChar(clsRow, "clinic_item_class"),
+                strClinicItemCode = ReadString(clsRow, "clinic_item_code"),
+                chChargeItemClass = ReadChar(clsRow, "charge_item_class"),
+                nChargeItemNo = ReadInt(clsRow, "charge_item_no"),
+                strChargeItemCode = ReadString(clsRow, "charge_item_code"),
+                strChargeItemSpec = ReadString(clsRow, "charge_item_spec"),
+                strUnits = ReadString(clsRow, "units"),
+                nAmount = ReadInt(clsRow, "amount")
             });
         }
     }

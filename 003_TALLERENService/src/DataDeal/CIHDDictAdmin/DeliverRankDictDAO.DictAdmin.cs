@@ -9,14 +9,14 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDeliverRankList(ref IHDDeliverRankInfoList clsListDeliverRankInfo)
         {
-            return Fill(clsListDeliverRankInfo, Sql("SELECT serial_no, priority, deliver_rank_code, deliver_rank_name, input_code FROM deliver_rank_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDeliverRankInfo, Sql("SELECT serial_no, priority, deliver_rank_code, deliver_rank_name, input_code FROM deliver_rank_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDDeliverRankDict cls = new IHDDeliverRankDict();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.nPriority = N(r, "priority");
-                cls.strDeliverRankCode = S(r, "deliver_rank_code");
-                cls.strDeliverRankName = S(r, "deliver_rank_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.nPriority = ReadInt(clsRow, "priority");
+                cls.strDeliverRankCode = ReadString(clsRow, "deliver_rank_code");
+                cls.strDeliverRankName = ReadString(clsRow, "deliver_rank_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,7 +9,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDeptCodeByDeptName(string strDeptName, ref string strDeptCode)
         {
-            IList list = Sql("SELECT dept_code FROM dept_dict WHERE dept_name = :dept_name ORDER BY dept_code").P("dept_name", strDeptName).List();
+            IList list = Sql("SELECT dept_code FROM dept_dict WHERE dept_name = :dept_name ORDER BY dept_code").SetParam("dept_name", strDeptName).List();
             if (list.Count > 0)
             {
                 strDeptCode = (string)list[0];

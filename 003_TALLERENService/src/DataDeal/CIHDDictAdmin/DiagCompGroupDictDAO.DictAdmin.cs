@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDiagCompList(ref IHDDiagCompList clsListDiagComp)
         {
-            return Fill(clsListDiagComp, Sql("SELECT serial_no, diag_comp_group_code, diag_comp_group_name, input_code FROM diag_comp_group_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDiagComp, Sql("SELECT serial_no, diag_comp_group_code, diag_comp_group_name, input_code FROM diag_comp_group_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDDiagComp cls = new IHDDiagComp();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chDiagCompGroupCode = C(r, "diag_comp_group_code");
-                cls.strDiagCompGroupName = S(r, "diag_comp_group_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chDiagCompGroupCode = ReadChar(clsRow, "diag_comp_group_code");
+                cls.strDiagCompGroupName = ReadString(clsRow, "diag_comp_group_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

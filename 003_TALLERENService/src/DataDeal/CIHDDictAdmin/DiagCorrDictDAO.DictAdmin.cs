@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDiagCorrList(ref IHDDiagCorrList clsListDiagCorr)
         {
-            return Fill(clsListDiagCorr, Sql("SELECT serial_no, diag_corr_code, diag_corr_name, input_code FROM diag_corr_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDiagCorr, Sql("SELECT serial_no, diag_corr_code, diag_corr_name, input_code FROM diag_corr_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDDiagCorr cls = new IHDDiagCorr();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chDiagCorrCode = C(r, "diag_corr_code");
-                cls.strDiagCorrName = S(r, "diag_corr_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chDiagCorrCode = ReadChar(clsRow, "diag_corr_code");
+                cls.strDiagCorrName = ReadString(clsRow, "diag_corr_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -10,7 +10,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetICDOldCode(string strNewCode, ref List<string> strListOldCode)
         {
-            return Fill(strListOldCode, Sql("SELECT old_code FROM diagnosis_code_compare WHERE new_code = :new_code ORDER BY old_code").P("new_code", strNewCode), r => S(r, "old_code"));
+            return Fill(strListOldCode, Sql("SELECT old_code FROM diagnosis_code_compare WHERE new_code = :new_code ORDER BY old_code").SetParam("new_code", strNewCode), clsRow => ReadString(clsRow, "old_code"));
         }
     }
 }

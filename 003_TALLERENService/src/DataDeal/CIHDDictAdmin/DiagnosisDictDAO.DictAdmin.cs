@@ -11,10 +11,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDiagnosisCode(string strDiagnosisName, ref string strDiagnosisCode)
         {
-            IList<IDictionary> list = Select(Sql("SELECT diagnosis_code FROM diagnosis_dict WHERE diagnosis_name = :name ORDER BY diagnosis_code").P("name", strDiagnosisName));
+            IList<IDictionary> list = Select(Sql("SELECT diagnosis_code FROM diagnosis_dict WHERE diagnosis_name = :name ORDER BY diagnosis_code").SetParam("name", strDiagnosisName));
             if (list.Count > 0)
             {
-                strDiagnosisCode = S(list[0], "diagnosis_code");
+                strDiagnosisCode = ReadString(list[0], "diagnosis_code");
             }
             return list.Count;
         }
@@ -24,7 +24,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDiagnosisInfectIndicator(string strDiagnosisCode, ref List<string> strListInfectIndicator)
         {
-            return Fill(strListInfectIndicator, Sql("SELECT infect_indicator FROM diagnosis_dict WHERE diagnosis_code = :code ORDER BY infect_indicator").P("code", strDiagnosisCode), r => S(r, "infect_indicator"));
+            return Fill(strListInfectIndicator, Sql("SELECT infect_indicator FROM diagnosis_dict WHERE diagnosis_code = :code ORDER BY infect_indicator").SetParam("code", strDiagnosisCode), clsRow => ReadString(clsRow, "infect_indicator"));
         }
     }
 }

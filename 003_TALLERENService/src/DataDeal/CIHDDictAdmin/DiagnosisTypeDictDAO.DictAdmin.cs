@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDiagnosisTypeList(ref IHDDiagnosisTypeList clsListDiagnosisType)
         {
-            return Fill(clsListDiagnosisType, Sql("SELECT serial_no, diagnosis_type, diagnosis_type_name, input_code FROM diagnosis_type_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDiagnosisType, Sql("SELECT serial_no, diagnosis_type, diagnosis_type_name, input_code FROM diagnosis_type_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDDiagnosisType cls = new IHDDiagnosisType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eDiagnosisType = E<IHDEnumDiagnosisType>(r, "diagnosis_type");
-                cls.strDiagnosisTypeName = S(r, "diagnosis_type_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eDiagnosisType = ReadEnum<IHDEnumDiagnosisType>(clsRow, "diagnosis_type");
+                cls.strDiagnosisTypeName = ReadString(clsRow, "diagnosis_type_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

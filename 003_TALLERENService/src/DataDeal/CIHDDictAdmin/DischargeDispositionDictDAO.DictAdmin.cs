@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDischargeDispositionDictList(ref IHDDischargeTypeList clsListDischargeType)
         {
-            return Fill(clsListDischargeType, Sql("SELECT serial_no, discharge_type_code, discharge_type_name, input_code FROM discharge_disposition_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDischargeType, Sql("SELECT serial_no, discharge_type_code, discharge_type_name, input_code FROM discharge_disposition_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDDischargeType cls = new IHDDischargeType();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.chDischargeTypeCode = C(r, "discharge_type_code");
-                cls.strDischargeTypeName = S(r, "discharge_type_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.chDischargeTypeCode = ReadChar(clsRow, "discharge_type_code");
+                cls.strDischargeTypeName = ReadString(clsRow, "discharge_type_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

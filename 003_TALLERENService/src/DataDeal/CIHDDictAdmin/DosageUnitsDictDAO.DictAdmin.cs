@@ -9,14 +9,14 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDosageUnitList(ref IHDDosageUnitList clsListDosageUnit)
         {
-            return Fill(clsListDosageUnit, Sql("SELECT serial_no, input_code, dosage_units, conversion_ratio, base_unit FROM dosage_units_dict ORDER BY serial_no"), r =>
+            return Fill(clsListDosageUnit, Sql("SELECT serial_no, input_code, dosage_units, conversion_ratio, base_unit FROM dosage_units_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELDosageUnit cls = new LANNEVELDosageUnit();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.strInputCode = S(r, "input_code");
-                cls.strDosageUnits = S(r, "dosage_units");
-                cls.decConversionRatio = M(r, "conversion_ratio");
-                cls.strbaseUnit = S(r, "base_unit");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.strInputCode = ReadString(clsRow, "input_code");
+                cls.strDosageUnits = ReadString(clsRow, "dosage_units");
+                cls.decConversionRatio = ReadDecimal(clsRow, "conversion_ratio");
+                cls.strbaseUnit = ReadString(clsRow, "base_unit");
                 return cls;
             });
         }

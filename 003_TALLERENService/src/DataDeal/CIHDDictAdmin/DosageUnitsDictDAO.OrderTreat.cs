@@ -14,10 +14,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDosageUnit(ref IHDDosageUnitList list)
         {
-            return Fill(list, Sql("SELECT * FROM dosage_units_dict ORDER BY serial_no"), r => new IHDDosageUnit
+            return Fill(list, Sql("SELECT * FROM dosage_units_dict ORDER BY serial_no"), clsRow => new IHDDosageUnit
             {
-                nSerialNO = N(r, "serial_no"), strInputCode = S(r, "input_code"), strDosageUnits = S(r, "dosage_units"),
-                decConversionRatio = M(r, "conversion_ratio"), strbaseUnit = S(r, "base_unit")
+                nSerialNO = ReadInt(clsRow, "serial_no"), strInputCode = ReadString(clsRow, "input_code"), strDosageUnits = ReadString(clsRow, "dosage_units"),
+                decConversionRatio = ReadDecimal(clsRow, "conversion_ratio"), strbaseUnit = ReadString(clsRow, "base_unit")
             });
         }
     }

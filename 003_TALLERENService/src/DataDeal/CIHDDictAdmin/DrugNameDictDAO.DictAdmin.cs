@@ -11,8 +11,8 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetYBApply(string strDrugCode, ref char strYBApply)
         {
-            IList<IDictionary> list = Select(Sql("SELECT yb_apply FROM drug_name_dict WHERE drug_code = :code").P("code", strDrugCode));
-            char? ch = list.Count > 0 ? C(list[0], "yb_apply") : null;
+            IList<IDictionary> list = Select(Sql("SELECT yb_apply FROM drug_name_dict WHERE drug_code = :code").SetParam("code", strDrugCode));
+            char? ch = list.Count > 0 ? ReadChar(list[0], "yb_apply") : null;
             if (ch != null)
             {
                 strYBApply = ch.Value;

@@ -11,7 +11,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetDrugStorageDept(string strStorageCode, ref IHDDrugStorage clsDrugStorage)
         {
-            IList<IDictionary> list = Select(Sql("SELECT storage_code, storage_name, storage_type, upper_storage_code FROM drug_storage_dept WHERE storage_code = :code").P("code", strStorageCode));
+            IList<IDictionary> list = Select(Sql("SELECT storage_code, storage_name, storage_type, upper_storage_code FROM drug_storage_dept WHERE storage_code = :code").SetParam("code", strStorageCode));
             if (list.Count > 0)
             {
                 clsDrugStorage = ReadStorage(list[0]);
@@ -26,10 +26,10 @@ namespace DataDeal.CIHDDictAdmin
         {
             clsListDrugStorageDept.Clear();
             IList<IDictionary> listRow = Select(Sql("SELECT storage_code, storage_name, storage_type, upper_storage_code FROM drug_storage_dept ORDER BY storage_type, storage_code"));
-            foreach (IDictionary r in listRow)
+            foreach (IDictionary clsRow in listRow)
             {
-                string strType = S(r, "storage_type");
-                IHDDrugStorageDept clsDept = clsListDrugStorageDept.Find(x => x.strStorageType == strType);
+                string strType = ReadString(clsRow, "storage_type");
+                IHDDrugStorageDept clsDept = clsListDrugStorageDept.Find(clsStorageDept => clsStorageDept.strStorageType == strType);
                 if (clsDept == null)
                 {
                     clsDept = new IHDDrugStorageDept();
@@ -37,18 +37,18 @@ namespace DataDeal.CIHDDictAdmin
                     clsDept.clsListDrugStorage = new IHDDrugStorageList();
                     clsListDrugStorageDept.Add(clsDept);
                 }
-                clsDept.clsListDrugStorage.Add(ReadStorage(r));
+                clsDept.clsListDrugStorage.Add(ReadStorage(clsRow));
             }
             return listRow.Count;
         }
 
-        private static IHDDrugStorage ReadStorage(IDictionary r)
+        private static IHDDrugStorage ReadStorage(IDictionary clsRow)
         {
             IHDDrugStorage cls = new IHDDrugStorage();
-            cls.strStorageCode = S(r, "storage_code");
-            cls.strStorageName = S(r, "storage_name");
-            cls.strStorageType = S(r, "storage_type");
-            cls.strUpperStorageCode = S(r, "upper_storage_code");
+            cls.strStorageCode = ReadString(clsRow, "storage_code");
+            cls.strStorageName = ReadString(clsRow, "storage_name");
+            cls.strStorageType = ReadString(clsRow, "storage_type");
+            cls.strUpperStorageCode = ReadString(clsRow, "upper_storage_code");
             return cls;
         }
     }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetHealList(ref IHDHealList clsListHeal)
         {
-            return Fill(clsListHeal, Sql("SELECT serial_no, heal_code, heal_name, input_code FROM heal_dict ORDER BY serial_no"), r =>
+            return Fill(clsListHeal, Sql("SELECT serial_no, heal_code, heal_name, input_code FROM heal_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDHeal cls = new IHDHeal();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chHealCode = C(r, "heal_code");
-                cls.strHealName = S(r, "heal_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chHealCode = ReadChar(clsRow, "heal_code");
+                cls.strHealName = ReadString(clsRow, "heal_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -17,10 +17,10 @@ namespace DataDeal.CIHDDictAdmin
             StringBuilder sb = new StringBuilder("SELECT DISTINCT " + DEPT_COLUMNS + " FROM dept_dict d JOIN exam_class_vs_dept e ON e.dept_code = d.dept_code WHERE 1 = 1");
             if (clsDeptQry.strExamClass != null) sb.Append(" AND e.exam_class = :exam_class");
             if (clsDeptQry.strExamSubClass != null) sb.Append(" AND e.exam_sub_class = :exam_sub_class");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY d.dept_code").ToString());
-            if (clsDeptQry.strExamClass != null) q.P("exam_class", clsDeptQry.strExamClass);
-            if (clsDeptQry.strExamSubClass != null) q.P("exam_sub_class", clsDeptQry.strExamSubClass);
-            return Fill(clsListDeptInfo, q, ReadDept);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY d.dept_code").ToString());
+            if (clsDeptQry.strExamClass != null) clsQuery.SetParam("exam_class", clsDeptQry.strExamClass);
+            if (clsDeptQry.strExamSubClass != null) clsQuery.SetParam("exam_sub_class", clsDeptQry.strExamSubClass);
+            return Fill(clsListDeptInfo, clsQuery, ReadDept);
         }
 
         /// <summary>
@@ -45,22 +45,22 @@ namespace DataDeal.CIHDDictAdmin
         public int GetDeptListByWardCode(string strWardCode, ref IHDDeptInfoList clsListDeptInfo)
         {
             return Fill(clsListDeptInfo, Sql("SELECT DISTINCT " + DEPT_COLUMNS + " FROM dept_dict d JOIN dept_vs_ward w ON w.dept_code = d.dept_code WHERE w.ward_code = :ward_code ORDER BY d.dept_code")
-                .P("ward_code", strWardCode), ReadDept);
+                .SetParam("ward_code", strWardCode), ReadDept);
         }
 
         /// <summary>
         /// 科室行
         /// </summary>
-        internal static IHDDeptInfo ReadDept(IDictionary r)
+        internal static IHDDeptInfo ReadDept(IDictionary clsRow)
         {
             IHDDeptInfo cls = new IHDDeptInfo();
-            cls.strDeptCode = S(r, "dept_code");
-            cls.strDeptName = S(r, "dept_name");
-            cls.strDeptAlias = S(r, "dept_alias");
-            cls.eClinicAttr = E<IHDEnumDeptClinicAttr>(r, "clinic_attr");
-            cls.eOutpOrInp = E<IHDEnumDeptOutpOrInp>(r, "outp_or_inp");
-            cls.nInternalOrSergery = N(r, "internal_or_sergery");
-            cls.strInputCode = S(r, "input_code");
+            cls.strDeptCode = ReadString(clsRow, "dept_code");
+            cls.strDeptName = ReadString(clsRow, "dept_name");
+            cls.strDeptAlias = ReadString(clsRow, "dept_alias");
+            cls.eClinicAttr = ReadEnum<IHDEnumDeptClinicAttr>(clsRow, "clinic_attr");
+            cls.eOutpOrInp = ReadEnum<IHDEnumDeptOutpOrInp>(clsRow, "outp_or_inp");
+            cls.nInternalOrSergery = ReadInt(clsRow, "internal_or_sergery");
+            cls.strInputCode = ReadString(clsRow, "input_code");
             return cls;
         }
     }

@@ -12,13 +12,13 @@ namespace DataDeal.CIHDDictAdmin
         public int GetDeptVsWardList(ref IHDDeptVsWardList clsListDeptVsWard)
         {
             return Fill(clsListDeptVsWard, Sql("SELECT v.dept_code, d.dept_name, v.ward_code, w.dept_name AS ward_name FROM dept_vs_ward v"
-                + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_code LEFT JOIN dept_dict w ON w.dept_code = v.ward_code ORDER BY v.dept_code, v.ward_code"), r =>
+                + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_code LEFT JOIN dept_dict w ON w.dept_code = v.ward_code ORDER BY v.dept_code, v.ward_code"), clsRow =>
             {
                 IHDDeptVsWard cls = new IHDDeptVsWard();
-                cls.DeptCode = S(r, "dept_code");
-                cls.DeptName = S(r, "dept_name");
-                cls.WardCode = S(r, "ward_code");
-                cls.WardName = S(r, "ward_name");
+                cls.DeptCode = ReadString(clsRow, "dept_code");
+                cls.DeptName = ReadString(clsRow, "dept_name");
+                cls.WardCode = ReadString(clsRow, "ward_code");
+                cls.WardName = ReadString(clsRow, "ward_name");
                 return cls;
             });
         }
@@ -31,20 +31,20 @@ namespace DataDeal.CIHDDictAdmin
             clsGroupDeptInfoList.Clear();
             IList<IDictionary> listRow = Select(Sql("SELECT g.dept_code, d.dept_name, g.group_code, g.group_name, g.ward_code, w.dept_name AS ward_name FROM staff_group_dict g"
                 + " LEFT JOIN dept_dict d ON d.dept_code = g.dept_code LEFT JOIN dept_dict w ON w.dept_code = g.ward_code"
-                + " WHERE g.group_class = :group_class ORDER BY g.dept_code, g.group_code").P("group_class", strGroupClass));
-            foreach (IDictionary r in listRow)
+                + " WHERE g.group_class = :group_class ORDER BY g.dept_code, g.group_code").SetParam("group_class", strGroupClass));
+            foreach (IDictionary clsRow in listRow)
             {
-                string strDeptCode = S(r, "dept_code");
-                IHDGroupDeptInfo clsDept = clsGroupDeptInfoList.Find(x => x.strDeptCode == strDeptCode);
+                string strDeptCode = ReadString(clsRow, "dept_code");
+                IHDGroupDeptInfo clsDept = clsGroupDeptInfoList.Find(clsGroupDept => clsGroupDept.strDeptCode == strDeptCode);
                 if (clsDept == null)
                 {
                     clsDept = new IHDGroupDeptInfo();
                     clsDept.strDeptCode = strDeptCode;
-                    clsDept.strDeptName = S(r, "dept_name");
+                    clsDept.strDeptName = ReadString(clsRow, "dept_name");
                     clsDept.clsListGroupInfo = new IHDGroupInfoList();
                     clsGroupDeptInfoList.Add(clsDept);
                 }
-                clsDept.clsListGroupInfo.Add(DataDeal.IHDConfigAdmin.IHDGroupDeptDAO.ReadGroup(r));
+                clsDept.clsListGroupInfo.Add(DataDeal.IHDConfigAdmin.IHDGroupDeptDAO.ReadGroup(clsRow));
             }
             return listRow.Count;
         }

@@ -12,19 +12,19 @@ namespace DataDeal.CIHDDictAdmin
         public int GetCodeConfig(IHDEnumOuterCodingIndex eOuterCodingIndex, ref IHDCodeConfig clsCodeConfig)
         {
             IList<IDictionary> list = Select(Sql("SELECT std_code_length, text_length, outer_code_length, dict_table_name, data_filter, out_code_field, text_field, std_code_field"
-                + " FROM dict_config WHERE outer_coding_index = :idx").P("idx", eOuterCodingIndex));
+                + " FROM dict_config WHERE outer_coding_index = :idx").SetParam("idx", eOuterCodingIndex));
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
+                IDictionary clsRow = list[0];
                 clsCodeConfig = new IHDCodeConfig();
-                clsCodeConfig.nStdCodeLength = N(r, "std_code_length");
-                clsCodeConfig.nTextLength = N(r, "text_length");
-                clsCodeConfig.nOuterCodeLength = N(r, "outer_code_length");
-                clsCodeConfig.strDictTableName = S(r, "dict_table_name");
-                clsCodeConfig.strDataFilter = S(r, "data_filter");
-                clsCodeConfig.strOutCodeField = S(r, "out_code_field");
-                clsCodeConfig.strTextField = S(r, "text_field");
-                clsCodeConfig.strSTDCodeField = S(r, "std_code_field");
+                clsCodeConfig.nStdCodeLength = ReadInt(clsRow, "std_code_length");
+                clsCodeConfig.nTextLength = ReadInt(clsRow, "text_length");
+                clsCodeConfig.nOuterCodeLength = ReadInt(clsRow, "outer_code_length");
+                clsCodeConfig.strDictTableName = ReadString(clsRow, "dict_table_name");
+                clsCodeConfig.strDataFilter = ReadString(clsRow, "data_filter");
+                clsCodeConfig.strOutCodeField = ReadString(clsRow, "out_code_field");
+                clsCodeConfig.strTextField = ReadString(clsRow, "text_field");
+                clsCodeConfig.strSTDCodeField = ReadString(clsRow, "std_code_field");
             }
             return list.Count;
         }
@@ -40,17 +40,17 @@ namespace DataDeal.CIHDDictAdmin
             foreach (string strColumn in new string[] { strCode, strText })
             {
                 if (Scalar(Sql("SELECT 1 FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = :t AND column_name = :c")
-                    .P("t", strTable).P("c", strColumn)) == null || strColumn.Contains("\"") || strTable.Contains("\""))
+                    .SetParam("t", strTable).SetParam("c", strColumn)) == null || strColumn.Contains("\"") || strTable.Contains("\""))
                 {
                     throw new CIHDDBInvalidParamExp("clsCodeConfig");
                 }
             }
             clsCodeConfig.clsListItemInfo = new IHDItemInfoList();
-            return Fill(clsCodeConfig.clsListItemInfo, Sql("SELECT \"" + strCode + "\" AS item_code, \"" + strText + "\" AS item_name FROM \"" + strTable + "\" ORDER BY 1"), r =>
+            return Fill(clsCodeConfig.clsListItemInfo, Sql("SELECT \"" + strCode + "\" AS item_code, \"" + strText + "\" AS item_name FROM \"" + strTable + "\" ORDER BY 1"), clsRow =>
             {
                 IHDItemInfo cls = new IHDItemInfo();
-                cls.strItemCode = S(r, "item_code");
-                cls.strItemName = S(r, "item_name");
+                cls.strItemCode = ReadString(clsRow, "item_code");
+                cls.strItemName = ReadString(clsRow, "item_name");
                 return cls;
             });
         }

@@ -11,7 +11,7 @@ namespace DataDeal.CIHDDictAdmin
         public int GetDrugStockCount(string strDrugCode, string strStorage, ref List<string> strListMedType)
         {
             return Fill(strListMedType, Sql("SELECT DISTINCT med_type FROM drug_stock WHERE drug_code = :drug_code AND (:storage IS NULL OR storage = :storage) ORDER BY med_type")
-                .P("drug_code", strDrugCode).P("storage", strStorage), r => S(r, "med_type"));
+                .SetParam("drug_code", strDrugCode).SetParam("storage", strStorage), clsRow => ReadString(clsRow, "med_type"));
         }
     }
 }

@@ -9,15 +9,15 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetIdentityList(ref IHDIdentityList clsListIdentity)
         {
-            return Fill(clsListIdentity, Sql("SELECT serial_no, identity_code, identity_name, input_code, priority_indicator, military_indicator FROM identity_dict ORDER BY serial_no"), r =>
+            return Fill(clsListIdentity, Sql("SELECT serial_no, identity_code, identity_name, input_code, priority_indicator, military_indicator FROM identity_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDIdentity cls = new IHDIdentity();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.chIdentityCode = C(r, "identity_code");
-                cls.strIdentityName = S(r, "identity_name");
-                cls.strInputCode = S(r, "input_code");
-                cls.ePriorityIndicator = E<IHDEnumPriorityIndicator>(r, "priority_indicator");
-                cls.eMilitaryIndicator = E<IHDEnumMilitaryIndicator>(r, "military_indicator");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.chIdentityCode = ReadChar(clsRow, "identity_code");
+                cls.strIdentityName = ReadString(clsRow, "identity_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
+                cls.ePriorityIndicator = ReadEnum<IHDEnumPriorityIndicator>(clsRow, "priority_indicator");
+                cls.eMilitaryIndicator = ReadEnum<IHDEnumMilitaryIndicator>(clsRow, "military_indicator");
                 return cls;
             });
         }

@@ -9,9 +9,9 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetInpRcptFeeList(ref IHDInpRcptFeeList clsList)
         {
-            return Fill(clsList, Sql("SELECT * FROM inp_rcpt_fee_dict ORDER BY serial_no, fee_class_code"), r => new IHDInpRcptFee
+            return Fill(clsList, Sql("SELECT * FROM inp_rcpt_fee_dict ORDER BY serial_no, fee_class_code"), clsRow => new IHDInpRcptFee
             {
-                nSerialNO = N(r, "serial_no"), strFeeClassCode = S(r, "fee_class_code"), strFeeClassName = S(r, "fee_class_name"), strInputCode = S(r, "input_code")
+                nSerialNO = ReadInt(clsRow, "serial_no"), strFeeClassCode = ReadString(clsRow, "fee_class_code"), strFeeClassName = ReadString(clsRow, "fee_class_name"), strInputCode = ReadString(clsRow, "input_code")
             });
         }
     }

@@ -11,11 +11,11 @@ namespace DataDeal.CIHDDictAdmin
         {
             return Fill(clsList, Sql("SELECT * FROM insur_code_dict i WHERE i.charge_type = :charge_type AND i.ybdm IN (SELECT z.ybdm FROM bzdm_vs_ybdm z"
                 + " JOIN inp_bill_detail b ON b.item_code = z.dm WHERE z.charge_type = :charge_type AND b.patient_id = :patient_id AND b.visit_id = :visit_id)"
-                + " ORDER BY i.ybdm").P("charge_type", strChargeType).P("patient_id", strPatientID).P("visit_id", nVisitID), r => new IHDINSUR_CODE_DICT
+                + " ORDER BY i.ybdm").SetParam("charge_type", strChargeType).SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow => new IHDINSUR_CODE_DICT
                 {
-                    StrInsu = S(r, "insu"), StrMZFL = S(r, "mzfl"), StrZYFL = S(r, "zyfl"), StrYBDM = S(r, "ybdm"), StrYBMC = S(r, "ybmc"),
-                    StrYBDW = S(r, "ybdw"), dYBDJ = M(r, "ybdj"), StrYBJX = S(r, "ybjx"), StrPYT = S(r, "pyt"), StrZFBL = S(r, "zfbl"),
-                    StrSFYB = S(r, "sfyb"), StrChargeType = S(r, "charge_type"), StrYBFL = S(r, "ybfl"), StrMemo = S(r, "memo")
+                    StrInsu = ReadString(clsRow, "insu"), StrMZFL = ReadString(clsRow, "mzfl"), StrZYFL = ReadString(clsRow, "zyfl"), StrYBDM = ReadString(clsRow, "ybdm"), StrYBMC = ReadString(clsRow, "ybmc"),
+                    StrYBDW = ReadString(clsRow, "ybdw"), dYBDJ = ReadDecimal(clsRow, "ybdj"), StrYBJX = ReadString(clsRow, "ybjx"), StrPYT = ReadString(clsRow, "pyt"), StrZFBL = ReadString(clsRow, "zfbl"),
+                    StrSFYB = ReadString(clsRow, "sfyb"), StrChargeType = ReadString(clsRow, "charge_type"), StrYBFL = ReadString(clsRow, "ybfl"), StrMemo = ReadString(clsRow, "memo")
                 });
         }
     }

@@ -9,12 +9,12 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetIsolationIndicatorList(ref IHDIsolationIndicatorList clsListIsolationIndicator)
         {
-            return Fill(clsListIsolationIndicator, Sql("SELECT serial_no, isolation_indicator, isolation_indicator_name FROM isolation_indicator_dict ORDER BY serial_no"), r =>
+            return Fill(clsListIsolationIndicator, Sql("SELECT serial_no, isolation_indicator, isolation_indicator_name FROM isolation_indicator_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDIsolationIndicator cls = new IHDIsolationIndicator();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eIsolationIndicator = E<IHDEnumIsolationIndicator>(r, "isolation_indicator");
-                cls.strIsolationIndicatorName = S(r, "isolation_indicator_name");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eIsolationIndicator = ReadEnum<IHDEnumIsolationIndicator>(clsRow, "isolation_indicator");
+                cls.strIsolationIndicatorName = ReadString(clsRow, "isolation_indicator_name");
                 return cls;
             });
         }

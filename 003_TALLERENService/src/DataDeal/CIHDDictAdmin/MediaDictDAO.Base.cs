@@ -12,16 +12,16 @@ namespace DataDeal.CIHDDictAdmin
         {
             clsMediaInfo = new IHDMediaInfo();
             IList list = Select(Sql("SELECT media_name, media_type, host_name, port, user_name, user_pwd FROM media_dict WHERE media_name = :media_name")
-                .P("media_name", strMediaName)) as IList;
+                .SetParam("media_name", strMediaName)) as IList;
             if (list.Count > 0)
             {
-                IDictionary r = (IDictionary)list[0];
-                clsMediaInfo.strMediaName = S(r, "media_name");
-                clsMediaInfo.strMediaType = S(r, "media_type");
-                clsMediaInfo.strHostName = S(r, "host_name");
-                clsMediaInfo.strPort = S(r, "port");
-                clsMediaInfo.strUserName = S(r, "user_name");
-                clsMediaInfo.strUserPWD = S(r, "user_pwd");
+                IDictionary clsRow = (IDictionary)list[0];
+                clsMediaInfo.strMediaName = ReadString(clsRow, "media_name");
+                clsMediaInfo.strMediaType = ReadString(clsRow, "media_type");
+                clsMediaInfo.strHostName = ReadString(clsRow, "host_name");
+                clsMediaInfo.strPort = ReadString(clsRow, "port");
+                clsMediaInfo.strUserName = ReadString(clsRow, "user_name");
+                clsMediaInfo.strUserPWD = ReadString(clsRow, "user_pwd");
             }
             return list.Count;
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetMediaTypeList(ref IHDMediaTypeList clsListMediaType)
         {
-            return Fill(clsListMediaType, Sql("SELECT serial_no, media_name, media_code, input_code FROM media_type_dict ORDER BY serial_no"), r =>
+            return Fill(clsListMediaType, Sql("SELECT serial_no, media_name, media_code, input_code FROM media_type_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDMediaType cls = new IHDMediaType();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.strMediaName = S(r, "media_name");
-                cls.nMediaCode = N(r, "media_code");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.strMediaName = ReadString(clsRow, "media_name");
+                cls.nMediaCode = ReadInt(clsRow, "media_code");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,12 +9,12 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetMedicalPayWayDictList(ref IHDMedicalPayWayList clsListMedicalPayWay)
         {
-            return Fill(clsListMedicalPayWay, Sql("SELECT serial_no, pay_way_name, input_code FROM medical_pay_way_dict ORDER BY serial_no"), r =>
+            return Fill(clsListMedicalPayWay, Sql("SELECT serial_no, pay_way_name, input_code FROM medical_pay_way_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDMedicalPayWay cls = new IHDMedicalPayWay();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strPayWayName = S(r, "pay_way_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strPayWayName = ReadString(clsRow, "pay_way_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetMRQualityList(ref IHDMRQualityList clsListMRQuatity)
         {
-            return Fill(clsListMRQuatity, Sql("SELECT serial_no, quality_code, quality_name, input_code FROM mr_quality_dict ORDER BY serial_no"), r =>
+            return Fill(clsListMRQuatity, Sql("SELECT serial_no, quality_code, quality_name, input_code FROM mr_quality_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDMRQuality cls = new IHDMRQuality();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chQualityCode = C(r, "quality_code");
-                cls.strQualityName = S(r, "quality_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chQualityCode = ReadChar(clsRow, "quality_code");
+                cls.strQualityName = ReadString(clsRow, "quality_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

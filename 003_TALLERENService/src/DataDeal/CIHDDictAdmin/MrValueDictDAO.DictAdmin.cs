@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetMRValueList(ref IHDMRValueList clsListMRValue)
         {
-            return Fill(clsListMRValue, Sql("SELECT serial_no, mr_value_code, mr_value_name, input_code FROM mr_value_dict ORDER BY serial_no"), r =>
+            return Fill(clsListMRValue, Sql("SELECT serial_no, mr_value_code, mr_value_name, input_code FROM mr_value_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDMRValue cls = new IHDMRValue();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chMRValueCode = C(r, "mr_value_code");
-                cls.strMrValueName = S(r, "mr_value_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chMRValueCode = ReadChar(clsRow, "mr_value_code");
+                cls.strMrValueName = ReadString(clsRow, "mr_value_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

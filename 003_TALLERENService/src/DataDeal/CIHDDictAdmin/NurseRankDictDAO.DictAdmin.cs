@@ -9,15 +9,15 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetRankInfoList(ref IHDRankInfoList clsListRankInfo)
         {
-            return Fill(clsListRankInfo, Sql("SELECT serial_no, rank_code, rank_discription, input_code, time_from, time_to FROM nurse_rank_dict ORDER BY serial_no"), r =>
+            return Fill(clsListRankInfo, Sql("SELECT serial_no, rank_code, rank_discription, input_code, time_from, time_to FROM nurse_rank_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDRankDict cls = new IHDRankDict();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strRankCode = S(r, "rank_code");
-                cls.strRankDiscription = S(r, "rank_discription");
-                cls.strInputCode = S(r, "input_code");
-                cls.dtTimeFrom = DT(r, "time_from");
-                cls.dtTimeTo = DT(r, "time_to");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strRankCode = ReadString(clsRow, "rank_code");
+                cls.strRankDiscription = ReadString(clsRow, "rank_discription");
+                cls.strInputCode = ReadString(clsRow, "input_code");
+                cls.dtTimeFrom = ReadDateTime(clsRow, "time_from");
+                cls.dtTimeTo = ReadDateTime(clsRow, "time_to");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetNursingClassList(ref IHDNursingClassList clsListNursingClass)
         {
-            return Fill(clsListNursingClass, Sql("SELECT serial_no, nursing_class_code, nursing_class_name, input_code FROM nursing_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListNursingClass, Sql("SELECT serial_no, nursing_class_code, nursing_class_name, input_code FROM nursing_class_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDNursingClass cls = new IHDNursingClass();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eNursingClassCode = E<IHDEnumNursingClass>(r, "nursing_class_code");
-                cls.strNursingClassName = S(r, "nursing_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eNursingClassCode = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class_code");
+                cls.strNursingClassName = ReadString(clsRow, "nursing_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -12,11 +12,11 @@ namespace DataDeal.CIHDDictAdmin
         public int GetDrugCatLog(string strDrugCode, string strMedType, string strChargeType, ref int iConstrain)
         {
             IList<IDictionary> list = Select(Sql("SELECT constrain FROM official_drug_catalog WHERE drug_code = :drug_code AND med_type = :med_type AND charge_type = :charge_type")
-                .P("drug_code", strDrugCode).P("med_type", strMedType).P("charge_type", strChargeType));
-            int? n = list.Count > 0 ? N(list[0], "constrain") : null;
-            if (n != null)
+                .SetParam("drug_code", strDrugCode).SetParam("med_type", strMedType).SetParam("charge_type", strChargeType));
+            int? nCount = list.Count > 0 ? ReadInt(list[0], "constrain") : null;
+            if (nCount != null)
             {
-                iConstrain = n.Value;
+                iConstrain = nCount.Value;
             }
             return list.Count;
         }

@@ -11,10 +11,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOpCodeByOpName(string strOperationName, ref string strOperationCode)
         {
-            IList<IDictionary> list = Select(Sql("SELECT operation_code FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").P("name", strOperationName));
+            IList<IDictionary> list = Select(Sql("SELECT operation_code FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").SetParam("name", strOperationName));
             if (list.Count > 0)
             {
-                strOperationCode = S(list[0], "operation_code");
+                strOperationCode = ReadString(list[0], "operation_code");
             }
             return list.Count;
         }
@@ -24,10 +24,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOpScaleByOpCode(string strOperationCode, ref string strOperationScale)
         {
-            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_code = :code").P("code", strOperationCode));
+            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_code = :code").SetParam("code", strOperationCode));
             if (list.Count > 0)
             {
-                strOperationScale = S(list[0], "operation_scale");
+                strOperationScale = ReadString(list[0], "operation_scale");
             }
             return list.Count;
         }
@@ -37,10 +37,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOperationScaleByName(string strOperationName, ref string strOperationScale)
         {
-            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").P("name", strOperationName));
+            IList<IDictionary> list = Select(Sql("SELECT operation_scale FROM operation_dict WHERE operation_name = :name ORDER BY operation_code").SetParam("name", strOperationName));
             if (list.Count > 0)
             {
-                strOperationScale = S(list[0], "operation_scale");
+                strOperationScale = ReadString(list[0], "operation_scale");
             }
             return list.Count;
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOperationResultStatus(ref IHDOperationResultStatusList clsListOperationResultStatus)
         {
-            return Fill(clsListOperationResultStatus, Sql("SELECT serial_no, operation_s_result_status, operation_result_status_name, input_code FROM operation_result_status_dict ORDER BY serial_no"), r =>
+            return Fill(clsListOperationResultStatus, Sql("SELECT serial_no, operation_s_result_status, operation_result_status_name, input_code FROM operation_result_status_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDOperationResultStatus cls = new IHDOperationResultStatus();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eOperationSResultStatus = E<IHDEnumOperationResultStatus>(r, "operation_s_result_status");
-                cls.strOperationResultStatusName = S(r, "operation_result_status_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eOperationSResultStatus = ReadEnum<IHDEnumOperationResultStatus>(clsRow, "operation_s_result_status");
+                cls.strOperationResultStatusName = ReadString(clsRow, "operation_result_status_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOperationScaleList(ref IHDOperationScaleList clsListOperationScale)
         {
-            return Fill(clsListOperationScale, Sql("SELECT serial_no, operation_scale, operation_scale_name, input_code FROM operation_scale_dict ORDER BY serial_no"), r =>
+            return Fill(clsListOperationScale, Sql("SELECT serial_no, operation_scale, operation_scale_name, input_code FROM operation_scale_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDOperationScale cls = new IHDOperationScale();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.eOperationScale = E<IHDEnumOperationScale>(r, "operation_scale");
-                cls.strOperationScaleName = S(r, "operation_scale_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.eOperationScale = ReadEnum<IHDEnumOperationScale>(clsRow, "operation_scale");
+                cls.strOperationScaleName = ReadString(clsRow, "operation_scale_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

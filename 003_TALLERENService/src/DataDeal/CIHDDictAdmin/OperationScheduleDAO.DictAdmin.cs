@@ -10,7 +10,7 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetNoteonOperation(ref List<string> strListNote)
         {
-            return Fill(strListNote, Sql("SELECT note FROM operation_note ORDER BY serial_no"), r => S(r, "note"));
+            return Fill(strListNote, Sql("SELECT note FROM operation_note ORDER BY serial_no"), clsRow => ReadString(clsRow, "note"));
         }
     }
 }

@@ -9,9 +9,9 @@ namespace DataDeal.CIHDDictAdmin
         /// <summary>
         /// 符合条件的手术预约个数
         /// </summary>
-        public int GetPatScheduleOperOrderCount(IHDPatOperationQry q)
+        public int GetPatScheduleOperOrderCount(IHDPatOperationQry clsPatOperationQry)
         {
-            return new LANNEVELOperationListDAO(m_clsSession).CountOperation(true, q);
+            return new LANNEVELOperationListDAO(m_clsSession).CountOperation(true, clsPatOperationQry);
         }
 
         /// <summary>
@@ -20,14 +20,14 @@ namespace DataDeal.CIHDDictAdmin
         public int GetMaxOperationScheduleId(string strPatientID, int nVisitID, ref int nScheduleID)
         {
             nScheduleID = Convert.ToInt32(Scalar(Sql("SELECT COALESCE(MAX(schedule_id), 0) + 1 FROM operation_schedule"
-                + " WHERE patient_id = :patient_id AND visit_id = :visit_id").P("patient_id", strPatientID).P("visit_id", nVisitID)));
+                + " WHERE patient_id = :patient_id AND visit_id = :visit_id").SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID)));
             return 1;
         }
 
         /// <summary>
         /// 插入手术预约
         /// </summary>
-        public int InsertOperationSchedule(IHDOperationApply c)
+        public int InsertOperationSchedule(IHDOperationApply clsOperationApply)
         {
             return Execute(Sql("INSERT INTO operation_schedule (patient_id, visit_id, schedule_id, dept_stayed, schedule_date_time, operating_room,"
                 + " operating_room_no, sequence, diag_before_operation, patient_condition, operation_scale, isolation_indicator, operating_dept,"
@@ -38,17 +38,17 @@ namespace DataDeal.CIHDDictAdmin
                 + " :isolation_indicator, :operating_dept, :surgeon, :first_assistant, :second_assistant, :third_assistant, :fourth_assistant,"
                 + " :anesthesia_method, :anesthesia_doctor, :anesthesia_assistant, :blood_tran_doctor, :first_operation_nurse, :second_operation_nurse,"
                 + " :first_supply_nurse, :second_supply_nurse, :notes_on_operation, :req_date_time, :ack_indicator, :entered_by, :bed_no)")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("schedule_id", c.nScheduleID).P("dept_stayed", c.strDeptStayed)
-                .P("schedule_date_time", c.dtScheduleDateTime).P("operating_room", c.strOperatingRoom).P("operating_room_no", c.strOperatingRoomNo)
-                .P("sequence", c.nSequence).P("diag_before_operation", c.strDiagBeforeOperation).P("patient_condition", c.strPatientCondition)
-                .P("operation_scale", c.strOperationScale).P("isolation_indicator", c.eIsolationIndicator).P("operating_dept", c.strOperatingDept)
-                .P("surgeon", c.strSurgeon).P("first_assistant", c.strFirstAssistant).P("second_assistant", c.strSecondAssistant)
-                .P("third_assistant", c.strThirdAssistant).P("fourth_assistant", c.strFourthAssistant).P("anesthesia_method", c.strAnesthesiaMethod)
-                .P("anesthesia_doctor", c.strAnesthesiaDoctor).P("anesthesia_assistant", c.strAnesthesiaAssistant)
-                .P("blood_tran_doctor", c.strBloodTranDoctor).P("first_operation_nurse", c.strFirstOperationNurse)
-                .P("second_operation_nurse", c.strSecondOperationNurse).P("first_supply_nurse", c.strFirstSupplyNurse)
-                .P("second_supply_nurse", c.strSecondSupplyNurse).P("notes_on_operation", c.strNotesOnOperation).P("req_date_time", c.dtReqDateTime)
-                .P("ack_indicator", c.bAckIndicator).P("entered_by", c.strEnteredBy).P("bed_no", c.nBedNo));
+                .SetParam("patient_id", clsOperationApply.strPatientID).SetParam("visit_id", clsOperationApply.nVisitID).SetParam("schedule_id", clsOperationApply.nScheduleID).SetParam("dept_stayed", clsOperationApply.strDeptStayed)
+                .SetParam("schedule_date_time", clsOperationApply.dtScheduleDateTime).SetParam("operating_room", clsOperationApply.strOperatingRoom).SetParam("operating_room_no", clsOperationApply.strOperatingRoomNo)
+                .SetParam("sequence", clsOperationApply.nSequence).SetParam("diag_before_operation", clsOperationApply.strDiagBeforeOperation).SetParam("patient_condition", clsOperationApply.strPatientCondition)
+                .SetParam("operation_scale", clsOperationApply.strOperationScale).SetParam("isolation_indicator", clsOperationApply.eIsolationIndicator).SetParam("operating_dept", clsOperationApply.strOperatingDept)
+                .SetParam("surgeon", clsOperationApply.strSurgeon).SetParam("first_assistant", clsOperationApply.strFirstAssistant).SetParam("second_assistant", clsOperationApply.strSecondAssistant)
+                .SetParam("third_assistant", clsOperationApply.strThirdAssistant).SetParam("fourth_assistant", clsOperationApply.strFourthAssistant).SetParam("anesthesia_method", clsOperationApply.strAnesthesiaMethod)
+                .SetParam("anesthesia_doctor", clsOperationApply.strAnesthesiaDoctor).SetParam("anesthesia_assistant", clsOperationApply.strAnesthesiaAssistant)
+                .SetParam("blood_tran_doctor", clsOperationApply.strBloodTranDoctor).SetParam("first_operation_nurse", clsOperationApply.strFirstOperationNurse)
+                .SetParam("second_operation_nurse", clsOperationApply.strSecondOperationNurse).SetParam("first_supply_nurse", clsOperationApply.strFirstSupplyNurse)
+                .SetParam("second_supply_nurse", clsOperationApply.strSecondSupplyNurse).SetParam("notes_on_operation", clsOperationApply.strNotesOnOperation).SetParam("req_date_time", clsOperationApply.dtReqDateTime)
+                .SetParam("ack_indicator", clsOperationApply.bAckIndicator).SetParam("entered_by", clsOperationApply.strEnteredBy).SetParam("bed_no", clsOperationApply.nBedNo));
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DataDeal.CIHDDictAdmin
         public int DeleteOperationSchedule(string strPatientID, int nVisitID, int nScheduleID)
         {
             return Execute(Sql("DELETE FROM operation_schedule WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("schedule_id", nScheduleID));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("schedule_id", nScheduleID));
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace DataDeal.CIHDDictAdmin
         public int GetOperationScheduleCount(string strPatientID, int nVisitID)
         {
             return Convert.ToInt32(Scalar(Sql("SELECT count(*) FROM operation_schedule WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID)));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID)));
         }
 
         /// <summary>
@@ -74,23 +74,23 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetOperationScheduleResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {
-            int n = 0;
+            int nCount = 0;
             clsList.Clear();
-            foreach (IHDOperationOperIdInfo o in clsListOperId)
+            foreach (IHDOperationOperIdInfo clsOperationOperIdInfo in clsListOperId)
             {
-                n += Append(clsList, Sql("SELECT patient_id, visit_id, schedule_id FROM operation_schedule"
+                nCount += Append(clsList, Sql("SELECT patient_id, visit_id, schedule_id FROM operation_schedule"
                     + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id")
-                    .P("patient_id", o.strPatientID).P("visit_id", o.nVisitID).P("schedule_id", o.nOperID), r =>
+                    .SetParam("patient_id", clsOperationOperIdInfo.strPatientID).SetParam("visit_id", clsOperationOperIdInfo.nVisitID).SetParam("schedule_id", clsOperationOperIdInfo.nOperID), clsRow =>
                 {
-                    IHDOperationResultStatusInfo c = new IHDOperationResultStatusInfo();
-                    c.strPatientID = S(r, "patient_id");
-                    c.nVisitID = N(r, "visit_id");
-                    c.nOperID = N(r, "schedule_id");
-                    c.eOperationResultStatus = IHDEnumOperationResultStatus.SCHEDULED;
-                    return c;
+                    IHDOperationResultStatusInfo clsOperationResultStatusInfo = new IHDOperationResultStatusInfo();
+                    clsOperationResultStatusInfo.strPatientID = ReadString(clsRow, "patient_id");
+                    clsOperationResultStatusInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                    clsOperationResultStatusInfo.nOperID = ReadInt(clsRow, "schedule_id");
+                    clsOperationResultStatusInfo.eOperationResultStatus = IHDEnumOperationResultStatus.SCHEDULED;
+                    return clsOperationResultStatusInfo;
                 });
             }
-            return n;
+            return nCount;
         }
     }
 }

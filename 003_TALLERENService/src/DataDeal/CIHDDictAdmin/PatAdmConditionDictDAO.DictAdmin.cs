@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPatAdmConditionList(ref IHDPatAdmConditionList clsListPatAdmCondition)
         {
-            return Fill(clsListPatAdmCondition, Sql("SELECT serial_no, pat_adm_condition, patient_status_name, input_code FROM pat_adm_condition_dict ORDER BY serial_no"), r =>
+            return Fill(clsListPatAdmCondition, Sql("SELECT serial_no, pat_adm_condition, patient_status_name, input_code FROM pat_adm_condition_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDPatAdmCondition cls = new IHDPatAdmCondition();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.ePatAdmCondition = E<IHDEnumPatAdmCondition>(r, "pat_adm_condition");
-                cls.strPatientStatusName = S(r, "patient_status_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.ePatAdmCondition = ReadEnum<IHDEnumPatAdmCondition>(clsRow, "pat_adm_condition");
+                cls.strPatientStatusName = ReadString(clsRow, "patient_status_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

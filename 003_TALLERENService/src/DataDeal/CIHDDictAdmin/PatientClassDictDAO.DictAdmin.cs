@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPatClassList(ref IHDPatClassList clsListPatClass)
         {
-            return Fill(clsListPatClass, Sql("SELECT serial_no, pat_class, pat_class_name, input_code FROM patient_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListPatClass, Sql("SELECT serial_no, pat_class, pat_class_name, input_code FROM patient_class_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDPatClass cls = new IHDPatClass();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.chPatClass = C(r, "pat_class");
-                cls.strPatClassName = S(r, "pat_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.chPatClass = ReadChar(clsRow, "pat_class");
+                cls.strPatClassName = ReadString(clsRow, "pat_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

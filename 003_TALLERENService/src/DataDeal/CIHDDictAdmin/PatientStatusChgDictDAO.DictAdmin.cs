@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPatStatusChgList(ref IHDPatStatusChgList clsListPatStatusChg)
         {
-            return Fill(clsListPatStatusChg, Sql("SELECT serial_no, pat_status_chg_code, pat_status_chg_name, input_code FROM patient_status_chg_dict ORDER BY serial_no"), r =>
+            return Fill(clsListPatStatusChg, Sql("SELECT serial_no, pat_status_chg_code, pat_status_chg_name, input_code FROM patient_status_chg_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDPatStatusChg cls = new IHDPatStatusChg();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.ePatStatusChgCode = E<IHDEnumPatStatusChg>(r, "pat_status_chg_code");
-                cls.strPatStatusChgName = S(r, "pat_status_chg_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.ePatStatusChgCode = ReadEnum<IHDEnumPatStatusChg>(clsRow, "pat_status_chg_code");
+                cls.strPatStatusChgName = ReadString(clsRow, "pat_status_chg_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

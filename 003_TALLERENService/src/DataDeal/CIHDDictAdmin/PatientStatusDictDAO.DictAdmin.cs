@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPatientStatusList(ref IHDPatientStatusList clsListPatientStatus)
         {
-            return Fill(clsListPatientStatus, Sql("SELECT serial_no, patient_status_code, patient_status_name, input_code FROM patient_status_dict ORDER BY serial_no"), r =>
+            return Fill(clsListPatientStatus, Sql("SELECT serial_no, patient_status_code, patient_status_name, input_code FROM patient_status_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDPatientStatus cls = new IHDPatientStatus();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.ePatientStatusCode = E<IHDEnumPatientStatus>(r, "patient_status_code");
-                cls.strPatientStatusName = S(r, "patient_status_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.ePatientStatusCode = ReadEnum<IHDEnumPatientStatus>(clsRow, "patient_status_code");
+                cls.strPatientStatusName = ReadString(clsRow, "patient_status_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

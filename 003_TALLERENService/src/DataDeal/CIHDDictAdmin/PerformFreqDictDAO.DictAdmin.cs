@@ -9,14 +9,14 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPerfromFreqList(ref IHDPerformFreqList clsListPerformFreq)
         {
-            return Fill(clsListPerformFreq, Sql("SELECT serial_no, freq_desc, freq_counter, freq_interval, freq_interval_units FROM perform_freq_dict ORDER BY serial_no"), r =>
+            return Fill(clsListPerformFreq, Sql("SELECT serial_no, freq_desc, freq_counter, freq_interval, freq_interval_units FROM perform_freq_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELPerformFreq cls = new LANNEVELPerformFreq();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strFreqDesc = S(r, "freq_desc");
-                cls.nFreqCounter = N(r, "freq_counter");
-                cls.nFreqInterval = N(r, "freq_interval");
-                cls.strFreqIntervalUnits = S(r, "freq_interval_units");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strFreqDesc = ReadString(clsRow, "freq_desc");
+                cls.nFreqCounter = ReadInt(clsRow, "freq_counter");
+                cls.nFreqInterval = ReadInt(clsRow, "freq_interval");
+                cls.strFreqIntervalUnits = ReadString(clsRow, "freq_interval_units");
                 return cls;
             });
         }

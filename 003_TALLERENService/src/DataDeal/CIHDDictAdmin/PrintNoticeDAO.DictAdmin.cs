@@ -11,10 +11,10 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetPrintNotice(string strNoticeClass, string strNoticeType, ref string strNoticeText)
         {
-            IList<IDictionary> list = Select(Sql("SELECT notice_text FROM print_notice WHERE notice_class = :class AND notice_type = :type").P("class", strNoticeClass).P("type", strNoticeType));
+            IList<IDictionary> list = Select(Sql("SELECT notice_text FROM print_notice WHERE notice_class = :class AND notice_type = :type").SetParam("class", strNoticeClass).SetParam("type", strNoticeType));
             if (list.Count > 0)
             {
-                strNoticeText = S(list[0], "notice_text");
+                strNoticeText = ReadString(list[0], "notice_text");
             }
             return list.Count;
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetReckItemClassDictList(ref IHDReckItemClassDictInfoList clsListReckItemClassDictInfo)
         {
-            return Fill(clsListReckItemClassDictInfo, Sql("SELECT serial_no, class_code, class_name, input_code FROM reck_item_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListReckItemClassDictInfo, Sql("SELECT serial_no, class_code, class_name, input_code FROM reck_item_class_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDReckItemClassDictInfo cls = new IHDReckItemClassDictInfo();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strClassCode = S(r, "class_code");
-                cls.strClassName = S(r, "class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strClassCode = ReadString(clsRow, "class_code");
+                cls.strClassName = ReadString(clsRow, "class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetSexList(ref IHDSexList clsListSex)
         {
-            return Fill(clsListSex, Sql("SELECT serial_no, sex_code, sex_name, input_code FROM sex_dict ORDER BY serial_no"), r =>
+            return Fill(clsListSex, Sql("SELECT serial_no, sex_code, sex_name, input_code FROM sex_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELSex cls = new LANNEVELSex();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strSexCode = S(r, "sex_code");
-                cls.strSexName = S(r, "sex_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strSexCode = ReadString(clsRow, "sex_code");
+                cls.strSexName = ReadString(clsRow, "sex_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -8,7 +8,7 @@ namespace DataDeal.CIHDDictAdmin
         public int UpdateSyncFlag(string strEnterpriseCode, int nFlag)
         {
             return Execute(Sql("UPDATE sync_flag SET flag = :flag WHERE enterprise_code = :enterprise_code")
-                .P("flag", nFlag).P("enterprise_code", strEnterpriseCode));
+                .SetParam("flag", nFlag).SetParam("enterprise_code", strEnterpriseCode));
         }
     }
 }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetTreatingResultList(ref IHDTreatingResultList clsListTreatingResult)
         {
-            return Fill(clsListTreatingResult, Sql("SELECT serial_no, treating_result_code, treating_result_name, input_code FROM treating_result_dict ORDER BY serial_no"), r =>
+            return Fill(clsListTreatingResult, Sql("SELECT serial_no, treating_result_code, treating_result_name, input_code FROM treating_result_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDTreatingResult cls = new IHDTreatingResult();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chTreatingResultCode = C(r, "treating_result_code");
-                cls.strTreatingResultName = S(r, "treating_result_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chTreatingResultCode = ReadChar(clsRow, "treating_result_code");
+                cls.strTreatingResultName = ReadString(clsRow, "treating_result_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.CIHDDictAdmin
         /// </summary>
         public int GetWoundGradeList(ref IHDWoundGradeList clsListWoundGrade)
         {
-            return Fill(clsListWoundGrade, Sql("SELECT serial_no, wound_grade_code, wound_grade_name, input_code FROM wound_grade_dict ORDER BY serial_no"), r =>
+            return Fill(clsListWoundGrade, Sql("SELECT serial_no, wound_grade_code, wound_grade_name, input_code FROM wound_grade_dict ORDER BY serial_no"), clsRow =>
             {
                 IHDWoundGrade cls = new IHDWoundGrade();
-                cls.nSerialNO = N(r, "serial_no");
-                cls.chWoundGradeCode = C(r, "wound_grade_code");
-                cls.strWoundGradeName = S(r, "wound_grade_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.chWoundGradeCode = ReadChar(clsRow, "wound_grade_code");
+                cls.strWoundGradeName = ReadString(clsRow, "wound_grade_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

@@ -13,16 +13,16 @@ namespace DataDeal.IHDADT
         /// <summary>
         /// ADT 日志行
         /// </summary>
-        internal static IHDPatAdtLog ReadPatAdtLog(IDictionary r)
+        internal static IHDPatAdtLog ReadPatAdtLog(IDictionary clsRow)
         {
-            IHDPatAdtLog c = new IHDPatAdtLog();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.dtLogDateTime = DT(r, "log_date_time");
-            c.strWardCode = S(r, "ward_code");
-            c.strDeptCode = S(r, "dept_code");
-            c.eAction = E<IHDEnumPatStatusChg>(r, "action");
-            return c;
+            IHDPatAdtLog clsPatAdtLog = new IHDPatAdtLog();
+            clsPatAdtLog.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatAdtLog.nVisitID = ReadInt(clsRow, "visit_id");
+            clsPatAdtLog.dtLogDateTime = ReadDateTime(clsRow, "log_date_time");
+            clsPatAdtLog.strWardCode = ReadString(clsRow, "ward_code");
+            clsPatAdtLog.strDeptCode = ReadString(clsRow, "dept_code");
+            clsPatAdtLog.eAction = ReadEnum<IHDEnumPatStatusChg>(clsRow, "action");
+            return clsPatAdtLog;
         }
 
         /// <summary>
@@ -30,18 +30,18 @@ namespace DataDeal.IHDADT
         /// </summary>
         private static List<int> Actions(IHDEnumPatStatusChgList eListAction)
         {
-            return eListAction.Select(e => (int)e).ToList();
+            return eListAction.Select(eValue => (int)eValue).ToList();
         }
 
         /// <summary>
         /// 记一条 ADT 日志
         /// </summary>
-        public int InsertPatAdtLog(IHDPatAdtLog c)
+        public int InsertPatAdtLog(IHDPatAdtLog clsPatAdtLog)
         {
             return Execute(Sql("INSERT INTO adt_log (patient_id, visit_id, log_date_time, ward_code, dept_code, action)"
                 + " VALUES (:patient_id, :visit_id, :log_date_time, :ward_code, :dept_code, :action)")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("log_date_time", c.dtLogDateTime)
-                .P("ward_code", c.strWardCode).P("dept_code", c.strDeptCode).P("action", c.eAction));
+                .SetParam("patient_id", clsPatAdtLog.strPatientID).SetParam("visit_id", clsPatAdtLog.nVisitID).SetParam("log_date_time", clsPatAdtLog.dtLogDateTime)
+                .SetParam("ward_code", clsPatAdtLog.strWardCode).SetParam("dept_code", clsPatAdtLog.strDeptCode).SetParam("action", clsPatAdtLog.eAction));
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace DataDeal.IHDADT
         {
             IList<IDictionary> list = Select(Sql("SELECT * FROM adt_log WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND action IN (:actions) ORDER BY log_date_time DESC LIMIT 1")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).SetParameterList("actions", Actions(eListAction)));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParameterList("actions", Actions(eListAction)));
             if (list.Count > 0)
             {
                 clsPatAdtLog = ReadPatAdtLog(list[0]);
@@ -62,11 +62,11 @@ namespace DataDeal.IHDADT
         /// <summary>
         /// 删一条 ADT 日志（病人、住院次、时间、动作）
         /// </summary>
-        public int DeletePatAdtLog(IHDPatAdtLog c)
+        public int DeletePatAdtLog(IHDPatAdtLog clsPatAdtLog)
         {
             return Execute(Sql("DELETE FROM adt_log WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND log_date_time = :log_date_time AND action = :action")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("log_date_time", c.dtLogDateTime).P("action", c.eAction));
+                .SetParam("patient_id", clsPatAdtLog.strPatientID).SetParam("visit_id", clsPatAdtLog.nVisitID).SetParam("log_date_time", clsPatAdtLog.dtLogDateTime).SetParam("action", clsPatAdtLog.eAction));
         }
 
         /// <summary>
@@ -83,15 +83,15 @@ namespace DataDeal.IHDADT
             if (eListAction != null && eListAction.Count > 0) sb.Append(" AND action IN (:actions)");
             if (dtStart != null) sb.Append(" AND log_date_time >= :dt_start");
             if (dtEnd != null) sb.Append(" AND log_date_time <= :dt_end");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY log_date_time").ToString());
-            if (strPatientID != null) s.P("patient_id", strPatientID);
-            if (nVisitID != null) s.P("visit_id", nVisitID);
-            if (strWardCode != null) s.P("ward_code", strWardCode);
-            if (strDeptCode != null) s.P("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) s.SetParameterList("actions", Actions(eListAction));
-            if (dtStart != null) s.P("dt_start", dtStart);
-            if (dtEnd != null) s.P("dt_end", dtEnd);
-            return Fill(clsListPatAdtLog, s, r => ReadPatAdtLog(r));
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY log_date_time").ToString());
+            if (strPatientID != null) clsQuery.SetParam("patient_id", strPatientID);
+            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
+            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
+            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", Actions(eListAction));
+            if (dtStart != null) clsQuery.SetParam("dt_start", dtStart);
+            if (dtEnd != null) clsQuery.SetParam("dt_end", dtEnd);
+            return Fill(clsListPatAdtLog, clsQuery, clsRow => ReadPatAdtLog(clsRow));
         }
 
         /// <summary>
@@ -107,34 +107,34 @@ namespace DataDeal.IHDADT
             if (strWardCode != null) sb.Append(" AND l.ward_code = :ward_code");
             if (strDeptCode != null) sb.Append(" AND l.dept_code = :dept_code");
             if (eListAction != null && eListAction.Count > 0) sb.Append(" AND l.action IN (:actions)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY l.log_date_time").ToString());
-            s.P("dt_start", dtStart).P("dt_end", dtEnd);
-            if (strWardCode != null) s.P("ward_code", strWardCode);
-            if (strDeptCode != null) s.P("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) s.SetParameterList("actions", Actions(eListAction));
-            return Fill(clsListPatAdtLog, s, r => ReadPatAdtLogDiag(r));
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.log_date_time").ToString());
+            clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
+            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
+            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
+            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", Actions(eListAction));
+            return Fill(clsListPatAdtLog, clsQuery, clsRow => ReadPatAdtLogDiag(clsRow));
         }
 
         /// <summary>
         /// ADT 日志与诊断行
         /// </summary>
-        internal static IHDPatAdtLogDiag ReadPatAdtLogDiag(IDictionary r)
+        internal static IHDPatAdtLogDiag ReadPatAdtLogDiag(IDictionary clsRow)
         {
-            IHDPatAdtLogDiag c = new IHDPatAdtLogDiag();
-            c.strPatientID = S(r, "patient_id");
-            c.dtLogDateTime = DT(r, "log_date_time");
-            c.eAction = E<IHDEnumPatStatusChg>(r, "action");
-            c.strName = S(r, "name");
-            c.strIdentity = S(r, "identity");
-            c.nBedNo = N(r, "bed_no");
-            c.strDiagnosis = S(r, "diagnosis");
-            if (r.Contains("diagnosis_type"))
+            IHDPatAdtLogDiag clsPatAdtLogDiag = new IHDPatAdtLogDiag();
+            clsPatAdtLogDiag.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatAdtLogDiag.dtLogDateTime = ReadDateTime(clsRow, "log_date_time");
+            clsPatAdtLogDiag.eAction = ReadEnum<IHDEnumPatStatusChg>(clsRow, "action");
+            clsPatAdtLogDiag.strName = ReadString(clsRow, "name");
+            clsPatAdtLogDiag.strIdentity = ReadString(clsRow, "identity");
+            clsPatAdtLogDiag.nBedNo = ReadInt(clsRow, "bed_no");
+            clsPatAdtLogDiag.strDiagnosis = ReadString(clsRow, "diagnosis");
+            if (clsRow.Contains("diagnosis_type"))
             {
-                int? nType = N(r, "diagnosis_type");
-                c.chDiagnosisType = nType == null ? (char?)null : (char)nType.Value;
-                c.strDiagnosisDesc = S(r, "diag_desc");
+                int? nType = ReadInt(clsRow, "diagnosis_type");
+                clsPatAdtLogDiag.chDiagnosisType = nType == null ? (char?)null : (char)nType.Value;
+                clsPatAdtLogDiag.strDiagnosisDesc = ReadString(clsRow, "diag_desc");
             }
-            return c;
+            return clsPatAdtLogDiag;
         }
 
         /// <summary>
@@ -144,8 +144,8 @@ namespace DataDeal.IHDADT
         {
             return Select(Sql("SELECT log_date_time FROM adt_log WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND action IN (:a1, :a2) ORDER BY log_date_time")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("a1", (int)strAction1[0]).P("a2", (int)strAction2[0]))
-                .Select(r => DT(r, "log_date_time").Value).ToList();
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("a1", (int)strAction1[0]).SetParam("a2", (int)strAction2[0]))
+                .Select(clsRow => ReadDateTime(clsRow, "log_date_time").Value).ToList();
         }
 
         /// <summary>

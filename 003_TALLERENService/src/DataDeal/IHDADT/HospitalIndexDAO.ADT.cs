@@ -10,13 +10,13 @@ namespace DataDeal.IHDADT
         public int GetHospitalIndex(string strHospitalCode, ref IHDHospitalIndexList clsListHospitalIndex)
         {
             bool bAll = string.IsNullOrEmpty(strHospitalCode);
-            NHibernate.ISQLQuery s = Sql("SELECT * FROM hospital_index" + (bAll ? "" : " WHERE hospital_code = :hospital_code") + " ORDER BY hospital_code");
-            if (!bAll) s.P("hospital_code", strHospitalCode);
-            return Fill(clsListHospitalIndex, s, r => new IHDHospitalIndex
+            NHibernate.ISQLQuery clsQuery = Sql("SELECT * FROM hospital_index" + (bAll ? "" : " WHERE hospital_code = :hospital_code") + " ORDER BY hospital_code");
+            if (!bAll) clsQuery.SetParam("hospital_code", strHospitalCode);
+            return Fill(clsListHospitalIndex, clsQuery, clsRow => new IHDHospitalIndex
             {
-                strHospital_Code = S(r, "hospital_code"),
-                strHospital = S(r, "hospital"),
-                strHospital_Alias = S(r, "hospital_alias")
+                strHospital_Code = ReadString(clsRow, "hospital_code"),
+                strHospital = ReadString(clsRow, "hospital"),
+                strHospital_Alias = ReadString(clsRow, "hospital_alias")
             });
         }
     }

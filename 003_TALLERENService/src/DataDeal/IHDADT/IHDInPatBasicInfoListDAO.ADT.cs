@@ -14,7 +14,7 @@ namespace DataDeal.IHDADT
                 + " WHERE h.ward_code = :ward_code"
                 + " AND NOT EXISTS (SELECT 1 FROM orders o WHERE o.patient_id = h.patient_id AND o.visit_id = h.visit_id AND o.enter_date_time >= h.adm_ward_date_time)"
                 + " AND NOT EXISTS (SELECT 1 FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id AND b.billing_date_time >= h.adm_ward_date_time)"
-                + " ORDER BY h.bed_no").P("ward_code", strWardCode), DataDeal.IHDPatInfo.PatMasterIndexDAO.ReadInPatBasicInfo);
+                + " ORDER BY h.bed_no").SetParam("ward_code", strWardCode), DataDeal.IHDPatInfo.PatMasterIndexDAO.ReadInPatBasicInfo);
         }
     }
 }

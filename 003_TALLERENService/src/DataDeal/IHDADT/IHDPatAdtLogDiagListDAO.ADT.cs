@@ -22,12 +22,12 @@ namespace DataDeal.IHDADT
             if (strWardCode != null) sb.Append(" AND l.ward_code = :ward_code");
             if (strDeptCode != null) sb.Append(" AND l.dept_code = :dept_code");
             if (eListAction != null && eListAction.Count > 0) sb.Append(" AND l.action IN (:actions)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY l.log_date_time, g.diagnosis_type, g.diag_no").ToString());
-            s.P("dt_start", dtStart).P("dt_end", dtEnd);
-            if (strWardCode != null) s.P("ward_code", strWardCode);
-            if (strDeptCode != null) s.P("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) s.SetParameterList("actions", eListAction.Select(e => (int)e).ToList());
-            return Fill(clsListPatAdtLogDiag, s, r => AdtLogDAO.ReadPatAdtLogDiag(r));
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.log_date_time, g.diagnosis_type, g.diag_no").ToString());
+            clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
+            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
+            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
+            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", eListAction.Select(eValue => (int)eValue).ToList());
+            return Fill(clsListPatAdtLogDiag, clsQuery, clsRow => AdtLogDAO.ReadPatAdtLogDiag(clsRow));
         }
     }
 }

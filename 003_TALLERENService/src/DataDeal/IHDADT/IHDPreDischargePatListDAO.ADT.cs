@@ -13,17 +13,17 @@ namespace DataDeal.IHDADT
                 + " FROM pre_dischged_pats p JOIN pats_in_hospital h ON h.patient_id = p.patient_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = p.patient_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
-                + " WHERE h.ward_code = :ward_code ORDER BY h.bed_no").P("ward_code", strWardCode), r => new IHDPreDischargePat
+                + " WHERE h.ward_code = :ward_code ORDER BY h.bed_no").SetParam("ward_code", strWardCode), clsRow => new IHDPreDischargePat
                 {
-                    strPatientID = S(r, "patient_id"),
-                    dtDischargeDateExpected = DT(r, "discharged_date_expected"),
-                    dtCreateDatetime = DT(r, "create_datetime"),
-                    nBedNo = N(r, "bed_no"),
-                    strBedLabel = S(r, "bed_label"),
-                    strName = S(r, "name"),
-                    strSex = S(r, "sex"),
-                    strDiagnosis = S(r, "diagnosis"),
-                    dtAdmissionDatetime = DT(r, "admission_date_time")
+                    strPatientID = ReadString(clsRow, "patient_id"),
+                    dtDischargeDateExpected = ReadDateTime(clsRow, "discharged_date_expected"),
+                    dtCreateDatetime = ReadDateTime(clsRow, "create_datetime"),
+                    nBedNo = ReadInt(clsRow, "bed_no"),
+                    strBedLabel = ReadString(clsRow, "bed_label"),
+                    strName = ReadString(clsRow, "name"),
+                    strSex = ReadString(clsRow, "sex"),
+                    strDiagnosis = ReadString(clsRow, "diagnosis"),
+                    dtAdmissionDatetime = ReadDateTime(clsRow, "admission_date_time")
                 });
         }
     }

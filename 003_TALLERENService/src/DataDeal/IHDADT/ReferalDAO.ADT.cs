@@ -14,131 +14,131 @@ namespace DataDeal.IHDADT
         /// <summary>
         /// 转诊单行
         /// </summary>
-        internal static IHDReferral ReadReferral(IDictionary r)
+        internal static IHDReferral ReadReferral(IDictionary clsRow)
         {
-            IHDReferral c = new IHDReferral();
-            c.lSERIAL_NO = L(r, "serial_no");
-            c.strTRANS_TYPE = S(r, "trans_type");
-            c.strTRANS_OUT_PID = S(r, "trans_out_pid");
-            c.strNAME = S(r, "name");
-            c.strSEX = S(r, "sex");
-            c.dtDATE_OF_BIRTH = DT(r, "date_of_birth");
-            c.strID_TYPE = S(r, "id_type");
-            c.strID_NO = S(r, "id_no");
-            c.strCHARGE_TYPE = S(r, "charge_type");
-            c.strINSURANCE_TYPE = S(r, "insurance_type");
-            c.strINSURANCE_NO = S(r, "insurance_no");
-            c.nTRANS_OUT_VISIT_ID = N(r, "trans_out_visit_id");
-            c.nTRANS_OUT_OUTP_ID = N(r, "trans_out_outp_id");
-            c.dtTRANS_OUT_VISIT_DATE = DT(r, "trans_out_visit_date");
-            c.nTRANS_OUT_VISIT_NO = N(r, "trans_out_visit_no");
-            c.strTRANS_OUT_DEPT = S(r, "trans_out_dept");
-            c.strTRANS_OUT_DEPT_CODE = S(r, "trans_out_dept_code");
-            c.strTRANS_OUT_HOSPITAL = S(r, "trans_out_hospital");
-            c.strTRANS_OUT_HOSPITAL_CODE = S(r, "trans_out_hospital_code");
-            c.strDIAGNOSIS_DESC = S(r, "diagnosis_desc");
-            c.strTRANS_OUT_REASON = S(r, "trans_out_reason");
-            c.strTRANS_OUT_STATUS = S(r, "trans_out_status");
-            c.dtTRANS_APPLY_TIME = DT(r, "trans_apply_time");
-            c.strTRANS_APPLY_DOC = S(r, "trans_apply_doc");
-            c.strTRANS_IN_DEPT = S(r, "trans_in_dept");
-            c.strTRANS_IN_DEPT_CODE = S(r, "trans_in_dept_code");
-            c.strTRANS_IN_HOSPITAL = S(r, "trans_in_hospital");
-            c.strTRANS_IN_HOSPITAL_CODE = S(r, "trans_in_hospital_code");
-            c.strTRANS_IN_PID = S(r, "trans_in_pid");
-            c.nTRANS_IN_VISIT_ID = N(r, "trans_in_visit_id");
-            c.nTRANS_IN_OUTP_ID = N(r, "trans_in_outp_id");
-            c.dtTRANS_IN_VISIT_DATE = DT(r, "trans_in_visit_date");
-            c.nTRANS_IN_VISIT_NO = N(r, "trans_in_visit_no");
-            c.strBIRTH_PLACE = S(r, "birth_place");
-            c.strCitizenship = S(r, "citizenship");
-            c.strNation = S(r, "nation");
-            c.strServiceClass = S(r, "service_class");
-            c.strDesignatedPoliclinic = S(r, "designated_policlinic");
-            c.strUnit = S(r, "unit");
-            c.strUnitInContract = S(r, "unit_in_contract");
-            return c;
+            IHDReferral clsReferral = new IHDReferral();
+            clsReferral.lSERIAL_NO = ReadLong(clsRow, "serial_no");
+            clsReferral.strTRANS_TYPE = ReadString(clsRow, "trans_type");
+            clsReferral.strTRANS_OUT_PID = ReadString(clsRow, "trans_out_pid");
+            clsReferral.strNAME = ReadString(clsRow, "name");
+            clsReferral.strSEX = ReadString(clsRow, "sex");
+            clsReferral.dtDATE_OF_BIRTH = ReadDateTime(clsRow, "date_of_birth");
+            clsReferral.strID_TYPE = ReadString(clsRow, "id_type");
+            clsReferral.strID_NO = ReadString(clsRow, "id_no");
+            clsReferral.strCHARGE_TYPE = ReadString(clsRow, "charge_type");
+            clsReferral.strINSURANCE_TYPE = ReadString(clsRow, "insurance_type");
+            clsReferral.strINSURANCE_NO = ReadString(clsRow, "insurance_no");
+            clsReferral.nTRANS_OUT_VISIT_ID = ReadInt(clsRow, "trans_out_visit_id");
+            clsReferral.nTRANS_OUT_OUTP_ID = ReadInt(clsRow, "trans_out_outp_id");
+            clsReferral.dtTRANS_OUT_VISIT_DATE = ReadDateTime(clsRow, "trans_out_visit_date");
+            clsReferral.nTRANS_OUT_VISIT_NO = ReadInt(clsRow, "trans_out_visit_no");
+            clsReferral.strTRANS_OUT_DEPT = ReadString(clsRow, "trans_out_dept");
+            clsReferral.strTRANS_OUT_DEPT_CODE = ReadString(clsRow, "trans_out_dept_code");
+            clsReferral.strTRANS_OUT_HOSPITAL = ReadString(clsRow, "trans_out_hospital");
+            clsReferral.strTRANS_OUT_HOSPITAL_CODE = ReadString(clsRow, "trans_out_hospital_code");
+            clsReferral.strDIAGNOSIS_DESC = ReadString(clsRow, "diagnosis_desc");
+            clsReferral.strTRANS_OUT_REASON = ReadString(clsRow, "trans_out_reason");
+            clsReferral.strTRANS_OUT_STATUS = ReadString(clsRow, "trans_out_status");
+            clsReferral.dtTRANS_APPLY_TIME = ReadDateTime(clsRow, "trans_apply_time");
+            clsReferral.strTRANS_APPLY_DOC = ReadString(clsRow, "trans_apply_doc");
+            clsReferral.strTRANS_IN_DEPT = ReadString(clsRow, "trans_in_dept");
+            clsReferral.strTRANS_IN_DEPT_CODE = ReadString(clsRow, "trans_in_dept_code");
+            clsReferral.strTRANS_IN_HOSPITAL = ReadString(clsRow, "trans_in_hospital");
+            clsReferral.strTRANS_IN_HOSPITAL_CODE = ReadString(clsRow, "trans_in_hospital_code");
+            clsReferral.strTRANS_IN_PID = ReadString(clsRow, "trans_in_pid");
+            clsReferral.nTRANS_IN_VISIT_ID = ReadInt(clsRow, "trans_in_visit_id");
+            clsReferral.nTRANS_IN_OUTP_ID = ReadInt(clsRow, "trans_in_outp_id");
+            clsReferral.dtTRANS_IN_VISIT_DATE = ReadDateTime(clsRow, "trans_in_visit_date");
+            clsReferral.nTRANS_IN_VISIT_NO = ReadInt(clsRow, "trans_in_visit_no");
+            clsReferral.strBIRTH_PLACE = ReadString(clsRow, "birth_place");
+            clsReferral.strCitizenship = ReadString(clsRow, "citizenship");
+            clsReferral.strNation = ReadString(clsRow, "nation");
+            clsReferral.strServiceClass = ReadString(clsRow, "service_class");
+            clsReferral.strDesignatedPoliclinic = ReadString(clsRow, "designated_policlinic");
+            clsReferral.strUnit = ReadString(clsRow, "unit");
+            clsReferral.strUnitInContract = ReadString(clsRow, "unit_in_contract");
+            return clsReferral;
         }
 
-        private static ISQLQuery Values(ISQLQuery s, IHDReferral c)
+        private static ISQLQuery Values(ISQLQuery clsQuery, IHDReferral clsReferral)
         {
-            return s.P("serial_no", c.lSERIAL_NO)
-                .P("trans_type", c.strTRANS_TYPE)
-                .P("trans_out_pid", c.strTRANS_OUT_PID)
-                .P("name", c.strNAME)
-                .P("sex", c.strSEX)
-                .P("date_of_birth", c.dtDATE_OF_BIRTH)
-                .P("id_type", c.strID_TYPE)
-                .P("id_no", c.strID_NO)
-                .P("charge_type", c.strCHARGE_TYPE)
-                .P("insurance_type", c.strINSURANCE_TYPE)
-                .P("insurance_no", c.strINSURANCE_NO)
-                .P("trans_out_visit_id", c.nTRANS_OUT_VISIT_ID)
-                .P("trans_out_outp_id", c.nTRANS_OUT_OUTP_ID)
-                .P("trans_out_visit_date", c.dtTRANS_OUT_VISIT_DATE)
-                .P("trans_out_visit_no", c.nTRANS_OUT_VISIT_NO)
-                .P("trans_out_dept", c.strTRANS_OUT_DEPT)
-                .P("trans_out_dept_code", c.strTRANS_OUT_DEPT_CODE)
-                .P("trans_out_hospital", c.strTRANS_OUT_HOSPITAL)
-                .P("trans_out_hospital_code", c.strTRANS_OUT_HOSPITAL_CODE)
-                .P("diagnosis_desc", c.strDIAGNOSIS_DESC)
-                .P("trans_out_reason", c.strTRANS_OUT_REASON)
-                .P("trans_out_status", c.strTRANS_OUT_STATUS)
-                .P("trans_apply_time", c.dtTRANS_APPLY_TIME)
-                .P("trans_apply_doc", c.strTRANS_APPLY_DOC)
-                .P("trans_in_dept", c.strTRANS_IN_DEPT)
-                .P("trans_in_dept_code", c.strTRANS_IN_DEPT_CODE)
-                .P("trans_in_hospital", c.strTRANS_IN_HOSPITAL)
-                .P("trans_in_hospital_code", c.strTRANS_IN_HOSPITAL_CODE)
-                .P("trans_in_pid", c.strTRANS_IN_PID)
-                .P("trans_in_visit_id", c.nTRANS_IN_VISIT_ID)
-                .P("trans_in_outp_id", c.nTRANS_IN_OUTP_ID)
-                .P("trans_in_visit_date", c.dtTRANS_IN_VISIT_DATE)
-                .P("trans_in_visit_no", c.nTRANS_IN_VISIT_NO)
-                .P("birth_place", c.strBIRTH_PLACE)
-                .P("citizenship", c.strCitizenship)
-                .P("nation", c.strNation)
-                .P("service_class", c.strServiceClass)
-                .P("designated_policlinic", c.strDesignatedPoliclinic)
-                .P("unit", c.strUnit)
-                .P("unit_in_contract", c.strUnitInContract);
+            return clsQuery.SetParam("serial_no", clsReferral.lSERIAL_NO)
+                .SetParam("trans_type", clsReferral.strTRANS_TYPE)
+                .SetParam("trans_out_pid", clsReferral.strTRANS_OUT_PID)
+                .SetParam("name", clsReferral.strNAME)
+                .SetParam("sex", clsReferral.strSEX)
+                .SetParam("date_of_birth", clsReferral.dtDATE_OF_BIRTH)
+                .SetParam("id_type", clsReferral.strID_TYPE)
+                .SetParam("id_no", clsReferral.strID_NO)
+                .SetParam("charge_type", clsReferral.strCHARGE_TYPE)
+                .SetParam("insurance_type", clsReferral.strINSURANCE_TYPE)
+                .SetParam("insurance_no", clsReferral.strINSURANCE_NO)
+                .SetParam("trans_out_visit_id", clsReferral.nTRANS_OUT_VISIT_ID)
+                .SetParam("trans_out_outp_id", clsReferral.nTRANS_OUT_OUTP_ID)
+                .SetParam("trans_out_visit_date", clsReferral.dtTRANS_OUT_VISIT_DATE)
+                .SetParam("trans_out_visit_no", clsReferral.nTRANS_OUT_VISIT_NO)
+                .SetParam("trans_out_dept", clsReferral.strTRANS_OUT_DEPT)
+                .SetParam("trans_out_dept_code", clsReferral.strTRANS_OUT_DEPT_CODE)
+                .SetParam("trans_out_hospital", clsReferral.strTRANS_OUT_HOSPITAL)
+                .SetParam("trans_out_hospital_code", clsReferral.strTRANS_OUT_HOSPITAL_CODE)
+                .SetParam("diagnosis_desc", clsReferral.strDIAGNOSIS_DESC)
+                .SetParam("trans_out_reason", clsReferral.strTRANS_OUT_REASON)
+                .SetParam("trans_out_status", clsReferral.strTRANS_OUT_STATUS)
+                .SetParam("trans_apply_time", clsReferral.dtTRANS_APPLY_TIME)
+                .SetParam("trans_apply_doc", clsReferral.strTRANS_APPLY_DOC)
+                .SetParam("trans_in_dept", clsReferral.strTRANS_IN_DEPT)
+                .SetParam("trans_in_dept_code", clsReferral.strTRANS_IN_DEPT_CODE)
+                .SetParam("trans_in_hospital", clsReferral.strTRANS_IN_HOSPITAL)
+                .SetParam("trans_in_hospital_code", clsReferral.strTRANS_IN_HOSPITAL_CODE)
+                .SetParam("trans_in_pid", clsReferral.strTRANS_IN_PID)
+                .SetParam("trans_in_visit_id", clsReferral.nTRANS_IN_VISIT_ID)
+                .SetParam("trans_in_outp_id", clsReferral.nTRANS_IN_OUTP_ID)
+                .SetParam("trans_in_visit_date", clsReferral.dtTRANS_IN_VISIT_DATE)
+                .SetParam("trans_in_visit_no", clsReferral.nTRANS_IN_VISIT_NO)
+                .SetParam("birth_place", clsReferral.strBIRTH_PLACE)
+                .SetParam("citizenship", clsReferral.strCitizenship)
+                .SetParam("nation", clsReferral.strNation)
+                .SetParam("service_class", clsReferral.strServiceClass)
+                .SetParam("designated_policlinic", clsReferral.strDesignatedPoliclinic)
+                .SetParam("unit", clsReferral.strUnit)
+                .SetParam("unit_in_contract", clsReferral.strUnitInContract);
         }
 
         /// <summary>
         /// 记一张转诊单，流水号取自序列 referral_serial_no_seq
         /// </summary>
-        public int InsertReferral(IHDReferral c)
+        public int InsertReferral(IHDReferral clsReferral)
         {
-            c.lSERIAL_NO = NextVal("referral_serial_no_seq");
-            return Execute(Values(Sql("INSERT INTO referral (" + COLUMNS + ") VALUES (" + PARAMS + ")"), c));
+            clsReferral.lSERIAL_NO = NextVal("referral_serial_no_seq");
+            return Execute(Values(Sql("INSERT INTO referral (" + COLUMNS + ") VALUES (" + PARAMS + ")"), clsReferral));
         }
 
         /// <summary>
         /// 按流水号改一张转诊单
         /// </summary>
-        public int UpdateReferral(IHDReferral c)
+        public int UpdateReferral(IHDReferral clsReferral)
         {
-            return Execute(Values(Sql("UPDATE referral SET " + SETS + " WHERE serial_no = :serial_no"), c));
+            return Execute(Values(Sql("UPDATE referral SET " + SETS + " WHERE serial_no = :serial_no"), clsReferral));
         }
 
         /// <summary>
         /// 按转出方病人ID、住院次、就诊日期与序号、转出状态查转诊单
         /// </summary>
-        public int GetReferral(IHDReferralQry q, ref IHDReferralList clsListReferral)
+        public int GetReferral(IHDReferralQry clsReferralQry, ref IHDReferralList clsListReferral)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM referral WHERE 1 = 1");
-            if (q.strTRANS_OUT_PID != null) sb.Append(" AND trans_out_pid = :trans_out_pid");
-            if (q.nTRANS_OUT_VISIT_ID != null) sb.Append(" AND trans_out_visit_id = :trans_out_visit_id");
-            if (q.dtTRANS_OUT_VISIT_DATE != null) sb.Append(" AND trans_out_visit_date = :trans_out_visit_date");
-            if (q.nTRANS_OUT_VISIT_NO != null) sb.Append(" AND trans_out_visit_no = :trans_out_visit_no");
-            if (q.strTRANS_OUT_STATUS != null) sb.Append(" AND trans_out_status = :trans_out_status");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (q.strTRANS_OUT_PID != null) s.P("trans_out_pid", q.strTRANS_OUT_PID);
-            if (q.nTRANS_OUT_VISIT_ID != null) s.P("trans_out_visit_id", q.nTRANS_OUT_VISIT_ID);
-            if (q.dtTRANS_OUT_VISIT_DATE != null) s.P("trans_out_visit_date", q.dtTRANS_OUT_VISIT_DATE);
-            if (q.nTRANS_OUT_VISIT_NO != null) s.P("trans_out_visit_no", q.nTRANS_OUT_VISIT_NO);
-            if (q.strTRANS_OUT_STATUS != null) s.P("trans_out_status", q.strTRANS_OUT_STATUS);
-            return Fill(clsListReferral, s, r => ReadReferral(r));
+            if (clsReferralQry.strTRANS_OUT_PID != null) sb.Append(" AND trans_out_pid = :trans_out_pid");
+            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null) sb.Append(" AND trans_out_visit_id = :trans_out_visit_id");
+            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null) sb.Append(" AND trans_out_visit_date = :trans_out_visit_date");
+            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null) sb.Append(" AND trans_out_visit_no = :trans_out_visit_no");
+            if (clsReferralQry.strTRANS_OUT_STATUS != null) sb.Append(" AND trans_out_status = :trans_out_status");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
+            if (clsReferralQry.strTRANS_OUT_PID != null) clsQuery.SetParam("trans_out_pid", clsReferralQry.strTRANS_OUT_PID);
+            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null) clsQuery.SetParam("trans_out_visit_id", clsReferralQry.nTRANS_OUT_VISIT_ID);
+            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null) clsQuery.SetParam("trans_out_visit_date", clsReferralQry.dtTRANS_OUT_VISIT_DATE);
+            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null) clsQuery.SetParam("trans_out_visit_no", clsReferralQry.nTRANS_OUT_VISIT_NO);
+            if (clsReferralQry.strTRANS_OUT_STATUS != null) clsQuery.SetParam("trans_out_status", clsReferralQry.strTRANS_OUT_STATUS);
+            return Fill(clsListReferral, clsQuery, clsRow => ReadReferral(clsRow));
         }
     }
 }

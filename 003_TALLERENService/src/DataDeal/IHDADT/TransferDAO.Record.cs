@@ -9,7 +9,7 @@ namespace DataDeal.IHDADT
         {
             return Execute(Sql("UPDATE transfer SET doctor_in_charge = :doctor, doctor_dept = :dept"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND discharge_date_time IS NULL")
-                .P("doctor", strDoctorInCharge).P("dept", strDeptInCharge).P("patient_id", strPatientID).P("visit_id", nVisitID));
+                .SetParam("doctor", strDoctorInCharge).SetParam("dept", strDeptInCharge).SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace DataDeal.IHDBedManager
         public int GetBedNoByWardCodeAndBedLabel(string strWardCode, string strBedLabel, ref int nBedNo)
         {
             IList list = Sql("SELECT bed_no FROM bed_rec WHERE ward_code = :ward_code AND bed_label = :bed_label")
-                .P("ward_code", strWardCode).P("bed_label", strBedLabel).List();
+                .SetParam("ward_code", strWardCode).SetParam("bed_label", strBedLabel).List();
             if (list.Count > 0)
             {
                 nBedNo = Convert.ToInt32(list[0]);

@@ -50,11 +50,11 @@ namespace DataDeal.IHDBloodTreat
             return m_clsDAO.DeletePatBloodTest(strApplyNum);
         }
 
-        private void CheckBloodTest(IHDPatBloodTest c)
+        private void CheckBloodTest(IHDPatBloodTest clsPatBloodTest)
         {
-            m_clsValidate.CheckRequired(c, "clsPatBloodTest");
-            m_clsValidate.CheckRequired(c.strApplyNum, "strApplyNum");
-            m_clsValidate.CheckRequired(c.strCheckName, "strCheckName");
+            m_clsValidate.CheckRequired(clsPatBloodTest, "clsPatBloodTest");
+            m_clsValidate.CheckRequired(clsPatBloodTest.strApplyNum, "strApplyNum");
+            m_clsValidate.CheckRequired(clsPatBloodTest.strCheckName, "strCheckName");
         }
     }
 }

@@ -11,39 +11,39 @@ namespace DataDeal.IHDBloodTreat
         public int GetPatBloodCapacity(string strApplyNum, ref IHDPatBloodCapacityList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM blood_capacity WHERE apply_num = :apply_num ORDER BY match_sub_num")
-                .P("apply_num", strApplyNum), r =>
+                .SetParam("apply_num", strApplyNum), clsRow =>
             {
-                IHDPatBloodCapacity c = new IHDPatBloodCapacity();
-                c.strApplyNum = S(r, "apply_num");
-                c.strMatchSubNum = S(r, "match_sub_num");
-                c.eBloodUsingState = E<IHDEnumBloodUsingState>(r, "blood_using_state");
-                c.dtTransDate = DT(r, "trans_date");
-                c.dTransCapacity = D(r, "trans_capacity");
-                c.strBloodType = S(r, "blood_type");
-                c.strOperator = S(r, "operator");
-                return c;
+                IHDPatBloodCapacity clsPatBloodCapacity = new IHDPatBloodCapacity();
+                clsPatBloodCapacity.strApplyNum = ReadString(clsRow, "apply_num");
+                clsPatBloodCapacity.strMatchSubNum = ReadString(clsRow, "match_sub_num");
+                clsPatBloodCapacity.eBloodUsingState = ReadEnum<IHDEnumBloodUsingState>(clsRow, "blood_using_state");
+                clsPatBloodCapacity.dtTransDate = ReadDateTime(clsRow, "trans_date");
+                clsPatBloodCapacity.dTransCapacity = ReadDouble(clsRow, "trans_capacity");
+                clsPatBloodCapacity.strBloodType = ReadString(clsRow, "blood_type");
+                clsPatBloodCapacity.strOperator = ReadString(clsRow, "operator");
+                return clsPatBloodCapacity;
             });
         }
 
         /// <summary>
         /// 插入一条血型情况
         /// </summary>
-        public int InsertPatBloodCapacity(IHDPatBloodCapacity c)
+        public int InsertPatBloodCapacity(IHDPatBloodCapacity clsPatBloodCapacity)
         {
             return Execute(BindBloodCapacity(Sql("INSERT INTO blood_capacity (apply_num, match_sub_num, blood_using_state, trans_date,"
                 + " trans_capacity, blood_type, operator) VALUES (:apply_num, :match_sub_num, :blood_using_state, :trans_date, :trans_capacity,"
-                + " :blood_type, :operator)"), c));
+                + " :blood_type, :operator)"), clsPatBloodCapacity));
         }
 
         /// <summary>
         /// 合并一条血型情况：按申请单编号、配血子号改写，没有则插入
         /// </summary>
-        public int MergePatBloodCapacity(IHDPatBloodCapacity c)
+        public int MergePatBloodCapacity(IHDPatBloodCapacity clsPatBloodCapacity)
         {
-            int n = Execute(BindBloodCapacity(Sql("UPDATE blood_capacity SET blood_using_state = :blood_using_state, trans_date = :trans_date,"
+            int nCount = Execute(BindBloodCapacity(Sql("UPDATE blood_capacity SET blood_using_state = :blood_using_state, trans_date = :trans_date,"
                 + " trans_capacity = :trans_capacity, blood_type = :blood_type, operator = :operator"
-                + " WHERE apply_num = :apply_num AND match_sub_num = :match_sub_num"), c));
-            return n > 0 ? n : InsertPatBloodCapacity(c);
+                + " WHERE apply_num = :apply_num AND match_sub_num = :match_sub_num"), clsPatBloodCapacity));
+            return nCount > 0 ? nCount : InsertPatBloodCapacity(clsPatBloodCapacity);
         }
 
         /// <summary>
@@ -51,13 +51,13 @@ namespace DataDeal.IHDBloodTreat
         /// </summary>
         public int DeletePatBloodCapacity(string strApplyNum)
         {
-            return Execute(Sql("DELETE FROM blood_capacity WHERE apply_num = :apply_num").P("apply_num", strApplyNum));
+            return Execute(Sql("DELETE FROM blood_capacity WHERE apply_num = :apply_num").SetParam("apply_num", strApplyNum));
         }
 
-        private static ISQLQuery BindBloodCapacity(ISQLQuery q, IHDPatBloodCapacity c)
+        private static ISQLQuery BindBloodCapacity(ISQLQuery clsQuery, IHDPatBloodCapacity clsPatBloodCapacity)
         {
-            return q.P("apply_num", c.strApplyNum).P("match_sub_num", c.strMatchSubNum).P("blood_using_state", c.eBloodUsingState)
-                .P("trans_date", c.dtTransDate).P("trans_capacity", c.dTransCapacity).P("blood_type", c.strBloodType).P("operator", c.strOperator);
+            return clsQuery.SetParam("apply_num", clsPatBloodCapacity.strApplyNum).SetParam("match_sub_num", clsPatBloodCapacity.strMatchSubNum).SetParam("blood_using_state", clsPatBloodCapacity.eBloodUsingState)
+                .SetParam("trans_date", clsPatBloodCapacity.dtTransDate).SetParam("trans_capacity", clsPatBloodCapacity.dTransCapacity).SetParam("blood_type", clsPatBloodCapacity.strBloodType).SetParam("operator", clsPatBloodCapacity.strOperator);
         }
     }
 }

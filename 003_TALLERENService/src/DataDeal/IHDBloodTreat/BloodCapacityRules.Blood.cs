@@ -41,11 +41,11 @@ namespace DataDeal.IHDBloodTreat
             return m_clsDAO.DeletePatBloodCapacity(strApplyNum);
         }
 
-        private void CheckBloodCapacity(IHDPatBloodCapacity c)
+        private void CheckBloodCapacity(IHDPatBloodCapacity clsPatBloodCapacity)
         {
-            m_clsValidate.CheckRequired(c, "clsPatBloodCapacity");
-            m_clsValidate.CheckRequired(c.strApplyNum, "strApplyNum");
-            m_clsValidate.CheckRequired(c.strMatchSubNum, "strMatchSubNum");
+            m_clsValidate.CheckRequired(clsPatBloodCapacity, "clsPatBloodCapacity");
+            m_clsValidate.CheckRequired(clsPatBloodCapacity.strApplyNum, "strApplyNum");
+            m_clsValidate.CheckRequired(clsPatBloodCapacity.strMatchSubNum, "strMatchSubNum");
         }
     }
 }

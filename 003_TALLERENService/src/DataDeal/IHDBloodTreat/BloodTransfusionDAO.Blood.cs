@@ -11,35 +11,35 @@ namespace DataDeal.IHDBloodTreat
         public int GetBloodTransfusion(string strPatientID, int nVisitID, ref IHDBloodTransfusion clsBloodTransfusion)
         {
             List<IHDBloodTransfusion> clsList = new List<IHDBloodTransfusion>();
-            int n = Fill(clsList, Sql("SELECT * FROM blood_transfusion WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r =>
+            int nCount = Fill(clsList, Sql("SELECT * FROM blood_transfusion WHERE patient_id = :patient_id AND visit_id = :visit_id")
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow =>
             {
-                IHDBloodTransfusion c = new IHDBloodTransfusion();
-                c.strPatientId = S(r, "patient_id");
-                c.nVisitId = N(r, "visit_id");
-                c.nWholeBlood = N(r, "whole_blood");
-                c.nRedCell = N(r, "red_cell");
-                c.nPureRedCell = N(r, "pure_red_cell");
-                c.nPlatelet = N(r, "platelet");
-                c.nCryoagglutinin = N(r, "cryoagglutinin");
-                c.nPlasma = N(r, "plasma");
-                c.nAutoTransfusion = N(r, "auto_transfusion");
-                c.dWholeBlood2 = D(r, "whole_blood2");
-                c.dRedCell2 = D(r, "red_cell2");
-                c.dPureRedCell2 = D(r, "pure_red_cell2");
-                c.dPlatelet21 = D(r, "platelet21");
-                c.dPlatelet22 = D(r, "platelet22");
-                c.dPlasma2 = D(r, "plasma2");
-                c.dAutoTransfusion2 = D(r, "auto_transfusion2");
-                c.dOthers = D(r, "others");
-                c.strOtherBloodName = S(r, "other_blood_name");
-                return c;
+                IHDBloodTransfusion clsTransfusion = new IHDBloodTransfusion();
+                clsTransfusion.strPatientId = ReadString(clsRow, "patient_id");
+                clsTransfusion.nVisitId = ReadInt(clsRow, "visit_id");
+                clsTransfusion.nWholeBlood = ReadInt(clsRow, "whole_blood");
+                clsTransfusion.nRedCell = ReadInt(clsRow, "red_cell");
+                clsTransfusion.nPureRedCell = ReadInt(clsRow, "pure_red_cell");
+                clsTransfusion.nPlatelet = ReadInt(clsRow, "platelet");
+                clsTransfusion.nCryoagglutinin = ReadInt(clsRow, "cryoagglutinin");
+                clsTransfusion.nPlasma = ReadInt(clsRow, "plasma");
+                clsTransfusion.nAutoTransfusion = ReadInt(clsRow, "auto_transfusion");
+                clsTransfusion.dWholeBlood2 = ReadDouble(clsRow, "whole_blood2");
+                clsTransfusion.dRedCell2 = ReadDouble(clsRow, "red_cell2");
+                clsTransfusion.dPureRedCell2 = ReadDouble(clsRow, "pure_red_cell2");
+                clsTransfusion.dPlatelet21 = ReadDouble(clsRow, "platelet21");
+                clsTransfusion.dPlatelet22 = ReadDouble(clsRow, "platelet22");
+                clsTransfusion.dPlasma2 = ReadDouble(clsRow, "plasma2");
+                clsTransfusion.dAutoTransfusion2 = ReadDouble(clsRow, "auto_transfusion2");
+                clsTransfusion.dOthers = ReadDouble(clsRow, "others");
+                clsTransfusion.strOtherBloodName = ReadString(clsRow, "other_blood_name");
+                return clsTransfusion;
             });
-            if (n > 0)
+            if (nCount > 0)
             {
                 clsBloodTransfusion = clsList[0];
             }
-            return n;
+            return nCount;
         }
     }
 }

@@ -8,7 +8,7 @@ namespace DataDeal.IHDCareTreat
         public int GetMaxItemNo(string strPatientId, int nVisitId, ref int nNo)
         {
             nNo = System.Convert.ToInt32(Scalar(Sql("SELECT COALESCE(MAX(item_no), 0) FROM inp_bill_detail WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientId).P("visit_id", nVisitId)));
+                .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId)));
             return 1;
         }
     }

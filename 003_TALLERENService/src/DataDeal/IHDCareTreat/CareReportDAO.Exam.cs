@@ -16,23 +16,23 @@ namespace DataDeal.IHDCareTreat
             if (clsQry.nItemNo != null) sb.Append(" AND item_no = :item_no");
             if (clsQry.strDocumentType != null) sb.Append(" AND document_type = :document_type");
             if (clsQry.strDocumentIdentify != null) sb.Append(" AND document_identify = :document_identify");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY visit_id, item_no").ToString()).P("patient_id", clsQry.strPatientID);
-            if (clsQry.nVisitID != null) q.P("visit_id", clsQry.nVisitID);
-            if (clsQry.nItemNo != null) q.P("item_no", clsQry.nItemNo);
-            if (clsQry.strDocumentType != null) q.P("document_type", clsQry.strDocumentType);
-            if (clsQry.strDocumentIdentify != null) q.P("document_identify", clsQry.strDocumentIdentify);
-            return Fill(clsList, q, r => new IHDCareReport
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, item_no").ToString()).SetParam("patient_id", clsQry.strPatientID);
+            if (clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            if (clsQry.nItemNo != null) clsQuery.SetParam("item_no", clsQry.nItemNo);
+            if (clsQry.strDocumentType != null) clsQuery.SetParam("document_type", clsQry.strDocumentType);
+            if (clsQry.strDocumentIdentify != null) clsQuery.SetParam("document_identify", clsQry.strDocumentIdentify);
+            return Fill(clsList, clsQuery, clsRow => new IHDCareReport
             {
-                strPatientID = S(r, "patient_id"),
-                nVisitID = N(r, "visit_id"),
-                nItemNo = N(r, "item_no"),
-                strDocumentType = S(r, "document_type"),
-                strFirstMediaName = S(r, "first_media_name"),
-                strFirstPath = S(r, "first_path"),
-                strSecondMediaName = S(r, "second_media_name"),
-                strSecondPath = S(r, "second_path"),
-                strDataType = S(r, "data_type"),
-                strDocumentIdentify = S(r, "document_identify")
+                strPatientID = ReadString(clsRow, "patient_id"),
+                nVisitID = ReadInt(clsRow, "visit_id"),
+                nItemNo = ReadInt(clsRow, "item_no"),
+                strDocumentType = ReadString(clsRow, "document_type"),
+                strFirstMediaName = ReadString(clsRow, "first_media_name"),
+                strFirstPath = ReadString(clsRow, "first_path"),
+                strSecondMediaName = ReadString(clsRow, "second_media_name"),
+                strSecondPath = ReadString(clsRow, "second_path"),
+                strDataType = ReadString(clsRow, "data_type"),
+                strDocumentIdentify = ReadString(clsRow, "document_identify")
             });
         }
     }

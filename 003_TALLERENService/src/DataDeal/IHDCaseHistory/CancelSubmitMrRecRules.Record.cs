@@ -18,13 +18,13 @@ namespace DataDeal.IHDCaseHistory
         public int SaveCancelSubmitMrRec(IHDCancelSubmitMrRecList clsListCancelSubmitMrRec)
         {
             m_clsValidate.CheckRequired(clsListCancelSubmitMrRec, "clsListCancelSubmitMrRec");
-            int n = 0;
-            foreach (IHDCancelSubmitMrRec c in clsListCancelSubmitMrRec)
+            int nCount = 0;
+            foreach (IHDCancelSubmitMrRec clsCancelSubmitMrRec in clsListCancelSubmitMrRec)
             {
-                m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
-                n += m_clsDAO.InsertCancelSubmitMrRec(c);
+                m_clsValidate.CheckRequired(clsCancelSubmitMrRec.strPatientId, "strPatientId");
+                nCount += m_clsDAO.InsertCancelSubmitMrRec(clsCancelSubmitMrRec);
             }
-            return n;
+            return nCount;
         }
 
         /// <summary>

@@ -19,10 +19,10 @@ namespace DataDeal.IHDCaseHistory
                 + " LEFT JOIN mr_on_line o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id WHERE v.discharge_date_time IS NOT NULL");
             if (bDepts) sb.Append(" AND v.dept_discharge_from IN (:depts)");
             if (strDoctor != null) sb.Append(" AND v.doctor_in_charge = :doctor");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString());
-            if (bDepts) s.SetParameterList("depts", strListDeptCode);
-            if (strDoctor != null) s.P("doctor", strDoctor);
-            return Fill(clsList, s, r => InHospitalPatMRListDAO.ReadBasicMRInfo(r, new IHDBasicMRInfo()));
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString());
+            if (bDepts) clsQuery.SetParameterList("depts", strListDeptCode);
+            if (strDoctor != null) clsQuery.SetParam("doctor", strDoctor);
+            return Fill(clsList, clsQuery, clsRow => InHospitalPatMRListDAO.ReadBasicMRInfo(clsRow, new IHDBasicMRInfo()));
         }
     }
 }

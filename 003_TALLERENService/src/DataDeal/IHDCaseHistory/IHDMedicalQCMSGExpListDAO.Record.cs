@@ -8,33 +8,33 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 病人（给了就诊时该次）的病案质量反馈，按发出时间排序；加在 clsList 已有的项之后（规则逐病人合成一个列表）
         /// </summary>
-        public int GetMedicalQCMSG(LANNEVELPatientQry q, ref IHDMedicalQCMSGExpList clsList)
+        public int GetMedicalQCMSG(LANNEVELPatientQry clsPatientQry, ref IHDMedicalQCMSGExpList clsList)
         {
-            ISQLQuery s = Sql("SELECT q.*, m.name, h.bed_no, b.bed_label FROM medical_qc_msg q"
+            ISQLQuery clsQuery = Sql("SELECT q.*, m.name, h.bed_no, b.bed_label FROM medical_qc_msg q"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = q.patient_id"
                 + " LEFT JOIN pats_in_hospital h ON h.patient_id = q.patient_id AND h.visit_id = q.visit_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
-                + " WHERE q.patient_id = :patient_id" + (q.nVisitID != null ? " AND q.visit_id = :visit_id" : "")
-                + " ORDER BY q.issued_date_time, q.qc_msg_code").P("patient_id", q.strPatientID);
-            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
-            return Append(clsList, s, r =>
+                + " WHERE q.patient_id = :patient_id" + (clsPatientQry.nVisitID != null ? " AND q.visit_id = :visit_id" : "")
+                + " ORDER BY q.issued_date_time, q.qc_msg_code").SetParam("patient_id", clsPatientQry.strPatientID);
+            if (clsPatientQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatientQry.nVisitID);
+            return Append(clsList, clsQuery, clsRow =>
             {
-                IHDMedicalQCMSGExp c = new IHDMedicalQCMSGExp();
-                c.strPatientId = S(r, "patient_id");
-                c.nVisitId = N(r, "visit_id");
-                c.strQAEventType = S(r, "qa_event_type");
-                c.strMessage = S(r, "message");
-                c.dtAskDateTime = DT(r, "ask_date_time");
-                c.dtIssuedDateTime = DT(r, "issued_date_time");
-                c.strQCMSGCode = S(r, "qc_msg_code");
-                c.nMSGStatus = N(r, "msg_status");
-                c.strDeptStayed = S(r, "dept_stayed");
-                c.strDoctorInCharge = S(r, "doctor_in_charge");
-                c.strIssuedBy = S(r, "issued_by");
-                c.strName = S(r, "name");
-                c.nBedNo = N(r, "bed_no");
-                c.strBedLabel = S(r, "bed_label");
-                return c;
+                IHDMedicalQCMSGExp clsMedicalQCMSGExp = new IHDMedicalQCMSGExp();
+                clsMedicalQCMSGExp.strPatientId = ReadString(clsRow, "patient_id");
+                clsMedicalQCMSGExp.nVisitId = ReadInt(clsRow, "visit_id");
+                clsMedicalQCMSGExp.strQAEventType = ReadString(clsRow, "qa_event_type");
+                clsMedicalQCMSGExp.strMessage = ReadString(clsRow, "message");
+                clsMedicalQCMSGExp.dtAskDateTime = ReadDateTime(clsRow, "ask_date_time");
+                clsMedicalQCMSGExp.dtIssuedDateTime = ReadDateTime(clsRow, "issued_date_time");
+                clsMedicalQCMSGExp.strQCMSGCode = ReadString(clsRow, "qc_msg_code");
+                clsMedicalQCMSGExp.nMSGStatus = ReadInt(clsRow, "msg_status");
+                clsMedicalQCMSGExp.strDeptStayed = ReadString(clsRow, "dept_stayed");
+                clsMedicalQCMSGExp.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+                clsMedicalQCMSGExp.strIssuedBy = ReadString(clsRow, "issued_by");
+                clsMedicalQCMSGExp.strName = ReadString(clsRow, "name");
+                clsMedicalQCMSGExp.nBedNo = ReadInt(clsRow, "bed_no");
+                clsMedicalQCMSGExp.strBedLabel = ReadString(clsRow, "bed_label");
+                return clsMedicalQCMSGExp;
             });
         }
     }

@@ -11,14 +11,14 @@ namespace DataDeal.IHDCaseHistory
         {
             m_clsValidate.CheckRequired(clsListPatientQry, "clsListPatientQry");
             m_clsValidate.CheckRequired(clsListMedicalQCMSG, "clsListMedicalQCMSG");
-            int n = 0;
+            int nCount = 0;
             clsListMedicalQCMSG.Clear();
-            foreach (LANNEVELPatientQry q in clsListPatientQry)
+            foreach (LANNEVELPatientQry clsPatientQry in clsListPatientQry)
             {
-                m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");
-                n += m_clsDAO.GetMedicalQCMSG(q, ref clsListMedicalQCMSG);
+                m_clsValidate.CheckRequired(clsPatientQry.strPatientID, "strPatientID");
+                nCount += m_clsDAO.GetMedicalQCMSG(clsPatientQry, ref clsListMedicalQCMSG);
             }
-            return n;
+            return nCount;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DataDeal.IHDCaseHistory
     /// </summary>
     public partial interface IInHospitalPatMRListDAO
     {
-        int GetInHospitalPatMR(IHDInHospitalMRQry q, ref IHDMRInfoList clsListMRInfo);
+        int GetInHospitalPatMR(IHDInHospitalMRQry clsInHospitalMRQry, ref IHDMRInfoList clsListMRInfo);
     }
 
     public partial class InHospitalPatMRListDAO : IInHospitalPatMRListDAO
@@ -18,45 +18,45 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 病案基本信息（病人主索引、住院记录与病案在线状态的列）
         /// </summary>
-        internal static T ReadBasicMRInfo<T>(IDictionary r, T c) where T : IHDBasicMRInfo
+        internal static T ReadBasicMRInfo<T>(IDictionary clsRow, T clsItem) where T : IHDBasicMRInfo
         {
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.strNamePhonetic = S(r, "name_phonetic");
-            c.dtDateOfBirth = DT(r, "date_of_birth");
-            c.strInpNo = S(r, "inp_no");
-            c.strChargeType = S(r, "charge_type");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.strDeptName = S(r, "dept_name");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.dtDischargeDateTime = DT(r, "discharge_date_time");
-            c.eMROnlineStatus = E<IHDEnumMROnLineStatus>(r, "mr_online_status");
-            c.strRequestDoctorID = S(r, "request_doctor_id");
-            c.dtRequestDateTime = DT(r, "request_date_time");
-            return c;
+            clsItem.strPatientID = ReadString(clsRow, "patient_id");
+            clsItem.nVisitID = ReadInt(clsRow, "visit_id");
+            clsItem.strName = ReadString(clsRow, "name");
+            clsItem.strSex = ReadString(clsRow, "sex");
+            clsItem.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+            clsItem.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+            clsItem.strInpNo = ReadString(clsRow, "inp_no");
+            clsItem.strChargeType = ReadString(clsRow, "charge_type");
+            clsItem.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            clsItem.strDeptName = ReadString(clsRow, "dept_name");
+            clsItem.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsItem.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+            clsItem.eMROnlineStatus = ReadEnum<IHDEnumMROnLineStatus>(clsRow, "mr_online_status");
+            clsItem.strRequestDoctorID = ReadString(clsRow, "request_doctor_id");
+            clsItem.dtRequestDateTime = ReadDateTime(clsRow, "request_date_time");
+            return clsItem;
         }
 
         /// <summary>
         /// 在院病人病案行
         /// </summary>
-        internal static T ReadMRInfo<T>(IDictionary r, T c) where T : IHDMRInfo
+        internal static T ReadMRInfo<T>(IDictionary clsRow, T clsItem) where T : IHDMRInfo
         {
-            c.clsBasicMRInfo = ReadBasicMRInfo(r, new IHDBasicMRInfo());
-            c.clsBasicMRInfo.dtAdmissionWardDateTime = DT(r, "adm_ward_date_time");
-            c.strDeptCode = S(r, "dept_code");
-            c.strDeptName = S(r, "dept_name");
-            c.strWardCode = S(r, "ward_code");
-            c.nBedNo = N(r, "bed_no");
-            c.strBedLabel = S(r, "bed_label");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.strDiagnosis = S(r, "diagnosis");
-            c.ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition");
-            c.eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.dtOperatingDate = DT(r, "operating_date");
-            return c;
+            clsItem.clsBasicMRInfo = ReadBasicMRInfo(clsRow, new IHDBasicMRInfo());
+            clsItem.clsBasicMRInfo.dtAdmissionWardDateTime = ReadDateTime(clsRow, "adm_ward_date_time");
+            clsItem.strDeptCode = ReadString(clsRow, "dept_code");
+            clsItem.strDeptName = ReadString(clsRow, "dept_name");
+            clsItem.strWardCode = ReadString(clsRow, "ward_code");
+            clsItem.nBedNo = ReadInt(clsRow, "bed_no");
+            clsItem.strBedLabel = ReadString(clsRow, "bed_label");
+            clsItem.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            clsItem.strDiagnosis = ReadString(clsRow, "diagnosis");
+            clsItem.ePatCondition = ReadEnum<IHDEnumPatientStatus>(clsRow, "patient_condition");
+            clsItem.eNursingClass = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class");
+            clsItem.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsItem.dtOperatingDate = ReadDateTime(clsRow, "operating_date");
+            return clsItem;
         }
 
         /// <summary>
@@ -71,15 +71,15 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 在院病人病案：按所在科室列表与经治医生
         /// </summary>
-        public int GetInHospitalPatMR(IHDInHospitalMRQry q, ref IHDMRInfoList clsListMRInfo)
+        public int GetInHospitalPatMR(IHDInHospitalMRQry clsInHospitalMRQry, ref IHDMRInfoList clsListMRInfo)
         {
             StringBuilder sb = new StringBuilder(IN_HOSPITAL_SELECT + " WHERE 1 = 1");
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) sb.Append(" AND h.dept_code IN (:depts)");
-            if (q.strRequestDoctorID != null) sb.Append(" AND h.doctor_in_charge = :doctor");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no").ToString());
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) s.SetParameterList("depts", q.strListDeptCode);
-            if (q.strRequestDoctorID != null) s.P("doctor", q.strRequestDoctorID);
-            return Fill(clsListMRInfo, s, r => ReadMRInfo(r, new IHDMRInfo()));
+            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0) sb.Append(" AND h.dept_code IN (:depts)");
+            if (clsInHospitalMRQry.strRequestDoctorID != null) sb.Append(" AND h.doctor_in_charge = :doctor");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no").ToString());
+            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsInHospitalMRQry.strListDeptCode);
+            if (clsInHospitalMRQry.strRequestDoctorID != null) clsQuery.SetParam("doctor", clsInHospitalMRQry.strRequestDoctorID);
+            return Fill(clsListMRInfo, clsQuery, clsRow => ReadMRInfo(clsRow, new IHDMRInfo()));
         }
     }
 }

@@ -17,22 +17,22 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 插入（bUpdate 为 false）或按报告编号更新一条传染病报告
         /// </summary>
-        public int SaveInfectDiagRepInfo(IHDInfectDiagRepInfo c, bool bUpdate)
+        public int SaveInfectDiagRepInfo(IHDInfectDiagRepInfo clsInfectDiagRepInfo, bool bUpdate)
         {
             string strSql = bUpdate
-                ? "UPDATE infect_diag_rep_info SET " + string.Join(", ", COLUMNS.Select(x => x + " = :" + x)) + " WHERE report_no = :report_no"
+                ? "UPDATE infect_diag_rep_info SET " + string.Join(", ", COLUMNS.Select(strColumn => strColumn + " = :" + strColumn)) + " WHERE report_no = :report_no"
                 : "INSERT INTO infect_diag_rep_info (report_no, " + string.Join(", ", COLUMNS) + ") VALUES (:report_no, :" + string.Join(", :", COLUMNS) + ")";
-            return Execute(Sql(strSql).P("report_no", c.strReportNo).P("patient_id", c.strPatientID).P("outp_id", c.nOutpID)
-                .P("inp_no", c.strInpNo).P("name", c.strName).P("parents_name", c.strParentsName).P("station", c.strStation)
-                .P("id_no", c.strIdNo).P("sex", c.strSex).P("age", c.strAge).P("date_of_birth", c.dtDateOfBirth)
-                .P("working_depart", c.strWorkingDepart).P("phone_number", c.strPhoneNumber).P("address_type", c.strAddressType)
-                .P("address", c.strAddress).P("career", c.strCareer).P("start_infect_date", c.dtStartInfectDate)
-                .P("admission_date", c.dtAdmissionDate).P("diag_date", c.dtDiagDate).P("decease_date", c.dtDeceaseDate)
-                .P("medrec_catalog", c.strMedrecCatalog).P("presence_dept", c.strPresenceDept).P("presence_dept_name", c.strPresenceDeptName)
-                .P("doctor", c.strDoctor).P("report_date", c.dtReportDate).P("infect_code", c.strInfectCode).P("infect_name", c.strInfectName)
-                .P("patner_station", c.strPatnerStation).P("visit_id", c.nVisitId).P("report_type", c.strReportType)
-                .P("infect_type", c.strInfectType).P("remark", c.strRemark).P("jlinfect_name", c.strJlinfectName)
-                .P("blinfect_name", c.strBlinfectName).P("otherinfect_name", c.strOtherinfectName));
+            return Execute(Sql(strSql).SetParam("report_no", clsInfectDiagRepInfo.strReportNo).SetParam("patient_id", clsInfectDiagRepInfo.strPatientID).SetParam("outp_id", clsInfectDiagRepInfo.nOutpID)
+                .SetParam("inp_no", clsInfectDiagRepInfo.strInpNo).SetParam("name", clsInfectDiagRepInfo.strName).SetParam("parents_name", clsInfectDiagRepInfo.strParentsName).SetParam("station", clsInfectDiagRepInfo.strStation)
+                .SetParam("id_no", clsInfectDiagRepInfo.strIdNo).SetParam("sex", clsInfectDiagRepInfo.strSex).SetParam("age", clsInfectDiagRepInfo.strAge).SetParam("date_of_birth", clsInfectDiagRepInfo.dtDateOfBirth)
+                .SetParam("working_depart", clsInfectDiagRepInfo.strWorkingDepart).SetParam("phone_number", clsInfectDiagRepInfo.strPhoneNumber).SetParam("address_type", clsInfectDiagRepInfo.strAddressType)
+                .SetParam("address", clsInfectDiagRepInfo.strAddress).SetParam("career", clsInfectDiagRepInfo.strCareer).SetParam("start_infect_date", clsInfectDiagRepInfo.dtStartInfectDate)
+                .SetParam("admission_date", clsInfectDiagRepInfo.dtAdmissionDate).SetParam("diag_date", clsInfectDiagRepInfo.dtDiagDate).SetParam("decease_date", clsInfectDiagRepInfo.dtDeceaseDate)
+                .SetParam("medrec_catalog", clsInfectDiagRepInfo.strMedrecCatalog).SetParam("presence_dept", clsInfectDiagRepInfo.strPresenceDept).SetParam("presence_dept_name", clsInfectDiagRepInfo.strPresenceDeptName)
+                .SetParam("doctor", clsInfectDiagRepInfo.strDoctor).SetParam("report_date", clsInfectDiagRepInfo.dtReportDate).SetParam("infect_code", clsInfectDiagRepInfo.strInfectCode).SetParam("infect_name", clsInfectDiagRepInfo.strInfectName)
+                .SetParam("patner_station", clsInfectDiagRepInfo.strPatnerStation).SetParam("visit_id", clsInfectDiagRepInfo.nVisitId).SetParam("report_type", clsInfectDiagRepInfo.strReportType)
+                .SetParam("infect_type", clsInfectDiagRepInfo.strInfectType).SetParam("remark", clsInfectDiagRepInfo.strRemark).SetParam("jlinfect_name", clsInfectDiagRepInfo.strJlinfectName)
+                .SetParam("blinfect_name", clsInfectDiagRepInfo.strBlinfectName).SetParam("otherinfect_name", clsInfectDiagRepInfo.strOtherinfectName));
         }
 
         /// <summary>
@@ -41,45 +41,45 @@ namespace DataDeal.IHDCaseHistory
         public int GetInfectDiagRepInfo(string strPatientID, int nVisitId, ref IHDInfectDiagRepInfoList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM infect_diag_rep_info WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY report_no")
-                .P("patient_id", strPatientID).P("visit_id", nVisitId), r =>
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitId), clsRow =>
             {
-                IHDInfectDiagRepInfo c = new IHDInfectDiagRepInfo();
-                c.strReportNo = S(r, "report_no");
-                c.strPatientID = S(r, "patient_id");
-                c.nOutpID = N(r, "outp_id");
-                c.strInpNo = S(r, "inp_no");
-                c.strName = S(r, "name");
-                c.strParentsName = S(r, "parents_name");
-                c.strStation = S(r, "station");
-                c.strIdNo = S(r, "id_no");
-                c.strSex = S(r, "sex");
-                c.strAge = S(r, "age");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.strWorkingDepart = S(r, "working_depart");
-                c.strPhoneNumber = S(r, "phone_number");
-                c.strAddressType = S(r, "address_type");
-                c.strAddress = S(r, "address");
-                c.strCareer = S(r, "career");
-                c.dtStartInfectDate = DT(r, "start_infect_date");
-                c.dtAdmissionDate = DT(r, "admission_date");
-                c.dtDiagDate = DT(r, "diag_date");
-                c.dtDeceaseDate = DT(r, "decease_date");
-                c.strMedrecCatalog = S(r, "medrec_catalog");
-                c.strPresenceDept = S(r, "presence_dept");
-                c.strPresenceDeptName = S(r, "presence_dept_name");
-                c.strDoctor = S(r, "doctor");
-                c.dtReportDate = DT(r, "report_date");
-                c.strInfectCode = S(r, "infect_code");
-                c.strInfectName = S(r, "infect_name");
-                c.strPatnerStation = S(r, "patner_station");
-                c.nVisitId = N(r, "visit_id");
-                c.strReportType = S(r, "report_type");
-                c.strInfectType = S(r, "infect_type");
-                c.strRemark = S(r, "remark");
-                c.strJlinfectName = S(r, "jlinfect_name");
-                c.strBlinfectName = S(r, "blinfect_name");
-                c.strOtherinfectName = S(r, "otherinfect_name");
-                return c;
+                IHDInfectDiagRepInfo clsInfectDiagRepInfo = new IHDInfectDiagRepInfo();
+                clsInfectDiagRepInfo.strReportNo = ReadString(clsRow, "report_no");
+                clsInfectDiagRepInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsInfectDiagRepInfo.nOutpID = ReadInt(clsRow, "outp_id");
+                clsInfectDiagRepInfo.strInpNo = ReadString(clsRow, "inp_no");
+                clsInfectDiagRepInfo.strName = ReadString(clsRow, "name");
+                clsInfectDiagRepInfo.strParentsName = ReadString(clsRow, "parents_name");
+                clsInfectDiagRepInfo.strStation = ReadString(clsRow, "station");
+                clsInfectDiagRepInfo.strIdNo = ReadString(clsRow, "id_no");
+                clsInfectDiagRepInfo.strSex = ReadString(clsRow, "sex");
+                clsInfectDiagRepInfo.strAge = ReadString(clsRow, "age");
+                clsInfectDiagRepInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsInfectDiagRepInfo.strWorkingDepart = ReadString(clsRow, "working_depart");
+                clsInfectDiagRepInfo.strPhoneNumber = ReadString(clsRow, "phone_number");
+                clsInfectDiagRepInfo.strAddressType = ReadString(clsRow, "address_type");
+                clsInfectDiagRepInfo.strAddress = ReadString(clsRow, "address");
+                clsInfectDiagRepInfo.strCareer = ReadString(clsRow, "career");
+                clsInfectDiagRepInfo.dtStartInfectDate = ReadDateTime(clsRow, "start_infect_date");
+                clsInfectDiagRepInfo.dtAdmissionDate = ReadDateTime(clsRow, "admission_date");
+                clsInfectDiagRepInfo.dtDiagDate = ReadDateTime(clsRow, "diag_date");
+                clsInfectDiagRepInfo.dtDeceaseDate = ReadDateTime(clsRow, "decease_date");
+                clsInfectDiagRepInfo.strMedrecCatalog = ReadString(clsRow, "medrec_catalog");
+                clsInfectDiagRepInfo.strPresenceDept = ReadString(clsRow, "presence_dept");
+                clsInfectDiagRepInfo.strPresenceDeptName = ReadString(clsRow, "presence_dept_name");
+                clsInfectDiagRepInfo.strDoctor = ReadString(clsRow, "doctor");
+                clsInfectDiagRepInfo.dtReportDate = ReadDateTime(clsRow, "report_date");
+                clsInfectDiagRepInfo.strInfectCode = ReadString(clsRow, "infect_code");
+                clsInfectDiagRepInfo.strInfectName = ReadString(clsRow, "infect_name");
+                clsInfectDiagRepInfo.strPatnerStation = ReadString(clsRow, "patner_station");
+                clsInfectDiagRepInfo.nVisitId = ReadInt(clsRow, "visit_id");
+                clsInfectDiagRepInfo.strReportType = ReadString(clsRow, "report_type");
+                clsInfectDiagRepInfo.strInfectType = ReadString(clsRow, "infect_type");
+                clsInfectDiagRepInfo.strRemark = ReadString(clsRow, "remark");
+                clsInfectDiagRepInfo.strJlinfectName = ReadString(clsRow, "jlinfect_name");
+                clsInfectDiagRepInfo.strBlinfectName = ReadString(clsRow, "blinfect_name");
+                clsInfectDiagRepInfo.strOtherinfectName = ReadString(clsRow, "otherinfect_name");
+                return clsInfectDiagRepInfo;
             });
         }
     }

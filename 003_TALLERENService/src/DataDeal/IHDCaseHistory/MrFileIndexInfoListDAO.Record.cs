@@ -9,34 +9,34 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 病历文件目录行，按文件号排序
         /// </summary>
-        public int GetMrFileIndexInfo(IHDMrFileIndexQry q, ref IHDDBMrFileIndexList clsList)
+        public int GetMrFileIndexInfo(IHDMrFileIndexQry clsMrFileIndexQry, ref IHDDBMrFileIndexList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM mr_file_index WHERE patient_id = :patient_id");
-            if (q.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (q.nFileNo != null) sb.Append(" AND file_no = :file_no");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY visit_id, file_no").ToString()).P("patient_id", q.strPatientId);
-            if (q.nVisitId != null) s.P("visit_id", q.nVisitId);
-            if (q.nFileNo != null) s.P("file_no", q.nFileNo);
-            return Fill(clsList, s, r =>
+            if (clsMrFileIndexQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
+            if (clsMrFileIndexQry.nFileNo != null) sb.Append(" AND file_no = :file_no");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, file_no").ToString()).SetParam("patient_id", clsMrFileIndexQry.strPatientId);
+            if (clsMrFileIndexQry.nVisitId != null) clsQuery.SetParam("visit_id", clsMrFileIndexQry.nVisitId);
+            if (clsMrFileIndexQry.nFileNo != null) clsQuery.SetParam("file_no", clsMrFileIndexQry.nFileNo);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDDBMrFileIndex c = new IHDDBMrFileIndex();
-                c.strPatientId = S(r, "patient_id");
-                c.nVisitId = N(r, "visit_id");
-                c.nFileNo = N(r, "file_no");
-                c.strTopic = S(r, "topic");
-                c.strCreatorName = S(r, "creator_name");
-                c.strCreatorId = S(r, "creator_id");
-                c.dtCreateDateTime = DT(r, "create_date_time");
-                c.dtLastModifyDateTime = DT(r, "last_modify_date_time");
-                c.strMediaName = S(r, "media_name");
-                c.strMediaType = S(r, "media_type");
-                c.strHostName = S(r, "host_name");
-                c.strPort = S(r, "port");
-                c.strUserName = S(r, "user_name");
-                c.strUserPwd = S(r, "user_pwd");
-                c.chCurrentMedia = C(r, "current_media");
-                c.strFileName = S(r, "file_name");
-                return c;
+                IHDDBMrFileIndex clsDBMrFileIndex = new IHDDBMrFileIndex();
+                clsDBMrFileIndex.strPatientId = ReadString(clsRow, "patient_id");
+                clsDBMrFileIndex.nVisitId = ReadInt(clsRow, "visit_id");
+                clsDBMrFileIndex.nFileNo = ReadInt(clsRow, "file_no");
+                clsDBMrFileIndex.strTopic = ReadString(clsRow, "topic");
+                clsDBMrFileIndex.strCreatorName = ReadString(clsRow, "creator_name");
+                clsDBMrFileIndex.strCreatorId = ReadString(clsRow, "creator_id");
+                clsDBMrFileIndex.dtCreateDateTime = ReadDateTime(clsRow, "create_date_time");
+                clsDBMrFileIndex.dtLastModifyDateTime = ReadDateTime(clsRow, "last_modify_date_time");
+                clsDBMrFileIndex.strMediaName = ReadString(clsRow, "media_name");
+                clsDBMrFileIndex.strMediaType = ReadString(clsRow, "media_type");
+                clsDBMrFileIndex.strHostName = ReadString(clsRow, "host_name");
+                clsDBMrFileIndex.strPort = ReadString(clsRow, "port");
+                clsDBMrFileIndex.strUserName = ReadString(clsRow, "user_name");
+                clsDBMrFileIndex.strUserPwd = ReadString(clsRow, "user_pwd");
+                clsDBMrFileIndex.chCurrentMedia = ReadChar(clsRow, "current_media");
+                clsDBMrFileIndex.strFileName = ReadString(clsRow, "file_name");
+                return clsDBMrFileIndex;
             });
         }
     }

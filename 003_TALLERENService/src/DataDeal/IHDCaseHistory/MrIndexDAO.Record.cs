@@ -9,13 +9,13 @@ namespace DataDeal.IHDCaseHistory
         /// <summary>
         /// 插入一条病案索引
         /// </summary>
-        public int InsertMrIndex(IHDMRIndex c)
+        public int InsertMrIndex(IHDMRIndex clsMRIndex)
         {
             return Execute(Sql("INSERT INTO mr_index (patient_id, visti_id, mr_status, storage_volume_label, access_path, last_access_date_time, submit_doctor_id)"
                 + " VALUES (:patient_id, :visti_id, :mr_status, :storage_volume_label, :access_path, :last_access_date_time, :submit_doctor_id)")
-                .P("patient_id", c.strPatientID).P("visti_id", c.nVistiID).P("mr_status", c.eMRStatus)
-                .P("storage_volume_label", c.strStorageVolumeLabel).P("access_path", c.strAccessPath)
-                .P("last_access_date_time", c.dtLastAccessDateTime).P("submit_doctor_id", c.strSubmitDoctorID));
+                .SetParam("patient_id", clsMRIndex.strPatientID).SetParam("visti_id", clsMRIndex.nVistiID).SetParam("mr_status", clsMRIndex.eMRStatus)
+                .SetParam("storage_volume_label", clsMRIndex.strStorageVolumeLabel).SetParam("access_path", clsMRIndex.strAccessPath)
+                .SetParam("last_access_date_time", clsMRIndex.dtLastAccessDateTime).SetParam("submit_doctor_id", clsMRIndex.strSubmitDoctorID));
         }
 
         /// <summary>
@@ -24,10 +24,10 @@ namespace DataDeal.IHDCaseHistory
         public int GetMRIndexStatus(string strPatientID, int nVisitID, ref IHDEnumMRIndexStatus? eMRIndexStatus)
         {
             IList<IDictionary> list = Select(Sql("SELECT mr_status FROM mr_index WHERE patient_id = :patient_id AND visti_id = :visti_id")
-                .P("patient_id", strPatientID).P("visti_id", nVisitID));
+                .SetParam("patient_id", strPatientID).SetParam("visti_id", nVisitID));
             if (list.Count > 0)
             {
-                eMRIndexStatus = E<IHDEnumMRIndexStatus>(list[0], "mr_status");
+                eMRIndexStatus = ReadEnum<IHDEnumMRIndexStatus>(list[0], "mr_status");
             }
             return list.Count;
         }
@@ -38,7 +38,7 @@ namespace DataDeal.IHDCaseHistory
         public int UpdateMRIndexStatus(string strPatientID, int nVisitID, string strSubmitDoctorID, IHDEnumMRIndexStatus eMRIndexStatus)
         {
             return Execute(Sql("UPDATE mr_index SET mr_status = :mr_status, submit_doctor_id = :submit_doctor_id WHERE patient_id = :patient_id AND visti_id = :visti_id")
-                .P("mr_status", eMRIndexStatus).P("submit_doctor_id", strSubmitDoctorID).P("patient_id", strPatientID).P("visti_id", nVisitID));
+                .SetParam("mr_status", eMRIndexStatus).SetParam("submit_doctor_id", strSubmitDoctorID).SetParam("patient_id", strPatientID).SetParam("visti_id", nVisitID));
         }
     }
 }

@@ -24,11 +24,11 @@ namespace DataDeal.IHDCaseHistory
                 + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_discharge_from"
                 + " LEFT JOIN mr_on_line o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id"
                 + " WHERE v.discharge_date_time IS NOT NULL AND v.doctor_in_charge = :doctor ORDER BY v.discharge_date_time")
-                .P("doctor", strDoctorID), r =>
+                .SetParam("doctor", strDoctorID), clsRow =>
                 {
-                    IHDDischargedMR c = InHospitalPatMRListDAO.ReadBasicMRInfo(r, new IHDDischargedMR());
-                    c.strDeptDischargeFrom = S(r, "dept_discharge_from");
-                    return c;
+                    IHDDischargedMR clsDischargedMR = InHospitalPatMRListDAO.ReadBasicMRInfo(clsRow, new IHDDischargedMR());
+                    clsDischargedMR.strDeptDischargeFrom = ReadString(clsRow, "dept_discharge_from");
+                    return clsDischargedMR;
                 });
         }
 
@@ -40,11 +40,11 @@ namespace DataDeal.IHDCaseHistory
             return Fill(clsListUnArrangedInHospitalPatMR, Sql(InHospitalPatMRListDAO.IN_HOSPITAL_SELECT.Replace("SELECT h.*", "SELECT h.*, t.dept_transferred_from")
                 + " JOIN pats_in_transferring t ON t.patient_id = h.patient_id WHERE h.bed_no IS NULL AND EXISTS (SELECT 1 FROM transfer r"
                 + " WHERE r.patient_id = h.patient_id AND r.visit_id = h.visit_id AND r.doctor_in_charge = :doctor) ORDER BY h.patient_id")
-                .P("doctor", strDoctorID), r =>
+                .SetParam("doctor", strDoctorID), clsRow =>
                 {
-                    IHDUnArrangedInHospitalPatMR c = InHospitalPatMRListDAO.ReadMRInfo(r, new IHDUnArrangedInHospitalPatMR());
-                    c.strDeptTransferingFrom = S(r, "dept_transferred_from");
-                    return c;
+                    IHDUnArrangedInHospitalPatMR clsUnArrangedInHospitalPatMR = InHospitalPatMRListDAO.ReadMRInfo(clsRow, new IHDUnArrangedInHospitalPatMR());
+                    clsUnArrangedInHospitalPatMR.strDeptTransferingFrom = ReadString(clsRow, "dept_transferred_from");
+                    return clsUnArrangedInHospitalPatMR;
                 });
         }
     }

@@ -21,15 +21,15 @@ namespace DataDeal.IHDChargeInfo
                 + " FROM price_list p LEFT JOIN charge_price_schedule s ON s.charge_type = :charge_type"
                 + " WHERE p.item_class = :item_class AND p.item_code = :item_code AND p.item_spec = :item_spec AND p.units = :units"
                 + " AND p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)")
-                .P("charge_type", strChargeType).P("item_class", ((char)(int)eItemClass).ToString()).P("item_code", strItemCode)
-                .P("item_spec", strItemSpec).P("units", strUnits)) as IList;
+                .SetParam("charge_type", strChargeType).SetParam("item_class", ((char)(int)eItemClass).ToString()).SetParam("item_code", strItemCode)
+                .SetParam("item_spec", strItemSpec).SetParam("units", strUnits)) as IList;
             if (list.Count == 0)
             {
                 return 0;
             }
-            IDictionary r = (IDictionary)list[0];
-            dPriceBase = D(r, "price").Value;
-            dPriceOut = dPriceBase * D(r, "numerator").Value / D(r, "denominator").Value;
+            IDictionary clsRow = (IDictionary)list[0];
+            dPriceBase = ReadDouble(clsRow, "price").Value;
+            dPriceOut = dPriceBase * ReadDouble(clsRow, "numerator").Value / ReadDouble(clsRow, "denominator").Value;
             nItemType = PRICED_ITEM_TYPE;
             return list.Count;
         }

@@ -19,9 +19,9 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 读一个字母的收费项目类别
         /// </summary>
-        internal static IHDEnumChargeItemClass? ReadItemClass(IDictionary r, string strColumn)
+        internal static IHDEnumChargeItemClass? ReadItemClass(IDictionary clsRow, string strColumn)
         {
-            char? ch = C(r, strColumn);
+            char? ch = ReadChar(clsRow, strColumn);
             return ch == null ? (IHDEnumChargeItemClass?)null : (IHDEnumChargeItemClass)(int)ch.Value;
         }
 
@@ -32,11 +32,11 @@ namespace DataDeal.IHDChargeInfo
         {
             return Fill(clsListPatChargeInfo, Sql("SELECT item_class, item_name, item_spec, amount, units, charges, costs, class_on_reckoning"
                 + " FROM inp_bill_detail WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY item_no")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r => new IHDChargeDetail
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow => new IHDChargeDetail
                 {
-                    eChargeItemClass = ReadItemClass(r, "item_class"), strItemName = S(r, "item_name"), strItemSpec = S(r, "item_spec"),
-                    dAmount = D(r, "amount"), strUnits = S(r, "units"), dCharges = D(r, "charges"), dCosts = D(r, "costs"),
-                    strChargeItemClass = S(r, "class_on_reckoning")
+                    eChargeItemClass = ReadItemClass(clsRow, "item_class"), strItemName = ReadString(clsRow, "item_name"), strItemSpec = ReadString(clsRow, "item_spec"),
+                    dAmount = ReadDouble(clsRow, "amount"), strUnits = ReadString(clsRow, "units"), dCharges = ReadDouble(clsRow, "charges"), dCosts = ReadDouble(clsRow, "costs"),
+                    strChargeItemClass = ReadString(clsRow, "class_on_reckoning")
                 });
         }
 
@@ -51,25 +51,25 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 计算用费用列表：病人、住院次数、计价时间范围，未给的条件不用
         /// </summary>
-        public int GetCalculateList(IHDPatChargeInfoForCalculateQry q, ref IHDPatChargeInfoForCalculateList clsList)
+        public int GetCalculateList(IHDPatChargeInfoForCalculateQry clsPatChargeInfoForCalculateQry, ref IHDPatChargeInfoForCalculateList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT b.item_class, b.item_name, b.item_spec, b.units, b.class_on_reckoning, o.dept_name,"
                 + " p.dept_name AS dept_name_perform, b.amount, b.charges FROM inp_bill_detail b LEFT JOIN dept_dict o ON o.dept_code = b.ordered_by"
                 + " LEFT JOIN dept_dict p ON p.dept_code = b.performed_by WHERE 1 = 1");
-            if (q.strPatientID != null) sb.Append(" AND b.patient_id = :patient_id");
-            if (q.nVisitNo != null) sb.Append(" AND b.visit_id = :visit_id");
-            if (q.dtStart != null) sb.Append(" AND b.billing_date_time >= :start");
-            if (q.dtEnd != null) sb.Append(" AND b.billing_date_time <= :end");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY b.patient_id, b.visit_id, b.item_no").ToString());
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitNo != null) s.P("visit_id", q.nVisitNo);
-            if (q.dtStart != null) s.P("start", q.dtStart);
-            if (q.dtEnd != null) s.P("end", q.dtEnd);
-            return Fill(clsList, s, r => new IHDPatChargeInfoForCalculate
+            if (clsPatChargeInfoForCalculateQry.strPatientID != null) sb.Append(" AND b.patient_id = :patient_id");
+            if (clsPatChargeInfoForCalculateQry.nVisitNo != null) sb.Append(" AND b.visit_id = :visit_id");
+            if (clsPatChargeInfoForCalculateQry.dtStart != null) sb.Append(" AND b.billing_date_time >= :start");
+            if (clsPatChargeInfoForCalculateQry.dtEnd != null) sb.Append(" AND b.billing_date_time <= :end");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY b.patient_id, b.visit_id, b.item_no").ToString());
+            if (clsPatChargeInfoForCalculateQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatChargeInfoForCalculateQry.strPatientID);
+            if (clsPatChargeInfoForCalculateQry.nVisitNo != null) clsQuery.SetParam("visit_id", clsPatChargeInfoForCalculateQry.nVisitNo);
+            if (clsPatChargeInfoForCalculateQry.dtStart != null) clsQuery.SetParam("start", clsPatChargeInfoForCalculateQry.dtStart);
+            if (clsPatChargeInfoForCalculateQry.dtEnd != null) clsQuery.SetParam("end", clsPatChargeInfoForCalculateQry.dtEnd);
+            return Fill(clsList, clsQuery, clsRow => new IHDPatChargeInfoForCalculate
             {
-                strChargeItemClass = S(r, "item_class"), strItemName = S(r, "item_name"), strItemSpec = S(r, "item_spec"), strUnits = S(r, "units"),
-                strClassOnReckoning = S(r, "class_on_reckoning"), strDeptName = S(r, "dept_name"), strDeptName_Perform = S(r, "dept_name_perform"),
-                dAmount = D(r, "amount"), dCharges = D(r, "charges")
+                strChargeItemClass = ReadString(clsRow, "item_class"), strItemName = ReadString(clsRow, "item_name"), strItemSpec = ReadString(clsRow, "item_spec"), strUnits = ReadString(clsRow, "units"),
+                strClassOnReckoning = ReadString(clsRow, "class_on_reckoning"), strDeptName = ReadString(clsRow, "dept_name"), strDeptName_Perform = ReadString(clsRow, "dept_name_perform"),
+                dAmount = ReadDouble(clsRow, "amount"), dCharges = ReadDouble(clsRow, "charges")
             });
         }
 
@@ -79,7 +79,7 @@ namespace DataDeal.IHDChargeInfo
         public int GetInpBillDetailList(string strPatientId, int nVisitId, ref IHDInpBillDetailList clsListInpBillDetail)
         {
             return Fill(clsListInpBillDetail, Sql(InpBillDetailDAO.SELECT_BILL + " WHERE b.patient_id = :patient_id AND b.visit_id = :visit_id ORDER BY b.item_no")
-                .P("patient_id", strPatientId).P("visit_id", nVisitId), r => InpBillDetailDAO.ReadInpBillDetail(r));
+                .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId), clsRow => InpBillDetailDAO.ReadInpBillDetail(clsRow));
         }
 
         /// <summary>
@@ -88,27 +88,27 @@ namespace DataDeal.IHDChargeInfo
         public int GetCurrentPriceList(IHDEnumChargeItemClass eItemClass, string strItemCode, ref IHDCurPriceList clsListCurrentPrice)
         {
             return Fill(clsListCurrentPrice, Sql(SELECT_PRICE + " AND p.item_class = :item_class AND p.item_code = :item_code ORDER BY p.item_spec, p.units")
-                .P("item_class", ItemClass(eItemClass)).P("item_code", strItemCode), r => ReadCurPrice(r, new IHDCurPrice()));
+                .SetParam("item_class", ItemClass(eItemClass)).SetParam("item_code", strItemCode), clsRow => ReadCurPrice(clsRow, new IHDCurPrice()));
         }
 
         private const string SELECT_PRICE = "SELECT p.*, d.dept_name AS performed_by_name FROM price_list p LEFT JOIN dept_dict d ON d.dept_code = p.performed_by"
             + " WHERE p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)";
 
-        private static IHDCurPrice ReadCurPrice(IDictionary r, IHDCurPrice c)
+        private static IHDCurPrice ReadCurPrice(IDictionary clsRow, IHDCurPrice clsCurPrice)
         {
-            c.eChargeItemClass = ReadItemClass(r, "item_class");
-            c.strItemCode = S(r, "item_code");
-            c.strInputCode = S(r, "input_code");
-            c.strItemName = S(r, "item_name");
-            c.strItemSpec = S(r, "item_spec");
-            c.strUnits = S(r, "units");
-            c.dPrice = D(r, "price");
-            c.dPreferPrice = D(r, "prefer_price");
-            c.dForeignerPrice = D(r, "foreigner_price");
-            c.strPerformedBy = S(r, "performed_by");
-            c.nFeeTypeMask = N(r, "fee_type_mask");
-            c.strPerformedByName = S(r, "performed_by_name");
-            return c;
+            clsCurPrice.eChargeItemClass = ReadItemClass(clsRow, "item_class");
+            clsCurPrice.strItemCode = ReadString(clsRow, "item_code");
+            clsCurPrice.strInputCode = ReadString(clsRow, "input_code");
+            clsCurPrice.strItemName = ReadString(clsRow, "item_name");
+            clsCurPrice.strItemSpec = ReadString(clsRow, "item_spec");
+            clsCurPrice.strUnits = ReadString(clsRow, "units");
+            clsCurPrice.dPrice = ReadDouble(clsRow, "price");
+            clsCurPrice.dPreferPrice = ReadDouble(clsRow, "prefer_price");
+            clsCurPrice.dForeignerPrice = ReadDouble(clsRow, "foreigner_price");
+            clsCurPrice.strPerformedBy = ReadString(clsRow, "performed_by");
+            clsCurPrice.nFeeTypeMask = ReadInt(clsRow, "fee_type_mask");
+            clsCurPrice.strPerformedByName = ReadString(clsRow, "performed_by_name");
+            return clsCurPrice;
         }
 
         /// <summary>
@@ -117,20 +117,20 @@ namespace DataDeal.IHDChargeInfo
         public int GetPriceByName(ref IHDCurPriceList clsListCurPrice)
         {
             int nFound = 0;
-            foreach (IHDCurPrice c in clsListCurPrice)
+            foreach (IHDCurPrice clsCurPrice in clsListCurPrice)
             {
                 StringBuilder sb = new StringBuilder(SELECT_PRICE + " AND p.item_name = :item_name");
-                if (c.eChargeItemClass != null) sb.Append(" AND p.item_class = :item_class");
-                if (c.strItemSpec != null) sb.Append(" AND p.item_spec = :item_spec");
-                if (c.strUnits != null) sb.Append(" AND p.units = :units");
-                ISQLQuery s = Sql(sb.Append(" ORDER BY p.item_code, p.item_spec LIMIT 1").ToString()).P("item_name", c.strItemName);
-                if (c.eChargeItemClass != null) s.P("item_class", ItemClass(c.eChargeItemClass));
-                if (c.strItemSpec != null) s.P("item_spec", c.strItemSpec);
-                if (c.strUnits != null) s.P("units", c.strUnits);
-                IList list = Select(s) as IList;
+                if (clsCurPrice.eChargeItemClass != null) sb.Append(" AND p.item_class = :item_class");
+                if (clsCurPrice.strItemSpec != null) sb.Append(" AND p.item_spec = :item_spec");
+                if (clsCurPrice.strUnits != null) sb.Append(" AND p.units = :units");
+                ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY p.item_code, p.item_spec LIMIT 1").ToString()).SetParam("item_name", clsCurPrice.strItemName);
+                if (clsCurPrice.eChargeItemClass != null) clsQuery.SetParam("item_class", ItemClass(clsCurPrice.eChargeItemClass));
+                if (clsCurPrice.strItemSpec != null) clsQuery.SetParam("item_spec", clsCurPrice.strItemSpec);
+                if (clsCurPrice.strUnits != null) clsQuery.SetParam("units", clsCurPrice.strUnits);
+                IList list = Select(clsQuery) as IList;
                 if (list.Count > 0)
                 {
-                    ReadCurPrice((IDictionary)list[0], c);
+                    ReadCurPrice((IDictionary)list[0], clsCurPrice);
                     nFound++;
                 }
             }
@@ -158,32 +158,32 @@ namespace DataDeal.IHDChargeInfo
         private const string FROM_SETTLE = " FROM inp_settle_master s JOIN pat_visit v ON v.patient_id = s.patient_id AND v.visit_id = s.visit_id"
             + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_discharge_from WHERE 1 = 1";
 
-        private ISQLQuery SettleQuery(string strSelect, IHDDeptDischargeCostsQry q, string strTail)
+        private ISQLQuery SettleQuery(string strSelect, IHDDeptDischargeCostsQry clsDeptDischargeCostsQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect);
-            if (q.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
-            if (q.dtSettlingDateFrom != null) sb.Append(" AND s.settling_date >= :date_from");
-            if (q.dtSettlingDateTo != null) sb.Append(" AND s.settling_date <= :date_to");
-            ISQLQuery s = Sql(sb.Append(strTail).ToString());
-            if (q.strDeptDischargeFrom != null) s.P("dept", q.strDeptDischargeFrom);
-            if (q.dtSettlingDateFrom != null) s.P("date_from", q.dtSettlingDateFrom);
-            if (q.dtSettlingDateTo != null) s.P("date_to", q.dtSettlingDateTo);
-            return s;
+            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
+            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null) sb.Append(" AND s.settling_date >= :date_from");
+            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null) sb.Append(" AND s.settling_date <= :date_to");
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
+            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null) clsQuery.SetParam("dept", clsDeptDischargeCostsQry.strDeptDischargeFrom);
+            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null) clsQuery.SetParam("date_from", clsDeptDischargeCostsQry.dtSettlingDateFrom);
+            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null) clsQuery.SetParam("date_to", clsDeptDischargeCostsQry.dtSettlingDateTo);
+            return clsQuery;
         }
 
         /// <summary>
         /// 出院科室在结算时间内的减免费用（费用减实收）与实收合计
         /// </summary>
-        public int GetDeptDischargeCosts(IHDDeptDischargeCostsQry q, ref IHDDeptDischargeCosts c)
+        public int GetDeptDischargeCosts(IHDDeptDischargeCostsQry clsDeptDischargeCostsQry, ref IHDDeptDischargeCosts clsDeptDischargeCosts)
         {
             IList list = Select(SettleQuery("SELECT d.dept_name, SUM(s.total_costs - s.total_charges) AS reduced_costs, SUM(s.total_charges) AS charges"
-                + FROM_SETTLE, q, " GROUP BY d.dept_name")) as IList;
+                + FROM_SETTLE, clsDeptDischargeCostsQry, " GROUP BY d.dept_name")) as IList;
             if (list.Count > 0)
             {
-                IDictionary r = (IDictionary)list[0];
-                c.strDeptDischargeFromName = S(r, "dept_name");
-                c.dReducedCosts = D(r, "reduced_costs");
-                c.dCharges = D(r, "charges");
+                IDictionary clsRow = (IDictionary)list[0];
+                clsDeptDischargeCosts.strDeptDischargeFromName = ReadString(clsRow, "dept_name");
+                clsDeptDischargeCosts.dReducedCosts = ReadDouble(clsRow, "reduced_costs");
+                clsDeptDischargeCosts.dCharges = ReadDouble(clsRow, "charges");
             }
             return list.Count;
         }
@@ -191,12 +191,12 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 出院科室在结算时间内按收据费用类别（核算项目）的实收合计
         /// </summary>
-        public int GetDeptDischargeCostsDetail(IHDDeptDischargeCostsQry q, ref IHDDeptDischargeCostsDetailList clsList)
+        public int GetDeptDischargeCostsDetail(IHDDeptDischargeCostsQry clsDeptDischargeCostsQry, ref IHDDeptDischargeCostsDetailList clsList)
         {
             return Fill(clsList, SettleQuery("SELECT b.class_on_reckoning, SUM(b.charges) AS payments" + FROM_SETTLE.Replace(" WHERE",
-                " JOIN inp_bill_detail b ON b.patient_id = s.patient_id AND b.visit_id = s.visit_id AND b.rcpt_no = s.rcpt_no WHERE"), q,
+                " JOIN inp_bill_detail b ON b.patient_id = s.patient_id AND b.visit_id = s.visit_id AND b.rcpt_no = s.rcpt_no WHERE"), clsDeptDischargeCostsQry,
                 " GROUP BY b.class_on_reckoning ORDER BY b.class_on_reckoning"),
-                r => new IHDDeptDischargeCostsDetail { strFeeClassName = S(r, "class_on_reckoning"), dPayments = D(r, "payments") });
+                clsRow => new IHDDeptDischargeCostsDetail { strFeeClassName = ReadString(clsRow, "class_on_reckoning"), dPayments = ReadDouble(clsRow, "payments") });
         }
 
         /// <summary>
@@ -205,8 +205,8 @@ namespace DataDeal.IHDChargeInfo
         public int GetDeptYearCosts(string strDeptCode, ref IHDDeptYearCostsList clsList)
         {
             return Fill(clsList, Sql("SELECT to_char(s.settling_date, 'YYYY') AS year, d.dept_name, SUM(s.total_costs - s.total_charges) AS reduced_costs,"
-                + " SUM(s.total_charges) AS charges" + FROM_SETTLE + " AND v.dept_discharge_from = :dept GROUP BY 1, 2 ORDER BY 1").P("dept", strDeptCode),
-                r => new IHDDeptYearCosts { strYear = S(r, "year"), strDeptDischargeFromName = S(r, "dept_name"), dReducedCosts = D(r, "reduced_costs"), dCharges = D(r, "charges") });
+                + " SUM(s.total_charges) AS charges" + FROM_SETTLE + " AND v.dept_discharge_from = :dept GROUP BY 1, 2 ORDER BY 1").SetParam("dept", strDeptCode),
+                clsRow => new IHDDeptYearCosts { strYear = ReadString(clsRow, "year"), strDeptDischargeFromName = ReadString(clsRow, "dept_name"), dReducedCosts = ReadDouble(clsRow, "reduced_costs"), dCharges = ReadDouble(clsRow, "charges") });
         }
 
         /// <summary>
@@ -217,21 +217,21 @@ namespace DataDeal.IHDChargeInfo
             clsList.Clear();
             IHDTemplateBillMasterList listMaster = new IHDTemplateBillMasterList();
             int nCount = Fill(listMaster, Sql("SELECT * FROM template_bill_master WHERE dept_code = :dept_code ORDER BY template_bill_id")
-                .P("dept_code", strDeptCode), r => new IHDTemplateBillMaster
+                .SetParam("dept_code", strDeptCode), clsRow => new IHDTemplateBillMaster
                 {
-                    strTemplateBillId = S(r, "template_bill_id"), strTemplateTitle = S(r, "template_title"), strDeptCode = S(r, "dept_code"),
+                    strTemplateBillId = ReadString(clsRow, "template_bill_id"), strTemplateTitle = ReadString(clsRow, "template_title"), strDeptCode = ReadString(clsRow, "dept_code"),
                     clsListTemplateBillItems = new IHDTemplateBillItemsList()
                 });
-            foreach (IHDTemplateBillMaster m in listMaster)
+            foreach (IHDTemplateBillMaster clsTemplateBillMaster in listMaster)
             {
-                Fill(m.clsListTemplateBillItems, Sql("SELECT * FROM template_bill_items WHERE template_bill_id = :id ORDER BY item_no")
-                    .P("id", m.strTemplateBillId), r => new IHDTemplateBillItems
+                Fill(clsTemplateBillMaster.clsListTemplateBillItems, Sql("SELECT * FROM template_bill_items WHERE template_bill_id = :id ORDER BY item_no")
+                    .SetParam("id", clsTemplateBillMaster.strTemplateBillId), clsRow => new IHDTemplateBillItems
                     {
-                        strTemplateBillId = S(r, "template_bill_id"), nItemNo = N(r, "item_no"), strItemClass = S(r, "item_class"),
-                        strItemCode = S(r, "item_code"), strItemName = S(r, "item_name"), strItemSpec = S(r, "item_spec"), strUnits = S(r, "units"),
-                        strPerformBy = S(r, "perform_by"), nAmount = D(r, "amount")
+                        strTemplateBillId = ReadString(clsRow, "template_bill_id"), nItemNo = ReadInt(clsRow, "item_no"), strItemClass = ReadString(clsRow, "item_class"),
+                        strItemCode = ReadString(clsRow, "item_code"), strItemName = ReadString(clsRow, "item_name"), strItemSpec = ReadString(clsRow, "item_spec"), strUnits = ReadString(clsRow, "units"),
+                        strPerformBy = ReadString(clsRow, "perform_by"), nAmount = ReadDouble(clsRow, "amount")
                     });
-                clsList.Add(m);
+                clsList.Add(clsTemplateBillMaster);
             }
             return nCount;
         }
@@ -239,15 +239,15 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 费别下该项目的自付比例（医保对照中的自费比例、是否医保）
         /// </summary>
-        public int GetInpBillZFBL(IHDInpBillZfblQuyL q, string strChargeType, ref IHDInpBillZFBLLList clsList)
+        public int GetInpBillZFBL(IHDInpBillZfblQuyL clsInpBillZfblQuyL, string strChargeType, ref IHDInpBillZFBLLList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT CAST(zfbl AS numeric) AS zfbl, sfyb FROM bzdm_vs_ybdm WHERE charge_type = :charge_type AND dm = :dm");
-            if (q.strItemSpec != null) sb.Append(" AND gg = :gg");
-            if (q.strUnits != null) sb.Append(" AND dw = :dw");
-            ISQLQuery s = Sql(sb.ToString()).P("charge_type", strChargeType).P("dm", q.strItemCode);
-            if (q.strItemSpec != null) s.P("gg", q.strItemSpec);
-            if (q.strUnits != null) s.P("dw", q.strUnits);
-            return Fill(clsList, s, r => new IHDInpBillZFBLL { dZFBL = D(r, "zfbl"), strSFYB = S(r, "sfyb") });
+            if (clsInpBillZfblQuyL.strItemSpec != null) sb.Append(" AND gg = :gg");
+            if (clsInpBillZfblQuyL.strUnits != null) sb.Append(" AND dw = :dw");
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("charge_type", strChargeType).SetParam("dm", clsInpBillZfblQuyL.strItemCode);
+            if (clsInpBillZfblQuyL.strItemSpec != null) clsQuery.SetParam("gg", clsInpBillZfblQuyL.strItemSpec);
+            if (clsInpBillZfblQuyL.strUnits != null) clsQuery.SetParam("dw", clsInpBillZfblQuyL.strUnits);
+            return Fill(clsList, clsQuery, clsRow => new IHDInpBillZFBLL { dZFBL = ReadDouble(clsRow, "zfbl"), strSFYB = ReadString(clsRow, "sfyb") });
         }
 
         /// <summary>
@@ -262,15 +262,15 @@ namespace DataDeal.IHDChargeInfo
                 + " AND z.dm = b.item_code AND z.gg = b.item_spec AND z.dw = b.units LIMIT 1), 100) / 100), 0) FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id)"
                 + " AS self_charges FROM pats_in_hospital h WHERE h.patient_id = :patient_id");
             if (nVisitID != null) sb.Append(" AND h.visit_id = :visit_id");
-            ISQLQuery s = Sql(sb.ToString()).P("charge_type", strChargeType).P("patient_id", strPatientID);
-            if (nVisitID != null) s.P("visit_id", nVisitID);
-            IList list = Select(s) as IList;
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("charge_type", strChargeType).SetParam("patient_id", strPatientID);
+            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            IList list = Select(clsQuery) as IList;
             if (list.Count > 0)
             {
-                IDictionary r = (IDictionary)list[0];
-                dPrepay = D(r, "prepayments") ?? 0;
-                dTotalCharges = D(r, "total_charges");
-                dSelfCharges = D(r, "self_charges");
+                IDictionary clsRow = (IDictionary)list[0];
+                dPrepay = ReadDouble(clsRow, "prepayments") ?? 0;
+                dTotalCharges = ReadDouble(clsRow, "total_charges");
+                dSelfCharges = ReadDouble(clsRow, "self_charges");
                 nContinueOperationFlag = dPrepay >= dSelfCharges ? 1 : 0;
             }
             return list.Count;

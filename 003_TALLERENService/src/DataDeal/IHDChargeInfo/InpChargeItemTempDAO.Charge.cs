@@ -7,17 +7,17 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 写入一条住院划价临时记录
         /// </summary>
-        public int InsertInpChargeItemTemp(IHDInpChargeItemTemp c)
+        public int InsertInpChargeItemTemp(IHDInpChargeItemTemp clsInpChargeItemTemp)
         {
             return Execute(Sql("INSERT INTO inp_charge_item_temp (patient_id, visit_id, charge_type, subject, index1, index2, item_class, item_code,"
                 + " item_name, item_spec, units, amount, ordered_by, performed_by, operator_no, serial_no, charges, costs) VALUES (:patient_id, :visit_id,"
                 + " :charge_type, :subject, :index1, :index2, :item_class, :item_code, :item_name, :item_spec, :units, :amount, :ordered_by, :performed_by,"
                 + " :operator_no, :serial_no, :charges, :costs)")
-                .P("patient_id", c.strPatientId).P("visit_id", c.nVisitId).P("charge_type", c.strChargeType).P("subject", c.strSubject)
-                .P("index1", c.strIndex1).P("index2", c.strIndex2).P("item_class", IHDChargeInfoDAO.ItemClass(c.eChargeItemClass))
-                .P("item_code", c.strItemCode).P("item_name", c.strItemName).P("item_spec", c.strItemSpec).P("units", c.strUnits)
-                .P("amount", c.dAmount).P("ordered_by", c.strOrderedBy).P("performed_by", c.strPerformedBy).P("operator_no", c.strOperatorNo)
-                .P("serial_no", c.lSerialNo).P("charges", c.dCharges).P("costs", c.dCosts));
+                .SetParam("patient_id", clsInpChargeItemTemp.strPatientId).SetParam("visit_id", clsInpChargeItemTemp.nVisitId).SetParam("charge_type", clsInpChargeItemTemp.strChargeType).SetParam("subject", clsInpChargeItemTemp.strSubject)
+                .SetParam("index1", clsInpChargeItemTemp.strIndex1).SetParam("index2", clsInpChargeItemTemp.strIndex2).SetParam("item_class", IHDChargeInfoDAO.ItemClass(clsInpChargeItemTemp.eChargeItemClass))
+                .SetParam("item_code", clsInpChargeItemTemp.strItemCode).SetParam("item_name", clsInpChargeItemTemp.strItemName).SetParam("item_spec", clsInpChargeItemTemp.strItemSpec).SetParam("units", clsInpChargeItemTemp.strUnits)
+                .SetParam("amount", clsInpChargeItemTemp.dAmount).SetParam("ordered_by", clsInpChargeItemTemp.strOrderedBy).SetParam("performed_by", clsInpChargeItemTemp.strPerformedBy).SetParam("operator_no", clsInpChargeItemTemp.strOperatorNo)
+                .SetParam("serial_no", clsInpChargeItemTemp.lSerialNo).SetParam("charges", clsInpChargeItemTemp.dCharges).SetParam("costs", clsInpChargeItemTemp.dCosts));
         }
     }
 }

@@ -10,9 +10,9 @@ namespace DataDeal.IHDChargeInfo
         public int GetMedicalCosts(string strPatID, int nVisitID, ref IHDMidecalCostsList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM medical_costs WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY fee_type")
-                .P("patient_id", strPatID).P("visit_id", nVisitID), r => new IHDMidecalCosts
+                .SetParam("patient_id", strPatID).SetParam("visit_id", nVisitID), clsRow => new IHDMidecalCosts
                 {
-                    strPatientId = S(r, "patient_id"), nVisitId = N(r, "visit_id"), strFeeType = S(r, "fee_type"), dCosts = D(r, "costs")
+                    strPatientId = ReadString(clsRow, "patient_id"), nVisitId = ReadInt(clsRow, "visit_id"), strFeeType = ReadString(clsRow, "fee_type"), dCosts = ReadDouble(clsRow, "costs")
                 });
         }
     }

@@ -10,7 +10,7 @@ namespace DataDeal.IHDChargeInfo
         public int GetPrepaymentRcptAmount(string strPatientID, ref double dAmount)
         {
             object[] row = (object[])Scalar(Sql("SELECT COUNT(*) AS n, COALESCE(SUM(amount), 0) AS amount FROM prepayment_rcpt WHERE patient_id = :patient_id")
-                .P("patient_id", strPatientID));
+                .SetParam("patient_id", strPatientID));
             dAmount = Convert.ToDouble(row[1]);
             return Convert.ToInt32(row[0]);
         }

@@ -7,12 +7,12 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 写入模板单项目
         /// </summary>
-        public int InsertTemplateBillDetail(IHDTemplateBillItems c)
+        public int InsertTemplateBillDetail(IHDTemplateBillItems clsTemplateBillItems)
         {
             return Execute(Sql("INSERT INTO template_bill_items (template_bill_id, item_no, item_class, item_code, item_name, item_spec, units,"
                 + " perform_by, amount) VALUES (:id, :item_no, :item_class, :item_code, :item_name, :item_spec, :units, :perform_by, :amount)")
-                .P("id", c.strTemplateBillId).P("item_no", c.nItemNo).P("item_class", c.strItemClass).P("item_code", c.strItemCode)
-                .P("item_name", c.strItemName).P("item_spec", c.strItemSpec).P("units", c.strUnits).P("perform_by", c.strPerformBy).P("amount", c.nAmount));
+                .SetParam("id", clsTemplateBillItems.strTemplateBillId).SetParam("item_no", clsTemplateBillItems.nItemNo).SetParam("item_class", clsTemplateBillItems.strItemClass).SetParam("item_code", clsTemplateBillItems.strItemCode)
+                .SetParam("item_name", clsTemplateBillItems.strItemName).SetParam("item_spec", clsTemplateBillItems.strItemSpec).SetParam("units", clsTemplateBillItems.strUnits).SetParam("perform_by", clsTemplateBillItems.strPerformBy).SetParam("amount", clsTemplateBillItems.nAmount));
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         public int DeteleTemplateBillItems(string strTemplateBillID)
         {
-            return Execute(Sql("DELETE FROM template_bill_items WHERE template_bill_id = :id").P("id", strTemplateBillID));
+            return Execute(Sql("DELETE FROM template_bill_items WHERE template_bill_id = :id").SetParam("id", strTemplateBillID));
         }
     }
 }

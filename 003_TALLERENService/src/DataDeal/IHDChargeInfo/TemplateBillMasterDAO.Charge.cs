@@ -7,10 +7,10 @@ namespace DataDeal.IHDChargeInfo
         /// <summary>
         /// 写入模板单主记录
         /// </summary>
-        public int InsertTemplateBillMaster(IHDTemplateBillMaster c)
+        public int InsertTemplateBillMaster(IHDTemplateBillMaster clsTemplateBillMaster)
         {
             return Execute(Sql("INSERT INTO template_bill_master (template_bill_id, template_title, dept_code) VALUES (:id, :title, :dept_code)")
-                .P("id", c.strTemplateBillId).P("title", c.strTemplateTitle).P("dept_code", c.strDeptCode));
+                .SetParam("id", clsTemplateBillMaster.strTemplateBillId).SetParam("title", clsTemplateBillMaster.strTemplateTitle).SetParam("dept_code", clsTemplateBillMaster.strDeptCode));
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         public int DeteleTemplateBillMaster(string strTemplateBillID)
         {
-            return Execute(Sql("DELETE FROM template_bill_master WHERE template_bill_id = :id").P("id", strTemplateBillID));
+            return Execute(Sql("DELETE FROM template_bill_master WHERE template_bill_id = :id").SetParam("id", strTemplateBillID));
         }
     }
 }

@@ -13,9 +13,9 @@ namespace DataDeal.IHDCheckDeal
             {
                 return 0;
             }
-            NHibernate.ISQLQuery s = Sql("SELECT DISTINCT item_name FROM diagnosis_interest_lab_item WHERE diagnosis_name IN (:diagnosis_name) ORDER BY item_name");
-            s.SetParameterList("diagnosis_name", listDiagName);
-            return Fill(listItemName, s, r => S(r, "item_name"));
+            NHibernate.ISQLQuery clsQuery = Sql("SELECT DISTINCT item_name FROM diagnosis_interest_lab_item WHERE diagnosis_name IN (:diagnosis_name) ORDER BY item_name");
+            clsQuery.SetParameterList("diagnosis_name", listDiagName);
+            return Fill(listItemName, clsQuery, clsRow => ReadString(clsRow, "item_name"));
         }
     }
 }

@@ -10,14 +10,14 @@ namespace DataDeal.IHDCheckDeal
         public int GetLabTestTemplateMasterList(string strDeptCode, ref IHDLabTestTemplateMasterList clsList)
         {
             return Fill(clsList, Sql("SELECT t.*, d.dept_name FROM lab_test_template_master t LEFT JOIN dept_dict d ON d.dept_code = t.create_dept"
-                + " WHERE t.create_dept = :dept ORDER BY t.lab_test_template_id").P("dept", strDeptCode), r => new IHDLabTestTemplateMaster
+                + " WHERE t.create_dept = :dept ORDER BY t.lab_test_template_id").SetParam("dept", strDeptCode), clsRow => new IHDLabTestTemplateMaster
                 {
-                    lLabTestTemplateID = L(r, "lab_test_template_id"),
-                    strLabTestTemplateName = S(r, "lab_test_template_name"),
-                    strCreateDept = S(r, "create_dept"),
-                    strDeptName = S(r, "dept_name"),
-                    strCreateDoctor = S(r, "create_doctor"),
-                    dtCreateDate = DT(r, "create_date")
+                    lLabTestTemplateID = ReadLong(clsRow, "lab_test_template_id"),
+                    strLabTestTemplateName = ReadString(clsRow, "lab_test_template_name"),
+                    strCreateDept = ReadString(clsRow, "create_dept"),
+                    strDeptName = ReadString(clsRow, "dept_name"),
+                    strCreateDoctor = ReadString(clsRow, "create_doctor"),
+                    dtCreateDate = ReadDateTime(clsRow, "create_date")
                 });
         }
     }

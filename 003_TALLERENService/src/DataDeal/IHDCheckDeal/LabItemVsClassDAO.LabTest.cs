@@ -11,10 +11,10 @@ namespace DataDeal.IHDCheckDeal
         public int GetItemClassByItemCode(string strItemCode, ref string strItemClass)
         {
             IList<IDictionary> listRow = Select(Sql("SELECT item_class FROM lab_item_vs_class WHERE item_code = :item_code ORDER BY item_class")
-                .P("item_code", strItemCode));
+                .SetParam("item_code", strItemCode));
             if (listRow.Count > 0)
             {
-                strItemClass = S(listRow[0], "item_class");
+                strItemClass = ReadString(listRow[0], "item_class");
             }
             return listRow.Count;
         }

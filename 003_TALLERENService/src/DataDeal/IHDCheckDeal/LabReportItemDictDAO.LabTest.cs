@@ -6,20 +6,20 @@ namespace DataDeal.IHDCheckDeal
 {
     public partial class LabReportItemDictDAO
     {
-        private static IHDLabReportItem ReadLabReportItem(IDictionary r)
+        private static IHDLabReportItem ReadLabReportItem(IDictionary clsRow)
         {
             return new IHDLabReportItem
             {
-                strItemCode = S(r, "item_code"),
-                strItemName = S(r, "item_name"),
-                strResultType = S(r, "result_type"),
-                dLowerLimit = D(r, "lower_limit"),
-                dUpperLimit = D(r, "upper_limit"),
-                strUnits = S(r, "units"),
-                strPrintContext = S(r, "print_context"),
-                dMiniIncrement = D(r, "mini_increment"),
-                strNotes = S(r, "notes"),
-                strDefaultValue = S(r, "default_value")
+                strItemCode = ReadString(clsRow, "item_code"),
+                strItemName = ReadString(clsRow, "item_name"),
+                strResultType = ReadString(clsRow, "result_type"),
+                dLowerLimit = ReadDouble(clsRow, "lower_limit"),
+                dUpperLimit = ReadDouble(clsRow, "upper_limit"),
+                strUnits = ReadString(clsRow, "units"),
+                strPrintContext = ReadString(clsRow, "print_context"),
+                dMiniIncrement = ReadDouble(clsRow, "mini_increment"),
+                strNotes = ReadString(clsRow, "notes"),
+                strDefaultValue = ReadString(clsRow, "default_value")
             };
         }
 
@@ -28,7 +28,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int GetLabReportItemInfo(string strItemCode, ref IHDLabReportItem clsLabReportItem)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT * FROM lab_report_item_dict WHERE item_code = :item_code").P("item_code", strItemCode));
+            IList<IDictionary> listRow = Select(Sql("SELECT * FROM lab_report_item_dict WHERE item_code = :item_code").SetParam("item_code", strItemCode));
             if (listRow.Count > 0)
             {
                 clsLabReportItem = ReadLabReportItem(listRow[0]);

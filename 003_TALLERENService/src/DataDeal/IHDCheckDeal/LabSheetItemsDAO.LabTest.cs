@@ -5,13 +5,13 @@ namespace DataDeal.IHDCheckDeal
 {
     public partial class LabSheetItemsDAO
     {
-        private static IHDLabSheetItem ReadLabSheetItem(IDictionary r)
+        private static IHDLabSheetItem ReadLabSheetItem(IDictionary clsRow)
         {
             return new IHDLabSheetItem
             {
-                nLabItemNo = N(r, "lab_item_no"),
-                strLabItemName = S(r, "lab_item_name"),
-                strLabItemCode = S(r, "lab_item_code")
+                nLabItemNo = ReadInt(clsRow, "lab_item_no"),
+                strLabItemName = ReadString(clsRow, "lab_item_name"),
+                strLabItemCode = ReadString(clsRow, "lab_item_code")
             };
         }
 
@@ -21,7 +21,7 @@ namespace DataDeal.IHDCheckDeal
         public int GetLabSheetItem(string strSheetID, ref IHDLabSheetItemList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM lab_sheet_items WHERE lab_sheet_id = :sheet_id ORDER BY lab_item_no")
-                .P("sheet_id", strSheetID), ReadLabSheetItem);
+                .SetParam("sheet_id", strSheetID), ReadLabSheetItem);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace DataDeal.IHDCheckDeal
         public int GetLabSheetItemByClassName(string strClassName, ref IHDLabSheetItemList clsList)
         {
             return Fill(clsList, Sql("SELECT i.* FROM lab_sheet_items i JOIN lab_sheet_master m ON m.lab_sheet_id = i.lab_sheet_id"
-                + " WHERE m.class_name = :class_name ORDER BY i.lab_sheet_id, i.lab_item_no").P("class_name", strClassName), ReadLabSheetItem);
+                + " WHERE m.class_name = :class_name ORDER BY i.lab_sheet_id, i.lab_item_no").SetParam("class_name", strClassName), ReadLabSheetItem);
         }
     }
 }

@@ -7,12 +7,12 @@ namespace DataDeal.IHDCheckDeal
         /// <summary>
         /// 插入检验申请项目
         /// </summary>
-        public int InsertPatLabTestItems(IHDLabTestItem c)
+        public int InsertPatLabTestItems(IHDLabTestItem clsLabTestItem)
         {
             return Execute(Sql("INSERT INTO lab_test_items (test_no, item_no, item_name, item_code, abnormal_indicator, result, units, print_context)"
                 + " VALUES (:test_no, :item_no, :item_name, :item_code, :abnormal_indicator, :result, :units, :print_context)")
-                .P("test_no", c.strTestNo).P("item_no", c.nItemNo).P("item_name", c.strItemName).P("item_code", c.strItemCode)
-                .P("abnormal_indicator", c.strAbnormalIndicator).P("result", c.strResult).P("units", c.strUnits).P("print_context", c.strPrintContext));
+                .SetParam("test_no", clsLabTestItem.strTestNo).SetParam("item_no", clsLabTestItem.nItemNo).SetParam("item_name", clsLabTestItem.strItemName).SetParam("item_code", clsLabTestItem.strItemCode)
+                .SetParam("abnormal_indicator", clsLabTestItem.strAbnormalIndicator).SetParam("result", clsLabTestItem.strResult).SetParam("units", clsLabTestItem.strUnits).SetParam("print_context", clsLabTestItem.strPrintContext));
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int DeletePatLabTestItems(string strTestNo)
         {
-            return Execute(Sql("DELETE FROM lab_test_items WHERE test_no = :test_no").P("test_no", strTestNo));
+            return Execute(Sql("DELETE FROM lab_test_items WHERE test_no = :test_no").SetParam("test_no", strTestNo));
         }
     }
 }

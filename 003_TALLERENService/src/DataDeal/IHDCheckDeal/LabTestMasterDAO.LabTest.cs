@@ -8,7 +8,7 @@ namespace DataDeal.IHDCheckDeal
         /// <summary>
         /// 插入检验申请主记录（病人ID取自 clsPatBasicInfo）
         /// </summary>
-        public int InsertPatLabTestMaster(IHDLabTestApply c)
+        public int InsertPatLabTestMaster(IHDLabTestApply clsLabTestApply)
         {
             return Execute(Sql("INSERT INTO lab_test_master (test_no, priority_indicator, patient_id, name, sex, charge_type, visit_id, working_id, execute_date,"
                 + " age, subject, test_cause, relevant_clinic_diag, specimen, notes_for_spcm, requested_date_time, ordering_dept, ordering_provider, performed_by,"
@@ -18,17 +18,17 @@ namespace DataDeal.IHDCheckDeal
                 + " :age, :subject, :test_cause, :relevant_clinic_diag, :specimen, :notes_for_spcm, :requested_date_time, :ordering_dept, :ordering_provider, :performed_by,"
                 + " :result_status, :results_rpt_date_time, :spcm_sample_date_time, :spcm_received_date_time, :transcriptionist, :verifiedby, :costs, :charges,"
                 + " :billing_indicator, :print_indicator, :patient_source, :visit_date, :visit_no)")
-                .P("test_no", c.strTestNo).P("priority_indicator", c.ePriorityIndicator)
-                .P("patient_id", c.clsPatBasicInfo == null ? null : c.clsPatBasicInfo.strPatientID)
-                .P("name", c.strName).P("sex", c.strSex).P("charge_type", c.strChargeType).P("visit_id", c.nVisitID)
-                .P("working_id", c.strWorkingID).P("execute_date", c.dtExecuteDate).P("age", c.nAge).P("subject", c.strSubject)
-                .P("test_cause", c.strTestCause).P("relevant_clinic_diag", c.strRelevantClinicDiag).P("specimen", c.strSpecimen)
-                .P("notes_for_spcm", c.strNotesForSpcm).P("requested_date_time", c.dtRequestedDateTime).P("ordering_dept", c.strOrderingDept)
-                .P("ordering_provider", c.strOrderingProvider).P("performed_by", c.strPerformedBy).P("result_status", c.eResultStatus)
-                .P("results_rpt_date_time", c.dtResultsRptDateTime).P("spcm_sample_date_time", c.dtSpcmSampleDateTime)
-                .P("spcm_received_date_time", c.dtSpcmReceivedDateTime).P("transcriptionist", c.strTranscriptionist).P("verifiedby", c.strVerifiedby)
-                .P("costs", c.dCosts).P("charges", c.dCharges).P("billing_indicator", c.eBillingIndicator).P("print_indicator", c.ePrintIndicator)
-                .P("patient_source", c.ePatientSource).P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNo));
+                .SetParam("test_no", clsLabTestApply.strTestNo).SetParam("priority_indicator", clsLabTestApply.ePriorityIndicator)
+                .SetParam("patient_id", clsLabTestApply.clsPatBasicInfo == null ? null : clsLabTestApply.clsPatBasicInfo.strPatientID)
+                .SetParam("name", clsLabTestApply.strName).SetParam("sex", clsLabTestApply.strSex).SetParam("charge_type", clsLabTestApply.strChargeType).SetParam("visit_id", clsLabTestApply.nVisitID)
+                .SetParam("working_id", clsLabTestApply.strWorkingID).SetParam("execute_date", clsLabTestApply.dtExecuteDate).SetParam("age", clsLabTestApply.nAge).SetParam("subject", clsLabTestApply.strSubject)
+                .SetParam("test_cause", clsLabTestApply.strTestCause).SetParam("relevant_clinic_diag", clsLabTestApply.strRelevantClinicDiag).SetParam("specimen", clsLabTestApply.strSpecimen)
+                .SetParam("notes_for_spcm", clsLabTestApply.strNotesForSpcm).SetParam("requested_date_time", clsLabTestApply.dtRequestedDateTime).SetParam("ordering_dept", clsLabTestApply.strOrderingDept)
+                .SetParam("ordering_provider", clsLabTestApply.strOrderingProvider).SetParam("performed_by", clsLabTestApply.strPerformedBy).SetParam("result_status", clsLabTestApply.eResultStatus)
+                .SetParam("results_rpt_date_time", clsLabTestApply.dtResultsRptDateTime).SetParam("spcm_sample_date_time", clsLabTestApply.dtSpcmSampleDateTime)
+                .SetParam("spcm_received_date_time", clsLabTestApply.dtSpcmReceivedDateTime).SetParam("transcriptionist", clsLabTestApply.strTranscriptionist).SetParam("verifiedby", clsLabTestApply.strVerifiedby)
+                .SetParam("costs", clsLabTestApply.dCosts).SetParam("charges", clsLabTestApply.dCharges).SetParam("billing_indicator", clsLabTestApply.eBillingIndicator).SetParam("print_indicator", clsLabTestApply.ePrintIndicator)
+                .SetParam("patient_source", clsLabTestApply.ePatientSource).SetParam("visit_date", clsLabTestApply.dtVisitDate).SetParam("visit_no", clsLabTestApply.nVisitNo));
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int DeletePatLabTestMaster(string strTestNo)
         {
-            return Execute(Sql("DELETE FROM lab_test_master WHERE test_no = :test_no").P("test_no", strTestNo));
+            return Execute(Sql("DELETE FROM lab_test_master WHERE test_no = :test_no").SetParam("test_no", strTestNo));
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int ExistsLabTestNo(string strTestNo, ref bool bExists)
         {
-            int nCount = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM lab_test_master WHERE test_no = :test_no").P("test_no", strTestNo)));
+            int nCount = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM lab_test_master WHERE test_no = :test_no").SetParam("test_no", strTestNo)));
             bExists = nCount > 0;
             return nCount;
         }
@@ -67,12 +67,12 @@ namespace DataDeal.IHDCheckDeal
             {
                 return 0;
             }
-            NHibernate.ISQLQuery s = Sql("SELECT test_no, result_status FROM lab_test_master WHERE test_no IN (:test_no) ORDER BY test_no");
-            s.SetParameterList("test_no", clsListTestNo);
-            return Fill(clsList, s, r => new IHDLabResultStatusInfo
+            NHibernate.ISQLQuery clsQuery = Sql("SELECT test_no, result_status FROM lab_test_master WHERE test_no IN (:test_no) ORDER BY test_no");
+            clsQuery.SetParameterList("test_no", clsListTestNo);
+            return Fill(clsList, clsQuery, clsRow => new IHDLabResultStatusInfo
             {
-                strTestNo = S(r, "test_no"),
-                eLabResultStatus = E<IHDEnumLabResultStatus>(r, "result_status")
+                strTestNo = ReadString(clsRow, "test_no"),
+                eLabResultStatus = ReadEnum<IHDEnumLabResultStatus>(clsRow, "result_status")
             });
         }
     }

@@ -9,7 +9,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int DeleteLabTestTemplateItem(long lLabTestTemplateID)
         {
-            return Execute(Sql("DELETE FROM lab_test_template_items WHERE lab_test_template_id = :id").P("id", lLabTestTemplateID));
+            return Execute(Sql("DELETE FROM lab_test_template_items WHERE lab_test_template_id = :id").SetParam("id", lLabTestTemplateID));
         }
 
         /// <summary>
@@ -18,26 +18,26 @@ namespace DataDeal.IHDCheckDeal
         public int GetLabTestTemplateItemList(long lLabTestTemplateID, ref IHDLabTestTemplateItemList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM lab_test_template_items WHERE lab_test_template_id = :id ORDER BY lab_test_item_no")
-                .P("id", lLabTestTemplateID), r => new IHDLabTestTemplateItem
+                .SetParam("id", lLabTestTemplateID), clsRow => new IHDLabTestTemplateItem
                 {
-                    lLabTestTemplateID = L(r, "lab_test_template_id"),
-                    nLabTestItemNo = N(r, "lab_test_item_no"),
-                    strLabTestItemCode = S(r, "lab_test_item_code"),
-                    strLabTestItemName = S(r, "lab_test_item_name"),
-                    eChargeItemClass = E<IHDEnumChargeItemClass>(r, "charge_item_class"),
-                    strChargeItemCode = S(r, "charge_item_code")
+                    lLabTestTemplateID = ReadLong(clsRow, "lab_test_template_id"),
+                    nLabTestItemNo = ReadInt(clsRow, "lab_test_item_no"),
+                    strLabTestItemCode = ReadString(clsRow, "lab_test_item_code"),
+                    strLabTestItemName = ReadString(clsRow, "lab_test_item_name"),
+                    eChargeItemClass = ReadEnum<IHDEnumChargeItemClass>(clsRow, "charge_item_class"),
+                    strChargeItemCode = ReadString(clsRow, "charge_item_code")
                 });
         }
 
         /// <summary>
         /// 插入模板明细
         /// </summary>
-        public int InsertLabTestTemplateItem(IHDLabTestTemplateItem c)
+        public int InsertLabTestTemplateItem(IHDLabTestTemplateItem clsLabTestTemplateItem)
         {
             return Execute(Sql("INSERT INTO lab_test_template_items (lab_test_template_id, lab_test_item_no, lab_test_item_code, lab_test_item_name, charge_item_class, charge_item_code)"
                 + " VALUES (:id, :item_no, :item_code, :item_name, :charge_item_class, :charge_item_code)")
-                .P("id", c.lLabTestTemplateID).P("item_no", c.nLabTestItemNo).P("item_code", c.strLabTestItemCode)
-                .P("item_name", c.strLabTestItemName).P("charge_item_class", c.eChargeItemClass).P("charge_item_code", c.strChargeItemCode));
+                .SetParam("id", clsLabTestTemplateItem.lLabTestTemplateID).SetParam("item_no", clsLabTestTemplateItem.nLabTestItemNo).SetParam("item_code", clsLabTestTemplateItem.strLabTestItemCode)
+                .SetParam("item_name", clsLabTestTemplateItem.strLabTestItemName).SetParam("charge_item_class", clsLabTestTemplateItem.eChargeItemClass).SetParam("charge_item_code", clsLabTestTemplateItem.strChargeItemCode));
         }
     }
 }

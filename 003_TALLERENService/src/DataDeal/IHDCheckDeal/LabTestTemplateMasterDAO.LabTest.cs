@@ -11,7 +11,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int DeleteLabTestTemplateMaster(long lLabTestTemplateID)
         {
-            return Execute(Sql("DELETE FROM lab_test_template_master WHERE lab_test_template_id = :id").P("id", lLabTestTemplateID));
+            return Execute(Sql("DELETE FROM lab_test_template_master WHERE lab_test_template_id = :id").SetParam("id", lLabTestTemplateID));
         }
 
         /// <summary>
@@ -29,10 +29,10 @@ namespace DataDeal.IHDCheckDeal
         public int GetLabTestTemplateID(string strDeptCode, string strTemplateName, ref long lLabTestTemplateID)
         {
             IList<IDictionary> listRow = Select(Sql("SELECT lab_test_template_id FROM lab_test_template_master WHERE create_dept = :dept AND lab_test_template_name = :name"
-                + " ORDER BY lab_test_template_id").P("dept", strDeptCode).P("name", strTemplateName));
+                + " ORDER BY lab_test_template_id").SetParam("dept", strDeptCode).SetParam("name", strTemplateName));
             if (listRow.Count > 0)
             {
-                lLabTestTemplateID = L(listRow[0], "lab_test_template_id").Value;
+                lLabTestTemplateID = ReadLong(listRow[0], "lab_test_template_id").Value;
             }
             return listRow.Count;
         }
@@ -40,12 +40,12 @@ namespace DataDeal.IHDCheckDeal
         /// <summary>
         /// 插入检验医嘱模板主记录
         /// </summary>
-        public int InsertLabTestTemplateMaster(IHDLabTestTemplateMaster c)
+        public int InsertLabTestTemplateMaster(IHDLabTestTemplateMaster clsLabTestTemplateMaster)
         {
             return Execute(Sql("INSERT INTO lab_test_template_master (lab_test_template_id, lab_test_template_name, create_dept, create_doctor, create_date)"
                 + " VALUES (:id, :name, :dept, :doctor, :create_date)")
-                .P("id", c.lLabTestTemplateID).P("name", c.strLabTestTemplateName).P("dept", c.strCreateDept)
-                .P("doctor", c.strCreateDoctor).P("create_date", c.dtCreateDate));
+                .SetParam("id", clsLabTestTemplateMaster.lLabTestTemplateID).SetParam("name", clsLabTestTemplateMaster.strLabTestTemplateName).SetParam("dept", clsLabTestTemplateMaster.strCreateDept)
+                .SetParam("doctor", clsLabTestTemplateMaster.strCreateDoctor).SetParam("create_date", clsLabTestTemplateMaster.dtCreateDate));
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace DataDeal.IHDCheckDeal
         public int UpdateLabTestTemplateMasterName(long lLabTestTemplateID, string strLabTestTemplateName)
         {
             return Execute(Sql("UPDATE lab_test_template_master SET lab_test_template_name = :name WHERE lab_test_template_id = :id")
-                .P("name", strLabTestTemplateName).P("id", lLabTestTemplateID));
+                .SetParam("name", strLabTestTemplateName).SetParam("id", lLabTestTemplateID));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DataDeal.IHDCheckDeal
         public int GetPatInterestLabItem(string strPatientID, int nVisitID, ref List<string> listItemName)
         {
             return Fill(listItemName, Sql("SELECT item_name FROM pat_interest_lab_item WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY item_name")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r => S(r, "item_name"));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow => ReadString(clsRow, "item_name"));
         }
 
         /// <summary>
@@ -19,7 +19,7 @@ namespace DataDeal.IHDCheckDeal
         public int DeletePatInterestLabItem(string strPatientID, int nVisitID)
         {
             return Execute(Sql("DELETE FROM pat_interest_lab_item WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID));
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace DataDeal.IHDCheckDeal
         public int InsertPatInterestLabItem(string strPatientID, int nVisitID, string strItemName)
         {
             return Execute(Sql("INSERT INTO pat_interest_lab_item (patient_id, visit_id, item_name) VALUES (:patient_id, :visit_id, :item_name)")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("item_name", strItemName));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("item_name", strItemName));
         }
     }
 }

@@ -11,13 +11,13 @@ namespace DataDeal.IHDConfigAdmin
         public int GetNewVer(string strAppName, List<string> lstPatchFile, ref string strNewVer, ref string strPackagePath)
         {
             IList<IDictionary> listRow = Select(Sql("SELECT new_ver, package_path FROM app_update WHERE app_name = :app_name ORDER BY update_date DESC NULLS LAST LIMIT 1")
-                .P("app_name", strAppName));
+                .SetParam("app_name", strAppName));
             if (listRow.Count > 0)
             {
-                strNewVer = S(listRow[0], "new_ver");
-                strPackagePath = S(listRow[0], "package_path");
+                strNewVer = ReadString(listRow[0], "new_ver");
+                strPackagePath = ReadString(listRow[0], "package_path");
                 Fill(lstPatchFile, Sql("SELECT file_name FROM app_update_patch WHERE app_name = :app_name AND new_ver = :new_ver ORDER BY file_name")
-                    .P("app_name", strAppName).P("new_ver", strNewVer), r => S(r, "file_name"));
+                    .SetParam("app_name", strAppName).SetParam("new_ver", strNewVer), clsRow => ReadString(clsRow, "file_name"));
             }
             return listRow.Count;
         }

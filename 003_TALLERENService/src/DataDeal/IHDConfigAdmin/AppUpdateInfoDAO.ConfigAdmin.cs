@@ -14,15 +14,15 @@ namespace DataDeal.IHDConfigAdmin
             StringBuilder sb = new StringBuilder("SELECT app_name, role_class, update_info FROM app_update_info WHERE 1 = 1");
             if (clsAppUpdateInfoQry.strAppName != null) sb.Append(" AND app_name = :app_name");
             if (clsAppUpdateInfoQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY app_name, role_class").ToString());
-            if (clsAppUpdateInfoQry.strAppName != null) q.P("app_name", clsAppUpdateInfoQry.strAppName);
-            if (clsAppUpdateInfoQry.eRoleClass != null) q.P("role_class", clsAppUpdateInfoQry.eRoleClass);
-            return Fill(clsListAppUpdateInfo, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY app_name, role_class").ToString());
+            if (clsAppUpdateInfoQry.strAppName != null) clsQuery.SetParam("app_name", clsAppUpdateInfoQry.strAppName);
+            if (clsAppUpdateInfoQry.eRoleClass != null) clsQuery.SetParam("role_class", clsAppUpdateInfoQry.eRoleClass);
+            return Fill(clsListAppUpdateInfo, clsQuery, clsRow =>
             {
                 IHDAppUpdateInfo cls = new IHDAppUpdateInfo();
-                cls.strAppName = S(r, "app_name");
-                cls.eRoleClass = E<IHDEnumRoleClass>(r, "role_class");
-                cls.strUpdateInfo = S(r, "update_info");
+                cls.strAppName = ReadString(clsRow, "app_name");
+                cls.eRoleClass = ReadEnum<IHDEnumRoleClass>(clsRow, "role_class");
+                cls.strUpdateInfo = ReadString(clsRow, "update_info");
                 return cls;
             });
         }

@@ -9,7 +9,7 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetChargeTypeByIdentity(string strIdentity, ref List<string> strListChargeType)
         {
-            return Fill(strListChargeType, Sql("SELECT charge_type FROM charge_type_vs_identity WHERE identity = :identity ORDER BY charge_type").P("identity", strIdentity), r => S(r, "charge_type"));
+            return Fill(strListChargeType, Sql("SELECT charge_type FROM charge_type_vs_identity WHERE identity = :identity ORDER BY charge_type").SetParam("identity", strIdentity), clsRow => ReadString(clsRow, "charge_type"));
         }
     }
 }

@@ -19,13 +19,13 @@ namespace DataDeal.IHDConfigAdmin
             if (clsClinicItemQry.strItemName != null) sb.Append(" AND item_name LIKE :item_name");
             if (clsClinicItemQry.strInputCode != null) sb.Append(" AND input_code LIKE :input_code");
             if (clsClinicItemQry.eStdIndicator != null) sb.Append(" AND std_indicator = :std_indicator");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY clinic_item_class, item_code, item_name").ToString());
-            if (bClass) q.SetParameterList("classes", clsClinicItemQry.eListClinicItemClass.ConvertAll(e => (int)e));
-            if (clsClinicItemQry.strItemCode != null) q.P("item_code", clsClinicItemQry.strItemCode);
-            if (clsClinicItemQry.strItemName != null) q.P("item_name", clsClinicItemQry.strItemName + "%");
-            if (clsClinicItemQry.strInputCode != null) q.P("input_code", clsClinicItemQry.strInputCode + "%");
-            if (clsClinicItemQry.eStdIndicator != null) q.P("std_indicator", clsClinicItemQry.eStdIndicator);
-            return Fill(clsListClinicItem, q, ReadClinicItem);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY clinic_item_class, item_code, item_name").ToString());
+            if (bClass) clsQuery.SetParameterList("classes", clsClinicItemQry.eListClinicItemClass.ConvertAll(eValue => (int)eValue));
+            if (clsClinicItemQry.strItemCode != null) clsQuery.SetParam("item_code", clsClinicItemQry.strItemCode);
+            if (clsClinicItemQry.strItemName != null) clsQuery.SetParam("item_name", clsClinicItemQry.strItemName + "%");
+            if (clsClinicItemQry.strInputCode != null) clsQuery.SetParam("input_code", clsClinicItemQry.strInputCode + "%");
+            if (clsClinicItemQry.eStdIndicator != null) clsQuery.SetParam("std_indicator", clsClinicItemQry.eStdIndicator);
+            return Fill(clsListClinicItem, clsQuery, ReadClinicItem);
         }
     }
 }

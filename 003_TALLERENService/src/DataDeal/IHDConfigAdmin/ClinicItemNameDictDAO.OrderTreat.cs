@@ -9,19 +9,19 @@ namespace DataDeal.IHDConfigAdmin
 {
     public partial class ClinicItemNameDictDAO
     {
-        internal static IHDClinicItem ReadClinicItem(IDictionary r)
+        internal static IHDClinicItem ReadClinicItem(IDictionary clsRow)
         {
-            IHDClinicItem c = new IHDClinicItem();
-            c.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "clinic_item_class");
-            c.strItemName = S(r, "item_name");
-            c.strItemCode = S(r, "item_code");
-            c.strInputCode = S(r, "input_code");
-            c.eStdIndicator = E<IHDEnumStdIndicator>(r, "std_indicator");
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.nOrderNo = N(r, "order_no");
-            c.nOrderSubNo = N(r, "order_sub_no");
-            return c;
+            IHDClinicItem clsClinicItem = new IHDClinicItem();
+            clsClinicItem.eClinicItemClass = ReadEnum<IHDEnumClinicItemClass>(clsRow, "clinic_item_class");
+            clsClinicItem.strItemName = ReadString(clsRow, "item_name");
+            clsClinicItem.strItemCode = ReadString(clsRow, "item_code");
+            clsClinicItem.strInputCode = ReadString(clsRow, "input_code");
+            clsClinicItem.eStdIndicator = ReadEnum<IHDEnumStdIndicator>(clsRow, "std_indicator");
+            clsClinicItem.strPatientID = ReadString(clsRow, "patient_id");
+            clsClinicItem.nVisitID = ReadInt(clsRow, "visit_id");
+            clsClinicItem.nOrderNo = ReadInt(clsRow, "order_no");
+            clsClinicItem.nOrderSubNo = ReadInt(clsRow, "order_sub_no");
+            return clsClinicItem;
         }
     }
 }

@@ -15,14 +15,14 @@ namespace DataDeal.IHDConfigAdmin
         public int GetCurrentPrice(IHDEnumChargeItemClass eChargeItemClass, string strItemCode, ref IHDChargeItemPriceList clsListChargeItemPrice)
         {
             return Fill(clsListChargeItemPrice, Sql("SELECT item_class, item_code, item_spec, units, price FROM price_list WHERE item_class = :item_class AND item_code = :item_code"
-                + CURRENT + " ORDER BY item_spec, units").P("item_class", ((char)(int)eChargeItemClass).ToString()).P("item_code", strItemCode), r =>
+                + CURRENT + " ORDER BY item_spec, units").SetParam("item_class", ((char)(int)eChargeItemClass).ToString()).SetParam("item_code", strItemCode), clsRow =>
             {
                 IHDChargeItemPrice cls = new IHDChargeItemPrice();
-                cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)C(r, "item_class").Value;
-                cls.strItemCode = S(r, "item_code");
-                cls.strItemSpec = S(r, "item_spec");
-                cls.strUnits = S(r, "units");
-                cls.dBasicPrice = D(r, "price");
+                cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)ReadChar(clsRow, "item_class").Value;
+                cls.strItemCode = ReadString(clsRow, "item_code");
+                cls.strItemSpec = ReadString(clsRow, "item_spec");
+                cls.strUnits = ReadString(clsRow, "units");
+                cls.dBasicPrice = ReadDouble(clsRow, "price");
                 return cls;
             });
         }
@@ -48,12 +48,12 @@ namespace DataDeal.IHDConfigAdmin
             if (clsPriceItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
             if (clsPriceItemQry.strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
             if (clsPriceItemQry.strItemUnits != null) sb.Append(" AND units = :units");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY item_class, item_code, item_spec, units").ToString());
-            if (clsPriceItemQry.eChargeItemClass != null) q.P("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
-            if (clsPriceItemQry.strItemCode != null) q.P("item_code", clsPriceItemQry.strItemCode);
-            if (clsPriceItemQry.strItemSpec != null) q.P("item_spec", clsPriceItemQry.strItemSpec);
-            if (clsPriceItemQry.strItemUnits != null) q.P("units", clsPriceItemQry.strItemUnits);
-            return Fill(clsListPriceItem, q, r => ReadPriceItem(r, new IHDPriceItem()));
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY item_class, item_code, item_spec, units").ToString());
+            if (clsPriceItemQry.eChargeItemClass != null) clsQuery.SetParam("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
+            if (clsPriceItemQry.strItemCode != null) clsQuery.SetParam("item_code", clsPriceItemQry.strItemCode);
+            if (clsPriceItemQry.strItemSpec != null) clsQuery.SetParam("item_spec", clsPriceItemQry.strItemSpec);
+            if (clsPriceItemQry.strItemUnits != null) clsQuery.SetParam("units", clsPriceItemQry.strItemUnits);
+            return Fill(clsListPriceItem, clsQuery, clsRow => ReadPriceItem(clsRow, new IHDPriceItem()));
         }
 
         /// <summary>
@@ -70,17 +70,17 @@ namespace DataDeal.IHDConfigAdmin
             return nCount;
         }
 
-        private static IHDPriceItem ReadPriceItem(IDictionary r, IHDPriceItem cls)
+        private static IHDPriceItem ReadPriceItem(IDictionary clsRow, IHDPriceItem cls)
         {
-            cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)C(r, "item_class").Value;
-            cls.strItemCode = S(r, "item_code");
-            cls.strItemSpec = S(r, "item_spec");
-            cls.strUnits = S(r, "units");
-            cls.dPrice = D(r, "price");
-            cls.dPreferPrice = D(r, "prefer_price");
-            cls.dForeignerPrice = D(r, "foreigner_price");
-            cls.strPerformBy = S(r, "performed_by");
-            cls.nFeeTypeMask = N(r, "fee_type_mask");
+            cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)ReadChar(clsRow, "item_class").Value;
+            cls.strItemCode = ReadString(clsRow, "item_code");
+            cls.strItemSpec = ReadString(clsRow, "item_spec");
+            cls.strUnits = ReadString(clsRow, "units");
+            cls.dPrice = ReadDouble(clsRow, "price");
+            cls.dPreferPrice = ReadDouble(clsRow, "prefer_price");
+            cls.dForeignerPrice = ReadDouble(clsRow, "foreigner_price");
+            cls.strPerformBy = ReadString(clsRow, "performed_by");
+            cls.nFeeTypeMask = ReadInt(clsRow, "fee_type_mask");
             return cls;
         }
     }

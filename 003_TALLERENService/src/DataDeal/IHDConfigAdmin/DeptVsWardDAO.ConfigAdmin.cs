@@ -10,7 +10,7 @@ namespace DataDeal.IHDConfigAdmin
         public int GetWardCodeByDeptCode(string strDeptCode, ref string strWardCode)
         {
             System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
-            int nCount = Fill(list, Sql("SELECT ward_code FROM dept_vs_ward WHERE dept_code = :dept_code ORDER BY ward_code").P("dept_code", strDeptCode), r => S(r, "ward_code"));
+            int nCount = Fill(list, Sql("SELECT ward_code FROM dept_vs_ward WHERE dept_code = :dept_code ORDER BY ward_code").SetParam("dept_code", strDeptCode), clsRow => ReadString(clsRow, "ward_code"));
             if (nCount > 0)
             {
                 strWardCode = list[0];
@@ -23,7 +23,7 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetDeptCodeByWardCode(string strWardCode, ref IHDStrGroupCodeList strListDeptCode)
         {
-            return Fill(strListDeptCode, Sql("SELECT dept_code FROM dept_vs_ward WHERE ward_code = :ward_code ORDER BY dept_code").P("ward_code", strWardCode), r => S(r, "dept_code"));
+            return Fill(strListDeptCode, Sql("SELECT dept_code FROM dept_vs_ward WHERE ward_code = :ward_code ORDER BY dept_code").SetParam("ward_code", strWardCode), clsRow => ReadString(clsRow, "dept_code"));
         }
     }
 }

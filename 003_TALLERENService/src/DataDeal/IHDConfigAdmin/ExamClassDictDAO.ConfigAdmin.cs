@@ -9,13 +9,13 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetExamClassList(ref IHDExamClassList clsListExamClass)
         {
-            return Fill(clsListExamClass, Sql("SELECT serial_no, exam_class_code, exam_class_name, input_code FROM exam_class_dict ORDER BY serial_no, exam_class_code"), r =>
+            return Fill(clsListExamClass, Sql("SELECT serial_no, exam_class_code, exam_class_name, input_code FROM exam_class_dict ORDER BY serial_no, exam_class_code"), clsRow =>
             {
                 IHDExamClass cls = new IHDExamClass();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strExamClassCode = S(r, "exam_class_code");
-                cls.strExamClassName = S(r, "exam_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strExamClassCode = ReadString(clsRow, "exam_class_code");
+                cls.strExamClassName = ReadString(clsRow, "exam_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

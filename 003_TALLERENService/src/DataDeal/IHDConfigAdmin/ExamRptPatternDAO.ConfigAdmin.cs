@@ -15,18 +15,18 @@ namespace DataDeal.IHDConfigAdmin
         {
             StringBuilder sb = new StringBuilder("SELECT exam_class, exam_sub_class, desc_item, desc_name, description, descrtption_code, input_code FROM exam_rpt_pattern WHERE exam_class = :exam_class");
             if (strExamSubClass != null) sb.Append(" AND exam_sub_class = :exam_sub_class");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY exam_sub_class, descrtption_code").ToString()).P("exam_class", strExamClass);
-            if (strExamSubClass != null) q.P("exam_sub_class", strExamSubClass);
-            return Fill(clsListExamItem, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY exam_sub_class, descrtption_code").ToString()).SetParam("exam_class", strExamClass);
+            if (strExamSubClass != null) clsQuery.SetParam("exam_sub_class", strExamSubClass);
+            return Fill(clsListExamItem, clsQuery, clsRow =>
             {
                 LANNEVELExamItem cls = new LANNEVELExamItem();
-                cls.strExamClass = S(r, "exam_class");
-                cls.strExamSubClass = S(r, "exam_sub_class");
-                cls.strDescItem = S(r, "desc_item");
-                cls.strDescName = S(r, "desc_name");
-                cls.strDescription = S(r, "description");
-                cls.strDescrtptionCode = S(r, "descrtption_code");
-                cls.strInputCode = S(r, "input_code");
+                cls.strExamClass = ReadString(clsRow, "exam_class");
+                cls.strExamSubClass = ReadString(clsRow, "exam_sub_class");
+                cls.strDescItem = ReadString(clsRow, "desc_item");
+                cls.strDescName = ReadString(clsRow, "desc_name");
+                cls.strDescription = ReadString(clsRow, "description");
+                cls.strDescrtptionCode = ReadString(clsRow, "descrtption_code");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }
@@ -37,12 +37,12 @@ namespace DataDeal.IHDConfigAdmin
         public int GetExamItemListByExamClass(string strExamClass, ref IHDDictList clsListExamItem)
         {
             return Fill(clsListExamItem, Sql("SELECT descrtption_code, description, input_code FROM exam_rpt_pattern WHERE exam_class = :exam_class ORDER BY descrtption_code")
-                .P("exam_class", strExamClass), r =>
+                .SetParam("exam_class", strExamClass), clsRow =>
             {
                 IHDDict cls = new IHDDict();
-                cls.strItemCode = S(r, "descrtption_code");
-                cls.strItemName = S(r, "description");
-                cls.strInputCode = S(r, "input_code");
+                cls.strItemCode = ReadString(clsRow, "descrtption_code");
+                cls.strItemName = ReadString(clsRow, "description");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }
@@ -52,13 +52,13 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetExamClassAndSubClassList(string strExamCode, ref string[] aryExamClass, ref string[] aryExamSubClass)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT exam_class, exam_sub_class FROM exam_rpt_pattern WHERE descrtption_code = :code ORDER BY exam_class, exam_sub_class").P("code", strExamCode));
+            IList<IDictionary> listRow = Select(Sql("SELECT exam_class, exam_sub_class FROM exam_rpt_pattern WHERE descrtption_code = :code ORDER BY exam_class, exam_sub_class").SetParam("code", strExamCode));
             aryExamClass = new string[listRow.Count];
             aryExamSubClass = new string[listRow.Count];
             for (int i = 0; i < listRow.Count; i++)
             {
-                aryExamClass[i] = S(listRow[i], "exam_class");
-                aryExamSubClass[i] = S(listRow[i], "exam_sub_class");
+                aryExamClass[i] = ReadString(listRow[i], "exam_class");
+                aryExamSubClass[i] = ReadString(listRow[i], "exam_sub_class");
             }
             return listRow.Count;
         }

@@ -10,13 +10,13 @@ namespace DataDeal.IHDConfigAdmin
         public int GetExamSubClassList(string strExamClass, ref IHDExamSubClassList clsListExamSubClass)
         {
             return Fill(clsListExamSubClass, Sql("SELECT serial_no, exam_class_name, exam_sub_class_name, input_code FROM exam_subclass_dict WHERE exam_class_name = :exam_class ORDER BY serial_no, exam_sub_class_name")
-                .P("exam_class", strExamClass), r =>
+                .SetParam("exam_class", strExamClass), clsRow =>
             {
                 LANNEVELExamSubClass cls = new LANNEVELExamSubClass();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strExamClassName = S(r, "exam_class_name");
-                cls.strExamSubClassName = S(r, "exam_sub_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strExamClassName = ReadString(clsRow, "exam_class_name");
+                cls.strExamSubClassName = ReadString(clsRow, "exam_sub_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

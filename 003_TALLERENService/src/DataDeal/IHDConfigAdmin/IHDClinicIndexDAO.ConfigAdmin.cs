@@ -10,12 +10,12 @@ namespace DataDeal.IHDConfigAdmin
         public int GetClinicIndexInfo(string strDeptCode, ref IHDClinicIndexList clsListClinicIndexInfo)
         {
             return Fill(clsListClinicIndexInfo, Sql("SELECT clinic_label, clinic_dept, time_desc FROM clinic_index WHERE clinic_dept = :dept_code ORDER BY clinic_label")
-                .P("dept_code", strDeptCode), r =>
+                .SetParam("dept_code", strDeptCode), clsRow =>
             {
                 IHDClinicIndex cls = new IHDClinicIndex();
-                cls.strClinicLabel = S(r, "clinic_label");
-                cls.strClinicDept = S(r, "clinic_dept");
-                cls.strTimeDesc = S(r, "time_desc");
+                cls.strClinicLabel = ReadString(clsRow, "clinic_label");
+                cls.strClinicDept = ReadString(clsRow, "clinic_dept");
+                cls.strTimeDesc = ReadString(clsRow, "time_desc");
                 return cls;
             });
         }

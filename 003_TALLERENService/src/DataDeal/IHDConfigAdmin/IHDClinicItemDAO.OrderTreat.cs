@@ -16,7 +16,7 @@ namespace DataDeal.IHDConfigAdmin
         {
             return Fill(list, Sql("SELECT n.*, t.patient_id, t.visit_id, t.order_no, t.order_sub_no FROM doctor_orders_temp t"
                 + " JOIN clinic_item_name_dict n ON n.clinic_item_class = t.order_class AND n.item_name = t.order_text"
-                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no"), r => ClinicItemNameDictDAO.ReadClinicItem(r));
+                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no"), clsRow => ClinicItemNameDictDAO.ReadClinicItem(clsRow));
         }
     }
 }

@@ -12,18 +12,18 @@ namespace DataDeal.IHDConfigAdmin
             return Fill(clsListClinicVSCharge, Sql("SELECT c.clinic_item_class, c.clinic_item_code, c.charge_item_no, c.charge_item_class, c.charge_item_code, c.charge_item_spec, c.amount, c.units,"
                 + " (SELECT MAX(p.item_name) FROM price_list p WHERE p.item_class = chr(c.charge_item_class) AND p.item_code = c.charge_item_code) AS item_name"
                 + " FROM clinic_vs_charge c WHERE c.clinic_item_class = :clinic_item_class AND c.clinic_item_code = :clinic_item_code ORDER BY c.charge_item_no")
-                .P("clinic_item_class", eClinicItemClass).P("clinic_item_code", strClinicItemCode), r =>
+                .SetParam("clinic_item_class", eClinicItemClass).SetParam("clinic_item_code", strClinicItemCode), clsRow =>
             {
                 LANNEVELClinicVSCharge cls = new LANNEVELClinicVSCharge();
-                cls.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "clinic_item_class");
-                cls.strClinicItemCode = S(r, "clinic_item_code");
-                cls.nChargeItemNo = N(r, "charge_item_no");
-                cls.eChargeItemClass = E<IHDEnumChargeItemClass>(r, "charge_item_class");
-                cls.strChargeItemCode = S(r, "charge_item_code");
-                cls.strChargeItemSpec = S(r, "charge_item_spec");
-                cls.nAmount = N(r, "amount");
-                cls.strUnits = S(r, "units");
-                cls.strItemName = S(r, "item_name");
+                cls.eClinicItemClass = ReadEnum<IHDEnumClinicItemClass>(clsRow, "clinic_item_class");
+                cls.strClinicItemCode = ReadString(clsRow, "clinic_item_code");
+                cls.nChargeItemNo = ReadInt(clsRow, "charge_item_no");
+                cls.eChargeItemClass = ReadEnum<IHDEnumChargeItemClass>(clsRow, "charge_item_class");
+                cls.strChargeItemCode = ReadString(clsRow, "charge_item_code");
+                cls.strChargeItemSpec = ReadString(clsRow, "charge_item_spec");
+                cls.nAmount = ReadInt(clsRow, "amount");
+                cls.strUnits = ReadString(clsRow, "units");
+                cls.strItemName = ReadString(clsRow, "item_name");
                 return cls;
             });
         }

@@ -20,21 +20,21 @@ namespace DataDeal.IHDConfigAdmin
         public int GetDrugStockInfo(string strStorage, ref IHDDictAndLength clsDictAndLength)
         {
             return FillDict(clsDictAndLength, Sql("SELECT DISTINCT drug_code AS item_code, drug_name AS item_name, input_code FROM drug_stock WHERE storage = :storage ORDER BY drug_code")
-                .P("storage", strStorage));
+                .SetParam("storage", strStorage));
         }
 
-        private int FillDict(IHDDictAndLength clsDictAndLength, NHibernate.IQuery q)
+        private int FillDict(IHDDictAndLength clsDictAndLength, NHibernate.IQuery clsQuery)
         {
             if (clsDictAndLength.clsListDict == null)
             {
                 clsDictAndLength.clsListDict = new IHDDictList();
             }
-            return Fill(clsDictAndLength.clsListDict, q, r =>
+            return Fill(clsDictAndLength.clsListDict, clsQuery, clsRow =>
             {
                 IHDDict cls = new IHDDict();
-                cls.strItemCode = S(r, "item_code");
-                cls.strItemName = S(r, "item_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.strItemCode = ReadString(clsRow, "item_code");
+                cls.strItemName = ReadString(clsRow, "item_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

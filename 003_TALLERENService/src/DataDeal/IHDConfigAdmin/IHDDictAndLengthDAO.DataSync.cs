@@ -13,10 +13,10 @@ namespace DataDeal.IHDConfigAdmin
         public List<string> GetColumns(string strTableName)
         {
             List<string> listColumn = new List<string>();
-            foreach (object o in Sql("SELECT column_name FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = :t ORDER BY ordinal_position")
-                .P("t", strTableName.ToLower()).List())
+            foreach (object objValue in Sql("SELECT column_name FROM information_schema.columns WHERE table_schema = current_schema() AND table_name = :t ORDER BY ordinal_position")
+                .SetParam("t", strTableName.ToLower()).List())
             {
-                listColumn.Add((string)o);
+                listColumn.Add((string)objValue);
             }
             return listColumn;
         }
@@ -27,12 +27,12 @@ namespace DataDeal.IHDConfigAdmin
         public int GetDictInfo(string strTableName, ref DictInfoList clsListDictInfo)
         {
             List<string> listColumn = GetColumns(strTableName);
-            return Fill(clsListDictInfo, Sql("SELECT * FROM \"" + strTableName.ToLower() + "\""), r =>
+            return Fill(clsListDictInfo, Sql("SELECT * FROM \"" + strTableName.ToLower() + "\""), clsRow =>
             {
                 object[] row = new object[listColumn.Count];
                 for (int i = 0; i < listColumn.Count; i++)
                 {
-                    row[i] = V(r, listColumn[i]);
+                    row[i] = ReadValue(clsRow, listColumn[i]);
                 }
                 return row;
             });
@@ -56,12 +56,12 @@ namespace DataDeal.IHDConfigAdmin
             {
                 sb.Append(i == 0 ? ":p0" : ", :p" + i);
             }
-            NHibernate.ISQLQuery q = Sql(sb.Append(")").ToString());
+            NHibernate.ISQLQuery clsQuery = Sql(sb.Append(")").ToString());
             for (int i = 0; i < objValues.Length; i++)
             {
-                q.P("p" + i, objValues[i]);
+                clsQuery.SetParam("p" + i, objValues[i]);
             }
-            return Execute(q);
+            return Execute(clsQuery);
         }
     }
 }

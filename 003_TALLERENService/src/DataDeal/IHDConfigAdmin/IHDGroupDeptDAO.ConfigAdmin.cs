@@ -12,16 +12,16 @@ namespace DataDeal.IHDConfigAdmin
         public int GetUserGroupDeptInfo(string strUserName, string strGroupClass, ref IHDGroupDeptInfo clsGroupDeptInfo)
         {
             IList<IDictionary> listRow = Select(Sql("SELECT s.dept_code, d.dept_name FROM staff_dict s LEFT JOIN dept_dict d ON d.dept_code = s.dept_code WHERE s.user_name = :user_name")
-                .P("user_name", strUserName));
+                .SetParam("user_name", strUserName));
             if (listRow.Count > 0)
             {
                 clsGroupDeptInfo = new IHDGroupDeptInfo();
-                clsGroupDeptInfo.strDeptCode = S(listRow[0], "dept_code");
-                clsGroupDeptInfo.strDeptName = S(listRow[0], "dept_name");
+                clsGroupDeptInfo.strDeptCode = ReadString(listRow[0], "dept_code");
+                clsGroupDeptInfo.strDeptName = ReadString(listRow[0], "dept_name");
                 clsGroupDeptInfo.clsListGroupInfo = new IHDGroupInfoList();
-                foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
+                foreach (IDictionary clsRow in SelectGroups(strUserName, strGroupClass))
                 {
-                    clsGroupDeptInfo.clsListGroupInfo.Add(ReadGroup(r));
+                    clsGroupDeptInfo.clsListGroupInfo.Add(ReadGroup(clsRow));
                 }
             }
             return listRow.Count;
@@ -35,18 +35,18 @@ namespace DataDeal.IHDConfigAdmin
             int nCount = 0;
             clsListGroupDeptInfo.Clear();
             IHDGroupDeptInfo clsLast = null;
-            foreach (IDictionary r in SelectGroups(strUserName, strGroupClass))
+            foreach (IDictionary clsRow in SelectGroups(strUserName, strGroupClass))
             {
-                if (clsLast == null || clsLast.strDeptCode != S(r, "dept_code"))
+                if (clsLast == null || clsLast.strDeptCode != ReadString(clsRow, "dept_code"))
                 {
                     clsLast = new IHDGroupDeptInfo();
-                    clsLast.strDeptCode = S(r, "dept_code");
-                    clsLast.strDeptName = S(r, "dept_name");
+                    clsLast.strDeptCode = ReadString(clsRow, "dept_code");
+                    clsLast.strDeptName = ReadString(clsRow, "dept_name");
                     clsLast.clsListGroupInfo = new IHDGroupInfoList();
                     clsListGroupDeptInfo.Add(clsLast);
                     nCount++;
                 }
-                clsLast.clsListGroupInfo.Add(ReadGroup(r));
+                clsLast.clsListGroupInfo.Add(ReadGroup(clsRow));
             }
             return nCount;
         }
@@ -56,17 +56,17 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int SaveStaffGroupList(string strDBUser, string strGroupClass, List<string> lstGroupDeptCode)
         {
-            object objEmpNo = Scalar(Sql("SELECT emp_no FROM staff_dict WHERE user_name = :user_name").P("user_name", strDBUser));
+            object objEmpNo = Scalar(Sql("SELECT emp_no FROM staff_dict WHERE user_name = :user_name").SetParam("user_name", strDBUser));
             if (objEmpNo == null)
             {
                 return 0;
             }
             string strEmpNo = (string)objEmpNo;
-            int nCount = Execute(Sql("DELETE FROM staff_vs_group WHERE emp_no = :emp_no AND group_class = :group_class").P("emp_no", strEmpNo).P("group_class", strGroupClass));
+            int nCount = Execute(Sql("DELETE FROM staff_vs_group WHERE emp_no = :emp_no AND group_class = :group_class").SetParam("emp_no", strEmpNo).SetParam("group_class", strGroupClass));
             foreach (string strGroupCode in lstGroupDeptCode)
             {
                 nCount += Execute(Sql("INSERT INTO staff_vs_group (group_class, group_code, emp_no) VALUES (:group_class, :group_code, :emp_no)")
-                    .P("group_class", strGroupClass).P("group_code", strGroupCode).P("emp_no", strEmpNo));
+                    .SetParam("group_class", strGroupClass).SetParam("group_code", strGroupCode).SetParam("emp_no", strEmpNo));
             }
             return nCount;
         }
@@ -77,19 +77,19 @@ namespace DataDeal.IHDConfigAdmin
                 + " JOIN staff_dict s ON s.emp_no = g.emp_no LEFT JOIN staff_group_dict sg ON sg.group_class = g.group_class AND sg.group_code = g.group_code"
                 + " LEFT JOIN dept_dict gd ON gd.dept_code = sg.dept_code LEFT JOIN dept_dict wd ON wd.dept_code = sg.ward_code"
                 + " WHERE s.user_name = :user_name AND g.group_class = :group_class ORDER BY sg.dept_code, g.group_code")
-                .P("user_name", strUserName).P("group_class", strGroupClass));
+                .SetParam("user_name", strUserName).SetParam("group_class", strGroupClass));
         }
 
         /// <summary>
         /// 组行（组代码、组名与病区）
         /// </summary>
-        internal static IHDGroupInfo ReadGroup(IDictionary r)
+        internal static IHDGroupInfo ReadGroup(IDictionary clsRow)
         {
             IHDGroupInfo cls = new IHDGroupInfo();
-            cls.strGroupCode = S(r, "group_code");
-            cls.strGroupName = S(r, "group_name");
-            cls.strWardCode = S(r, "ward_code");
-            cls.strWardName = S(r, "ward_name");
+            cls.strGroupCode = ReadString(clsRow, "group_code");
+            cls.strGroupName = ReadString(clsRow, "group_name");
+            cls.strWardCode = ReadString(clsRow, "ward_code");
+            cls.strWardName = ReadString(clsRow, "ward_name");
             return cls;
         }
     }

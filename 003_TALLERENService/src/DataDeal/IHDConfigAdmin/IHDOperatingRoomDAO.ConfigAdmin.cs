@@ -14,17 +14,17 @@ namespace DataDeal.IHDConfigAdmin
             StringBuilder sb = new StringBuilder("SELECT r.dept_code, d.dept_name, r.room_no, r.available FROM operating_room r LEFT JOIN dept_dict d ON d.dept_code = r.dept_code WHERE 1 = 1");
             if (clsOperatingRoomQry.strDeptCode != null) sb.Append(" AND r.dept_code = :dept_code");
             if (clsOperatingRoomQry.bAvailable != null) sb.Append(" AND r.available = :available");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY r.dept_code, r.room_no").ToString());
-            if (clsOperatingRoomQry.strDeptCode != null) q.P("dept_code", clsOperatingRoomQry.strDeptCode);
-            if (clsOperatingRoomQry.bAvailable != null) q.P("available", clsOperatingRoomQry.bAvailable);
-            return Fill(clsListOperatingRoom, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY r.dept_code, r.room_no").ToString());
+            if (clsOperatingRoomQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsOperatingRoomQry.strDeptCode);
+            if (clsOperatingRoomQry.bAvailable != null) clsQuery.SetParam("available", clsOperatingRoomQry.bAvailable);
+            return Fill(clsListOperatingRoom, clsQuery, clsRow =>
             {
                 IHDOperatingRoom cls = new IHDOperatingRoom();
-                cls.strDeptCode = S(r, "dept_code");
-                cls.strDeptName = S(r, "dept_name");
-                cls.strRoomNo = S(r, "room_no");
-                object o = V(r, "available");
-                cls.bAvailable = o == null ? (bool?)null : (bool)o;
+                cls.strDeptCode = ReadString(clsRow, "dept_code");
+                cls.strDeptName = ReadString(clsRow, "dept_name");
+                cls.strRoomNo = ReadString(clsRow, "room_no");
+                object objValue = ReadValue(clsRow, "available");
+                cls.bAvailable = objValue == null ? (bool?)null : (bool)objValue;
                 return cls;
             });
         }

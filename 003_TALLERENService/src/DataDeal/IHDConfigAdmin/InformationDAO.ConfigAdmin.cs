@@ -14,17 +14,17 @@ namespace DataDeal.IHDConfigAdmin
             StringBuilder sb = new StringBuilder("SELECT app_name, role_class, title, content, content_type FROM information WHERE 1 = 1");
             if (clsInformationQry.strAppName != null) sb.Append(" AND app_name = :app_name");
             if (clsInformationQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY app_name, role_class, title").ToString());
-            if (clsInformationQry.strAppName != null) q.P("app_name", clsInformationQry.strAppName);
-            if (clsInformationQry.eRoleClass != null) q.P("role_class", clsInformationQry.eRoleClass);
-            return Fill(clsListInformation, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY app_name, role_class, title").ToString());
+            if (clsInformationQry.strAppName != null) clsQuery.SetParam("app_name", clsInformationQry.strAppName);
+            if (clsInformationQry.eRoleClass != null) clsQuery.SetParam("role_class", clsInformationQry.eRoleClass);
+            return Fill(clsListInformation, clsQuery, clsRow =>
             {
                 IHDInformation cls = new IHDInformation();
-                cls.strAppName = S(r, "app_name");
-                cls.eRoleClass = E<IHDEnumRoleClass>(r, "role_class");
-                cls.strTitle = S(r, "title");
-                cls.strContent = S(r, "content");
-                cls.eContentType = E<IHDEnumContentType>(r, "content_type");
+                cls.strAppName = ReadString(clsRow, "app_name");
+                cls.eRoleClass = ReadEnum<IHDEnumRoleClass>(clsRow, "role_class");
+                cls.strTitle = ReadString(clsRow, "title");
+                cls.strContent = ReadString(clsRow, "content");
+                cls.eContentType = ReadEnum<IHDEnumContentType>(clsRow, "content_type");
                 return cls;
             });
         }

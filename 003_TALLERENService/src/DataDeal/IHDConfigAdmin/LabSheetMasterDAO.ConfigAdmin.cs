@@ -10,12 +10,12 @@ namespace DataDeal.IHDConfigAdmin
         public int GetLabSheetList(string strDeptID, ref IHDLabSheetList clsListLabSheet)
         {
             return Fill(clsListLabSheet, Sql("SELECT lab_sheet_id, sheet_title, class_name FROM lab_sheet_master WHERE dept_code = :dept_code ORDER BY lab_sheet_id")
-                .P("dept_code", strDeptID), r =>
+                .SetParam("dept_code", strDeptID), clsRow =>
             {
                 LANNEVELLabSheet cls = new LANNEVELLabSheet();
-                cls.strLabSheetID = S(r, "lab_sheet_id");
-                cls.strSheetTitle = S(r, "sheet_title");
-                cls.strClassName = S(r, "class_name");
+                cls.strLabSheetID = ReadString(clsRow, "lab_sheet_id");
+                cls.strSheetTitle = ReadString(clsRow, "sheet_title");
+                cls.strClassName = ReadString(clsRow, "class_name");
                 return cls;
             });
         }

@@ -9,13 +9,13 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int GetOtherExamClassList(ref IHDOtherExamClassDictList clsListOtherExamClass)
         {
-            return Fill(clsListOtherExamClass, Sql("SELECT serial_no, other_class_code, other_class_name, input_code FROM other_exam_class_dict ORDER BY serial_no, other_class_code"), r =>
+            return Fill(clsListOtherExamClass, Sql("SELECT serial_no, other_class_code, other_class_name, input_code FROM other_exam_class_dict ORDER BY serial_no, other_class_code"), clsRow =>
             {
                 IHDOtherExamClassDict cls = new IHDOtherExamClassDict();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.chOtherClassCode = C(r, "other_class_code");
-                cls.strOtherClassName = S(r, "other_class_name");
-                cls.strInputCode = S(r, "input_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.chOtherClassCode = ReadChar(clsRow, "other_class_code");
+                cls.strOtherClassName = ReadString(clsRow, "other_class_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
                 return cls;
             });
         }

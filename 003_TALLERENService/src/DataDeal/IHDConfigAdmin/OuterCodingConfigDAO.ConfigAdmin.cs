@@ -8,7 +8,7 @@ namespace DataDeal.IHDConfigAdmin
         public int GetLengthByDictName(string strDictName, ref int nOuterCodeLength)
         {
             System.Collections.Generic.List<int?> list = new System.Collections.Generic.List<int?>();
-            int nCount = Fill(list, Sql("SELECT outer_code_length FROM outer_coding_config WHERE UPPER(dict_name) = UPPER(:dict_name)").P("dict_name", strDictName), r => N(r, "outer_code_length"));
+            int nCount = Fill(list, Sql("SELECT outer_code_length FROM outer_coding_config WHERE UPPER(dict_name) = UPPER(:dict_name)").SetParam("dict_name", strDictName), clsRow => ReadInt(clsRow, "outer_code_length"));
             if (nCount > 0 && list[0] != null)
             {
                 nOuterCodeLength = list[0].Value;

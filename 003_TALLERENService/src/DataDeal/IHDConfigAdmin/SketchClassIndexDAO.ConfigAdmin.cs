@@ -10,7 +10,7 @@ namespace DataDeal.IHDConfigAdmin
         public int GetSketchClassIndex(ref byte[] content)
         {
             List<byte[]> list = new List<byte[]>();
-            int nCount = Fill(list, Sql("SELECT content FROM sketch_class_index LIMIT 1"), r => (byte[])V(r, "content"));
+            int nCount = Fill(list, Sql("SELECT content FROM sketch_class_index LIMIT 1"), clsRow => (byte[])ReadValue(clsRow, "content"));
             if (nCount > 0)
             {
                 content = list[0];
@@ -23,10 +23,10 @@ namespace DataDeal.IHDConfigAdmin
         /// </summary>
         public int UpdateSketchClassIndex(byte[] content)
         {
-            int nCount = Execute(Sql("UPDATE sketch_class_index SET content = :content").P("content", content));
+            int nCount = Execute(Sql("UPDATE sketch_class_index SET content = :content").SetParam("content", content));
             if (nCount == 0)
             {
-                nCount = Execute(Sql("INSERT INTO sketch_class_index (content) VALUES (:content)").P("content", content));
+                nCount = Execute(Sql("INSERT INTO sketch_class_index (content) VALUES (:content)").SetParam("content", content));
             }
             return nCount;
         }

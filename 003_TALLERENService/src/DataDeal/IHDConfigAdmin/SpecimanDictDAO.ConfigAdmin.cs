@@ -13,16 +13,16 @@ namespace DataDeal.IHDConfigAdmin
         {
             StringBuilder sb = new StringBuilder("SELECT serial_no, speciman_code, speciman_name, input_code, dept_code FROM speciman_dict WHERE 1 = 1");
             if (clsSpecimanQry.strDeptCode != null) sb.Append(" AND dept_code = :dept_code");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY serial_no, speciman_code").ToString());
-            if (clsSpecimanQry.strDeptCode != null) q.P("dept_code", clsSpecimanQry.strDeptCode);
-            return Fill(clsListSpeciman, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no, speciman_code").ToString());
+            if (clsSpecimanQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsSpecimanQry.strDeptCode);
+            return Fill(clsListSpeciman, clsQuery, clsRow =>
             {
                 LANNEVELSpeciman cls = new LANNEVELSpeciman();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strSpecimanCode = S(r, "speciman_code");
-                cls.strSpecimanName = S(r, "speciman_name");
-                cls.strInputCode = S(r, "input_code");
-                cls.strDeptCode = S(r, "dept_code");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strSpecimanCode = ReadString(clsRow, "speciman_code");
+                cls.strSpecimanName = ReadString(clsRow, "speciman_name");
+                cls.strInputCode = ReadString(clsRow, "input_code");
+                cls.strDeptCode = ReadString(clsRow, "dept_code");
                 return cls;
             });
         }

@@ -8,7 +8,7 @@ namespace DataDeal.IHDConfigAdmin
         public int InsertUpdateHistory(string strAppName, string strClientIP, string strOldVer, string strNewVer)
         {
             return Execute(Sql("INSERT INTO update_history (app_name, client_ip, old_ver, new_ver, update_date) VALUES (:app_name, :client_ip, :old_ver, :new_ver, :update_date)")
-                .P("app_name", strAppName).P("client_ip", strClientIP).P("old_ver", strOldVer).P("new_ver", strNewVer).P("update_date", DBSysDate()));
+                .SetParam("app_name", strAppName).SetParam("client_ip", strClientIP).SetParam("old_ver", strOldVer).SetParam("new_ver", strNewVer).SetParam("update_date", DBSysDate()));
         }
     }
 }

@@ -24,12 +24,12 @@ namespace DataDeal.IHDDBUserAgent
             if (clsComputerInfoQry.strIPAddress != null) sb.Append(" AND ip_address = :ip_address");
             if (clsComputerInfoQry.strMacAddress != null) sb.Append(" AND mac_address = :mac_address");
             if (clsComputerInfoQry.strHDID != null) sb.Append(" AND hd_id = :hd_id");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY computer_id").ToString());
-            if (clsComputerInfoQry.strComputerName != null) q.P("computer_name", clsComputerInfoQry.strComputerName);
-            if (clsComputerInfoQry.strIPAddress != null) q.P("ip_address", clsComputerInfoQry.strIPAddress);
-            if (clsComputerInfoQry.strMacAddress != null) q.P("mac_address", clsComputerInfoQry.strMacAddress);
-            if (clsComputerInfoQry.strHDID != null) q.P("hd_id", clsComputerInfoQry.strHDID);
-            System.Collections.Generic.IList<IDictionary> listRow = Select(q);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY computer_id").ToString());
+            if (clsComputerInfoQry.strComputerName != null) clsQuery.SetParam("computer_name", clsComputerInfoQry.strComputerName);
+            if (clsComputerInfoQry.strIPAddress != null) clsQuery.SetParam("ip_address", clsComputerInfoQry.strIPAddress);
+            if (clsComputerInfoQry.strMacAddress != null) clsQuery.SetParam("mac_address", clsComputerInfoQry.strMacAddress);
+            if (clsComputerInfoQry.strHDID != null) clsQuery.SetParam("hd_id", clsComputerInfoQry.strHDID);
+            System.Collections.Generic.IList<IDictionary> listRow = Select(clsQuery);
             if (listRow.Count > 0)
             {
                 clsComputerInfo = ReadComputer(listRow[0]);
@@ -40,20 +40,20 @@ namespace DataDeal.IHDDBUserAgent
         /// <summary>
         /// 计算机行
         /// </summary>
-        internal static IHDComputerInfo ReadComputer(IDictionary r)
+        internal static IHDComputerInfo ReadComputer(IDictionary clsRow)
         {
             IHDComputerInfo cls = new IHDComputerInfo();
-            cls.strComputerID = S(r, "computer_id");
-            cls.strIPAddress = S(r, "ip_address");
-            cls.strMacAddress = S(r, "mac_address");
-            cls.strHDID = S(r, "hd_id");
-            cls.strComputerName = S(r, "computer_name");
-            cls.strDeptCode = S(r, "dept_code");
-            cls.strWardCode = S(r, "ward_code");
-            cls.eSecretLevel = E<IHDEnumSecretLevel>(r, "secret_level");
-            object o = V(r, "valid");
-            cls.bValid = o == null ? (bool?)null : (bool)o;
-            cls.ePosition = E<IHDEnumPosition>(r, "position");
+            cls.strComputerID = ReadString(clsRow, "computer_id");
+            cls.strIPAddress = ReadString(clsRow, "ip_address");
+            cls.strMacAddress = ReadString(clsRow, "mac_address");
+            cls.strHDID = ReadString(clsRow, "hd_id");
+            cls.strComputerName = ReadString(clsRow, "computer_name");
+            cls.strDeptCode = ReadString(clsRow, "dept_code");
+            cls.strWardCode = ReadString(clsRow, "ward_code");
+            cls.eSecretLevel = ReadEnum<IHDEnumSecretLevel>(clsRow, "secret_level");
+            object objValue = ReadValue(clsRow, "valid");
+            cls.bValid = objValue == null ? (bool?)null : (bool)objValue;
+            cls.ePosition = ReadEnum<IHDEnumPosition>(clsRow, "position");
             return cls;
         }
     }

@@ -11,7 +11,7 @@ namespace DataDeal.IHDDBUserAgent
         {
             List<string> list = new List<string>();
             int nCount = Fill(list, Sql("SELECT u.user_id FROM users u JOIN users_password p ON p.db_user = u.db_user WHERE u.db_user = UPPER(:db_user) AND p.password = :password")
-                .P("db_user", strDBUser).P("password", strPwd), r => S(r, "user_id"));
+                .SetParam("db_user", strDBUser).SetParam("password", strPwd), clsRow => ReadString(clsRow, "user_id"));
             if (nCount > 0)
             {
                 strUserID = list[0];

@@ -12,7 +12,7 @@ namespace DataDeal.IHDDBUserAgent
         public int InsertUserSession(IHDUserSession clsUserSession)
         {
             return Execute(Sql("INSERT INTO user_session (session_id, verify_data, create_date) VALUES (:session_id, :verify_data, :create_date)")
-                .P("session_id", clsUserSession.lSessionId).P("verify_data", clsUserSession.strVerifyData).P("create_date", DBSysDate()));
+                .SetParam("session_id", clsUserSession.lSessionId).SetParam("verify_data", clsUserSession.strVerifyData).SetParam("create_date", DBSysDate()));
         }
 
         /// <summary>
@@ -20,12 +20,12 @@ namespace DataDeal.IHDDBUserAgent
         /// </summary>
         public int GetUserSession(long lSessionId, ref IHDUserSession clsUserSession)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT session_id, verify_data, create_date FROM user_session WHERE session_id = :session_id").P("session_id", lSessionId));
+            IList<IDictionary> listRow = Select(Sql("SELECT session_id, verify_data, create_date FROM user_session WHERE session_id = :session_id").SetParam("session_id", lSessionId));
             if (listRow.Count > 0)
             {
-                clsUserSession.lSessionId = L(listRow[0], "session_id");
-                clsUserSession.strVerifyData = S(listRow[0], "verify_data");
-                clsUserSession.dtCreateDate = DT(listRow[0], "create_date");
+                clsUserSession.lSessionId = ReadLong(listRow[0], "session_id");
+                clsUserSession.strVerifyData = ReadString(listRow[0], "verify_data");
+                clsUserSession.dtCreateDate = ReadDateTime(listRow[0], "create_date");
             }
             return listRow.Count;
         }
@@ -35,7 +35,7 @@ namespace DataDeal.IHDDBUserAgent
         /// </summary>
         public int DeleteUserSession(long lSessionId)
         {
-            return Execute(Sql("DELETE FROM user_session WHERE session_id = :session_id").P("session_id", lSessionId));
+            return Execute(Sql("DELETE FROM user_session WHERE session_id = :session_id").SetParam("session_id", lSessionId));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DataDeal.IHDDBUserAgent
         public int GetUserIdByDBUser(string strDBUser, ref string strUserID)
         {
             List<string> list = new List<string>();
-            int nCount = Fill(list, Sql("SELECT user_id FROM users WHERE db_user = :db_user").P("db_user", strDBUser), r => S(r, "user_id"));
+            int nCount = Fill(list, Sql("SELECT user_id FROM users WHERE db_user = :db_user").SetParam("db_user", strDBUser), clsRow => ReadString(clsRow, "user_id"));
             if (nCount > 0)
             {
                 strUserID = list[0];

@@ -7,7 +7,7 @@ namespace DataDeal.IHDDBUserAgent
         /// </summary>
         public int ChangePwd(string strDBUser, string strPwd)
         {
-            return Execute(Sql("UPDATE users_password SET password = :password WHERE db_user = UPPER(:db_user)").P("password", strPwd).P("db_user", strDBUser));
+            return Execute(Sql("UPDATE users_password SET password = :password WHERE db_user = UPPER(:db_user)").SetParam("password", strPwd).SetParam("db_user", strDBUser));
         }
     }
 }

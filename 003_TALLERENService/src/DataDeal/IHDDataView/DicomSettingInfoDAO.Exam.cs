@@ -11,14 +11,14 @@ namespace DataDeal.IHDDataView
         /// </summary>
         public int GetDicomSettingInfo(string strIP, ref IHDDicomSettingInfo clsDicomSettingInfo)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT ip, ae_name, port, transfer_syntax FROM dicom_setting WHERE ip = :ip").P("ip", strIP));
+            IList<IDictionary> listRow = Select(Sql("SELECT ip, ae_name, port, transfer_syntax FROM dicom_setting WHERE ip = :ip").SetParam("ip", strIP));
             if (listRow.Count > 0)
             {
                 clsDicomSettingInfo = clsDicomSettingInfo ?? new IHDDicomSettingInfo();
-                clsDicomSettingInfo.strIP = S(listRow[0], "ip");
-                clsDicomSettingInfo.strAEName = S(listRow[0], "ae_name");
-                clsDicomSettingInfo.nPort = N(listRow[0], "port");
-                clsDicomSettingInfo.strTransferSyntax = S(listRow[0], "transfer_syntax");
+                clsDicomSettingInfo.strIP = ReadString(listRow[0], "ip");
+                clsDicomSettingInfo.strAEName = ReadString(listRow[0], "ae_name");
+                clsDicomSettingInfo.nPort = ReadInt(listRow[0], "port");
+                clsDicomSettingInfo.strTransferSyntax = ReadString(listRow[0], "transfer_syntax");
             }
             return listRow.Count;
         }

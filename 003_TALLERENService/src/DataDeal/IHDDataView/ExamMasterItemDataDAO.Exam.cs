@@ -14,33 +14,33 @@ namespace DataDeal.IHDDataView
             StringBuilder sb = new StringBuilder("SELECT * FROM exam_master_item_data WHERE 1 = 1");
             if (clsQry.strExamNo != null) sb.Append(" AND exam_no = :exam_no");
             if (clsQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strExamNo != null) q.P("exam_no", clsQry.strExamNo);
-            if (clsQry.strPatientLocalID != null) q.P("patient_local_id", clsQry.strPatientLocalID);
-            return Fill(clsList, q, Read);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
+            if (clsQry.strExamNo != null) clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            if (clsQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
+            return Fill(clsList, clsQuery, Read);
         }
 
         /// <summary>
         /// 一行检查项目数据
         /// </summary>
-        internal static IHDExamMasterItemData Read(System.Collections.IDictionary r)
+        internal static IHDExamMasterItemData Read(System.Collections.IDictionary clsRow)
         {
             return new IHDExamMasterItemData
             {
-                lSerialNo = L(r, "serial_no"),
-                strExamNo = S(r, "exam_no"),
-                strPatientLocalID = S(r, "patient_local_id"),
-                strDicomModality = S(r, "dicom_modality"),
-                strDataType = S(r, "data_type"),
-                strFirstMediaType = S(r, "first_media_type"),
-                strFirstPath = S(r, "first_path"),
-                strSecondMediaType = S(r, "second_media_type"),
-                strSecondPath = S(r, "second_path"),
-                strItemID = S(r, "item_id"),
-                strStudyUID = S(r, "study_uid"),
-                strSeriesNO = S(r, "series_no"),
-                strInstanceNO = S(r, "instance_no"),
-                strSopinsTanceUID = S(r, "sop_instance_uid")
+                lSerialNo = ReadLong(clsRow, "serial_no"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strPatientLocalID = ReadString(clsRow, "patient_local_id"),
+                strDicomModality = ReadString(clsRow, "dicom_modality"),
+                strDataType = ReadString(clsRow, "data_type"),
+                strFirstMediaType = ReadString(clsRow, "first_media_type"),
+                strFirstPath = ReadString(clsRow, "first_path"),
+                strSecondMediaType = ReadString(clsRow, "second_media_type"),
+                strSecondPath = ReadString(clsRow, "second_path"),
+                strItemID = ReadString(clsRow, "item_id"),
+                strStudyUID = ReadString(clsRow, "study_uid"),
+                strSeriesNO = ReadString(clsRow, "series_no"),
+                strInstanceNO = ReadString(clsRow, "instance_no"),
+                strSopinsTanceUID = ReadString(clsRow, "sop_instance_uid")
             };
         }
     }

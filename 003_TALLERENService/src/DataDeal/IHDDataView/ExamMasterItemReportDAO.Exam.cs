@@ -14,24 +14,24 @@ namespace DataDeal.IHDDataView
             StringBuilder sb = new StringBuilder("SELECT * FROM exam_master_item_report WHERE exam_no = :exam_no");
             if (clsQry.lReportNo != null) sb.Append(" AND report_no = :report_no");
             if (!string.IsNullOrEmpty(strReportFlagValue)) sb.Append(" AND data_type = :data_type");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY report_no").ToString()).P("exam_no", clsQry.strExamNo);
-            if (clsQry.lReportNo != null) q.P("report_no", clsQry.lReportNo);
-            if (!string.IsNullOrEmpty(strReportFlagValue)) q.P("data_type", strReportFlagValue);
-            return Fill(clsList, q, r => new IHDExamMasterItemReport
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY report_no").ToString()).SetParam("exam_no", clsQry.strExamNo);
+            if (clsQry.lReportNo != null) clsQuery.SetParam("report_no", clsQry.lReportNo);
+            if (!string.IsNullOrEmpty(strReportFlagValue)) clsQuery.SetParam("data_type", strReportFlagValue);
+            return Fill(clsList, clsQuery, clsRow => new IHDExamMasterItemReport
             {
-                lReportNo = L(r, "report_no"),
-                strExamNo = S(r, "exam_no"),
-                strExamPara = S(r, "exam_para"),
-                strDescription = S(r, "description"),
-                strImpression = S(r, "impression"),
-                strRecommendation = S(r, "recommendation"),
-                bIsAbnormal = V(r, "is_abnormal") == null ? (bool?)null : System.Convert.ToBoolean(V(r, "is_abnormal")),
-                strMemo = S(r, "memo"),
-                strDataType = S(r, "data_type"),
-                strFirstMediaType = S(r, "first_media_type"),
-                strFirstPath = S(r, "first_path"),
-                strSecondMediaType = S(r, "second_media_type"),
-                strSecondPath = S(r, "second_path")
+                lReportNo = ReadLong(clsRow, "report_no"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strExamPara = ReadString(clsRow, "exam_para"),
+                strDescription = ReadString(clsRow, "description"),
+                strImpression = ReadString(clsRow, "impression"),
+                strRecommendation = ReadString(clsRow, "recommendation"),
+                bIsAbnormal = ReadValue(clsRow, "is_abnormal") == null ? (bool?)null : System.Convert.ToBoolean(ReadValue(clsRow, "is_abnormal")),
+                strMemo = ReadString(clsRow, "memo"),
+                strDataType = ReadString(clsRow, "data_type"),
+                strFirstMediaType = ReadString(clsRow, "first_media_type"),
+                strFirstPath = ReadString(clsRow, "first_path"),
+                strSecondMediaType = ReadString(clsRow, "second_media_type"),
+                strSecondPath = ReadString(clsRow, "second_path")
             });
         }
     }

@@ -16,31 +16,31 @@ namespace DataDeal.IHDDataView
             if (clsQry.strExamNo != null) sb.Append(" AND exam_no = :exam_no");
             if (clsQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
             if (clsQry.strItemID != null) sb.Append(" AND item_id = :item_id");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strExamNo != null) q.P("exam_no", clsQry.strExamNo);
-            if (clsQry.strPatientLocalID != null) q.P("patient_local_id", clsQry.strPatientLocalID);
-            if (clsQry.strItemID != null) q.P("item_id", clsQry.strItemID);
-            return Fill(clsList, q, r => new IHDExamMasterItems
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
+            if (clsQry.strExamNo != null) clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            if (clsQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
+            if (clsQry.strItemID != null) clsQuery.SetParam("item_id", clsQry.strItemID);
+            return Fill(clsList, clsQuery, clsRow => new IHDExamMasterItems
             {
-                lSerialNo = L(r, "serial_no"),
-                strExamNo = S(r, "exam_no"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                strExamItem = S(r, "exam_item"),
-                strExamItemCode = S(r, "exam_item_code"),
-                strPatientLocalID = S(r, "patient_local_id"),
-                strDicomModality = S(r, "dicom_modality"),
-                strDevice = S(r, "device"),
-                dtScheduledDate = DT(r, "scheduled_date"),
-                strNotice = S(r, "notice"),
-                dtExamDateTime = DT(r, "exam_date_time"),
-                dtReportDateTime = DT(r, "report_date_time"),
-                strTechnician = S(r, "technician"),
-                strReporter = S(r, "reporter"),
-                strVerifier = S(r, "verifier"),
-                lReportNo = L(r, "report_no"),
-                eResultStatus = E<IHDEnumResultStatus>(r, "result_status"),
-                dCosts = D(r, "costs"),
-                strItemID = S(r, "item_id")
+                lSerialNo = ReadLong(clsRow, "serial_no"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                strExamItem = ReadString(clsRow, "exam_item"),
+                strExamItemCode = ReadString(clsRow, "exam_item_code"),
+                strPatientLocalID = ReadString(clsRow, "patient_local_id"),
+                strDicomModality = ReadString(clsRow, "dicom_modality"),
+                strDevice = ReadString(clsRow, "device"),
+                dtScheduledDate = ReadDateTime(clsRow, "scheduled_date"),
+                strNotice = ReadString(clsRow, "notice"),
+                dtExamDateTime = ReadDateTime(clsRow, "exam_date_time"),
+                dtReportDateTime = ReadDateTime(clsRow, "report_date_time"),
+                strTechnician = ReadString(clsRow, "technician"),
+                strReporter = ReadString(clsRow, "reporter"),
+                strVerifier = ReadString(clsRow, "verifier"),
+                lReportNo = ReadLong(clsRow, "report_no"),
+                eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status"),
+                dCosts = ReadDouble(clsRow, "costs"),
+                strItemID = ReadString(clsRow, "item_id")
             });
         }
     }

@@ -10,14 +10,14 @@ namespace DataDeal.IHDDiagInfo
         public int InsertPatDiagComparing(IHDPatDiagCompList clsListPatDiagComp)
         {
             m_clsValidate.CheckRequired(clsListPatDiagComp, "clsListPatDiagComp");
-            int n = 0;
-            foreach (IHDPatDiagComp c in clsListPatDiagComp)
+            int nCount = 0;
+            foreach (IHDPatDiagComp clsPatDiagComp in clsListPatDiagComp)
             {
-                m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-                m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-                n += m_clsDAO.InsertPatDiagComparing(c);
+                m_clsValidate.CheckRequired(clsPatDiagComp.strPatientID, "strPatientID");
+                m_clsValidate.CheckRequired(clsPatDiagComp.nVisitID, "nVisitID");
+                nCount += m_clsDAO.InsertPatDiagComparing(clsPatDiagComp);
             }
-            return n;
+            return nCount;
         }
 
         /// <summary>

@@ -9,28 +9,28 @@ namespace DataDeal.IHDDiagInfo
         /// <summary>
         /// 插入一条诊断分类
         /// </summary>
-        public int InsertDiagnosisCategory(IHDDiagnosisCategory c)
+        public int InsertDiagnosisCategory(IHDDiagnosisCategory clsDiagnosisCategory)
         {
             return Execute(Sql("INSERT INTO diagnostic_category (patient_id, visit_id, diagnosis_type, diagnosis_no, diagnosis_code)"
                 + " VALUES (:patient_id, :visit_id, :diagnosis_type, :diagnosis_no, :diagnosis_code)")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("diagnosis_type", c.eDiagnosisType)
-                .P("diagnosis_no", c.nDiagnosisNo).P("diagnosis_code", c.strDiagnosisCode));
+                .SetParam("patient_id", clsDiagnosisCategory.strPatientID).SetParam("visit_id", clsDiagnosisCategory.nVisitID).SetParam("diagnosis_type", clsDiagnosisCategory.eDiagnosisType)
+                .SetParam("diagnosis_no", clsDiagnosisCategory.nDiagnosisNo).SetParam("diagnosis_code", clsDiagnosisCategory.strDiagnosisCode));
         }
 
         /// <summary>
         /// 删除病人就诊的诊断分类，给了类别、序号、代码时按其过滤
         /// </summary>
-        public int DeleteDiagnosisCategory(IHDDiagnosisCategory c)
+        public int DeleteDiagnosisCategory(IHDDiagnosisCategory clsDiagnosisCategory)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM diagnostic_category WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (c.eDiagnosisType != null) sb.Append(" AND diagnosis_type = :diagnosis_type");
-            if (c.nDiagnosisNo != null) sb.Append(" AND diagnosis_no = :diagnosis_no");
-            if (c.strDiagnosisCode != null) sb.Append(" AND diagnosis_code = :diagnosis_code");
-            ISQLQuery s = Sql(sb.ToString()).P("patient_id", c.strPatientID).P("visit_id", c.nVisitID);
-            if (c.eDiagnosisType != null) s.P("diagnosis_type", c.eDiagnosisType);
-            if (c.nDiagnosisNo != null) s.P("diagnosis_no", c.nDiagnosisNo);
-            if (c.strDiagnosisCode != null) s.P("diagnosis_code", c.strDiagnosisCode);
-            return Execute(s);
+            if (clsDiagnosisCategory.eDiagnosisType != null) sb.Append(" AND diagnosis_type = :diagnosis_type");
+            if (clsDiagnosisCategory.nDiagnosisNo != null) sb.Append(" AND diagnosis_no = :diagnosis_no");
+            if (clsDiagnosisCategory.strDiagnosisCode != null) sb.Append(" AND diagnosis_code = :diagnosis_code");
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsDiagnosisCategory.strPatientID).SetParam("visit_id", clsDiagnosisCategory.nVisitID);
+            if (clsDiagnosisCategory.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsDiagnosisCategory.eDiagnosisType);
+            if (clsDiagnosisCategory.nDiagnosisNo != null) clsQuery.SetParam("diagnosis_no", clsDiagnosisCategory.nDiagnosisNo);
+            if (clsDiagnosisCategory.strDiagnosisCode != null) clsQuery.SetParam("diagnosis_code", clsDiagnosisCategory.strDiagnosisCode);
+            return Execute(clsQuery);
         }
 
         /// <summary>
@@ -38,17 +38,17 @@ namespace DataDeal.IHDDiagInfo
         /// </summary>
         public int GetDiagnosticcategory(string strPatID, int nVisitID, ref IHDDiagnosisCategoryList clsList)
         {
-            ISQLQuery s = Sql("SELECT * FROM diagnostic_category WHERE patient_id = :patient_id AND visit_id = :visit_id"
-                + " ORDER BY diagnosis_type, diagnosis_no").P("patient_id", strPatID).P("visit_id", nVisitID);
-            return Fill(clsList, s, r =>
+            ISQLQuery clsQuery = Sql("SELECT * FROM diagnostic_category WHERE patient_id = :patient_id AND visit_id = :visit_id"
+                + " ORDER BY diagnosis_type, diagnosis_no").SetParam("patient_id", strPatID).SetParam("visit_id", nVisitID);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDDiagnosisCategory c = new IHDDiagnosisCategory();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.eDiagnosisType = E<IHDEnumDiagnosisType>(r, "diagnosis_type");
-                c.nDiagnosisNo = N(r, "diagnosis_no");
-                c.strDiagnosisCode = S(r, "diagnosis_code");
-                return c;
+                IHDDiagnosisCategory clsDiagnosisCategory = new IHDDiagnosisCategory();
+                clsDiagnosisCategory.strPatientID = ReadString(clsRow, "patient_id");
+                clsDiagnosisCategory.nVisitID = ReadInt(clsRow, "visit_id");
+                clsDiagnosisCategory.eDiagnosisType = ReadEnum<IHDEnumDiagnosisType>(clsRow, "diagnosis_type");
+                clsDiagnosisCategory.nDiagnosisNo = ReadInt(clsRow, "diagnosis_no");
+                clsDiagnosisCategory.strDiagnosisCode = ReadString(clsRow, "diagnosis_code");
+                return clsDiagnosisCategory;
             });
         }
     }

@@ -10,53 +10,53 @@ namespace DataDeal.IHDDiagInfo
         /// <summary>
         /// 诊断行
         /// </summary>
-        internal static IHDPatDiagnosis ReadPatDiagnosis(IDictionary r)
+        internal static IHDPatDiagnosis ReadPatDiagnosis(IDictionary clsRow)
         {
-            IHDPatDiagnosis c = new IHDPatDiagnosis();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.eDiagnosisType = E<IHDEnumDiagnosisType>(r, "diagnosis_type");
-            c.nDiagNo = N(r, "diag_no");
-            c.strDiagDesc = S(r, "diag_desc");
-            c.dtDiagDate = DT(r, "diag_date");
-            c.nDiagDays = N(r, "diag_days");
-            c.strDiagResult = S(r, "diag_result");
-            c.nOperTreatIndicator = N(r, "oper_treat_indicator");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            return c;
+            IHDPatDiagnosis clsPatDiagnosis = new IHDPatDiagnosis();
+            clsPatDiagnosis.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatDiagnosis.nVisitID = ReadInt(clsRow, "visit_id");
+            clsPatDiagnosis.eDiagnosisType = ReadEnum<IHDEnumDiagnosisType>(clsRow, "diagnosis_type");
+            clsPatDiagnosis.nDiagNo = ReadInt(clsRow, "diag_no");
+            clsPatDiagnosis.strDiagDesc = ReadString(clsRow, "diag_desc");
+            clsPatDiagnosis.dtDiagDate = ReadDateTime(clsRow, "diag_date");
+            clsPatDiagnosis.nDiagDays = ReadInt(clsRow, "diag_days");
+            clsPatDiagnosis.strDiagResult = ReadString(clsRow, "diag_result");
+            clsPatDiagnosis.nOperTreatIndicator = ReadInt(clsRow, "oper_treat_indicator");
+            clsPatDiagnosis.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            return clsPatDiagnosis;
         }
 
         /// <summary>
         /// 诊断：bIn 时为在病区/科室的在院病人的，否则为病案由该医生（strRequestDoctorId）借阅的病人的；按诊断类别、病人、住院次过滤
         /// </summary>
-        public int GetPatDiagnosis(IHDPatDiagnosisQry q, bool bIn, ref IHDPatDiagnosisList clsListPatDiagnosis)
+        public int GetPatDiagnosis(IHDPatDiagnosisQry clsPatDiagnosisQry, bool bIn, ref IHDPatDiagnosisList clsListPatDiagnosis)
         {
             StringBuilder sb = new StringBuilder();
             if (bIn)
             {
                 sb.Append("SELECT g.*, h.admission_date_time FROM diagnosis g JOIN pats_in_hospital h ON h.patient_id = g.patient_id AND h.visit_id = g.visit_id WHERE 1 = 1");
-                if (q.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-                if (q.strDeptCode != null) sb.Append(" AND h.dept_code = :dept_code");
+                if (clsPatDiagnosisQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+                if (clsPatDiagnosisQry.strDeptCode != null) sb.Append(" AND h.dept_code = :dept_code");
             }
             else
             {
                 sb.Append("SELECT g.*, v.admission_date_time FROM diagnosis g JOIN mr_on_line o ON o.patient_id = g.patient_id AND o.visit_id = g.visit_id"
                     + " LEFT JOIN pat_visit v ON v.patient_id = g.patient_id AND v.visit_id = g.visit_id WHERE 1 = 1");
-                if (q.strRequestDoctorId != null) sb.Append(" AND o.request_doctor_id = :doctor");
+                if (clsPatDiagnosisQry.strRequestDoctorId != null) sb.Append(" AND o.request_doctor_id = :doctor");
             }
-            if (q.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
-            if (q.strPatientID != null) sb.Append(" AND g.patient_id = :patient_id");
-            if (q.nVisitID != null) sb.Append(" AND g.visit_id = :visit_id");
-            if (q.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY g.patient_id, g.visit_id, g.diagnosis_type, g.diag_no").ToString());
-            if (bIn && q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            if (bIn && q.strDeptCode != null) s.P("dept_code", q.strDeptCode);
-            if (!bIn && q.strRequestDoctorId != null) s.P("doctor", q.strRequestDoctorId);
-            if (q.eDiagnosisType != null) s.P("diagnosis_type", q.eDiagnosisType);
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
-            if (q.nDiagnosisNo != null) s.P("diag_no", q.nDiagnosisNo);
-            return Fill(clsListPatDiagnosis, s, r => ReadPatDiagnosis(r));
+            if (clsPatDiagnosisQry.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
+            if (clsPatDiagnosisQry.strPatientID != null) sb.Append(" AND g.patient_id = :patient_id");
+            if (clsPatDiagnosisQry.nVisitID != null) sb.Append(" AND g.visit_id = :visit_id");
+            if (clsPatDiagnosisQry.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY g.patient_id, g.visit_id, g.diagnosis_type, g.diag_no").ToString());
+            if (bIn && clsPatDiagnosisQry.strWardCode != null) clsQuery.SetParam("ward_code", clsPatDiagnosisQry.strWardCode);
+            if (bIn && clsPatDiagnosisQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsPatDiagnosisQry.strDeptCode);
+            if (!bIn && clsPatDiagnosisQry.strRequestDoctorId != null) clsQuery.SetParam("doctor", clsPatDiagnosisQry.strRequestDoctorId);
+            if (clsPatDiagnosisQry.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsPatDiagnosisQry.eDiagnosisType);
+            if (clsPatDiagnosisQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatDiagnosisQry.strPatientID);
+            if (clsPatDiagnosisQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatDiagnosisQry.nVisitID);
+            if (clsPatDiagnosisQry.nDiagnosisNo != null) clsQuery.SetParam("diag_no", clsPatDiagnosisQry.nDiagnosisNo);
+            return Fill(clsListPatDiagnosis, clsQuery, clsRow => ReadPatDiagnosis(clsRow));
         }
     }
 }

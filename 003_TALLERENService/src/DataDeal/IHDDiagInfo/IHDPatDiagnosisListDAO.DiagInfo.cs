@@ -10,16 +10,16 @@ namespace DataDeal.IHDDiagInfo
         public int GetPatDiagCompList(string strPatID, int nVisitID, ref IHDPatDiagCompList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM diag_comparing WHERE patient_id = :patient_id AND visit_id = :visit_id"
-                + " ORDER BY diag_comp_group_code, diag_corr_code").P("patient_id", strPatID).P("visit_id", nVisitID), r =>
+                + " ORDER BY diag_comp_group_code, diag_corr_code").SetParam("patient_id", strPatID).SetParam("visit_id", nVisitID), clsRow =>
             {
-                IHDPatDiagComp c = new IHDPatDiagComp();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.strDiagCompGroupName = S(r, "diag_comp_group_name");
-                c.strDiagCompGroupCode = S(r, "diag_comp_group_code");
-                c.strDiagCorrName = S(r, "diag_corr_name");
-                c.strDiagCorrCode = S(r, "diag_corr_code");
-                return c;
+                IHDPatDiagComp clsPatDiagComp = new IHDPatDiagComp();
+                clsPatDiagComp.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatDiagComp.nVisitID = ReadInt(clsRow, "visit_id");
+                clsPatDiagComp.strDiagCompGroupName = ReadString(clsRow, "diag_comp_group_name");
+                clsPatDiagComp.strDiagCompGroupCode = ReadString(clsRow, "diag_comp_group_code");
+                clsPatDiagComp.strDiagCorrName = ReadString(clsRow, "diag_corr_name");
+                clsPatDiagComp.strDiagCorrCode = ReadString(clsRow, "diag_corr_code");
+                return clsPatDiagComp;
             });
         }
     }

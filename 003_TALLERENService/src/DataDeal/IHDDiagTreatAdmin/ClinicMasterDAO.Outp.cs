@@ -8,45 +8,45 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 就诊记录行
         /// </summary>
-        internal static IHDClinicMaster ReadClinicMaster(IDictionary r)
+        internal static IHDClinicMaster ReadClinicMaster(IDictionary clsRow)
         {
-            IHDClinicMaster c = new IHDClinicMaster();
-            c.dtVisitDate = DT(r, "visit_date");
-            c.nVisitNO = N(r, "visit_no");
-            c.nRegisterationStatus = N(r, "registeration_status") ?? 0;
-            c.strVisitSpecialClinic = S(r, "visit_special_clinic");
-            c.nMRProviderIndicator = N(r, "mr_provider_indicator");
-            c.strName = S(r, "name");
-            c.strPatientID = S(r, "patient_id");
-            c.strClinicType = S(r, "clinic_type");
-            c.nSerialNO = N(r, "serial_no");
-            c.dtReturnedDate = DT(r, "returned_date");
-            c.strIdentity = S(r, "identity");
-            c.strChargeType = S(r, "charge_type");
-            c.strSex = S(r, "sex");
-            c.nAge = N(r, "age");
-            c.strInsuranceType = S(r, "insurance_type");
-            c.strDeptName = S(r, "dept_name");
-            c.strVisitDept = S(r, "visit_dept");
-            c.dtRegisteringDate = DT(r, "registering_date");
-            c.strDoctor = S(r, "doctor");
-            c.strClinicLabel = S(r, "clinic_label");
-            c.strNamePhonetic = S(r, "name_phonetic");
-            c.strInsuranceNo = S(r, "insurance_no");
-            c.strUnitInContract = S(r, "unit_in_contract");
-            c.nFirstVisitIndicator = N(r, "first_visit_indicator");
-            c.strSymptom = S(r, "symptom");
-            c.dRegistFee = D(r, "regist_fee");
-            c.dClinicFee = D(r, "clinic_fee");
-            c.dOtherFee = D(r, "other_fee");
-            c.dClinicCharge = D(r, "clinic_charge");
-            c.strOperator = S(r, "operator");
-            c.strReturnedOperator = S(r, "returned_operator");
-            c.nOutpId = N(r, "outp_id");
-            c.strDiagCode = S(r, "diag_code");
-            c.strVisitTimeDesc = S(r, "visit_time_desc");
-            c.chPayWay = C(r, "pay_way");
-            return c;
+            IHDClinicMaster clsClinicMaster = new IHDClinicMaster();
+            clsClinicMaster.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+            clsClinicMaster.nVisitNO = ReadInt(clsRow, "visit_no");
+            clsClinicMaster.nRegisterationStatus = ReadInt(clsRow, "registeration_status") ?? 0;
+            clsClinicMaster.strVisitSpecialClinic = ReadString(clsRow, "visit_special_clinic");
+            clsClinicMaster.nMRProviderIndicator = ReadInt(clsRow, "mr_provider_indicator");
+            clsClinicMaster.strName = ReadString(clsRow, "name");
+            clsClinicMaster.strPatientID = ReadString(clsRow, "patient_id");
+            clsClinicMaster.strClinicType = ReadString(clsRow, "clinic_type");
+            clsClinicMaster.nSerialNO = ReadInt(clsRow, "serial_no");
+            clsClinicMaster.dtReturnedDate = ReadDateTime(clsRow, "returned_date");
+            clsClinicMaster.strIdentity = ReadString(clsRow, "identity");
+            clsClinicMaster.strChargeType = ReadString(clsRow, "charge_type");
+            clsClinicMaster.strSex = ReadString(clsRow, "sex");
+            clsClinicMaster.nAge = ReadInt(clsRow, "age");
+            clsClinicMaster.strInsuranceType = ReadString(clsRow, "insurance_type");
+            clsClinicMaster.strDeptName = ReadString(clsRow, "dept_name");
+            clsClinicMaster.strVisitDept = ReadString(clsRow, "visit_dept");
+            clsClinicMaster.dtRegisteringDate = ReadDateTime(clsRow, "registering_date");
+            clsClinicMaster.strDoctor = ReadString(clsRow, "doctor");
+            clsClinicMaster.strClinicLabel = ReadString(clsRow, "clinic_label");
+            clsClinicMaster.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+            clsClinicMaster.strInsuranceNo = ReadString(clsRow, "insurance_no");
+            clsClinicMaster.strUnitInContract = ReadString(clsRow, "unit_in_contract");
+            clsClinicMaster.nFirstVisitIndicator = ReadInt(clsRow, "first_visit_indicator");
+            clsClinicMaster.strSymptom = ReadString(clsRow, "symptom");
+            clsClinicMaster.dRegistFee = ReadDouble(clsRow, "regist_fee");
+            clsClinicMaster.dClinicFee = ReadDouble(clsRow, "clinic_fee");
+            clsClinicMaster.dOtherFee = ReadDouble(clsRow, "other_fee");
+            clsClinicMaster.dClinicCharge = ReadDouble(clsRow, "clinic_charge");
+            clsClinicMaster.strOperator = ReadString(clsRow, "operator");
+            clsClinicMaster.strReturnedOperator = ReadString(clsRow, "returned_operator");
+            clsClinicMaster.nOutpId = ReadInt(clsRow, "outp_id");
+            clsClinicMaster.strDiagCode = ReadString(clsRow, "diag_code");
+            clsClinicMaster.strVisitTimeDesc = ReadString(clsRow, "visit_time_desc");
+            clsClinicMaster.chPayWay = ReadChar(clsRow, "pay_way");
+            return clsClinicMaster;
         }
     }
 }

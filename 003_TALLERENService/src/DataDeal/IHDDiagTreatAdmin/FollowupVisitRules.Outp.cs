@@ -40,11 +40,11 @@ namespace DataDeal.IHDDiagTreatAdmin
             return m_clsDAO.UpdateFollowupVisitPlan(clsFollowupVisitPlan);
         }
 
-        private void CheckPlan(IHDFollowupVisitPlan c)
+        private void CheckPlan(IHDFollowupVisitPlan clsFollowupVisitPlan)
         {
-            m_clsValidate.CheckRequired(c, "clsFollowupVisitPlan");
-            m_clsValidate.CheckRequired(c.strPlanNo, "clsFollowupVisitPlan.strPlanNo");
-            m_clsValidate.CheckRequired(c.strPatientId, "clsFollowupVisitPlan.strPatientId");
+            m_clsValidate.CheckRequired(clsFollowupVisitPlan, "clsFollowupVisitPlan");
+            m_clsValidate.CheckRequired(clsFollowupVisitPlan.strPlanNo, "clsFollowupVisitPlan.strPlanNo");
+            m_clsValidate.CheckRequired(clsFollowupVisitPlan.strPatientId, "clsFollowupVisitPlan.strPatientId");
         }
     }
 }

@@ -7,15 +7,15 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 复诊随访计划及各计划的项；返回查到的计划数
         /// </summary>
-        public int GetFollowupVisitPlanAndItemList(IHDFollowupVisitPlanQry q, ref IHDFollowupVisitPlanList clsListFollowupVisitPlan)
+        public int GetFollowupVisitPlanAndItemList(IHDFollowupVisitPlanQry clsFollowupVisitPlanQry, ref IHDFollowupVisitPlanList clsListFollowupVisitPlan)
         {
             FollowupVisitItemsDAO clsItemsDAO = new FollowupVisitItemsDAO(m_clsSession);
-            return Fill(clsListFollowupVisitPlan, new FollowupVisitDAO(m_clsSession).PlanQuery(q), r =>
+            return Fill(clsListFollowupVisitPlan, new FollowupVisitDAO(m_clsSession).PlanQuery(clsFollowupVisitPlanQry), clsRow =>
             {
-                IHDFollowupVisitPlan c = FollowupVisitDAO.ReadPlan(r);
-                c.clsListFollowupVisitPlanItem = new IHDFollowupVisitPlanItemList();
-                clsItemsDAO.GetFollowupVisitPlanItems(c.strPlanNo, c.clsListFollowupVisitPlanItem);
-                return c;
+                IHDFollowupVisitPlan clsFollowupVisitPlan = FollowupVisitDAO.ReadPlan(clsRow);
+                clsFollowupVisitPlan.clsListFollowupVisitPlanItem = new IHDFollowupVisitPlanItemList();
+                clsItemsDAO.GetFollowupVisitPlanItems(clsFollowupVisitPlan.strPlanNo, clsFollowupVisitPlan.clsListFollowupVisitPlanItem);
+                return clsFollowupVisitPlan;
             });
         }
     }

@@ -11,10 +11,10 @@ namespace DataDeal.IHDDiagTreatAdmin
         {
             int nRut = 0;
             clsListOutpPresc.Clear();
-            foreach (LANNEVELPrescsQry q in clsListPresecQry)
+            foreach (LANNEVELPrescsQry clsPrescsQry in clsListPresecQry)
             {
                 nRut += Append(clsListOutpPresc, Sql("SELECT * FROM outp_presc WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
-                    .P("visit_date", q.dtVisitDate).P("visit_no", q.nVisitNO), OutpPrescDAO.ReadPresc);
+                    .SetParam("visit_date", clsPrescsQry.dtVisitDate).SetParam("visit_no", clsPrescsQry.nVisitNO), OutpPrescDAO.ReadPresc);
             }
             return nRut;
         }

@@ -7,17 +7,17 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 插入一份门诊病历
         /// </summary>
-        public int InsertOutpMR(IHDOutpMR c)
+        public int InsertOutpMR(IHDOutpMR clsOutpMR)
         {
             return Execute(Sql("INSERT INTO outp_mr (visit_no, patient_id, visit_date, illness_desc, anamnesis, sex, family_ill, marrital, individual, menses,"
                 + " history, body_exam, diag_desc, advice, doctor, ordinal, operation_record, medical_record) VALUES (:visit_no, :patient_id, :visit_date,"
                 + " :illness_desc, :anamnesis, :sex, :family_ill, :marrital, :individual, :menses, :history, :body_exam, :diag_desc, :advice, :doctor,"
                 + " :ordinal, :operation_record, :medical_record)")
-                .P("visit_no", c.nVisitNO).P("patient_id", c.strPatientID).P("visit_date", c.dtVisitDate).P("illness_desc", c.strIllnessDesc)
-                .P("anamnesis", c.strAnamnesis).P("sex", c.strSex).P("family_ill", c.strFamilyIll).P("marrital", c.strMarrital)
-                .P("individual", c.strIndividual).P("menses", c.strMenses).P("history", c.strHistory).P("body_exam", c.strBodyExam)
-                .P("diag_desc", c.strDiagDesc).P("advice", c.strAdvice).P("doctor", c.strDoctor).P("ordinal", c.nOrdinal)
-                .P("operation_record", c.strOperationRecord).P("medical_record", c.strMedicalRecord));
+                .SetParam("visit_no", clsOutpMR.nVisitNO).SetParam("patient_id", clsOutpMR.strPatientID).SetParam("visit_date", clsOutpMR.dtVisitDate).SetParam("illness_desc", clsOutpMR.strIllnessDesc)
+                .SetParam("anamnesis", clsOutpMR.strAnamnesis).SetParam("sex", clsOutpMR.strSex).SetParam("family_ill", clsOutpMR.strFamilyIll).SetParam("marrital", clsOutpMR.strMarrital)
+                .SetParam("individual", clsOutpMR.strIndividual).SetParam("menses", clsOutpMR.strMenses).SetParam("history", clsOutpMR.strHistory).SetParam("body_exam", clsOutpMR.strBodyExam)
+                .SetParam("diag_desc", clsOutpMR.strDiagDesc).SetParam("advice", clsOutpMR.strAdvice).SetParam("doctor", clsOutpMR.strDoctor).SetParam("ordinal", clsOutpMR.nOrdinal)
+                .SetParam("operation_record", clsOutpMR.strOperationRecord).SetParam("medical_record", clsOutpMR.strMedicalRecord));
         }
     }
 }

@@ -11,12 +11,12 @@ namespace DataDeal.IHDDiagTreatAdmin
         {
             m_clsValidate.CheckRequired(clsListOutpMR, "clsListOutpMR");
             int nRut = 0;
-            foreach (IHDOutpMR c in clsListOutpMR)
+            foreach (IHDOutpMR clsOutpMR in clsListOutpMR)
             {
-                m_clsValidate.CheckRequired(c.strPatientID, "clsOutpMR.strPatientID");
-                m_clsValidate.CheckRequired(c.dtVisitDate, "clsOutpMR.dtVisitDate");
-                m_clsValidate.CheckRequired(c.nVisitNO, "clsOutpMR.nVisitNO");
-                nRut += m_clsDAO.InsertOutpMR(c);
+                m_clsValidate.CheckRequired(clsOutpMR.strPatientID, "clsOutpMR.strPatientID");
+                m_clsValidate.CheckRequired(clsOutpMR.dtVisitDate, "clsOutpMR.dtVisitDate");
+                m_clsValidate.CheckRequired(clsOutpMR.nVisitNO, "clsOutpMR.nVisitNO");
+                nRut += m_clsDAO.InsertOutpMR(clsOutpMR);
             }
             return nRut;
         }

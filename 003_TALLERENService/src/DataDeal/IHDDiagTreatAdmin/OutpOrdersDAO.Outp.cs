@@ -13,18 +13,18 @@ namespace DataDeal.IHDDiagTreatAdmin
         public int GetOutpOrders(DateTime dtVisitDate, int nVisitNO, ref IHDOutpOrder clsOutpOrder)
         {
             IList<IDictionary> list = Select(Sql("SELECT * FROM outp_orders WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY length(serial_no) DESC, serial_no DESC")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNO));
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNO));
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
+                IDictionary clsRow = list[0];
                 clsOutpOrder = new IHDOutpOrder();
-                clsOutpOrder.strPatientID = S(r, "patient_id");
-                clsOutpOrder.nVisitNO = N(r, "visit_no");
-                clsOutpOrder.strSerialNO = S(r, "serial_no");
-                clsOutpOrder.dtVisitDate = DT(r, "visit_date");
-                clsOutpOrder.strOrderedBy = S(r, "ordered_by");
-                clsOutpOrder.strDoctor = S(r, "doctor");
-                clsOutpOrder.dtOrderDate = DT(r, "order_date");
+                clsOutpOrder.strPatientID = ReadString(clsRow, "patient_id");
+                clsOutpOrder.nVisitNO = ReadInt(clsRow, "visit_no");
+                clsOutpOrder.strSerialNO = ReadString(clsRow, "serial_no");
+                clsOutpOrder.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                clsOutpOrder.strOrderedBy = ReadString(clsRow, "ordered_by");
+                clsOutpOrder.strDoctor = ReadString(clsRow, "doctor");
+                clsOutpOrder.dtOrderDate = ReadDateTime(clsRow, "order_date");
             }
             return list.Count;
         }
@@ -32,12 +32,12 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 插入门诊医嘱
         /// </summary>
-        public int InsertOutpOrders(IHDOutpOrder c)
+        public int InsertOutpOrders(IHDOutpOrder clsOutpOrder)
         {
             return Execute(Sql("INSERT INTO outp_orders (patient_id, visit_no, serial_no, visit_date, ordered_by, doctor, order_date) VALUES (:patient_id,"
                 + " :visit_no, :serial_no, :visit_date, :ordered_by, :doctor, :order_date)")
-                .P("patient_id", c.strPatientID).P("visit_no", c.nVisitNO).P("serial_no", c.strSerialNO).P("visit_date", c.dtVisitDate)
-                .P("ordered_by", c.strOrderedBy).P("doctor", c.strDoctor).P("order_date", c.dtOrderDate));
+                .SetParam("patient_id", clsOutpOrder.strPatientID).SetParam("visit_no", clsOutpOrder.nVisitNO).SetParam("serial_no", clsOutpOrder.strSerialNO).SetParam("visit_date", clsOutpOrder.dtVisitDate)
+                .SetParam("ordered_by", clsOutpOrder.strOrderedBy).SetParam("doctor", clsOutpOrder.strDoctor).SetParam("order_date", clsOutpOrder.dtOrderDate));
         }
 
         /// <summary>

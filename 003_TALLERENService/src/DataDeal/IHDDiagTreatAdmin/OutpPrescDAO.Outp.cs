@@ -15,60 +15,60 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// <summary>
         /// 门诊处方行
         /// </summary>
-        internal static IHDOutpPresc ReadPresc(IDictionary r)
+        internal static IHDOutpPresc ReadPresc(IDictionary clsRow)
         {
-            IHDOutpPresc c = new IHDOutpPresc();
-            c.nVisitNO = N(r, "visit_no");
-            c.strSerialNO = S(r, "serial_no");
-            c.dtVisitDate = DT(r, "visit_date");
-            c.nPrescNO = N(r, "presc_no");
-            c.strPrescID = S(r, "presc_id");
-            c.nItemNO = N(r, "item_no");
-            c.eChargeItemClass = E<IHDEnumChargeItemClass>(r, "charge_item_class");
-            c.strDrugCode = S(r, "drug_code");
-            c.strDrugName = S(r, "drug_name");
-            c.strDrugSpec = S(r, "drug_spec");
-            c.strFirmID = S(r, "firm_id");
-            c.strUnits = S(r, "units");
-            c.nRepetition = N(r, "repetition");
-            c.dAmount = D(r, "amount");
-            c.dDosage = D(r, "dosage");
-            c.strDosageUnits = S(r, "dosage_units");
-            c.strAdministration = S(r, "administration");
-            c.strFrequency = S(r, "frequency");
-            c.nProvidedIndicator = N(r, "provided_indicator");
-            c.dCost = D(r, "cost");
-            c.dCharges = D(r, "charges");
-            c.nChargeIndicator = N(r, "charge_indicator");
-            c.strDispensary = S(r, "dispensary");
-            c.strPrescClass = S(r, "presc_class");
-            c.strMeno = S(r, "meno");
-            c.strDispensaryName = S(r, "dispensary_name");
-            return c;
+            IHDOutpPresc clsOutpPresc = new IHDOutpPresc();
+            clsOutpPresc.nVisitNO = ReadInt(clsRow, "visit_no");
+            clsOutpPresc.strSerialNO = ReadString(clsRow, "serial_no");
+            clsOutpPresc.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+            clsOutpPresc.nPrescNO = ReadInt(clsRow, "presc_no");
+            clsOutpPresc.strPrescID = ReadString(clsRow, "presc_id");
+            clsOutpPresc.nItemNO = ReadInt(clsRow, "item_no");
+            clsOutpPresc.eChargeItemClass = ReadEnum<IHDEnumChargeItemClass>(clsRow, "charge_item_class");
+            clsOutpPresc.strDrugCode = ReadString(clsRow, "drug_code");
+            clsOutpPresc.strDrugName = ReadString(clsRow, "drug_name");
+            clsOutpPresc.strDrugSpec = ReadString(clsRow, "drug_spec");
+            clsOutpPresc.strFirmID = ReadString(clsRow, "firm_id");
+            clsOutpPresc.strUnits = ReadString(clsRow, "units");
+            clsOutpPresc.nRepetition = ReadInt(clsRow, "repetition");
+            clsOutpPresc.dAmount = ReadDouble(clsRow, "amount");
+            clsOutpPresc.dDosage = ReadDouble(clsRow, "dosage");
+            clsOutpPresc.strDosageUnits = ReadString(clsRow, "dosage_units");
+            clsOutpPresc.strAdministration = ReadString(clsRow, "administration");
+            clsOutpPresc.strFrequency = ReadString(clsRow, "frequency");
+            clsOutpPresc.nProvidedIndicator = ReadInt(clsRow, "provided_indicator");
+            clsOutpPresc.dCost = ReadDouble(clsRow, "cost");
+            clsOutpPresc.dCharges = ReadDouble(clsRow, "charges");
+            clsOutpPresc.nChargeIndicator = ReadInt(clsRow, "charge_indicator");
+            clsOutpPresc.strDispensary = ReadString(clsRow, "dispensary");
+            clsOutpPresc.strPrescClass = ReadString(clsRow, "presc_class");
+            clsOutpPresc.strMeno = ReadString(clsRow, "meno");
+            clsOutpPresc.strDispensaryName = ReadString(clsRow, "dispensary_name");
+            return clsOutpPresc;
         }
 
-        private ISQLQuery BindPresc(string strSql, IHDOutpPresc c)
+        private ISQLQuery BindPresc(string strSql, IHDOutpPresc clsOutpPresc)
         {
-            return Sql(strSql).P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("serial_no", c.strSerialNO).P("presc_no", c.nPrescNO)
-                .P("presc_id", c.strPrescID).P("item_no", c.nItemNO).P("charge_item_class", c.eChargeItemClass).P("drug_code", c.strDrugCode)
-                .P("drug_name", c.strDrugName).P("drug_spec", c.strDrugSpec).P("firm_id", c.strFirmID).P("units", c.strUnits)
-                .P("repetition", c.nRepetition).P("amount", c.dAmount).P("dosage", c.dDosage).P("dosage_units", c.strDosageUnits)
-                .P("administration", c.strAdministration).P("frequency", c.strFrequency).P("provided_indicator", c.nProvidedIndicator)
-                .P("cost", c.dCost).P("charges", c.dCharges).P("charge_indicator", c.nChargeIndicator).P("dispensary", c.strDispensary)
-                .P("presc_class", c.strPrescClass).P("meno", c.strMeno).P("dispensary_name", c.strDispensaryName);
+            return Sql(strSql).SetParam("visit_date", clsOutpPresc.dtVisitDate).SetParam("visit_no", clsOutpPresc.nVisitNO).SetParam("serial_no", clsOutpPresc.strSerialNO).SetParam("presc_no", clsOutpPresc.nPrescNO)
+                .SetParam("presc_id", clsOutpPresc.strPrescID).SetParam("item_no", clsOutpPresc.nItemNO).SetParam("charge_item_class", clsOutpPresc.eChargeItemClass).SetParam("drug_code", clsOutpPresc.strDrugCode)
+                .SetParam("drug_name", clsOutpPresc.strDrugName).SetParam("drug_spec", clsOutpPresc.strDrugSpec).SetParam("firm_id", clsOutpPresc.strFirmID).SetParam("units", clsOutpPresc.strUnits)
+                .SetParam("repetition", clsOutpPresc.nRepetition).SetParam("amount", clsOutpPresc.dAmount).SetParam("dosage", clsOutpPresc.dDosage).SetParam("dosage_units", clsOutpPresc.strDosageUnits)
+                .SetParam("administration", clsOutpPresc.strAdministration).SetParam("frequency", clsOutpPresc.strFrequency).SetParam("provided_indicator", clsOutpPresc.nProvidedIndicator)
+                .SetParam("cost", clsOutpPresc.dCost).SetParam("charges", clsOutpPresc.dCharges).SetParam("charge_indicator", clsOutpPresc.nChargeIndicator).SetParam("dispensary", clsOutpPresc.strDispensary)
+                .SetParam("presc_class", clsOutpPresc.strPrescClass).SetParam("meno", clsOutpPresc.strMeno).SetParam("dispensary_name", clsOutpPresc.strDispensaryName);
         }
 
         /// <summary>
         /// 插入一条门诊处方（药品）
         /// </summary>
-        public int InsertOutpPresc(IHDOutpPresc c)
+        public int InsertOutpPresc(IHDOutpPresc clsOutpPresc)
         {
             return Execute(BindPresc("INSERT INTO outp_presc (visit_date, visit_no, serial_no, presc_no, presc_id, item_no, charge_item_class, drug_code,"
                 + " drug_name, drug_spec, firm_id, units, repetition, amount, dosage, dosage_units, administration, frequency, provided_indicator, cost,"
                 + " charges, charge_indicator, dispensary, presc_class, meno, dispensary_name) VALUES (:visit_date, :visit_no, :serial_no, :presc_no,"
                 + " :presc_id, :item_no, :charge_item_class, :drug_code, :drug_name, :drug_spec, :firm_id, :units, :repetition, :amount, :dosage,"
                 + " :dosage_units, :administration, :frequency, :provided_indicator, :cost, :charges, :charge_indicator, :dispensary, :presc_class,"
-                + " :meno, :dispensary_name)", c));
+                + " :meno, :dispensary_name)", clsOutpPresc));
         }
 
         /// <summary>
@@ -76,15 +76,15 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// </summary>
         public int DeleteOutpPresc(string strSerialNO, int? nItemNO)
         {
-            return Execute(Sql("DELETE FROM outp_presc WHERE serial_no = :serial_no AND item_no = :item_no").P("serial_no", strSerialNO).P("item_no", nItemNO));
+            return Execute(Sql("DELETE FROM outp_presc WHERE serial_no = :serial_no AND item_no = :item_no").SetParam("serial_no", strSerialNO).SetParam("item_no", nItemNO));
         }
 
         /// <summary>
         /// 按医嘱单号和项目序号改门诊处方
         /// </summary>
-        public int UpdateOutpPresc(IHDOutpPresc c)
+        public int UpdateOutpPresc(IHDOutpPresc clsOutpPresc)
         {
-            return Execute(BindPresc("UPDATE outp_presc SET " + PRESC_COLUMNS + " WHERE serial_no = :serial_no AND item_no = :item_no", c));
+            return Execute(BindPresc("UPDATE outp_presc SET " + PRESC_COLUMNS + " WHERE serial_no = :serial_no AND item_no = :item_no", clsOutpPresc));
         }
     }
 }

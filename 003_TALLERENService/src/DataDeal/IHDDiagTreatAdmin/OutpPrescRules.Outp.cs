@@ -4,11 +4,11 @@ namespace DataDeal.IHDDiagTreatAdmin
 {
     public partial class OutpPrescRules
     {
-        private void CheckPresc(IHDOutpPresc c)
+        private void CheckPresc(IHDOutpPresc clsOutpPresc)
         {
-            m_clsValidate.CheckRequired(c, "clsOutpPresc");
-            m_clsValidate.CheckRequired(c.strSerialNO, "clsOutpPresc.strSerialNO");
-            m_clsValidate.CheckRequired(c.nItemNO, "clsOutpPresc.nItemNO");
+            m_clsValidate.CheckRequired(clsOutpPresc, "clsOutpPresc");
+            m_clsValidate.CheckRequired(clsOutpPresc.strSerialNO, "clsOutpPresc.strSerialNO");
+            m_clsValidate.CheckRequired(clsOutpPresc.nItemNO, "clsOutpPresc.nItemNO");
         }
 
         /// <summary>
@@ -18,10 +18,10 @@ namespace DataDeal.IHDDiagTreatAdmin
         {
             m_clsValidate.CheckRequired(clsListOutpPresc, "clsListOutpPresc");
             int nRut = 0;
-            foreach (IHDOutpPresc c in clsListOutpPresc)
+            foreach (IHDOutpPresc clsOutpPresc in clsListOutpPresc)
             {
-                CheckPresc(c);
-                nRut += m_clsDAO.InsertOutpPresc(c);
+                CheckPresc(clsOutpPresc);
+                nRut += m_clsDAO.InsertOutpPresc(clsOutpPresc);
             }
             return nRut;
         }

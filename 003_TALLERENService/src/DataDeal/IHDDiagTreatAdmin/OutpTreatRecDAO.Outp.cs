@@ -6,12 +6,12 @@ namespace DataDeal.IHDDiagTreatAdmin
 {
     public partial class OutpTreatRecDAO
     {
-        private ISQLQuery BindTreat(string strSql, TALLEREN.DataModel.IHDOutpTreat c)
+        private ISQLQuery BindTreat(string strSql, TALLEREN.DataModel.IHDOutpTreat clsOutpTreat)
         {
-            return Sql(strSql).P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("serial_no", c.strSerialNO).P("item_no", c.nItemNO)
-                .P("item_class", c.eClinicItemClass).P("item_code", c.strItemCode).P("item_name", c.strItemName).P("item_spec", c.strItemSpec)
-                .P("units", c.strUnits).P("amount", c.nAmount).P("frequency", c.strFrequency).P("performed_by", c.strPerformedBy).P("cost", c.dCost)
-                .P("charges", c.dCharges).P("charge_indicator", c.nChargeIndicator).P("apoint_no", c.strApointNO).P("apoint_item_no", c.nApointItemNO);
+            return Sql(strSql).SetParam("visit_date", clsOutpTreat.dtVisitDate).SetParam("visit_no", clsOutpTreat.nVisitNO).SetParam("serial_no", clsOutpTreat.strSerialNO).SetParam("item_no", clsOutpTreat.nItemNO)
+                .SetParam("item_class", clsOutpTreat.eClinicItemClass).SetParam("item_code", clsOutpTreat.strItemCode).SetParam("item_name", clsOutpTreat.strItemName).SetParam("item_spec", clsOutpTreat.strItemSpec)
+                .SetParam("units", clsOutpTreat.strUnits).SetParam("amount", clsOutpTreat.nAmount).SetParam("frequency", clsOutpTreat.strFrequency).SetParam("performed_by", clsOutpTreat.strPerformedBy).SetParam("cost", clsOutpTreat.dCost)
+                .SetParam("charges", clsOutpTreat.dCharges).SetParam("charge_indicator", clsOutpTreat.nChargeIndicator).SetParam("apoint_no", clsOutpTreat.strApointNO).SetParam("apoint_item_no", clsOutpTreat.nApointItemNO);
         }
 
         /// <summary>
@@ -20,39 +20,39 @@ namespace DataDeal.IHDDiagTreatAdmin
         public int GetOutpTreats(DateTime dtVisitDate, int nVisitNO, ref IHDOutpTreatList clsListOutpTreat)
         {
             return Fill(clsListOutpTreat, Sql("SELECT * FROM outp_treat_rec WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY serial_no, item_no")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNO), r =>
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNO), clsRow =>
             {
-                TALLEREN.DataModel.IHDOutpTreat c = new TALLEREN.DataModel.IHDOutpTreat();
-                c.nVisitNO = N(r, "visit_no");
-                c.strSerialNO = S(r, "serial_no");
-                c.dtVisitDate = DT(r, "visit_date");
-                c.nItemNO = N(r, "item_no");
-                c.eClinicItemClass = E<IHDEnumClinicItemClass>(r, "item_class");
-                c.strItemCode = S(r, "item_code");
-                c.strItemName = S(r, "item_name");
-                c.strItemSpec = S(r, "item_spec");
-                c.strUnits = S(r, "units");
-                c.nAmount = N(r, "amount");
-                c.strFrequency = S(r, "frequency");
-                c.strPerformedBy = S(r, "performed_by");
-                c.dCost = D(r, "cost");
-                c.dCharges = D(r, "charges");
-                c.nChargeIndicator = N(r, "charge_indicator");
-                c.strApointNO = S(r, "apoint_no");
-                c.nApointItemNO = N(r, "apoint_item_no");
-                return c;
+                TALLEREN.DataModel.IHDOutpTreat clsOutpTreat = new TALLEREN.DataModel.IHDOutpTreat();
+                clsOutpTreat.nVisitNO = ReadInt(clsRow, "visit_no");
+                clsOutpTreat.strSerialNO = ReadString(clsRow, "serial_no");
+                clsOutpTreat.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                clsOutpTreat.nItemNO = ReadInt(clsRow, "item_no");
+                clsOutpTreat.eClinicItemClass = ReadEnum<IHDEnumClinicItemClass>(clsRow, "item_class");
+                clsOutpTreat.strItemCode = ReadString(clsRow, "item_code");
+                clsOutpTreat.strItemName = ReadString(clsRow, "item_name");
+                clsOutpTreat.strItemSpec = ReadString(clsRow, "item_spec");
+                clsOutpTreat.strUnits = ReadString(clsRow, "units");
+                clsOutpTreat.nAmount = ReadInt(clsRow, "amount");
+                clsOutpTreat.strFrequency = ReadString(clsRow, "frequency");
+                clsOutpTreat.strPerformedBy = ReadString(clsRow, "performed_by");
+                clsOutpTreat.dCost = ReadDouble(clsRow, "cost");
+                clsOutpTreat.dCharges = ReadDouble(clsRow, "charges");
+                clsOutpTreat.nChargeIndicator = ReadInt(clsRow, "charge_indicator");
+                clsOutpTreat.strApointNO = ReadString(clsRow, "apoint_no");
+                clsOutpTreat.nApointItemNO = ReadInt(clsRow, "apoint_item_no");
+                return clsOutpTreat;
             });
         }
 
         /// <summary>
         /// 插入一条门诊处置
         /// </summary>
-        public int InsertOutpTreat(TALLEREN.DataModel.IHDOutpTreat c)
+        public int InsertOutpTreat(TALLEREN.DataModel.IHDOutpTreat clsOutpTreat)
         {
             return Execute(BindTreat("INSERT INTO outp_treat_rec (visit_date, visit_no, serial_no, item_no, item_class, item_code, item_name, item_spec, units,"
                 + " amount, frequency, performed_by, cost, charges, charge_indicator, apoint_no, apoint_item_no) VALUES (:visit_date, :visit_no, :serial_no,"
                 + " :item_no, :item_class, :item_code, :item_name, :item_spec, :units, :amount, :frequency, :performed_by, :cost, :charges,"
-                + " :charge_indicator, :apoint_no, :apoint_item_no)", c));
+                + " :charge_indicator, :apoint_no, :apoint_item_no)", clsOutpTreat));
         }
 
         /// <summary>
@@ -60,18 +60,18 @@ namespace DataDeal.IHDDiagTreatAdmin
         /// </summary>
         public int DeleteOutpTreat(string strSerialNO, int? nItemNO)
         {
-            return Execute(Sql("DELETE FROM outp_treat_rec WHERE serial_no = :serial_no AND item_no = :item_no").P("serial_no", strSerialNO).P("item_no", nItemNO));
+            return Execute(Sql("DELETE FROM outp_treat_rec WHERE serial_no = :serial_no AND item_no = :item_no").SetParam("serial_no", strSerialNO).SetParam("item_no", nItemNO));
         }
 
         /// <summary>
         /// 按医嘱单号和项目序号改门诊处置
         /// </summary>
-        public int UpdateOutpTreat(TALLEREN.DataModel.IHDOutpTreat c)
+        public int UpdateOutpTreat(TALLEREN.DataModel.IHDOutpTreat clsOutpTreat)
         {
             return Execute(BindTreat("UPDATE outp_treat_rec SET visit_date = :visit_date, visit_no = :visit_no, item_class = :item_class, item_code = :item_code,"
                 + " item_name = :item_name, item_spec = :item_spec, units = :units, amount = :amount, frequency = :frequency, performed_by = :performed_by,"
                 + " cost = :cost, charges = :charges, charge_indicator = :charge_indicator, apoint_no = :apoint_no, apoint_item_no = :apoint_item_no"
-                + " WHERE serial_no = :serial_no AND item_no = :item_no", c));
+                + " WHERE serial_no = :serial_no AND item_no = :item_no", clsOutpTreat));
         }
     }
 }

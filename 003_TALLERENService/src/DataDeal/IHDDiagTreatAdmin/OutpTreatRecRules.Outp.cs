@@ -5,11 +5,11 @@ namespace DataDeal.IHDDiagTreatAdmin
 {
     public partial class OutpTreatRecRules
     {
-        private void CheckTreat(TALLEREN.DataModel.IHDOutpTreat c)
+        private void CheckTreat(TALLEREN.DataModel.IHDOutpTreat clsOutpTreat)
         {
-            m_clsValidate.CheckRequired(c, "clsOutpTreat");
-            m_clsValidate.CheckRequired(c.strSerialNO, "clsOutpTreat.strSerialNO");
-            m_clsValidate.CheckRequired(c.nItemNO, "clsOutpTreat.nItemNO");
+            m_clsValidate.CheckRequired(clsOutpTreat, "clsOutpTreat");
+            m_clsValidate.CheckRequired(clsOutpTreat.strSerialNO, "clsOutpTreat.strSerialNO");
+            m_clsValidate.CheckRequired(clsOutpTreat.nItemNO, "clsOutpTreat.nItemNO");
         }
 
         /// <summary>
@@ -28,10 +28,10 @@ namespace DataDeal.IHDDiagTreatAdmin
         {
             m_clsValidate.CheckRequired(clsListOutpTreat, "clsListOutpTreat");
             int nRut = 0;
-            foreach (TALLEREN.DataModel.IHDOutpTreat c in clsListOutpTreat)
+            foreach (TALLEREN.DataModel.IHDOutpTreat clsOutpTreat in clsListOutpTreat)
             {
-                CheckTreat(c);
-                nRut += m_clsDAO.InsertOutpTreat(c);
+                CheckTreat(clsOutpTreat);
+                nRut += m_clsDAO.InsertOutpTreat(clsOutpTreat);
             }
             return nRut;
         }

@@ -17,14 +17,14 @@ namespace DataDeal.IHDDoctorAdmin
             if (clsStaffQryInfo.strGroupClass != null) sb.Append(" AND g.group_class = :group_class");
             if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0) sb.Append(" AND g.group_code IN (:group_codes)");
             if (clsStaffQryInfo.strTitle != null) sb.Append(" AND s.title = :title");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY s.emp_no, g.group_code").ToString());
-            if (clsStaffQryInfo.strGroupClass != null) q.P("group_class", clsStaffQryInfo.strGroupClass);
-            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0) q.SetParameterList("group_codes", clsStaffQryInfo.strListGroupCode);
-            if (clsStaffQryInfo.strTitle != null) q.P("title", clsStaffQryInfo.strTitle);
-            return Fill(clsListStaff, q, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY s.emp_no, g.group_code").ToString());
+            if (clsStaffQryInfo.strGroupClass != null) clsQuery.SetParam("group_class", clsStaffQryInfo.strGroupClass);
+            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0) clsQuery.SetParameterList("group_codes", clsStaffQryInfo.strListGroupCode);
+            if (clsStaffQryInfo.strTitle != null) clsQuery.SetParam("title", clsStaffQryInfo.strTitle);
+            return Fill(clsListStaff, clsQuery, clsRow =>
             {
-                LANNEVELStaff cls = ReadStaff(r);
-                cls.strGroupCode = S(r, "group_code");
+                LANNEVELStaff cls = ReadStaff(clsRow);
+                cls.strGroupCode = ReadString(clsRow, "group_code");
                 return cls;
             });
         }
@@ -32,15 +32,15 @@ namespace DataDeal.IHDDoctorAdmin
         /// <summary>
         /// 员工行
         /// </summary>
-        internal static LANNEVELStaff ReadStaff(IDictionary r)
+        internal static LANNEVELStaff ReadStaff(IDictionary clsRow)
         {
             LANNEVELStaff cls = new LANNEVELStaff();
-            cls.strEmpNO = S(r, "emp_no");
-            cls.strName = S(r, "name");
-            cls.strTitle = S(r, "title");
-            cls.strJob = S(r, "job");
-            cls.strInputCode = S(r, "input_code");
-            cls.strUserName = S(r, "user_name");
+            cls.strEmpNO = ReadString(clsRow, "emp_no");
+            cls.strName = ReadString(clsRow, "name");
+            cls.strTitle = ReadString(clsRow, "title");
+            cls.strJob = ReadString(clsRow, "job");
+            cls.strInputCode = ReadString(clsRow, "input_code");
+            cls.strUserName = ReadString(clsRow, "user_name");
             return cls;
         }
 
@@ -61,19 +61,19 @@ namespace DataDeal.IHDDoctorAdmin
             if (clsSearDrugScale.dtStartDate != null) sb.Append(" AND " + strDate + " >= :start_date");
             if (clsSearDrugScale.dtEndDate != null) sb.Append(" AND " + strDate + " <= :end_date");
             sb.Append(" GROUP BY b.ordered_by, d.dept_name, d.dept_group" + (bDoctor ? ", b.doctor" : "") + " ORDER BY 1, 4");
-            ISQLQuery q = Sql(sb.ToString());
-            if (clsSearDrugScale.strDeptCode != null) q.P("dept_code", clsSearDrugScale.strDeptCode);
-            if (clsSearDrugScale.dtStartDate != null) q.P("start_date", clsSearDrugScale.dtStartDate);
-            if (clsSearDrugScale.dtEndDate != null) q.P("end_date", clsSearDrugScale.dtEndDate);
-            return Fill(clsListDrugScale, q, r =>
+            ISQLQuery clsQuery = Sql(sb.ToString());
+            if (clsSearDrugScale.strDeptCode != null) clsQuery.SetParam("dept_code", clsSearDrugScale.strDeptCode);
+            if (clsSearDrugScale.dtStartDate != null) clsQuery.SetParam("start_date", clsSearDrugScale.dtStartDate);
+            if (clsSearDrugScale.dtEndDate != null) clsQuery.SetParam("end_date", clsSearDrugScale.dtEndDate);
+            return Fill(clsListDrugScale, clsQuery, clsRow =>
             {
                 IHDDrugScale cls = new IHDDrugScale();
-                cls.strDeptCode = S(r, "dept_code");
-                cls.strDeptName = S(r, "dept_name");
-                cls.strDeptGroup = S(r, "dept_group");
-                cls.strDoctor = S(r, "doctor");
-                cls.lDrugCost = D(r, "drug_cost");
-                cls.lTotalCost = D(r, "total_cost");
+                cls.strDeptCode = ReadString(clsRow, "dept_code");
+                cls.strDeptName = ReadString(clsRow, "dept_name");
+                cls.strDeptGroup = ReadString(clsRow, "dept_group");
+                cls.strDoctor = ReadString(clsRow, "doctor");
+                cls.lDrugCost = ReadDouble(clsRow, "drug_cost");
+                cls.lTotalCost = ReadDouble(clsRow, "total_cost");
                 cls.lDrugScale = cls.lTotalCost > 0 ? cls.lDrugCost / cls.lTotalCost : 0;
                 return cls;
             });

@@ -10,7 +10,7 @@ namespace DataDeal.IHDDoctorAdmin
         /// </summary>
         public int GetStaffListByJob(string strJob, ref IHDStaffList clsListStaff)
         {
-            return Fill(clsListStaff, Sql("SELECT emp_no, name, title, job, input_code, user_name FROM staff_dict WHERE job = :job ORDER BY emp_no").P("job", strJob), r => IHDStaffListDAO.ReadStaff(r));
+            return Fill(clsListStaff, Sql("SELECT emp_no, name, title, job, input_code, user_name FROM staff_dict WHERE job = :job ORDER BY emp_no").SetParam("job", strJob), clsRow => IHDStaffListDAO.ReadStaff(clsRow));
         }
     }
 }

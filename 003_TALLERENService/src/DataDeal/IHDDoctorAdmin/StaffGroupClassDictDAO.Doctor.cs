@@ -10,11 +10,11 @@ namespace DataDeal.IHDDoctorAdmin
         /// </summary>
         public int GetStaffGroupClassList(ref IHDStaffGroupClassList clsListStaffGroupClass)
         {
-            return Fill(clsListStaffGroupClass, Sql("SELECT serial_no, group_class FROM staff_group_class_dict ORDER BY serial_no"), r =>
+            return Fill(clsListStaffGroupClass, Sql("SELECT serial_no, group_class FROM staff_group_class_dict ORDER BY serial_no"), clsRow =>
             {
                 LANNEVELStaffGroupClassDict cls = new LANNEVELStaffGroupClassDict();
-                cls.nSerialNo = N(r, "serial_no");
-                cls.strGroupClass = S(r, "group_class");
+                cls.nSerialNo = ReadInt(clsRow, "serial_no");
+                cls.strGroupClass = ReadString(clsRow, "group_class");
                 return cls;
             });
         }

@@ -13,13 +13,13 @@ namespace DataDeal.IHDDoctorOrderPrice
             + " COALESCE((SELECT p.item_name FROM price_list p WHERE p.item_class = chr(v.charge_item_class) AND p.item_code = v.charge_item_code"
             + " AND p.item_spec = v.charge_item_spec AND p.units = v.units ORDER BY p.start_date DESC LIMIT 1), n.item_name) AS price_item_name";
 
-        private static IHDClinicItemPrice ReadPrice(IDictionary r)
+        private static IHDClinicItemPrice ReadPrice(IDictionary clsRow)
         {
             return new IHDClinicItemPrice
             {
-                strPriceItemName = S(r, "price_item_name"), strChargeItemClass = S(r, "charge_item_class"), strChargeItemCode = S(r, "charge_item_code"),
-                strChargeItemSpec = S(r, "charge_item_spec"), strUnits = S(r, "units"), nAmounts = N(r, "amount"),
-                strPatientID = S(r, "patient_id"), nVisitID = N(r, "visit_id"), nOrderNo = N(r, "order_no"), nOrderSubNo = N(r, "order_sub_no")
+                strPriceItemName = ReadString(clsRow, "price_item_name"), strChargeItemClass = ReadString(clsRow, "charge_item_class"), strChargeItemCode = ReadString(clsRow, "charge_item_code"),
+                strChargeItemSpec = ReadString(clsRow, "charge_item_spec"), strUnits = ReadString(clsRow, "units"), nAmounts = ReadInt(clsRow, "amount"),
+                strPatientID = ReadString(clsRow, "patient_id"), nVisitID = ReadInt(clsRow, "visit_id"), nOrderNo = ReadInt(clsRow, "order_no"), nOrderSubNo = ReadInt(clsRow, "order_sub_no")
             };
         }
 
@@ -32,7 +32,7 @@ namespace DataDeal.IHDDoctorOrderPrice
                 + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
                 + " WHERE (n.clinic_item_class = :item_class AND n.item_name = :order_text) OR n.item_name = :administration"
                 + " ORDER BY n.item_name = :administration, v.charge_item_no")
-                .P("item_class", eClass).P("order_text", strOrderText).P("administration", strAdministration), r => ReadPrice(r));
+                .SetParam("item_class", eClass).SetParam("order_text", strOrderText).SetParam("administration", strAdministration), clsRow => ReadPrice(clsRow));
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace DataDeal.IHDDoctorOrderPrice
             return Fill(list, Sql("SELECT t.patient_id, t.visit_id, t.order_no, t.order_sub_no, " + PRICE_COLUMNS + " FROM doctor_orders_temp t"
                 + " JOIN clinic_item_name_dict n ON (n.clinic_item_class = t.order_class AND n.item_name = t.order_text) OR (t.order_sub_no = 1 AND n.item_name = t.administration)"
                 + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
-                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, n.item_name = t.administration, v.charge_item_no"), r => ReadPrice(r));
+                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, n.item_name = t.administration, v.charge_item_no"), clsRow => ReadPrice(clsRow));
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace DataDeal.IHDDoctorOrderPrice
         /// </summary>
         public int GetDrugItemPriceList(List<string> listDrugCode, ref IHDClinicItemPriceList list)
         {
-            List<string> listCode = listDrugCode.Where(x => x != null).Distinct().ToList();
+            List<string> listCode = listDrugCode.Where(strCode => strCode != null).Distinct().ToList();
             if (listCode.Count == 0)
             {
                 return 0;
@@ -60,11 +60,11 @@ namespace DataDeal.IHDDoctorOrderPrice
                 + " FROM doctor_orders_temp t JOIN clinic_item_name_dict n ON n.clinic_item_class = t.order_class AND n.item_name = t.order_text"
                 + " JOIN clinic_vs_charge v ON v.clinic_item_class = n.clinic_item_class AND v.clinic_item_code = n.item_code"
                 + " JOIN drug_dict d ON d.drug_code = v.charge_item_code WHERE v.charge_item_code IN (:codes)"
-                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, d.drug_spec").SetParameterList("codes", listCode), r => new IHDClinicItemPrice
+                + " ORDER BY t.patient_id, t.visit_id, t.order_no, t.order_sub_no, d.drug_spec").SetParameterList("codes", listCode), clsRow => new IHDClinicItemPrice
             {
-                strPatientID = S(r, "patient_id"), nVisitID = N(r, "visit_id"), nOrderNo = N(r, "order_no"), nOrderSubNo = N(r, "order_sub_no"),
-                strChargeItemCode = S(r, "charge_item_code"), strPriceItemName = S(r, "drug_name"), strItemSpec = S(r, "drug_spec"),
-                strDrugUnits = S(r, "units"), strDosageUnits = S(r, "dose_units"), dDosePerUnits = D(r, "dose_per_unit")
+                strPatientID = ReadString(clsRow, "patient_id"), nVisitID = ReadInt(clsRow, "visit_id"), nOrderNo = ReadInt(clsRow, "order_no"), nOrderSubNo = ReadInt(clsRow, "order_sub_no"),
+                strChargeItemCode = ReadString(clsRow, "charge_item_code"), strPriceItemName = ReadString(clsRow, "drug_name"), strItemSpec = ReadString(clsRow, "drug_spec"),
+                strDrugUnits = ReadString(clsRow, "units"), strDosageUnits = ReadString(clsRow, "dose_units"), dDosePerUnits = ReadDouble(clsRow, "dose_per_unit")
             });
         }
 
@@ -73,14 +73,14 @@ namespace DataDeal.IHDDoctorOrderPrice
         /// </summary>
         public int GetMedicineCostList(IHDEnumClinicItemClass eClass, string strItemName, string strStorage, ref IHDMedicineCostList list)
         {
-            ISQLQuery s = Sql("SELECT d.drug_name, s.drug_spec, s.firm_id, s.units, s.quantity FROM drug_stock s JOIN drug_dict d ON d.drug_code = s.drug_code"
+            ISQLQuery clsQuery = Sql("SELECT d.drug_name, s.drug_spec, s.firm_id, s.units, s.quantity FROM drug_stock s JOIN drug_dict d ON d.drug_code = s.drug_code"
                 + " AND d.drug_spec = s.drug_spec WHERE d.drug_name LIKE :item_name" + (strStorage != null ? " AND s.storage = :storage" : "")
-                + " ORDER BY d.drug_name, s.drug_spec, s.firm_id").P("item_name", strItemName + "%");
-            if (strStorage != null) s.P("storage", strStorage);
-            return Fill(list, s, r => new IHDMedicineCost
+                + " ORDER BY d.drug_name, s.drug_spec, s.firm_id").SetParam("item_name", strItemName + "%");
+            if (strStorage != null) clsQuery.SetParam("storage", strStorage);
+            return Fill(list, clsQuery, clsRow => new IHDMedicineCost
             {
-                eClinicItemClass = eClass, strPriceItemName = S(r, "drug_name"), strDrugSpec = S(r, "drug_spec"), strFirmID = S(r, "firm_id"),
-                strUnits = S(r, "units"), nAmount = N(r, "quantity")
+                eClinicItemClass = eClass, strPriceItemName = ReadString(clsRow, "drug_name"), strDrugSpec = ReadString(clsRow, "drug_spec"), strFirmID = ReadString(clsRow, "firm_id"),
+                strUnits = ReadString(clsRow, "units"), nAmount = ReadInt(clsRow, "quantity")
             });
         }
     }

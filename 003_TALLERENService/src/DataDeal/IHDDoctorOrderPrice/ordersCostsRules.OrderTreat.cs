@@ -7,33 +7,33 @@ namespace DataDeal.IHDDoctorOrderPrice
         /// <summary>
         /// 删除医嘱计价项目（病人ID必填，其余给出的作条件）
         /// </summary>
-        public int DeleteOrderCost(IHDOrderCost c)
+        public int DeleteOrderCost(IHDOrderCost clsOrderCost)
         {
-            m_clsValidate.CheckRequired(c, "clsOrderCost");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            return m_clsDAO.DeleteOrderCost(c);
+            m_clsValidate.CheckRequired(clsOrderCost, "clsOrderCost");
+            m_clsValidate.CheckRequired(clsOrderCost.strPatientID, "strPatientID");
+            return m_clsDAO.DeleteOrderCost(clsOrderCost);
         }
 
         /// <summary>
         /// 删除医嘱计价项目（病人ID必填，其余给出的作条件）
         /// </summary>
-        public int DeleteOrderCosts(IHDOrderCost c)
+        public int DeleteOrderCosts(IHDOrderCost clsOrderCost)
         {
-            return DeleteOrderCost(c);
+            return DeleteOrderCost(clsOrderCost);
         }
 
         /// <summary>
         /// 插入医嘱计价项目（病人ID、就诊次、医嘱号、子医嘱号、项目号必填）
         /// </summary>
-        public int InsertOrderCosts(IHDOrderCost c)
+        public int InsertOrderCosts(IHDOrderCost clsOrderCost)
         {
-            m_clsValidate.CheckRequired(c, "clsOrderCost");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
-            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
-            m_clsValidate.CheckRequired(c.nItemNo, "nItemNo");
-            return m_clsDAO.InsertOrderCosts(c);
+            m_clsValidate.CheckRequired(clsOrderCost, "clsOrderCost");
+            m_clsValidate.CheckRequired(clsOrderCost.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsOrderCost.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsOrderCost.nOrderNo, "nOrderNo");
+            m_clsValidate.CheckRequired(clsOrderCost.nOrderSubNo, "nOrderSubNo");
+            m_clsValidate.CheckRequired(clsOrderCost.nItemNo, "nItemNo");
+            return m_clsDAO.InsertOrderCosts(clsOrderCost);
         }
 
         /// <summary>
@@ -42,20 +42,20 @@ namespace DataDeal.IHDDoctorOrderPrice
         public int InsertOrderCosts1(IHDOrderCostList list)
         {
             m_clsValidate.CheckRequired(list, "clsListOrderCost");
-            int n = 0;
-            foreach (IHDOrderCost c in list) n += InsertOrderCosts(c);
-            return n;
+            int nCount = 0;
+            foreach (IHDOrderCost clsOrderCost in list) nCount += InsertOrderCosts(clsOrderCost);
+            return nCount;
         }
 
         /// <summary>
         /// 查医嘱计价项目（病人ID必填）
         /// </summary>
-        public int SearchOrderCostList(IHDOrderCostQry q, ref IHDOrderCostList list)
+        public int SearchOrderCostList(IHDOrderCostQry clsOrderCostQry, ref IHDOrderCostList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderCostQry");
-            m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsOrderCostQry, "clsOrderCostQry");
+            m_clsValidate.CheckRequired(clsOrderCostQry.strPatientID, "strPatientID");
             m_clsValidate.CheckRequired(list, "clsListOrderCost");
-            return m_clsDAO.SearchOrderCostList(q, ref list);
+            return m_clsDAO.SearchOrderCostList(clsOrderCostQry, ref list);
         }
     }
 }

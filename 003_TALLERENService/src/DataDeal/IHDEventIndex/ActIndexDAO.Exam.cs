@@ -14,7 +14,7 @@ namespace DataDeal.IHDEventIndex
                 + " visit_date_time, exam_state) SELECT nextval('act_index_serial_no_seq'), 'EXAM', m.exam_no, m.exam_class, m.req_date_time, :hospital_code,"
                 + " m.patient_id, m.patient_id, m.visit_id, m.visit_date, chr(m.result_status) FROM exam_master m"
                 + " WHERE m.patient_id = :patient_id AND NOT EXISTS (SELECT 1 FROM act_index a WHERE a.act_class_code = 'EXAM' AND a.act_code = m.exam_no)")
-                .P("patient_id", strPatientID).P("hospital_code", ConfigurationManager.AppSettings["LocalHospital"]));
+                .SetParam("patient_id", strPatientID).SetParam("hospital_code", ConfigurationManager.AppSettings["LocalHospital"]));
         }
     }
 }

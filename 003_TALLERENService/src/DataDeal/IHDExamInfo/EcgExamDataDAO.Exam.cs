@@ -7,12 +7,12 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetEcgExamData(ref string strExamNo)
         {
-            object o = Scalar(Sql("SELECT MIN(exam_no) FROM ecg_exam_data WHERE status = 0"));
-            if (o == null || o is System.DBNull)
+            object objValue = Scalar(Sql("SELECT MIN(exam_no) FROM ecg_exam_data WHERE status = 0"));
+            if (objValue == null || objValue is System.DBNull)
             {
                 return 0;
             }
-            strExamNo = o.ToString();
+            strExamNo = objValue.ToString();
             return 1;
         }
 
@@ -21,7 +21,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int UpdateEcgExamData(string strExamNo, int nStatus)
         {
-            return Execute(Sql("UPDATE ecg_exam_data SET status = :status WHERE exam_no = :exam_no").P("status", nStatus).P("exam_no", strExamNo));
+            return Execute(Sql("UPDATE ecg_exam_data SET status = :status WHERE exam_no = :exam_no").SetParam("status", nStatus).SetParam("exam_no", strExamNo));
         }
     }
 }

@@ -8,7 +8,7 @@ namespace DataDeal.IHDExamInfo
         public int InsertEcgPathInfo(string strExamNo, string strMedia, string strPath)
         {
             return Execute(Sql("INSERT INTO ecg_path_data (exam_no, media, path) VALUES (:exam_no, :media, :path)")
-                .P("exam_no", strExamNo).P("media", strMedia).P("path", strPath));
+                .SetParam("exam_no", strExamNo).SetParam("media", strMedia).SetParam("path", strPath));
         }
     }
 }

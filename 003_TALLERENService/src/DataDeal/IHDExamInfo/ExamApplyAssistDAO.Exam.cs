@@ -11,19 +11,19 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamApplyAssist(IHDExamApplyAssistQry clsQry, ref IHDExamApplyAssist clsExamApplyAssist)
         {
-            NHibernate.ISQLQuery q = Sql("SELECT * FROM exam_apply_assist WHERE exam_class = :exam_class"
-                + (clsQry.strExamSubClass != null ? " AND exam_sub_class = :exam_sub_class" : "") + " ORDER BY serial_no").P("exam_class", clsQry.strExamClass);
-            if (clsQry.strExamSubClass != null) q.P("exam_sub_class", clsQry.strExamSubClass);
-            IList<IDictionary> listRow = Select(q);
+            NHibernate.ISQLQuery clsQuery = Sql("SELECT * FROM exam_apply_assist WHERE exam_class = :exam_class"
+                + (clsQry.strExamSubClass != null ? " AND exam_sub_class = :exam_sub_class" : "") + " ORDER BY serial_no").SetParam("exam_class", clsQry.strExamClass);
+            if (clsQry.strExamSubClass != null) clsQuery.SetParam("exam_sub_class", clsQry.strExamSubClass);
+            IList<IDictionary> listRow = Select(clsQuery);
             if (listRow.Count > 0)
             {
-                IDictionary r = listRow[0];
+                IDictionary clsRow = listRow[0];
                 clsExamApplyAssist = clsExamApplyAssist ?? new IHDExamApplyAssist();
-                clsExamApplyAssist.lSerialNo = L(r, "serial_no");
-                clsExamApplyAssist.strExamClass = S(r, "exam_class");
-                clsExamApplyAssist.strExamSubClass = S(r, "exam_sub_class");
-                clsExamApplyAssist.strExamRemind = S(r, "exam_remind");
-                clsExamApplyAssist.strRelevantLabTest = S(r, "relevant_lab_test");
+                clsExamApplyAssist.lSerialNo = ReadLong(clsRow, "serial_no");
+                clsExamApplyAssist.strExamClass = ReadString(clsRow, "exam_class");
+                clsExamApplyAssist.strExamSubClass = ReadString(clsRow, "exam_sub_class");
+                clsExamApplyAssist.strExamRemind = ReadString(clsRow, "exam_remind");
+                clsExamApplyAssist.strRelevantLabTest = ReadString(clsRow, "relevant_lab_test");
             }
             return listRow.Count;
         }

@@ -22,53 +22,53 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetAppointInfoByExamNo(string strExamNo, ref IHDPatExamOrder clsPatExamOrder)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT * FROM exam_appoints WHERE exam_no = :exam_no").P("exam_no", strExamNo));
+            IList<IDictionary> listRow = Select(Sql("SELECT * FROM exam_appoints WHERE exam_no = :exam_no").SetParam("exam_no", strExamNo));
             if (listRow.Count > 0)
             {
-                IDictionary r = listRow[0];
-                IHDPatExamOrder o = clsPatExamOrder ?? new IHDPatExamOrder();
-                o.strExamNo = S(r, "exam_no");
-                o.ePriorityIndicator = E<IHDEnumPatExamAppoPriIndi>(r, "priority_indicator");
-                o.strPatientID = S(r, "patient_id");
-                o.nVisitID = N(r, "visit_id");
-                o.chLocalIDClass = C(r, "local_id_class");
-                o.strPatientLocalID = S(r, "patient_local_id");
-                o.strChargeType = S(r, "charge_type");
-                o.strMailingAddress = S(r, "mailing_address");
-                o.strZipCode = S(r, "zip_code");
-                o.strPhoneNumber = S(r, "phone_number");
-                o.strExamClass = S(r, "exam_class");
-                o.strExamSubClass = S(r, "exam_sub_class");
-                o.strExamReason = S(r, "exam_reason");
-                o.strClinSymp = S(r, "clin_symp");
-                o.strPhysSign = S(r, "phys_sign");
-                o.strRelevantLabTest = S(r, "relevant_lab_test");
-                o.strRelevantDiag = S(r, "relevant_diag");
-                o.strClinDiag = S(r, "clin_diag");
-                o.eExamMode = E<IHDEnumExamMode>(r, "exam_mode");
-                o.strExamGroup = S(r, "exam_group");
-                o.strPerformedBy = S(r, "performed_by");
-                o.ePatientSource = E<IHDEnumPatientSource>(r, "patient_source");
-                o.strFacility = S(r, "facility");
-                o.dtReqDateTime = DT(r, "req_date_time");
-                o.strReqDept = S(r, "req_dept");
-                o.strReqPhysician = S(r, "req_physician");
-                o.strReqMemo = S(r, "req_memo");
-                o.dtScheduledDate = DT(r, "scheduled_date");
-                o.strNotice = S(r, "notice");
-                o.dCosts = D(r, "costs");
-                o.dCharges = D(r, "charges");
-                o.strInpNo = S(r, "inp_no");
-                o.strName = S(r, "name");
-                o.strNamePhonetic = S(r, "name_phonetic");
-                o.strSex = S(r, "sex");
-                o.strBirthPlace = S(r, "birth_place");
-                o.strIdentity = S(r, "identity");
-                o.dtDateOfBirth = DT(r, "date_of_birth");
-                o.nVisitNo = N(r, "visit_no");
-                o.dtVisitDate = DT(r, "visit_date");
-                o.strTreatProcess = S(r, "treat_process");
-                clsPatExamOrder = o;
+                IDictionary clsRow = listRow[0];
+                IHDPatExamOrder clsExamOrder = clsPatExamOrder ?? new IHDPatExamOrder();
+                clsExamOrder.strExamNo = ReadString(clsRow, "exam_no");
+                clsExamOrder.ePriorityIndicator = ReadEnum<IHDEnumPatExamAppoPriIndi>(clsRow, "priority_indicator");
+                clsExamOrder.strPatientID = ReadString(clsRow, "patient_id");
+                clsExamOrder.nVisitID = ReadInt(clsRow, "visit_id");
+                clsExamOrder.chLocalIDClass = ReadChar(clsRow, "local_id_class");
+                clsExamOrder.strPatientLocalID = ReadString(clsRow, "patient_local_id");
+                clsExamOrder.strChargeType = ReadString(clsRow, "charge_type");
+                clsExamOrder.strMailingAddress = ReadString(clsRow, "mailing_address");
+                clsExamOrder.strZipCode = ReadString(clsRow, "zip_code");
+                clsExamOrder.strPhoneNumber = ReadString(clsRow, "phone_number");
+                clsExamOrder.strExamClass = ReadString(clsRow, "exam_class");
+                clsExamOrder.strExamSubClass = ReadString(clsRow, "exam_sub_class");
+                clsExamOrder.strExamReason = ReadString(clsRow, "exam_reason");
+                clsExamOrder.strClinSymp = ReadString(clsRow, "clin_symp");
+                clsExamOrder.strPhysSign = ReadString(clsRow, "phys_sign");
+                clsExamOrder.strRelevantLabTest = ReadString(clsRow, "relevant_lab_test");
+                clsExamOrder.strRelevantDiag = ReadString(clsRow, "relevant_diag");
+                clsExamOrder.strClinDiag = ReadString(clsRow, "clin_diag");
+                clsExamOrder.eExamMode = ReadEnum<IHDEnumExamMode>(clsRow, "exam_mode");
+                clsExamOrder.strExamGroup = ReadString(clsRow, "exam_group");
+                clsExamOrder.strPerformedBy = ReadString(clsRow, "performed_by");
+                clsExamOrder.ePatientSource = ReadEnum<IHDEnumPatientSource>(clsRow, "patient_source");
+                clsExamOrder.strFacility = ReadString(clsRow, "facility");
+                clsExamOrder.dtReqDateTime = ReadDateTime(clsRow, "req_date_time");
+                clsExamOrder.strReqDept = ReadString(clsRow, "req_dept");
+                clsExamOrder.strReqPhysician = ReadString(clsRow, "req_physician");
+                clsExamOrder.strReqMemo = ReadString(clsRow, "req_memo");
+                clsExamOrder.dtScheduledDate = ReadDateTime(clsRow, "scheduled_date");
+                clsExamOrder.strNotice = ReadString(clsRow, "notice");
+                clsExamOrder.dCosts = ReadDouble(clsRow, "costs");
+                clsExamOrder.dCharges = ReadDouble(clsRow, "charges");
+                clsExamOrder.strInpNo = ReadString(clsRow, "inp_no");
+                clsExamOrder.strName = ReadString(clsRow, "name");
+                clsExamOrder.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+                clsExamOrder.strSex = ReadString(clsRow, "sex");
+                clsExamOrder.strBirthPlace = ReadString(clsRow, "birth_place");
+                clsExamOrder.strIdentity = ReadString(clsRow, "identity");
+                clsExamOrder.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsExamOrder.nVisitNo = ReadInt(clsRow, "visit_no");
+                clsExamOrder.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                clsExamOrder.strTreatProcess = ReadString(clsRow, "treat_process");
+                clsPatExamOrder = clsExamOrder;
             }
             return listRow.Count;
         }
@@ -78,7 +78,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int DeletePatExamAppoint(string strExamNo)
         {
-            return Execute(Sql("DELETE FROM exam_appoints WHERE exam_no = :exam_no").P("exam_no", strExamNo));
+            return Execute(Sql("DELETE FROM exam_appoints WHERE exam_no = :exam_no").SetParam("exam_no", strExamNo));
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int ExistExamAppoint(string strExamNo)
         {
-            return System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM exam_appoints WHERE exam_no = :exam_no").P("exam_no", strExamNo)));
+            return System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM exam_appoints WHERE exam_no = :exam_no").SetParam("exam_no", strExamNo)));
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int UpdateExamAppointsStatus(string strExamNo, string strStatus)
         {
-            return Execute(Sql("UPDATE exam_appoints SET result_status = ascii(:status) WHERE exam_no = :exam_no").P("status", strStatus).P("exam_no", strExamNo));
+            return Execute(Sql("UPDATE exam_appoints SET result_status = ascii(:status) WHERE exam_no = :exam_no").SetParam("status", strStatus).SetParam("exam_no", strExamNo));
         }
 
         /// <summary>
@@ -103,9 +103,9 @@ namespace DataDeal.IHDExamInfo
         public int GetExamAppointStatusList(IHDExamNoList clsListExamNo, IHDExamResultStatusInfoList clsList)
         {
             if (clsListExamNo.Count == 0) return 0;
-            ISQLQuery q = Sql("SELECT exam_no, result_status FROM exam_appoints WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
-            q.SetParameterList("exam_nos", clsListExamNo);
-            return Fill(clsList, q, r => new IHDExamResultStatusInfo { strExamNo = S(r, "exam_no"), eResultStatus = E<IHDEnumResultStatus>(r, "result_status") });
+            ISQLQuery clsQuery = Sql("SELECT exam_no, result_status FROM exam_appoints WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
+            clsQuery.SetParameterList("exam_nos", clsListExamNo);
+            return Fill(clsList, clsQuery, clsRow => new IHDExamResultStatusInfo { strExamNo = ReadString(clsRow, "exam_no"), eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status") });
         }
 
         /// <summary>
@@ -120,21 +120,21 @@ namespace DataDeal.IHDExamInfo
             if (clsQry.dtStartDate != null) sb.Append(" AND m.scheduled_date >= :start_date");
             if (clsQry.dtEndDate != null) sb.Append(" AND m.scheduled_date <= :end_date");
             if (!string.IsNullOrEmpty(clsQry.strPatientSource)) sb.Append(" AND m.patient_source = ascii(:patient_source)");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY m.scheduled_date, m.exam_no").ToString());
-            if (clsQry.strWardCode != null) q.P("ward_code", clsQry.strWardCode);
-            if (clsQry.strstrDoctorName != null) q.P("doctor", clsQry.strstrDoctorName);
-            if (clsQry.dtStartDate != null) q.P("start_date", clsQry.dtStartDate);
-            if (clsQry.dtEndDate != null) q.P("end_date", clsQry.dtEndDate);
-            if (!string.IsNullOrEmpty(clsQry.strPatientSource)) q.P("patient_source", clsQry.strPatientSource);
-            return Fill(clsList, q, r => new IHDMessageInfo
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.scheduled_date, m.exam_no").ToString());
+            if (clsQry.strWardCode != null) clsQuery.SetParam("ward_code", clsQry.strWardCode);
+            if (clsQry.strstrDoctorName != null) clsQuery.SetParam("doctor", clsQry.strstrDoctorName);
+            if (clsQry.dtStartDate != null) clsQuery.SetParam("start_date", clsQry.dtStartDate);
+            if (clsQry.dtEndDate != null) clsQuery.SetParam("end_date", clsQry.dtEndDate);
+            if (!string.IsNullOrEmpty(clsQry.strPatientSource)) clsQuery.SetParam("patient_source", clsQry.strPatientSource);
+            return Fill(clsList, clsQuery, clsRow => new IHDMessageInfo
             {
-                strExamNo = S(r, "exam_no"),
-                strPatientId = S(r, "patient_id"),
-                strPatientName = S(r, "name"),
-                strExamClass = S(r, "exam_class"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                strStatus = S(r, "status"),
-                dtScheduledDate = DT(r, "scheduled_date")
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strPatientId = ReadString(clsRow, "patient_id"),
+                strPatientName = ReadString(clsRow, "name"),
+                strExamClass = ReadString(clsRow, "exam_class"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                strStatus = ReadString(clsRow, "status"),
+                dtScheduledDate = ReadDateTime(clsRow, "scheduled_date")
             });
         }
 

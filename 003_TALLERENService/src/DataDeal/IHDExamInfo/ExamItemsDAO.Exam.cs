@@ -11,8 +11,8 @@ namespace DataDeal.IHDExamInfo
         {
             return Execute(Sql("INSERT INTO exam_items (exam_no, exam_sub_class, exam_item_no, exam_item, exam_item_code, costs)"
                 + " VALUES (:exam_no, :exam_sub_class, :exam_item_no, :exam_item, :exam_item_code, :costs)")
-                .P("exam_no", clsItem.strExamNo).P("exam_sub_class", clsItem.strExamSubClass).P("exam_item_no", clsItem.nExamItemNo)
-                .P("exam_item", clsItem.strExamItem).P("exam_item_code", clsItem.strExamItemCode).P("costs", clsItem.dCosts));
+                .SetParam("exam_no", clsItem.strExamNo).SetParam("exam_sub_class", clsItem.strExamSubClass).SetParam("exam_item_no", clsItem.nExamItemNo)
+                .SetParam("exam_item", clsItem.strExamItem).SetParam("exam_item_code", clsItem.strExamItemCode).SetParam("costs", clsItem.dCosts));
         }
     }
 }

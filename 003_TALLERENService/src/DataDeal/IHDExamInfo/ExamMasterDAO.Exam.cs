@@ -18,64 +18,64 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetPatExamMaster(string strExamNo, ref IHDPatExamMaster clsPatExamMaster)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT " + COLUMNS + " FROM exam_master WHERE exam_no = :exam_no").P("exam_no", strExamNo));
+            IList<IDictionary> listRow = Select(Sql("SELECT " + COLUMNS + " FROM exam_master WHERE exam_no = :exam_no").SetParam("exam_no", strExamNo));
             if (listRow.Count > 0)
             {
-                IDictionary r = listRow[0];
-                IHDPatExamMaster m = clsPatExamMaster ?? new IHDPatExamMaster();
-                m.strExamNo = S(r, "exam_no");
-                m.ePriorityIndicator = E<IHDEnumPatExamAppoPriIndi>(r, "priority_indicator");
-                m.chLocalIDClass = C(r, "local_id_class");
-                m.strPatientLocalID = S(r, "patient_local_id");
-                m.strPatientID = S(r, "patient_id");
-                m.nVisitID = N(r, "visit_id");
-                m.clsPatBasicInfo.strPatientID = m.strPatientID;
-                m.clsPatBasicInfo.strName = S(r, "name");
-                m.clsPatBasicInfo.strSex = S(r, "sex");
-                m.clsPatBasicInfo.dtDateOfBirth = DT(r, "date_of_birth");
-                m.clsPatBasicInfo.strBirthPlace = S(r, "birth_place");
-                m.clsPatBasicInfo.strChargeType = S(r, "charge_type");
-                m.clsPatBasicInfo.strIdentity = S(r, "identity");
-                m.clsPatBasicInfo.strInpNo = S(r, "inp_no");
-                m.clsPatBasicInfo.strMailingAddress = S(r, "mailing_address");
-                m.clsPatBasicInfo.strZipCode = S(r, "zip_code");
-                m.clsPatBasicInfo.strPhoneNumberHome = S(r, "phone_number");
-                m.clsPatBasicInfo.strNamePhonetic = S(r, "name_phonetic");
-                m.strExamClass = S(r, "exam_class");
-                m.strExamSubClass = S(r, "exam_sub_class");
-                m.dtSpmRecvedDate = DT(r, "spm_recved_date");
-                m.strExamReason = S(r, "exam_reason");
-                m.strClinSymp = S(r, "clin_symp");
-                m.strPhysSign = S(r, "phys_sign");
-                m.strRelevantLabTest = S(r, "relevant_lab_test");
-                m.strRelevantDiag = S(r, "relevant_diag");
-                m.strClinDiag = S(r, "clin_diag");
-                m.eExamMode = E<IHDEnumExamMode>(r, "exam_mode");
-                m.strExamGroup = S(r, "exam_group");
-                m.strDevice = S(r, "device");
-                m.strPerformedBy = S(r, "performed_by");
-                m.ePatientSource = E<IHDEnumPatientSource>(r, "patient_source");
-                m.strFacility = S(r, "facility");
-                m.dtReqDateTime = DT(r, "req_date_time");
-                m.strReqDept = S(r, "req_dept");
-                m.strReqPhysician = S(r, "req_physician");
-                m.strReqMemo = S(r, "req_memo");
-                m.dtScheduledDate = DT(r, "scheduled_date");
-                m.strNotice = S(r, "notice");
-                m.dtExamDateTime = DT(r, "exam_date_time");
-                m.dtReportDateTime = DT(r, "report_date_time");
-                m.strTechnician = S(r, "technician");
-                m.strReporter = S(r, "reporter");
-                m.strVerifier = S(r, "verifier");
-                m.eResultStatus = E<IHDEnumResultStatus>(r, "result_status");
-                m.dCosts = D(r, "costs");
-                m.dCharges = D(r, "charges");
-                m.nChargeIndicator = N(r, "charge_indicator");
-                m.dtVisitDate = DT(r, "visit_date");
-                m.nVisitNo = N(r, "visit_no");
-                m.strErrorComment = S(r, "error_comment");
-                m.strTreatProcess = S(r, "treat_process");
-                clsPatExamMaster = m;
+                IDictionary clsRow = listRow[0];
+                IHDPatExamMaster clsExamMaster = clsPatExamMaster ?? new IHDPatExamMaster();
+                clsExamMaster.strExamNo = ReadString(clsRow, "exam_no");
+                clsExamMaster.ePriorityIndicator = ReadEnum<IHDEnumPatExamAppoPriIndi>(clsRow, "priority_indicator");
+                clsExamMaster.chLocalIDClass = ReadChar(clsRow, "local_id_class");
+                clsExamMaster.strPatientLocalID = ReadString(clsRow, "patient_local_id");
+                clsExamMaster.strPatientID = ReadString(clsRow, "patient_id");
+                clsExamMaster.nVisitID = ReadInt(clsRow, "visit_id");
+                clsExamMaster.clsPatBasicInfo.strPatientID = clsExamMaster.strPatientID;
+                clsExamMaster.clsPatBasicInfo.strName = ReadString(clsRow, "name");
+                clsExamMaster.clsPatBasicInfo.strSex = ReadString(clsRow, "sex");
+                clsExamMaster.clsPatBasicInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsExamMaster.clsPatBasicInfo.strBirthPlace = ReadString(clsRow, "birth_place");
+                clsExamMaster.clsPatBasicInfo.strChargeType = ReadString(clsRow, "charge_type");
+                clsExamMaster.clsPatBasicInfo.strIdentity = ReadString(clsRow, "identity");
+                clsExamMaster.clsPatBasicInfo.strInpNo = ReadString(clsRow, "inp_no");
+                clsExamMaster.clsPatBasicInfo.strMailingAddress = ReadString(clsRow, "mailing_address");
+                clsExamMaster.clsPatBasicInfo.strZipCode = ReadString(clsRow, "zip_code");
+                clsExamMaster.clsPatBasicInfo.strPhoneNumberHome = ReadString(clsRow, "phone_number");
+                clsExamMaster.clsPatBasicInfo.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+                clsExamMaster.strExamClass = ReadString(clsRow, "exam_class");
+                clsExamMaster.strExamSubClass = ReadString(clsRow, "exam_sub_class");
+                clsExamMaster.dtSpmRecvedDate = ReadDateTime(clsRow, "spm_recved_date");
+                clsExamMaster.strExamReason = ReadString(clsRow, "exam_reason");
+                clsExamMaster.strClinSymp = ReadString(clsRow, "clin_symp");
+                clsExamMaster.strPhysSign = ReadString(clsRow, "phys_sign");
+                clsExamMaster.strRelevantLabTest = ReadString(clsRow, "relevant_lab_test");
+                clsExamMaster.strRelevantDiag = ReadString(clsRow, "relevant_diag");
+                clsExamMaster.strClinDiag = ReadString(clsRow, "clin_diag");
+                clsExamMaster.eExamMode = ReadEnum<IHDEnumExamMode>(clsRow, "exam_mode");
+                clsExamMaster.strExamGroup = ReadString(clsRow, "exam_group");
+                clsExamMaster.strDevice = ReadString(clsRow, "device");
+                clsExamMaster.strPerformedBy = ReadString(clsRow, "performed_by");
+                clsExamMaster.ePatientSource = ReadEnum<IHDEnumPatientSource>(clsRow, "patient_source");
+                clsExamMaster.strFacility = ReadString(clsRow, "facility");
+                clsExamMaster.dtReqDateTime = ReadDateTime(clsRow, "req_date_time");
+                clsExamMaster.strReqDept = ReadString(clsRow, "req_dept");
+                clsExamMaster.strReqPhysician = ReadString(clsRow, "req_physician");
+                clsExamMaster.strReqMemo = ReadString(clsRow, "req_memo");
+                clsExamMaster.dtScheduledDate = ReadDateTime(clsRow, "scheduled_date");
+                clsExamMaster.strNotice = ReadString(clsRow, "notice");
+                clsExamMaster.dtExamDateTime = ReadDateTime(clsRow, "exam_date_time");
+                clsExamMaster.dtReportDateTime = ReadDateTime(clsRow, "report_date_time");
+                clsExamMaster.strTechnician = ReadString(clsRow, "technician");
+                clsExamMaster.strReporter = ReadString(clsRow, "reporter");
+                clsExamMaster.strVerifier = ReadString(clsRow, "verifier");
+                clsExamMaster.eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status");
+                clsExamMaster.dCosts = ReadDouble(clsRow, "costs");
+                clsExamMaster.dCharges = ReadDouble(clsRow, "charges");
+                clsExamMaster.nChargeIndicator = ReadInt(clsRow, "charge_indicator");
+                clsExamMaster.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                clsExamMaster.nVisitNo = ReadInt(clsRow, "visit_no");
+                clsExamMaster.strErrorComment = ReadString(clsRow, "error_comment");
+                clsExamMaster.strTreatProcess = ReadString(clsRow, "treat_process");
+                clsPatExamMaster = clsExamMaster;
             }
             return listRow.Count;
         }
@@ -83,23 +83,23 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 设定检查主记录各列的参数（参数名同列名）
         /// </summary>
-        internal static ISQLQuery Bind(ISQLQuery q, IHDPatExamMaster m)
+        internal static ISQLQuery Bind(ISQLQuery clsQuery, IHDPatExamMaster clsPatExamMaster)
         {
-            IHDPatBasicInfo b = m.clsPatBasicInfo ?? new IHDPatBasicInfo();
-            return q.P("exam_no", m.strExamNo).P("priority_indicator", m.ePriorityIndicator).P("local_id_class", m.chLocalIDClass)
-                .P("patient_local_id", m.strPatientLocalID).P("patient_id", m.strPatientID).P("visit_id", m.nVisitID).P("name", b.strName)
-                .P("sex", b.strSex).P("date_of_birth", b.dtDateOfBirth).P("birth_place", b.strBirthPlace).P("charge_type", b.strChargeType)
-                .P("identity", b.strIdentity).P("inp_no", b.strInpNo).P("mailing_address", b.strMailingAddress).P("zip_code", b.strZipCode)
-                .P("phone_number", b.strPhoneNumberHome).P("name_phonetic", b.strNamePhonetic).P("exam_class", m.strExamClass)
-                .P("exam_sub_class", m.strExamSubClass).P("spm_recved_date", m.dtSpmRecvedDate).P("exam_reason", m.strExamReason)
-                .P("clin_symp", m.strClinSymp).P("phys_sign", m.strPhysSign).P("relevant_lab_test", m.strRelevantLabTest)
-                .P("relevant_diag", m.strRelevantDiag).P("clin_diag", m.strClinDiag).P("exam_mode", m.eExamMode).P("exam_group", m.strExamGroup)
-                .P("device", m.strDevice).P("performed_by", m.strPerformedBy).P("patient_source", m.ePatientSource).P("facility", m.strFacility)
-                .P("req_date_time", m.dtReqDateTime).P("req_dept", m.strReqDept).P("req_physician", m.strReqPhysician).P("req_memo", m.strReqMemo)
-                .P("scheduled_date", m.dtScheduledDate).P("notice", m.strNotice).P("exam_date_time", m.dtExamDateTime)
-                .P("report_date_time", m.dtReportDateTime).P("technician", m.strTechnician).P("reporter", m.strReporter).P("verifier", m.strVerifier)
-                .P("result_status", m.eResultStatus).P("costs", m.dCosts).P("charges", m.dCharges).P("charge_indicator", m.nChargeIndicator)
-                .P("visit_date", m.dtVisitDate).P("visit_no", m.nVisitNo).P("error_comment", m.strErrorComment).P("treat_process", m.strTreatProcess);
+            IHDPatBasicInfo clsBasicInfo = clsPatExamMaster.clsPatBasicInfo ?? new IHDPatBasicInfo();
+            return clsQuery.SetParam("exam_no", clsPatExamMaster.strExamNo).SetParam("priority_indicator", clsPatExamMaster.ePriorityIndicator).SetParam("local_id_class", clsPatExamMaster.chLocalIDClass)
+                .SetParam("patient_local_id", clsPatExamMaster.strPatientLocalID).SetParam("patient_id", clsPatExamMaster.strPatientID).SetParam("visit_id", clsPatExamMaster.nVisitID).SetParam("name", clsBasicInfo.strName)
+                .SetParam("sex", clsBasicInfo.strSex).SetParam("date_of_birth", clsBasicInfo.dtDateOfBirth).SetParam("birth_place", clsBasicInfo.strBirthPlace).SetParam("charge_type", clsBasicInfo.strChargeType)
+                .SetParam("identity", clsBasicInfo.strIdentity).SetParam("inp_no", clsBasicInfo.strInpNo).SetParam("mailing_address", clsBasicInfo.strMailingAddress).SetParam("zip_code", clsBasicInfo.strZipCode)
+                .SetParam("phone_number", clsBasicInfo.strPhoneNumberHome).SetParam("name_phonetic", clsBasicInfo.strNamePhonetic).SetParam("exam_class", clsPatExamMaster.strExamClass)
+                .SetParam("exam_sub_class", clsPatExamMaster.strExamSubClass).SetParam("spm_recved_date", clsPatExamMaster.dtSpmRecvedDate).SetParam("exam_reason", clsPatExamMaster.strExamReason)
+                .SetParam("clin_symp", clsPatExamMaster.strClinSymp).SetParam("phys_sign", clsPatExamMaster.strPhysSign).SetParam("relevant_lab_test", clsPatExamMaster.strRelevantLabTest)
+                .SetParam("relevant_diag", clsPatExamMaster.strRelevantDiag).SetParam("clin_diag", clsPatExamMaster.strClinDiag).SetParam("exam_mode", clsPatExamMaster.eExamMode).SetParam("exam_group", clsPatExamMaster.strExamGroup)
+                .SetParam("device", clsPatExamMaster.strDevice).SetParam("performed_by", clsPatExamMaster.strPerformedBy).SetParam("patient_source", clsPatExamMaster.ePatientSource).SetParam("facility", clsPatExamMaster.strFacility)
+                .SetParam("req_date_time", clsPatExamMaster.dtReqDateTime).SetParam("req_dept", clsPatExamMaster.strReqDept).SetParam("req_physician", clsPatExamMaster.strReqPhysician).SetParam("req_memo", clsPatExamMaster.strReqMemo)
+                .SetParam("scheduled_date", clsPatExamMaster.dtScheduledDate).SetParam("notice", clsPatExamMaster.strNotice).SetParam("exam_date_time", clsPatExamMaster.dtExamDateTime)
+                .SetParam("report_date_time", clsPatExamMaster.dtReportDateTime).SetParam("technician", clsPatExamMaster.strTechnician).SetParam("reporter", clsPatExamMaster.strReporter).SetParam("verifier", clsPatExamMaster.strVerifier)
+                .SetParam("result_status", clsPatExamMaster.eResultStatus).SetParam("costs", clsPatExamMaster.dCosts).SetParam("charges", clsPatExamMaster.dCharges).SetParam("charge_indicator", clsPatExamMaster.nChargeIndicator)
+                .SetParam("visit_date", clsPatExamMaster.dtVisitDate).SetParam("visit_no", clsPatExamMaster.nVisitNo).SetParam("error_comment", clsPatExamMaster.strErrorComment).SetParam("treat_process", clsPatExamMaster.strTreatProcess);
         }
 
         /// <summary>
@@ -116,9 +116,9 @@ namespace DataDeal.IHDExamInfo
         public int UpdatePatExamMaster(IHDPatExamMaster clsPatExamMaster)
         {
             List<string> listSet = new List<string>();
-            foreach (string c in COLUMNS.Split(','))
+            foreach (string strColumn in COLUMNS.Split(','))
             {
-                if (c.Trim() != "exam_no") listSet.Add(c.Trim() + " = :" + c.Trim());
+                if (strColumn.Trim() != "exam_no") listSet.Add(strColumn.Trim() + " = :" + strColumn.Trim());
             }
             return Execute(Bind(Sql("UPDATE exam_master SET " + string.Join(", ", listSet) + " WHERE exam_no = :exam_no"), clsPatExamMaster));
         }
@@ -129,7 +129,7 @@ namespace DataDeal.IHDExamInfo
         public int UpdateExamOrderStatusByExamNo(string strExamNo, IHDEnumResultStatus eResultStatus)
         {
             return Execute(Sql("UPDATE exam_master SET result_status = :result_status WHERE exam_no = :exam_no")
-                .P("result_status", eResultStatus).P("exam_no", strExamNo));
+                .SetParam("result_status", eResultStatus).SetParam("exam_no", strExamNo));
         }
 
         /// <summary>
@@ -138,9 +138,9 @@ namespace DataDeal.IHDExamInfo
         public int GetExamResultStatusList(IHDExamNoList clsListExamNo, IHDExamResultStatusInfoList clsListExamResultStatusInfo)
         {
             if (clsListExamNo.Count == 0) return 0;
-            ISQLQuery q = Sql("SELECT exam_no, result_status FROM exam_master WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
-            q.SetParameterList("exam_nos", clsListExamNo);
-            return Fill(clsListExamResultStatusInfo, q, r => new IHDExamResultStatusInfo { strExamNo = S(r, "exam_no"), eResultStatus = E<IHDEnumResultStatus>(r, "result_status") });
+            ISQLQuery clsQuery = Sql("SELECT exam_no, result_status FROM exam_master WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
+            clsQuery.SetParameterList("exam_nos", clsListExamNo);
+            return Fill(clsListExamResultStatusInfo, clsQuery, clsRow => new IHDExamResultStatusInfo { strExamNo = ReadString(clsRow, "exam_no"), eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status") });
         }
     }
 }

@@ -14,13 +14,13 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 设定检查项目明细各列的参数
         /// </summary>
-        private static ISQLQuery Bind(ISQLQuery q, IHDExamMasterItems i)
+        private static ISQLQuery Bind(ISQLQuery clsQuery, IHDExamMasterItems clsExamMasterItems)
         {
-            return q.P("serial_no", i.lSerialNo).P("exam_no", i.strExamNo).P("exam_sub_class", i.strExamSubClass).P("exam_item", i.strExamItem)
-                .P("exam_item_code", i.strExamItemCode).P("patient_local_id", i.strPatientLocalID).P("dicom_modality", i.strDicomModality)
-                .P("device", i.strDevice).P("scheduled_date", i.dtScheduledDate).P("notice", i.strNotice).P("exam_date_time", i.dtExamDateTime)
-                .P("report_date_time", i.dtReportDateTime).P("technician", i.strTechnician).P("reporter", i.strReporter).P("verifier", i.strVerifier)
-                .P("report_no", i.lReportNo).P("result_status", i.eResultStatus).P("costs", i.dCosts).P("item_id", i.strItemID);
+            return clsQuery.SetParam("serial_no", clsExamMasterItems.lSerialNo).SetParam("exam_no", clsExamMasterItems.strExamNo).SetParam("exam_sub_class", clsExamMasterItems.strExamSubClass).SetParam("exam_item", clsExamMasterItems.strExamItem)
+                .SetParam("exam_item_code", clsExamMasterItems.strExamItemCode).SetParam("patient_local_id", clsExamMasterItems.strPatientLocalID).SetParam("dicom_modality", clsExamMasterItems.strDicomModality)
+                .SetParam("device", clsExamMasterItems.strDevice).SetParam("scheduled_date", clsExamMasterItems.dtScheduledDate).SetParam("notice", clsExamMasterItems.strNotice).SetParam("exam_date_time", clsExamMasterItems.dtExamDateTime)
+                .SetParam("report_date_time", clsExamMasterItems.dtReportDateTime).SetParam("technician", clsExamMasterItems.strTechnician).SetParam("reporter", clsExamMasterItems.strReporter).SetParam("verifier", clsExamMasterItems.strVerifier)
+                .SetParam("report_no", clsExamMasterItems.lReportNo).SetParam("result_status", clsExamMasterItems.eResultStatus).SetParam("costs", clsExamMasterItems.dCosts).SetParam("item_id", clsExamMasterItems.strItemID);
         }
 
         /// <summary>
@@ -50,10 +50,10 @@ namespace DataDeal.IHDExamInfo
             StringBuilder sb = new StringBuilder("DELETE FROM exam_master_items WHERE exam_no = :exam_no");
             if (clsItemQry.strItemID != null) sb.Append(" AND item_id = :item_id");
             if (clsItemQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
-            ISQLQuery q = Sql(sb.ToString()).P("exam_no", clsItemQry.strExamNo);
-            if (clsItemQry.strItemID != null) q.P("item_id", clsItemQry.strItemID);
-            if (clsItemQry.strPatientLocalID != null) q.P("patient_local_id", clsItemQry.strPatientLocalID);
-            return Execute(q);
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("exam_no", clsItemQry.strExamNo);
+            if (clsItemQry.strItemID != null) clsQuery.SetParam("item_id", clsItemQry.strItemID);
+            if (clsItemQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsItemQry.strPatientLocalID);
+            return Execute(clsQuery);
         }
     }
 }

@@ -8,10 +8,10 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 设定模板项目各列的参数
         /// </summary>
-        private static ISQLQuery Bind(ISQLQuery q, IHDExamTemplateItem i)
+        private static ISQLQuery Bind(ISQLQuery clsQuery, IHDExamTemplateItem clsExamTemplateItem)
         {
-            return q.P("exam_template_id", i.lExamTemplateID).P("exam_item_no", i.nExamItemNo).P("exam_item_code", i.strExamItemCode)
-                .P("exam_item_name", i.strExamItemName).P("exam_subclass_name", i.strExamSubclassName);
+            return clsQuery.SetParam("exam_template_id", clsExamTemplateItem.lExamTemplateID).SetParam("exam_item_no", clsExamTemplateItem.nExamItemNo).SetParam("exam_item_code", clsExamTemplateItem.strExamItemCode)
+                .SetParam("exam_item_name", clsExamTemplateItem.strExamItemName).SetParam("exam_subclass_name", clsExamTemplateItem.strExamSubclassName);
         }
 
         /// <summary>
@@ -19,13 +19,13 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamTemplateItemList(long lExamTemplateID, IHDExamTemplateItemList clsList)
         {
-            return Fill(clsList, Sql("SELECT * FROM exam_template_items WHERE exam_template_id = :id ORDER BY exam_item_no").P("id", lExamTemplateID), r => new IHDExamTemplateItem
+            return Fill(clsList, Sql("SELECT * FROM exam_template_items WHERE exam_template_id = :id ORDER BY exam_item_no").SetParam("id", lExamTemplateID), clsRow => new IHDExamTemplateItem
             {
-                lExamTemplateID = L(r, "exam_template_id"),
-                nExamItemNo = N(r, "exam_item_no"),
-                strExamItemCode = S(r, "exam_item_code"),
-                strExamItemName = S(r, "exam_item_name"),
-                strExamSubclassName = S(r, "exam_subclass_name")
+                lExamTemplateID = ReadLong(clsRow, "exam_template_id"),
+                nExamItemNo = ReadInt(clsRow, "exam_item_no"),
+                strExamItemCode = ReadString(clsRow, "exam_item_code"),
+                strExamItemName = ReadString(clsRow, "exam_item_name"),
+                strExamSubclassName = ReadString(clsRow, "exam_subclass_name")
             });
         }
 
@@ -43,9 +43,9 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int MergeExamTemplateItem(IHDExamTemplateItem clsItem)
         {
-            int n = Execute(Bind(Sql("UPDATE exam_template_items SET exam_item_code = :exam_item_code, exam_item_name = :exam_item_name,"
+            int nCount = Execute(Bind(Sql("UPDATE exam_template_items SET exam_item_code = :exam_item_code, exam_item_name = :exam_item_name,"
                 + " exam_subclass_name = :exam_subclass_name WHERE exam_template_id = :exam_template_id AND exam_item_no = :exam_item_no"), clsItem));
-            return n > 0 ? n : InsertExamTemplateItem(clsItem);
+            return nCount > 0 ? nCount : InsertExamTemplateItem(clsItem);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int DeleteExamTemplateItem(long lExamTemplateID)
         {
-            return Execute(Sql("DELETE FROM exam_template_items WHERE exam_template_id = :id").P("id", lExamTemplateID));
+            return Execute(Sql("DELETE FROM exam_template_items WHERE exam_template_id = :id").SetParam("id", lExamTemplateID));
         }
     }
 }

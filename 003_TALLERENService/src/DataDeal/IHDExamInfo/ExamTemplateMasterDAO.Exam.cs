@@ -13,13 +13,13 @@ namespace DataDeal.IHDExamInfo
         /// <summary>
         /// 设定检查模板各列的参数
         /// </summary>
-        private static ISQLQuery Bind(ISQLQuery q, IHDExamTemplate t)
+        private static ISQLQuery Bind(ISQLQuery clsQuery, IHDExamTemplate clsExamTemplate)
         {
-            return q.P("exam_template_id", t.lExamTemplateID).P("exam_template_name", t.strExamTemplateName).P("exam_class_name", t.strExamClassName)
-                .P("create_dept", t.strCreateDept).P("create_doctor", t.strCreateDoctor).P("create_date", t.dtCreateDate).P("exam_reason", t.strExamReason)
-                .P("clinic_symptom", t.strClinicSymptom).P("physical_sign", t.strPhysicalSign).P("clinic_diagnose", t.strClinicDiagnose)
-                .P("relavant_diagnose", t.strRelavantDiagnose).P("relavant_lab_test", t.strRelavantLabTest).P("require_memo", t.strRequireMemo)
-                .P("urgency", t.lUrgency).P("perform_dept_code", t.strPerformDeptCode);
+            return clsQuery.SetParam("exam_template_id", clsExamTemplate.lExamTemplateID).SetParam("exam_template_name", clsExamTemplate.strExamTemplateName).SetParam("exam_class_name", clsExamTemplate.strExamClassName)
+                .SetParam("create_dept", clsExamTemplate.strCreateDept).SetParam("create_doctor", clsExamTemplate.strCreateDoctor).SetParam("create_date", clsExamTemplate.dtCreateDate).SetParam("exam_reason", clsExamTemplate.strExamReason)
+                .SetParam("clinic_symptom", clsExamTemplate.strClinicSymptom).SetParam("physical_sign", clsExamTemplate.strPhysicalSign).SetParam("clinic_diagnose", clsExamTemplate.strClinicDiagnose)
+                .SetParam("relavant_diagnose", clsExamTemplate.strRelavantDiagnose).SetParam("relavant_lab_test", clsExamTemplate.strRelavantLabTest).SetParam("require_memo", clsExamTemplate.strRequireMemo)
+                .SetParam("urgency", clsExamTemplate.lUrgency).SetParam("perform_dept_code", clsExamTemplate.strPerformDeptCode);
         }
 
         /// <summary>
@@ -27,10 +27,10 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int ExistsExamTemplate(string strCreateDept, string strExamTemplateName, ref bool bExist)
         {
-            int n = System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM exam_template_master WHERE create_dept = :create_dept AND exam_template_name = :name")
-                .P("create_dept", strCreateDept).P("name", strExamTemplateName)));
-            bExist = n > 0;
-            return n;
+            int nCount = System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM exam_template_master WHERE create_dept = :create_dept AND exam_template_name = :name")
+                .SetParam("create_dept", strCreateDept).SetParam("name", strExamTemplateName)));
+            bExist = nCount > 0;
+            return nCount;
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int UpdateExamTemplateMasterName(long lExamTemplateID, string strExamTemplateName)
         {
-            return Execute(Sql("UPDATE exam_template_master SET exam_template_name = :name WHERE exam_template_id = :id").P("name", strExamTemplateName).P("id", lExamTemplateID));
+            return Execute(Sql("UPDATE exam_template_master SET exam_template_name = :name WHERE exam_template_id = :id").SetParam("name", strExamTemplateName).SetParam("id", lExamTemplateID));
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int DeleteExamTemplateMaster(long lExamTemplateID)
         {
-            return Execute(Sql("DELETE FROM exam_template_master WHERE exam_template_id = :id").P("id", lExamTemplateID));
+            return Execute(Sql("DELETE FROM exam_template_master WHERE exam_template_id = :id").SetParam("id", lExamTemplateID));
         }
     }
 }

@@ -15,16 +15,16 @@ namespace DataDeal.IHDExamInfo
         public int SearchPatExamBillItemsByItemCode(string strExamItemCode, IHDExamBillItemsList clsList)
         {
             return Fill(clsList, Sql("SELECT c.charge_item_no, chr(c.charge_item_class) AS item_class, c.charge_item_code, c.charge_item_spec, c.units, c.amount,"
-                + " p.item_name, p.price" + CHARGES + " ORDER BY c.charge_item_no").P("item_code", strExamItemCode), r => new IHDExamBillItems
+                + " p.item_name, p.price" + CHARGES + " ORDER BY c.charge_item_no").SetParam("item_code", strExamItemCode), clsRow => new IHDExamBillItems
                 {
-                    nChargeItemNo = N(r, "charge_item_no"),
-                    chItemClass = C(r, "item_class"),
-                    strItemCode = S(r, "charge_item_code"),
-                    strItemSpec = S(r, "charge_item_spec"),
-                    strUnits = S(r, "units"),
-                    dAmount = D(r, "amount"),
-                    strItemName = S(r, "item_name"),
-                    dCosts = D(r, "price")
+                    nChargeItemNo = ReadInt(clsRow, "charge_item_no"),
+                    chItemClass = ReadChar(clsRow, "item_class"),
+                    strItemCode = ReadString(clsRow, "charge_item_code"),
+                    strItemSpec = ReadString(clsRow, "charge_item_spec"),
+                    strUnits = ReadString(clsRow, "units"),
+                    dAmount = ReadDouble(clsRow, "amount"),
+                    strItemName = ReadString(clsRow, "item_name"),
+                    dCosts = ReadDouble(clsRow, "price")
                 });
         }
 
@@ -33,9 +33,9 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamBillItemsCostsByItemCode(string strExamItemCode, ref double? dCosts)
         {
-            IDictionary r = Select(Sql("SELECT COUNT(*) AS n, SUM(p.price * c.amount) AS costs" + CHARGES).P("item_code", strExamItemCode))[0];
-            dCosts = D(r, "costs");
-            return N(r, "n").Value;
+            IDictionary clsRow = Select(Sql("SELECT COUNT(*) AS n, SUM(p.price * c.amount) AS costs" + CHARGES).SetParam("item_code", strExamItemCode))[0];
+            dCosts = ReadDouble(clsRow, "costs");
+            return ReadInt(clsRow, "n").Value;
         }
     }
 }

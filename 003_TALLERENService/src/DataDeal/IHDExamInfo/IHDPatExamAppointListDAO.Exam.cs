@@ -27,10 +27,10 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamOrderStatus(string strExamNo, ref IHDEnumResultStatus? eResultStatus)
         {
-            System.Collections.Generic.IList<System.Collections.IDictionary> listRow = Select(Sql("SELECT result_status FROM exam_master WHERE exam_no = :exam_no").P("exam_no", strExamNo));
+            System.Collections.Generic.IList<System.Collections.IDictionary> listRow = Select(Sql("SELECT result_status FROM exam_master WHERE exam_no = :exam_no").SetParam("exam_no", strExamNo));
             if (listRow.Count > 0)
             {
-                eResultStatus = E<IHDEnumResultStatus>(listRow[0], "result_status");
+                eResultStatus = ReadEnum<IHDEnumResultStatus>(listRow[0], "result_status");
             }
             return listRow.Count;
         }
@@ -51,16 +51,16 @@ namespace DataDeal.IHDExamInfo
             if (bStatus) sb.Append(" AND m.result_status IN (:states)");
             if (clsQry.strWardCode != null) sb.Append(" AND p.ward_code = :ward_code");
             if (clsQry.strDeptCode != null) sb.Append(" AND p.dept_code = :dept_code");
-            ISQLQuery q = Sql(sb.Append(strTail).ToString());
-            if (clsQry.nVisitID != null) q.P("visit_id", clsQry.nVisitID);
-            if (clsQry.strPatientID != null) q.P("patient_id", clsQry.strPatientID);
-            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0) q.SetParameterList("req_depts", clsQry.strListReqDept);
-            if (clsQry.dtScheduledDateTimeFrom != null) q.P("scheduled_from", clsQry.dtScheduledDateTimeFrom);
-            if (clsQry.dtScheduledDateTimeTo != null) q.P("scheduled_to", clsQry.dtScheduledDateTimeTo);
-            if (bStatus) q.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(e => (int)e));
-            if (clsQry.strWardCode != null) q.P("ward_code", clsQry.strWardCode);
-            if (clsQry.strDeptCode != null) q.P("dept_code", clsQry.strDeptCode);
-            return q;
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
+            if (clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0) clsQuery.SetParameterList("req_depts", clsQry.strListReqDept);
+            if (clsQry.dtScheduledDateTimeFrom != null) clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
+            if (clsQry.dtScheduledDateTimeTo != null) clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
+            if (bStatus) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            if (clsQry.strWardCode != null) clsQuery.SetParam("ward_code", clsQry.strWardCode);
+            if (clsQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsQry.strDeptCode);
+            return clsQuery;
         }
 
         /// <summary>
@@ -78,38 +78,38 @@ namespace DataDeal.IHDExamInfo
         public int Search(bool bAppoints, int nPageIndex, int nPageSize, ref int nPageCount, IHDPatExamAppointQry clsQry, IHDPatExamAppointList clsList)
         {
             string strTail = " ORDER BY m.scheduled_date, m.exam_no";
-            ISQLQuery q;
+            ISQLQuery clsQuery;
             if (nPageSize > 0)
             {
                 int nTotal = 0;
                 Count(bAppoints, clsQry, ref nTotal);
                 nPageCount = (nTotal + nPageSize - 1) / nPageSize;
-                q = Query("m.*, p.bed_no, d.dept_name", bAppoints, clsQry, strTail + " LIMIT :page_size OFFSET :page_offset");
-                q.P("page_size", nPageSize).P("page_offset", nPageIndex * nPageSize);
+                clsQuery = Query("m.*, p.bed_no, d.dept_name", bAppoints, clsQry, strTail + " LIMIT :page_size OFFSET :page_offset");
+                clsQuery.SetParam("page_size", nPageSize).SetParam("page_offset", nPageIndex * nPageSize);
             }
             else
             {
-                q = Query("m.*, p.bed_no, d.dept_name", bAppoints, clsQry, strTail);
+                clsQuery = Query("m.*, p.bed_no, d.dept_name", bAppoints, clsQry, strTail);
             }
             IHDPatExamDAO clsPatExamDAO = new IHDPatExamDAO(m_clsSession);
-            return Fill(clsList, q, r => new IHDPatExamAppoint
+            return Fill(clsList, clsQuery, clsRow => new IHDPatExamAppoint
             {
-                strExamNo = S(r, "exam_no"),
-                strReqDept = S(r, "req_dept"),
-                nBedNo = N(r, "bed_no"),
-                strPatientID = S(r, "patient_id"),
-                strInpNo = S(r, "inp_no"),
-                strName = S(r, "name"),
-                strSex = S(r, "sex"),
-                dtDateOfBirth = DT(r, "date_of_birth"),
-                strExamClass = S(r, "exam_class"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                dtReqDateTime = DT(r, "req_date_time"),
-                dtScheduledDate = DT(r, "scheduled_date"),
-                strDeptName = S(r, "dept_name"),
-                strNotice = S(r, "notice"),
-                eReultStatus = E<IHDEnumResultStatus>(r, "result_status"),
-                clsListExamItem = clsPatExamDAO.GetPatExamItems(S(r, "exam_no"))
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strReqDept = ReadString(clsRow, "req_dept"),
+                nBedNo = ReadInt(clsRow, "bed_no"),
+                strPatientID = ReadString(clsRow, "patient_id"),
+                strInpNo = ReadString(clsRow, "inp_no"),
+                strName = ReadString(clsRow, "name"),
+                strSex = ReadString(clsRow, "sex"),
+                dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth"),
+                strExamClass = ReadString(clsRow, "exam_class"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                dtReqDateTime = ReadDateTime(clsRow, "req_date_time"),
+                dtScheduledDate = ReadDateTime(clsRow, "scheduled_date"),
+                strDeptName = ReadString(clsRow, "dept_name"),
+                strNotice = ReadString(clsRow, "notice"),
+                eReultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status"),
+                clsListExamItem = clsPatExamDAO.GetPatExamItems(ReadString(clsRow, "exam_no"))
             });
         }
     }

@@ -14,14 +14,14 @@ namespace DataDeal.IHDExamInfo
         {
             IHDPatExamItemList list = new IHDPatExamItemList();
             Fill(list, Sql("SELECT exam_no, exam_sub_class, exam_item_no, exam_item, exam_item_code, costs FROM exam_items WHERE exam_no = :exam_no ORDER BY exam_item_no")
-                .P("exam_no", strExamNo), r => new IHDPatExamItem
+                .SetParam("exam_no", strExamNo), clsRow => new IHDPatExamItem
                 {
-                    strExamNo = S(r, "exam_no"),
-                    strExamSubClass = S(r, "exam_sub_class"),
-                    nExamItemNo = N(r, "exam_item_no"),
-                    strExamItem = S(r, "exam_item"),
-                    strExamItemCode = S(r, "exam_item_code"),
-                    dCosts = D(r, "costs")
+                    strExamNo = ReadString(clsRow, "exam_no"),
+                    strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                    nExamItemNo = ReadInt(clsRow, "exam_item_no"),
+                    strExamItem = ReadString(clsRow, "exam_item"),
+                    strExamItemCode = ReadString(clsRow, "exam_item_code"),
+                    dCosts = ReadDouble(clsRow, "costs")
                 });
             return list;
         }
@@ -43,49 +43,49 @@ namespace DataDeal.IHDExamInfo
             if (clsQry.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
             if (clsQry.strExamNO != null) sb.Append(" AND m.exam_no = :exam_no");
             if (clsQry.strName != null) sb.Append(" AND m.name = :name");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY m.exam_no").ToString());
-            if (clsQry.strPerformedBy != null) q.P("performed_by", clsQry.strPerformedBy);
-            if (clsQry.dtReqDateTimeFrom != null) q.P("req_from", clsQry.dtReqDateTimeFrom);
-            if (clsQry.dtReqDateTimeTo != null) q.P("req_to", clsQry.dtReqDateTimeTo);
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) q.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(e => (int)e));
-            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0) q.SetParameterList("charge_indicators", clsQry.eListChargeIndicator.ConvertAll(e => (int)e));
-            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0) q.SetParameterList("sources", clsQry.eListPatientSource.ConvertAll(e => (int)e));
-            if (clsQry.strPatientID != null) q.P("patient_id", clsQry.strPatientID);
-            if (clsQry.strExamNO != null) q.P("exam_no", clsQry.strExamNO);
-            if (clsQry.strName != null) q.P("name", clsQry.strName);
-            return Fill(clsList, q, r => new IHDExamOrder
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.exam_no").ToString());
+            if (clsQry.strPerformedBy != null) clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
+            if (clsQry.dtReqDateTimeFrom != null) clsQuery.SetParam("req_from", clsQry.dtReqDateTimeFrom);
+            if (clsQry.dtReqDateTimeTo != null) clsQuery.SetParam("req_to", clsQry.dtReqDateTimeTo);
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0) clsQuery.SetParameterList("charge_indicators", clsQry.eListChargeIndicator.ConvertAll(eValue => (int)eValue));
+            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0) clsQuery.SetParameterList("sources", clsQry.eListPatientSource.ConvertAll(eValue => (int)eValue));
+            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            if (clsQry.strExamNO != null) clsQuery.SetParam("exam_no", clsQry.strExamNO);
+            if (clsQry.strName != null) clsQuery.SetParam("name", clsQry.strName);
+            return Fill(clsList, clsQuery, clsRow => new IHDExamOrder
             {
-                strPatientID = S(r, "patient_id"),
-                strName = S(r, "name"),
-                strSex = S(r, "sex"),
-                dtBirthDate = DT(r, "date_of_birth"),
-                strIdentity = S(r, "identity"),
-                strChargeType = S(r, "charge_type"),
-                strInpNO = S(r, "inp_no"),
-                strDeptName = S(r, "dept_name"),
-                nBedNO = N(r, "bed_no"),
-                dtVisitDate = DT(r, "visit_date"),
-                nVisitNO = N(r, "visit_no"),
-                strExamNo = S(r, "exam_no"),
-                strClinDiag = S(r, "clin_diag"),
-                strPhysSign = S(r, "phys_sign"),
-                strClinSymp = S(r, "clin_symp"),
-                strRelevantLabTest = S(r, "relevant_lab_test"),
-                strRelevantDiag = S(r, "relevant_diag"),
-                strExamReason = S(r, "exam_reason"),
-                dtScheduledDateTime = DT(r, "scheduled_date"),
-                strNotice = S(r, "notice"),
-                eResultStatus = E<IHDEnumResultStatus>(r, "result_status"),
-                eChargeIndicator = E<IHDEnumChargeIndicator>(r, "charge_indicator"),
-                ePatientSource = E<IHDEnumPatientSource>(r, "patient_source"),
-                strExamClass = S(r, "exam_class"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                strReqDeptName = S(r, "req_dept_dict_name"),
-                strReqPhysician = S(r, "req_physician"),
-                dtReqDateTime = DT(r, "req_date_time"),
-                strReqMemo = S(r, "req_memo"),
-                nVisitId = N(r, "visit_id"),
-                clsListPatExamItem = GetPatExamItems(S(r, "exam_no"))
+                strPatientID = ReadString(clsRow, "patient_id"),
+                strName = ReadString(clsRow, "name"),
+                strSex = ReadString(clsRow, "sex"),
+                dtBirthDate = ReadDateTime(clsRow, "date_of_birth"),
+                strIdentity = ReadString(clsRow, "identity"),
+                strChargeType = ReadString(clsRow, "charge_type"),
+                strInpNO = ReadString(clsRow, "inp_no"),
+                strDeptName = ReadString(clsRow, "dept_name"),
+                nBedNO = ReadInt(clsRow, "bed_no"),
+                dtVisitDate = ReadDateTime(clsRow, "visit_date"),
+                nVisitNO = ReadInt(clsRow, "visit_no"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strClinDiag = ReadString(clsRow, "clin_diag"),
+                strPhysSign = ReadString(clsRow, "phys_sign"),
+                strClinSymp = ReadString(clsRow, "clin_symp"),
+                strRelevantLabTest = ReadString(clsRow, "relevant_lab_test"),
+                strRelevantDiag = ReadString(clsRow, "relevant_diag"),
+                strExamReason = ReadString(clsRow, "exam_reason"),
+                dtScheduledDateTime = ReadDateTime(clsRow, "scheduled_date"),
+                strNotice = ReadString(clsRow, "notice"),
+                eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status"),
+                eChargeIndicator = ReadEnum<IHDEnumChargeIndicator>(clsRow, "charge_indicator"),
+                ePatientSource = ReadEnum<IHDEnumPatientSource>(clsRow, "patient_source"),
+                strExamClass = ReadString(clsRow, "exam_class"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                strReqDeptName = ReadString(clsRow, "req_dept_dict_name"),
+                strReqPhysician = ReadString(clsRow, "req_physician"),
+                dtReqDateTime = ReadDateTime(clsRow, "req_date_time"),
+                strReqMemo = ReadString(clsRow, "req_memo"),
+                nVisitId = ReadInt(clsRow, "visit_id"),
+                clsListPatExamItem = GetPatExamItems(ReadString(clsRow, "exam_no"))
             });
         }
 
@@ -109,54 +109,54 @@ namespace DataDeal.IHDExamInfo
             if (clsQry.dtScheduledDateTimeTo != null) sb.Append(" AND i.scheduled_date <= :scheduled_to");
             if (clsQry.dtExamDateTimeFrom != null) sb.Append(" AND i.exam_date_time >= :exam_from");
             if (clsQry.dtExamDateTimeTo != null) sb.Append(" AND i.exam_date_time <= :exam_to");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY m.exam_no, i.serial_no").ToString());
-            if (clsQry.strPatientID != null) q.P("patient_id", clsQry.strPatientID);
-            if (clsQry.strExamNO != null) q.P("exam_no", clsQry.strExamNO);
-            if (clsQry.strName != null) q.P("name", clsQry.strName);
-            if (clsQry.strPerformedBy != null) q.P("performed_by", clsQry.strPerformedBy);
-            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0) q.SetParameterList("exam_classes", clsQry.strListExamClass);
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) q.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(e => (int)e));
-            if (clsQry.dtScheduledDateTimeFrom != null) q.P("scheduled_from", clsQry.dtScheduledDateTimeFrom);
-            if (clsQry.dtScheduledDateTimeTo != null) q.P("scheduled_to", clsQry.dtScheduledDateTimeTo);
-            if (clsQry.dtExamDateTimeFrom != null) q.P("exam_from", clsQry.dtExamDateTimeFrom);
-            if (clsQry.dtExamDateTimeTo != null) q.P("exam_to", clsQry.dtExamDateTimeTo);
-            return Fill(clsList, q, r => new IHDExamAppoint
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.exam_no, i.serial_no").ToString());
+            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            if (clsQry.strExamNO != null) clsQuery.SetParam("exam_no", clsQry.strExamNO);
+            if (clsQry.strName != null) clsQuery.SetParam("name", clsQry.strName);
+            if (clsQry.strPerformedBy != null) clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
+            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0) clsQuery.SetParameterList("exam_classes", clsQry.strListExamClass);
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            if (clsQry.dtScheduledDateTimeFrom != null) clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
+            if (clsQry.dtScheduledDateTimeTo != null) clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
+            if (clsQry.dtExamDateTimeFrom != null) clsQuery.SetParam("exam_from", clsQry.dtExamDateTimeFrom);
+            if (clsQry.dtExamDateTimeTo != null) clsQuery.SetParam("exam_to", clsQry.dtExamDateTimeTo);
+            return Fill(clsList, clsQuery, clsRow => new IHDExamAppoint
             {
-                strPatientID = S(r, "patient_id"),
-                strName = S(r, "name"),
-                strSex = S(r, "sex"),
-                dtBirthDate = DT(r, "date_of_birth"),
-                strIdentity = S(r, "identity"),
-                strChargeType = S(r, "charge_type"),
-                strInpNO = S(r, "inp_no"),
-                strDeptName = S(r, "dept_name"),
-                nBedNO = N(r, "bed_no"),
-                dtVisitDate = DT(r, "visit_date"),
-                nVisitNO = N(r, "visit_no"),
-                strExamNo = S(r, "exam_no"),
-                strClinDiag = S(r, "clin_diag"),
-                strPhysSign = S(r, "phys_sign"),
-                strClinSymp = S(r, "clin_symp"),
-                strRelevantLabTest = S(r, "relevant_lab_test"),
-                strRelevantDiag = S(r, "relevant_diag"),
-                strExamReason = S(r, "exam_reason"),
-                ePatientSource = E<IHDEnumPatientSource>(r, "patient_source"),
-                eChargeIndicator = E<IHDEnumChargeIndicator>(r, "charge_indicator"),
-                strExamClass = S(r, "exam_class"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                dCosts = D(r, "item_costs"),
-                strReqDeptName = S(r, "req_dept_dict_name"),
-                strReqPhysician = S(r, "req_physician"),
-                dtReqDateTime = DT(r, "req_date_time"),
-                strReqMemo = S(r, "req_memo"),
-                strPatientLocalID = S(r, "patient_local_id"),
-                strItemID = S(r, "item_id"),
-                strExamItem = S(r, "exam_item"),
-                dtScheduledDateTime = DT(r, "item_scheduled_date"),
-                strNotice = S(r, "item_notice"),
-                strTechnician = S(r, "item_technician"),
-                dtExamDateTime = DT(r, "item_exam_date_time"),
-                nVisitId = N(r, "visit_id")
+                strPatientID = ReadString(clsRow, "patient_id"),
+                strName = ReadString(clsRow, "name"),
+                strSex = ReadString(clsRow, "sex"),
+                dtBirthDate = ReadDateTime(clsRow, "date_of_birth"),
+                strIdentity = ReadString(clsRow, "identity"),
+                strChargeType = ReadString(clsRow, "charge_type"),
+                strInpNO = ReadString(clsRow, "inp_no"),
+                strDeptName = ReadString(clsRow, "dept_name"),
+                nBedNO = ReadInt(clsRow, "bed_no"),
+                dtVisitDate = ReadDateTime(clsRow, "visit_date"),
+                nVisitNO = ReadInt(clsRow, "visit_no"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strClinDiag = ReadString(clsRow, "clin_diag"),
+                strPhysSign = ReadString(clsRow, "phys_sign"),
+                strClinSymp = ReadString(clsRow, "clin_symp"),
+                strRelevantLabTest = ReadString(clsRow, "relevant_lab_test"),
+                strRelevantDiag = ReadString(clsRow, "relevant_diag"),
+                strExamReason = ReadString(clsRow, "exam_reason"),
+                ePatientSource = ReadEnum<IHDEnumPatientSource>(clsRow, "patient_source"),
+                eChargeIndicator = ReadEnum<IHDEnumChargeIndicator>(clsRow, "charge_indicator"),
+                strExamClass = ReadString(clsRow, "exam_class"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                dCosts = ReadDouble(clsRow, "item_costs"),
+                strReqDeptName = ReadString(clsRow, "req_dept_dict_name"),
+                strReqPhysician = ReadString(clsRow, "req_physician"),
+                dtReqDateTime = ReadDateTime(clsRow, "req_date_time"),
+                strReqMemo = ReadString(clsRow, "req_memo"),
+                strPatientLocalID = ReadString(clsRow, "patient_local_id"),
+                strItemID = ReadString(clsRow, "item_id"),
+                strExamItem = ReadString(clsRow, "exam_item"),
+                dtScheduledDateTime = ReadDateTime(clsRow, "item_scheduled_date"),
+                strNotice = ReadString(clsRow, "item_notice"),
+                strTechnician = ReadString(clsRow, "item_technician"),
+                dtExamDateTime = ReadDateTime(clsRow, "item_exam_date_time"),
+                nVisitId = ReadInt(clsRow, "visit_id")
             });
         }
 
@@ -182,48 +182,48 @@ namespace DataDeal.IHDExamInfo
             if (bOut && clsQry.nVisitNo != null) sb.Append(" AND m.visit_no = :visit_no");
             if (bIn && clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
             if (!string.IsNullOrEmpty(clsQry.strExamNo)) sb.Append(" AND m.exam_no = :exam_no");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).P("patient_id", clsQry.strPatID);
-            if (bOut && clsQry.dtVisitDate != null) q.P("visit_date", clsQry.dtVisitDate);
-            if (bOut && clsQry.nVisitNo != null) q.P("visit_no", clsQry.nVisitNo);
-            if (bIn && clsQry.nVisitID != null) q.P("visit_id", clsQry.nVisitID);
-            if (!string.IsNullOrEmpty(clsQry.strExamNo)) q.P("exam_no", clsQry.strExamNo);
-            return Fill(clsList, q, r => new IHDPatExam
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).SetParam("patient_id", clsQry.strPatID);
+            if (bOut && clsQry.dtVisitDate != null) clsQuery.SetParam("visit_date", clsQry.dtVisitDate);
+            if (bOut && clsQry.nVisitNo != null) clsQuery.SetParam("visit_no", clsQry.nVisitNo);
+            if (bIn && clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            if (!string.IsNullOrEmpty(clsQry.strExamNo)) clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            return Fill(clsList, clsQuery, clsRow => new IHDPatExam
             {
-                strName = S(r, "name"),
-                strPatientID = S(r, "patient_id"),
-                nVistiID = N(r, "visit_id"),
-                nVistiNO = N(r, "visit_no"),
-                dtVisitDate = DT(r, "visit_date"),
-                strStudyUID = bAppoints ? null : S(r, "study_uid"),
-                strExamClass = S(r, "exam_class"),
-                strReqPhysician = S(r, "req_physician"),
-                dtReqDateTime = DT(r, "req_date_time"),
-                strExamNo = S(r, "exam_no"),
-                strExamSubClass = S(r, "exam_sub_class"),
-                eResultStatus = E<IHDEnumResultStatus>(r, "result_status"),
-                strReporter = S(r, "reporter"),
-                dtReportDateTime = DT(r, "report_date_time"),
-                strTechnician = S(r, "technician"),
-                dtExamDateTime = DT(r, "exam_date_time"),
-                clsListPatExamItem = GetPatExamItems(S(r, "exam_no")),
-                clsListExamEcgPath = GetExamEcgPaths(S(r, "exam_no")),
-                strExamReason = S(r, "exam_reason"),
-                strClinSymp = S(r, "clin_symp"),
-                strPhysSign = S(r, "phys_sign"),
-                strRelevantLabTest = S(r, "relevant_lab_test"),
-                strRelevantDiag = S(r, "relevant_diag"),
-                strClinDiag = S(r, "clin_diag"),
-                strReqMemo = S(r, "req_memo"),
-                strPerformedBy = S(r, "performed_by"),
-                strPerformedByName = S(r, "performed_by_name"),
-                ePriorityIndicator = E<IHDEnumPatExamAppoPriIndi>(r, "priority_indicator"),
-                strTreatProcess = S(r, "treat_process"),
-                eExamMode = E<IHDEnumExamMode>(r, "exam_mode"),
-                strFacility = S(r, "facility"),
-                dtScheculedDateTime = DT(r, "scheduled_date"),
-                strExamGroup = S(r, "exam_group"),
-                strReqDeptName = S(r, "req_dept_name"),
-                strReqDeptCode = S(r, "req_dept")
+                strName = ReadString(clsRow, "name"),
+                strPatientID = ReadString(clsRow, "patient_id"),
+                nVistiID = ReadInt(clsRow, "visit_id"),
+                nVistiNO = ReadInt(clsRow, "visit_no"),
+                dtVisitDate = ReadDateTime(clsRow, "visit_date"),
+                strStudyUID = bAppoints ? null : ReadString(clsRow, "study_uid"),
+                strExamClass = ReadString(clsRow, "exam_class"),
+                strReqPhysician = ReadString(clsRow, "req_physician"),
+                dtReqDateTime = ReadDateTime(clsRow, "req_date_time"),
+                strExamNo = ReadString(clsRow, "exam_no"),
+                strExamSubClass = ReadString(clsRow, "exam_sub_class"),
+                eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status"),
+                strReporter = ReadString(clsRow, "reporter"),
+                dtReportDateTime = ReadDateTime(clsRow, "report_date_time"),
+                strTechnician = ReadString(clsRow, "technician"),
+                dtExamDateTime = ReadDateTime(clsRow, "exam_date_time"),
+                clsListPatExamItem = GetPatExamItems(ReadString(clsRow, "exam_no")),
+                clsListExamEcgPath = GetExamEcgPaths(ReadString(clsRow, "exam_no")),
+                strExamReason = ReadString(clsRow, "exam_reason"),
+                strClinSymp = ReadString(clsRow, "clin_symp"),
+                strPhysSign = ReadString(clsRow, "phys_sign"),
+                strRelevantLabTest = ReadString(clsRow, "relevant_lab_test"),
+                strRelevantDiag = ReadString(clsRow, "relevant_diag"),
+                strClinDiag = ReadString(clsRow, "clin_diag"),
+                strReqMemo = ReadString(clsRow, "req_memo"),
+                strPerformedBy = ReadString(clsRow, "performed_by"),
+                strPerformedByName = ReadString(clsRow, "performed_by_name"),
+                ePriorityIndicator = ReadEnum<IHDEnumPatExamAppoPriIndi>(clsRow, "priority_indicator"),
+                strTreatProcess = ReadString(clsRow, "treat_process"),
+                eExamMode = ReadEnum<IHDEnumExamMode>(clsRow, "exam_mode"),
+                strFacility = ReadString(clsRow, "facility"),
+                dtScheculedDateTime = ReadDateTime(clsRow, "scheduled_date"),
+                strExamGroup = ReadString(clsRow, "exam_group"),
+                strReqDeptName = ReadString(clsRow, "req_dept_name"),
+                strReqDeptCode = ReadString(clsRow, "req_dept")
             });
         }
 
@@ -233,8 +233,8 @@ namespace DataDeal.IHDExamInfo
         private IHDExamEcgPathList GetExamEcgPaths(string strExamNo)
         {
             IHDExamEcgPathList list = new IHDExamEcgPathList();
-            Fill(list, Sql("SELECT exam_no, media, path FROM ecg_path_data WHERE exam_no = :exam_no ORDER BY path").P("exam_no", strExamNo),
-                r => new IHDExamEcgPath { strExamNo = S(r, "exam_no"), strMedia = S(r, "media"), strPath = S(r, "path") });
+            Fill(list, Sql("SELECT exam_no, media, path FROM ecg_path_data WHERE exam_no = :exam_no ORDER BY path").SetParam("exam_no", strExamNo),
+                clsRow => new IHDExamEcgPath { strExamNo = ReadString(clsRow, "exam_no"), strMedia = ReadString(clsRow, "media"), strPath = ReadString(clsRow, "path") });
             return list;
         }
 
@@ -244,10 +244,10 @@ namespace DataDeal.IHDExamInfo
         public int GetImagePathList(string strExamNo, string strReportFlagValue, IHDExamMasterItemDataList clsList)
         {
             bool bFlag = !string.IsNullOrEmpty(strReportFlagValue);
-            ISQLQuery q = Sql("SELECT * FROM exam_master_item_data WHERE exam_no = :exam_no"
-                + (bFlag ? " AND (data_type IS NULL OR data_type <> :data_type)" : "") + " ORDER BY serial_no").P("exam_no", strExamNo);
-            if (bFlag) q.P("data_type", strReportFlagValue);
-            return Fill(clsList, q, DataDeal.IHDDataView.ExamMasterItemDataDAO.Read);
+            ISQLQuery clsQuery = Sql("SELECT * FROM exam_master_item_data WHERE exam_no = :exam_no"
+                + (bFlag ? " AND (data_type IS NULL OR data_type <> :data_type)" : "") + " ORDER BY serial_no").SetParam("exam_no", strExamNo);
+            if (bFlag) clsQuery.SetParam("data_type", strReportFlagValue);
+            return Fill(clsList, clsQuery, DataDeal.IHDDataView.ExamMasterItemDataDAO.Read);
         }
 
         /// <summary>

@@ -10,10 +10,10 @@ namespace DataDeal.IHDInHosPrescInfo
         public int InsertInHosPrescItemList(IHDInHosPrescItemList clsList)
         {
             m_clsValidate.CheckRequired(clsList, "clsListPrescItem");
-            foreach (IHDInHosPrescItem c in clsList)
+            foreach (IHDInHosPrescItem clsInHosPrescItem in clsList)
             {
-                m_clsValidate.CheckRequired(c.strPrescNo, "clsInHosPrescItem.strPrescNo");
-                m_clsValidate.CheckRequired(c.strDrugCode, "clsInHosPrescItem.strDrugCode");
+                m_clsValidate.CheckRequired(clsInHosPrescItem.strPrescNo, "clsInHosPrescItem.strPrescNo");
+                m_clsValidate.CheckRequired(clsInHosPrescItem.strDrugCode, "clsInHosPrescItem.strDrugCode");
             }
             return m_clsDAO.InsertInHosPrescItemList(clsList);
         }

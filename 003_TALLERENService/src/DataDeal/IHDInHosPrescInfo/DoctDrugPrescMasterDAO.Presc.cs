@@ -7,17 +7,17 @@ namespace DataDeal.IHDInHosPrescInfo
         /// <summary>
         /// 写入住院处方主记录
         /// </summary>
-        public int InsertInHosPresc(IHDInHosPresc c)
+        public int InsertInHosPresc(IHDInHosPresc clsInHosPresc)
         {
             return Execute(Sql("INSERT INTO doct_drug_presc_master (presc_no, order_no, patient_id, visit_id, presc_date, presc_type, presc_attr, presc_source,"
                 + " repetition, presc_ribed_by_dept, presc_ribed_by_doct, execute_status, dispensary, dispensary_name, dianose, memo) VALUES (:presc_no,"
                 + " :order_no, :patient_id, :visit_id, :presc_date, :presc_type, :presc_attr, :presc_source, :repetition, :by_dept, :by_doct,"
                 + " :execute_status, :dispensary, :dispensary_name, :dianose, :memo)")
-                .P("presc_no", c.strPrescNo).P("order_no", c.strOrderNo).P("patient_id", c.strPatientId).P("visit_id", c.nVisitId)
-                .P("presc_date", c.dtPrescDate).P("presc_type", c.nPrescType).P("presc_attr", c.strPrescAttr).P("presc_source", c.nPrescSource)
-                .P("repetition", c.nRepetition).P("by_dept", c.strPrescRibedByDept).P("by_doct", c.strPrescRibedByDoct)
-                .P("execute_status", c.strExecuteStatus).P("dispensary", c.strDispensary).P("dispensary_name", c.strDispensaryName)
-                .P("dianose", c.strDianose).P("memo", c.strMemo));
+                .SetParam("presc_no", clsInHosPresc.strPrescNo).SetParam("order_no", clsInHosPresc.strOrderNo).SetParam("patient_id", clsInHosPresc.strPatientId).SetParam("visit_id", clsInHosPresc.nVisitId)
+                .SetParam("presc_date", clsInHosPresc.dtPrescDate).SetParam("presc_type", clsInHosPresc.nPrescType).SetParam("presc_attr", clsInHosPresc.strPrescAttr).SetParam("presc_source", clsInHosPresc.nPrescSource)
+                .SetParam("repetition", clsInHosPresc.nRepetition).SetParam("by_dept", clsInHosPresc.strPrescRibedByDept).SetParam("by_doct", clsInHosPresc.strPrescRibedByDoct)
+                .SetParam("execute_status", clsInHosPresc.strExecuteStatus).SetParam("dispensary", clsInHosPresc.strDispensary).SetParam("dispensary_name", clsInHosPresc.strDispensaryName)
+                .SetParam("dianose", clsInHosPresc.strDianose).SetParam("memo", clsInHosPresc.strMemo));
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace DataDeal.IHDInHosPrescInfo
         public int UpdateInHosPrescStatus(string strPrescNo, char chStatus)
         {
             return Execute(Sql("UPDATE doct_drug_presc_master SET execute_status = :status WHERE presc_no = :presc_no")
-                .P("status", chStatus).P("presc_no", strPrescNo));
+                .SetParam("status", chStatus).SetParam("presc_no", strPrescNo));
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DataDeal.IHDInHosPrescInfo
         public int InsertInHosPrescItemTempList(IHDInHosPrescItemTempList clsList)
         {
             int nCount = 0;
-            foreach (IHDInHosPrescItemTemp c in clsList)
+            foreach (IHDInHosPrescItemTemp clsInHosPrescItemTemp in clsList)
             {
                 nCount += Execute(Sql("INSERT INTO drug_presc_detail_temp (presc_date, presc_no, item_no, drug_code, drug_spec, drug_name, firm_id,"
                     + " package_spec, package_units, quantity, cost, pay_ments) VALUES (:presc_date, :presc_no, :item_no, :drug_code, :drug_spec,"
                     + " :drug_name, :firm_id, :package_spec, :package_units, :quantity, :cost, :pay_ments)")
-                    .P("presc_date", c.dtPrescDate).P("presc_no", c.nPrescNo).P("item_no", c.nItemNo).P("drug_code", c.strDrugCode)
-                    .P("drug_spec", c.strDrugSpec).P("drug_name", c.strDrugName).P("firm_id", c.strFirmId).P("package_spec", c.strPackageSpec)
-                    .P("package_units", c.strPackageUnits).P("quantity", c.dQuantity).P("cost", c.dCost).P("pay_ments", c.dPayMents));
+                    .SetParam("presc_date", clsInHosPrescItemTemp.dtPrescDate).SetParam("presc_no", clsInHosPrescItemTemp.nPrescNo).SetParam("item_no", clsInHosPrescItemTemp.nItemNo).SetParam("drug_code", clsInHosPrescItemTemp.strDrugCode)
+                    .SetParam("drug_spec", clsInHosPrescItemTemp.strDrugSpec).SetParam("drug_name", clsInHosPrescItemTemp.strDrugName).SetParam("firm_id", clsInHosPrescItemTemp.strFirmId).SetParam("package_spec", clsInHosPrescItemTemp.strPackageSpec)
+                    .SetParam("package_units", clsInHosPrescItemTemp.strPackageUnits).SetParam("quantity", clsInHosPrescItemTemp.dQuantity).SetParam("cost", clsInHosPrescItemTemp.dCost).SetParam("pay_ments", clsInHosPrescItemTemp.dPayMents));
             }
             return nCount;
         }

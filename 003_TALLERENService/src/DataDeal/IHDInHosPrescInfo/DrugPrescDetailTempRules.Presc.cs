@@ -11,10 +11,10 @@ namespace DataDeal.IHDInHosPrescInfo
         public int InsertInHosPrescItemTempList(IHDInHosPrescItemTempList clsList)
         {
             m_clsValidate.CheckRequired(clsList, "clsListPrescItemTemp");
-            foreach (IHDInHosPrescItemTemp c in clsList)
+            foreach (IHDInHosPrescItemTemp clsInHosPrescItemTemp in clsList)
             {
-                m_clsValidate.CheckRequired(c.nPrescNo, "clsInHosPrescItemTemp.nPrescNo");
-                m_clsValidate.CheckRequired(c.strDrugCode, "clsInHosPrescItemTemp.strDrugCode");
+                m_clsValidate.CheckRequired(clsInHosPrescItemTemp.nPrescNo, "clsInHosPrescItemTemp.nPrescNo");
+                m_clsValidate.CheckRequired(clsInHosPrescItemTemp.strDrugCode, "clsInHosPrescItemTemp.strDrugCode");
             }
             return m_clsDAO.InsertInHosPrescItemTempList(clsList);
         }

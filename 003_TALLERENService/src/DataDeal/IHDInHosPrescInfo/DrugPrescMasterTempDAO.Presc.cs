@@ -8,17 +8,17 @@ namespace DataDeal.IHDInHosPrescInfo
         /// <summary>
         /// 写入处方草稿主记录
         /// </summary>
-        public int InsertInHosPrescTemp(IHDInHosPrescTemp c)
+        public int InsertInHosPrescTemp(IHDInHosPrescTemp clsInHosPrescTemp)
         {
             return Execute(Sql("INSERT INTO drug_presc_master_temp (presc_date, presc_no, dispensary_code, patient_id, name, name_phonetic, identity, charge_type,"
                 + " unit_in_contract, presc_type, presc_attr, presc_source, repetition, cost, pay_ments, ordered_by, prescribed_by, entered_by, queue_id, status)"
                 + " VALUES (:presc_date, :presc_no, :dispensary_code, :patient_id, :name, :name_phonetic, :identity, :charge_type, :unit_in_contract,"
                 + " :presc_type, :presc_attr, :presc_source, :repetition, :cost, :pay_ments, :ordered_by, :prescribed_by, :entered_by, :queue_id, :status)")
-                .P("presc_date", c.dtPrescDate).P("presc_no", c.nPrescNo).P("dispensary_code", c.strDispensaryCode).P("patient_id", c.strPatientId)
-                .P("name", c.strName).P("name_phonetic", c.strNamePhonetic).P("identity", c.strIdentity).P("charge_type", c.strChargeType)
-                .P("unit_in_contract", c.strUnitInContract).P("presc_type", c.nPrescType).P("presc_attr", c.strPrescAttr).P("presc_source", c.nPrescSource)
-                .P("repetition", c.nRepetition).P("cost", c.dCost).P("pay_ments", c.dPayMents).P("ordered_by", c.strOrderedBy)
-                .P("prescribed_by", c.strPrescribedBy).P("entered_by", c.strEnteredBy).P("queue_id", c.strQueueId).P("status", c.nStatus));
+                .SetParam("presc_date", clsInHosPrescTemp.dtPrescDate).SetParam("presc_no", clsInHosPrescTemp.nPrescNo).SetParam("dispensary_code", clsInHosPrescTemp.strDispensaryCode).SetParam("patient_id", clsInHosPrescTemp.strPatientId)
+                .SetParam("name", clsInHosPrescTemp.strName).SetParam("name_phonetic", clsInHosPrescTemp.strNamePhonetic).SetParam("identity", clsInHosPrescTemp.strIdentity).SetParam("charge_type", clsInHosPrescTemp.strChargeType)
+                .SetParam("unit_in_contract", clsInHosPrescTemp.strUnitInContract).SetParam("presc_type", clsInHosPrescTemp.nPrescType).SetParam("presc_attr", clsInHosPrescTemp.strPrescAttr).SetParam("presc_source", clsInHosPrescTemp.nPrescSource)
+                .SetParam("repetition", clsInHosPrescTemp.nRepetition).SetParam("cost", clsInHosPrescTemp.dCost).SetParam("pay_ments", clsInHosPrescTemp.dPayMents).SetParam("ordered_by", clsInHosPrescTemp.strOrderedBy)
+                .SetParam("prescribed_by", clsInHosPrescTemp.strPrescribedBy).SetParam("entered_by", clsInHosPrescTemp.strEnteredBy).SetParam("queue_id", clsInHosPrescTemp.strQueueId).SetParam("status", clsInHosPrescTemp.nStatus));
         }
 
         /// <summary>

@@ -15,29 +15,29 @@ namespace DataDeal.IHDInHosPrescInfo
             StringBuilder sb = new StringBuilder("SELECT * FROM doct_drug_presc_master WHERE patient_id = :patient_id");
             bool bVisit = nListVisitId != null && nListVisitId.Count > 0;
             if (bVisit) sb.Append(" AND visit_id IN (:visit_ids)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY presc_date, presc_no").ToString()).P("patient_id", strPatientId);
-            if (bVisit) s.SetParameterList("visit_ids", nListVisitId);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY presc_date, presc_no").ToString()).SetParam("patient_id", strPatientId);
+            if (bVisit) clsQuery.SetParameterList("visit_ids", nListVisitId);
             clsList.Clear();
             IHDInHosPrescList listPresc = new IHDInHosPrescList();
-            int nCount = Fill(listPresc, s, r => new IHDInHosPresc
+            int nCount = Fill(listPresc, clsQuery, clsRow => new IHDInHosPresc
             {
-                strPrescNo = S(r, "presc_no"), strOrderNo = S(r, "order_no"), strPatientId = S(r, "patient_id"), nVisitId = N(r, "visit_id"),
-                dtPrescDate = DT(r, "presc_date"), nPrescType = N(r, "presc_type"), strPrescAttr = S(r, "presc_attr"), nPrescSource = N(r, "presc_source"),
-                nRepetition = N(r, "repetition"), strPrescRibedByDept = S(r, "presc_ribed_by_dept"), strPrescRibedByDoct = S(r, "presc_ribed_by_doct"),
-                strExecuteStatus = S(r, "execute_status"), strDispensary = S(r, "dispensary"), strDispensaryName = S(r, "dispensary_name"),
-                strDianose = S(r, "dianose"), strMemo = S(r, "memo"), clsListPrescItem = new IHDInHosPrescItemList()
+                strPrescNo = ReadString(clsRow, "presc_no"), strOrderNo = ReadString(clsRow, "order_no"), strPatientId = ReadString(clsRow, "patient_id"), nVisitId = ReadInt(clsRow, "visit_id"),
+                dtPrescDate = ReadDateTime(clsRow, "presc_date"), nPrescType = ReadInt(clsRow, "presc_type"), strPrescAttr = ReadString(clsRow, "presc_attr"), nPrescSource = ReadInt(clsRow, "presc_source"),
+                nRepetition = ReadInt(clsRow, "repetition"), strPrescRibedByDept = ReadString(clsRow, "presc_ribed_by_dept"), strPrescRibedByDoct = ReadString(clsRow, "presc_ribed_by_doct"),
+                strExecuteStatus = ReadString(clsRow, "execute_status"), strDispensary = ReadString(clsRow, "dispensary"), strDispensaryName = ReadString(clsRow, "dispensary_name"),
+                strDianose = ReadString(clsRow, "dianose"), strMemo = ReadString(clsRow, "memo"), clsListPrescItem = new IHDInHosPrescItemList()
             });
-            foreach (IHDInHosPresc p in listPresc)
+            foreach (IHDInHosPresc clsInHosPresc in listPresc)
             {
-                Fill(p.clsListPrescItem, Sql("SELECT * FROM doct_drug_presc_detail WHERE presc_no = :presc_no ORDER BY item_no").P("presc_no", p.strPrescNo),
-                    r => new IHDInHosPrescItem
+                Fill(clsInHosPresc.clsListPrescItem, Sql("SELECT * FROM doct_drug_presc_detail WHERE presc_no = :presc_no ORDER BY item_no").SetParam("presc_no", clsInHosPresc.strPrescNo),
+                    clsRow => new IHDInHosPrescItem
                     {
-                        strPrescNo = S(r, "presc_no"), nItemNo = N(r, "item_no"), strDrugCode = S(r, "drug_code"), strDrugNmae = S(r, "drug_name"),
-                        strDrugSpec = S(r, "drug_spec"), strFirmId = S(r, "firm_id"), strPackageSpec = S(r, "package_spec"),
-                        strPackageUnits = S(r, "package_units"), dQuantity = D(r, "quantity"), dDosage = D(r, "dosage"),
-                        strDosageUnits = S(r, "dosage_units"), strAdministration = S(r, "administration"), strFrequency = S(r, "frequency")
+                        strPrescNo = ReadString(clsRow, "presc_no"), nItemNo = ReadInt(clsRow, "item_no"), strDrugCode = ReadString(clsRow, "drug_code"), strDrugNmae = ReadString(clsRow, "drug_name"),
+                        strDrugSpec = ReadString(clsRow, "drug_spec"), strFirmId = ReadString(clsRow, "firm_id"), strPackageSpec = ReadString(clsRow, "package_spec"),
+                        strPackageUnits = ReadString(clsRow, "package_units"), dQuantity = ReadDouble(clsRow, "quantity"), dDosage = ReadDouble(clsRow, "dosage"),
+                        strDosageUnits = ReadString(clsRow, "dosage_units"), strAdministration = ReadString(clsRow, "administration"), strFrequency = ReadString(clsRow, "frequency")
                     });
-                clsList.Add(p);
+                clsList.Add(clsInHosPresc);
             }
             return nCount;
         }

@@ -7,7 +7,7 @@ namespace DataDeal.IHDInpNursingCare
         /// </summary>
         public int ExistCareDept(string strDeptCode, ref int nResult)
         {
-            nResult = System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM care_perform_dept_dict WHERE dept_code = :dept_code").P("dept_code", strDeptCode)));
+            nResult = System.Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM care_perform_dept_dict WHERE dept_code = :dept_code").SetParam("dept_code", strDeptCode)));
             return nResult;
         }
     }

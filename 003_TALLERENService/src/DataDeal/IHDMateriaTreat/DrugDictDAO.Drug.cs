@@ -11,25 +11,25 @@ namespace DataDeal.IHDMateriaTreat
         /// <summary>
         /// 按代码、规格、药品标志、名称（包含）查药品字典，未给的条件不用
         /// </summary>
-        public int GetDrugDict(IHDDrugDictQry q, ref IHDDrugDictList clsList)
+        public int GetDrugDict(IHDDrugDictQry clsDrugDictQry, ref IHDDrugDictList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_dict WHERE 1 = 1");
-            if (q.strDrugCode != null) sb.Append(" AND drug_code = :drug_code");
-            if (q.strDrugSpec != null) sb.Append(" AND drug_spec = :drug_spec");
-            if (q.nDrugIndicator != null) sb.Append(" AND drug_indicator = :drug_indicator");
-            if (q.strDrugName != null) sb.Append(" AND drug_name LIKE '%' || :drug_name || '%'");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY drug_code, drug_spec").ToString());
-            if (q.strDrugCode != null) s.P("drug_code", q.strDrugCode);
-            if (q.strDrugSpec != null) s.P("drug_spec", q.strDrugSpec);
-            if (q.nDrugIndicator != null) s.P("drug_indicator", q.nDrugIndicator);
-            if (q.strDrugName != null) s.P("drug_name", q.strDrugName);
-            return Fill(clsList, s, r => new IHDDrugDict
+            if (clsDrugDictQry.strDrugCode != null) sb.Append(" AND drug_code = :drug_code");
+            if (clsDrugDictQry.strDrugSpec != null) sb.Append(" AND drug_spec = :drug_spec");
+            if (clsDrugDictQry.nDrugIndicator != null) sb.Append(" AND drug_indicator = :drug_indicator");
+            if (clsDrugDictQry.strDrugName != null) sb.Append(" AND drug_name LIKE '%' || :drug_name || '%'");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY drug_code, drug_spec").ToString());
+            if (clsDrugDictQry.strDrugCode != null) clsQuery.SetParam("drug_code", clsDrugDictQry.strDrugCode);
+            if (clsDrugDictQry.strDrugSpec != null) clsQuery.SetParam("drug_spec", clsDrugDictQry.strDrugSpec);
+            if (clsDrugDictQry.nDrugIndicator != null) clsQuery.SetParam("drug_indicator", clsDrugDictQry.nDrugIndicator);
+            if (clsDrugDictQry.strDrugName != null) clsQuery.SetParam("drug_name", clsDrugDictQry.strDrugName);
+            return Fill(clsList, clsQuery, clsRow => new IHDDrugDict
             {
-                strDrugCode = S(r, "drug_code"), strDrugName = S(r, "drug_name"), strDrugSpec = S(r, "drug_spec"), strUnits = S(r, "units"),
-                strDrugForm = S(r, "drug_form"), strToxiProperty = S(r, "toxi_property"), dDosePerUnit = D(r, "dose_per_unit"),
-                strDoseUnits = S(r, "dose_units"), nDrugIndicator = N(r, "drug_indicator"), strInputCode = S(r, "input_code"),
-                strAdministration = S(r, "administration"), strFrequency = S(r, "frequency"), strNotes = S(r, "notes"),
-                dPerAmount = D(r, "per_amount"), strMemos = S(r, "memos")
+                strDrugCode = ReadString(clsRow, "drug_code"), strDrugName = ReadString(clsRow, "drug_name"), strDrugSpec = ReadString(clsRow, "drug_spec"), strUnits = ReadString(clsRow, "units"),
+                strDrugForm = ReadString(clsRow, "drug_form"), strToxiProperty = ReadString(clsRow, "toxi_property"), dDosePerUnit = ReadDouble(clsRow, "dose_per_unit"),
+                strDoseUnits = ReadString(clsRow, "dose_units"), nDrugIndicator = ReadInt(clsRow, "drug_indicator"), strInputCode = ReadString(clsRow, "input_code"),
+                strAdministration = ReadString(clsRow, "administration"), strFrequency = ReadString(clsRow, "frequency"), strNotes = ReadString(clsRow, "notes"),
+                dPerAmount = ReadDouble(clsRow, "per_amount"), strMemos = ReadString(clsRow, "memos")
             });
         }
 
@@ -39,7 +39,7 @@ namespace DataDeal.IHDMateriaTreat
         public int GetDrugDose(string strDrugCode, ref List<string> strListDrugDose)
         {
             return Fill(strListDrugDose, Sql("SELECT DISTINCT CAST(CAST(dose_per_unit AS float8) AS varchar) || COALESCE(dose_units, '') AS dose FROM drug_dict"
-                + " WHERE drug_code = :drug_code AND dose_per_unit IS NOT NULL ORDER BY 1").P("drug_code", strDrugCode), r => S(r, "dose"));
+                + " WHERE drug_code = :drug_code AND dose_per_unit IS NOT NULL ORDER BY 1").SetParam("drug_code", strDrugCode), clsRow => ReadString(clsRow, "dose"));
         }
     }
 }

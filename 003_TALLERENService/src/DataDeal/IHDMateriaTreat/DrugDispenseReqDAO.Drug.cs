@@ -9,7 +9,7 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         public int DeleteDrugDispense(string strWardCode)
         {
-            return Execute(Sql("DELETE FROM drug_dispense_req WHERE ward_code = :ward_code").P("ward_code", strWardCode));
+            return Execute(Sql("DELETE FROM drug_dispense_req WHERE ward_code = :ward_code").SetParam("ward_code", strWardCode));
         }
 
         /// <summary>
@@ -22,9 +22,9 @@ namespace DataDeal.IHDMateriaTreat
                 + " o.visit_id, o.order_no, o.order_sub_no, o.order_code, o.order_text, o.dosage, o.dosage_units, o.administration, o.frequency FROM orders o"
                 + " JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id WHERE h.ward_code = :ward_code"
                 + " AND o.order_class IN (:medical, :tc_medical) AND o.order_status = :execute")
-                .P("ward_code", strWardCode).P("dispensary", strDispensary).P("req_date_time", dtReqDateTime)
-                .P("medical", TALLEREN.DataModel.IHDEnumOrderClass.MEDICAL).P("tc_medical", TALLEREN.DataModel.IHDEnumOrderClass.TCMEDICAL)
-                .P("execute", TALLEREN.DataModel.IHDEnumOrderStatus.EXECUTE));
+                .SetParam("ward_code", strWardCode).SetParam("dispensary", strDispensary).SetParam("req_date_time", dtReqDateTime)
+                .SetParam("medical", TALLEREN.DataModel.IHDEnumOrderClass.MEDICAL).SetParam("tc_medical", TALLEREN.DataModel.IHDEnumOrderClass.TCMEDICAL)
+                .SetParam("execute", TALLEREN.DataModel.IHDEnumOrderStatus.EXECUTE));
         }
     }
 }

@@ -8,23 +8,23 @@ namespace DataDeal.IHDMateriaTreat
         /// <summary>
         /// 药品说明信息
         /// </summary>
-        public int GetDrugInfo(string strDrugCode, ref IHDDrugInfo c)
+        public int GetDrugInfo(string strDrugCode, ref IHDDrugInfo clsDrugInfo)
         {
-            IList list = Select(Sql("SELECT * FROM drug_info WHERE drug_code = :drug_code").P("drug_code", strDrugCode)) as IList;
+            IList list = Select(Sql("SELECT * FROM drug_info WHERE drug_code = :drug_code").SetParam("drug_code", strDrugCode)) as IList;
             if (list.Count > 0)
             {
-                IDictionary r = (IDictionary)list[0];
-                c.strDrugCode = S(r, "drug_code");
-                c.strDrugName = S(r, "drug_name");
-                c.strDrugEName = S(r, "drug_e_name");
-                c.strAction = S(r, "action");
-                c.strIndication = S(r, "indication");
-                c.strDosage = S(r, "dosage");
-                c.strForm = S(r, "form");
-                c.strPharmacokinetics = S(r, "pharmacokinetics");
-                c.strAdverseReaction = S(r, "adverse_reaction");
-                c.strAttention = S(r, "attention");
-                c.strContraindication = S(r, "contraindication");
+                IDictionary clsRow = (IDictionary)list[0];
+                clsDrugInfo.strDrugCode = ReadString(clsRow, "drug_code");
+                clsDrugInfo.strDrugName = ReadString(clsRow, "drug_name");
+                clsDrugInfo.strDrugEName = ReadString(clsRow, "drug_e_name");
+                clsDrugInfo.strAction = ReadString(clsRow, "action");
+                clsDrugInfo.strIndication = ReadString(clsRow, "indication");
+                clsDrugInfo.strDosage = ReadString(clsRow, "dosage");
+                clsDrugInfo.strForm = ReadString(clsRow, "form");
+                clsDrugInfo.strPharmacokinetics = ReadString(clsRow, "pharmacokinetics");
+                clsDrugInfo.strAdverseReaction = ReadString(clsRow, "adverse_reaction");
+                clsDrugInfo.strAttention = ReadString(clsRow, "attention");
+                clsDrugInfo.strContraindication = ReadString(clsRow, "contraindication");
             }
             return list.Count;
         }

@@ -7,14 +7,14 @@ namespace DataDeal.IHDMateriaTreat
         /// <summary>
         /// 科室各医生在计价时间内的药品（西药、中药）与全部实收、费用
         /// </summary>
-        public int SearchDoctorDrugProportion(IHDDoctorDrugProportionQry q, ref IHDDoctorDrugProportionList clsList)
+        public int SearchDoctorDrugProportion(IHDDoctorDrugProportionQry clsDoctorDrugProportionQry, ref IHDDoctorDrugProportionList clsList)
         {
             return Fill(clsList, Sql("SELECT doctor, SUM(charges) FILTER (WHERE item_class IN ('A', 'B')) AS drug_charges, SUM(charges) AS charges,"
                 + " SUM(costs) FILTER (WHERE item_class IN ('A', 'B')) AS drug_costs, SUM(costs) AS costs FROM inp_bill_detail WHERE ordered_by = :dept"
                 + " AND billing_date_time >= :date_from AND billing_date_time <= :date_to GROUP BY doctor ORDER BY doctor")
-                .P("dept", q.strDeptCode).P("date_from", q.dtFrom).P("date_to", q.dtTo), r => new IHDDoctorDrugProportion
+                .SetParam("dept", clsDoctorDrugProportionQry.strDeptCode).SetParam("date_from", clsDoctorDrugProportionQry.dtFrom).SetParam("date_to", clsDoctorDrugProportionQry.dtTo), clsRow => new IHDDoctorDrugProportion
                 {
-                    strDoctorName = S(r, "doctor"), dDrugCharges = D(r, "drug_charges"), dCharges = D(r, "charges"), dDrugCosts = D(r, "drug_costs"), dCosts = D(r, "costs")
+                    strDoctorName = ReadString(clsRow, "doctor"), dDrugCharges = ReadDouble(clsRow, "drug_charges"), dCharges = ReadDouble(clsRow, "charges"), dDrugCosts = ReadDouble(clsRow, "drug_costs"), dCosts = ReadDouble(clsRow, "costs")
                 });
         }
     }

@@ -12,13 +12,13 @@ namespace DataDeal.IHDMateriaTreat
         {
             IList list = Select(Sql("SELECT units, dose_units, dose_per_unit FROM drug_dict WHERE drug_code = :drug_code"
                 + " AND left(:spec_firm, length(drug_spec)) = drug_spec ORDER BY length(drug_spec) DESC LIMIT 1")
-                .P("drug_code", strDrugCode).P("spec_firm", strDrugSpecAndFirmID)) as IList;
+                .SetParam("drug_code", strDrugCode).SetParam("spec_firm", strDrugSpecAndFirmID)) as IList;
             if (list.Count > 0)
             {
-                IDictionary r = (IDictionary)list[0];
-                strUnits = S(r, "units");
-                strDoseUnits = S(r, "dose_units");
-                dDosePerUnits = D(r, "dose_per_unit");
+                IDictionary clsRow = (IDictionary)list[0];
+                strUnits = ReadString(clsRow, "units");
+                strDoseUnits = ReadString(clsRow, "dose_units");
+                dDosePerUnits = ReadDouble(clsRow, "dose_per_unit");
             }
             return list.Count;
         }

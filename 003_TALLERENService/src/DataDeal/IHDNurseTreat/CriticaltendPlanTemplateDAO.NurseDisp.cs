@@ -12,36 +12,36 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 危重护理计划模板的一行
         /// </summary>
-        internal static IHDCriticalTendPlanTemplate ReadCriticalTendPlanTemplate(IDictionary r)
+        internal static IHDCriticalTendPlanTemplate ReadCriticalTendPlanTemplate(IDictionary clsRow)
         {
             return new IHDCriticalTendPlanTemplate
             {
-                strWardName = S(r, "ward_name"),
-                nSerialNo = N(r, "serial_no"),
-                strSectionName = S(r, "section_name"),
-                strTemplateName = S(r, "template_name"),
-                strCreatorName = S(r, "creator_name"),
-                strWardCode = S(r, "ward_code"),
-                eShareLevel = E<IHDEnumShareLevel>(r, "share_level"),
-                dtCreateTime = DT(r, "create_time"),
-                dtModifyTime = DT(r, "modify_time"),
-                strTemplateText = S(r, "template_text")
+                strWardName = ReadString(clsRow, "ward_name"),
+                nSerialNo = ReadInt(clsRow, "serial_no"),
+                strSectionName = ReadString(clsRow, "section_name"),
+                strTemplateName = ReadString(clsRow, "template_name"),
+                strCreatorName = ReadString(clsRow, "creator_name"),
+                strWardCode = ReadString(clsRow, "ward_code"),
+                eShareLevel = ReadEnum<IHDEnumShareLevel>(clsRow, "share_level"),
+                dtCreateTime = ReadDateTime(clsRow, "create_time"),
+                dtModifyTime = ReadDateTime(clsRow, "modify_time"),
+                strTemplateText = ReadString(clsRow, "template_text")
             };
         }
 
         /// <summary>
         /// 保存危重护理计划模板：同键的旧行先删去再插入
         /// </summary>
-        public int InsertCriticalTendPlanTemplate(IHDCriticalTendPlanTemplate c)
+        public int InsertCriticalTendPlanTemplate(IHDCriticalTendPlanTemplate clsCriticalTendPlanTemplate)
         {
-            Execute(Sql("DELETE FROM criticaltend_plan_template WHERE serial_no = :serial_no").P("serial_no", c.nSerialNo));
+            Execute(Sql("DELETE FROM criticaltend_plan_template WHERE serial_no = :serial_no").SetParam("serial_no", clsCriticalTendPlanTemplate.nSerialNo));
             return Execute(Sql("INSERT INTO criticaltend_plan_template (ward_name, serial_no, section_name, template_name, creator_name, ward_code, share_level, create_time,"
                 + " modify_time, template_text)"
                 + " VALUES (:ward_name, :serial_no, :section_name, :template_name, :creator_name, :ward_code, :share_level, :create_time,"
                 + " :modify_time, :template_text)")
-                .P("ward_name", c.strWardName).P("serial_no", c.nSerialNo).P("section_name", c.strSectionName).P("template_name", c.strTemplateName)
-                .P("creator_name", c.strCreatorName).P("ward_code", c.strWardCode).P("share_level", c.eShareLevel).P("create_time", c.dtCreateTime)
-                .P("modify_time", c.dtModifyTime).P("template_text", c.strTemplateText));
+                .SetParam("ward_name", clsCriticalTendPlanTemplate.strWardName).SetParam("serial_no", clsCriticalTendPlanTemplate.nSerialNo).SetParam("section_name", clsCriticalTendPlanTemplate.strSectionName).SetParam("template_name", clsCriticalTendPlanTemplate.strTemplateName)
+                .SetParam("creator_name", clsCriticalTendPlanTemplate.strCreatorName).SetParam("ward_code", clsCriticalTendPlanTemplate.strWardCode).SetParam("share_level", clsCriticalTendPlanTemplate.eShareLevel).SetParam("create_time", clsCriticalTendPlanTemplate.dtCreateTime)
+                .SetParam("modify_time", clsCriticalTendPlanTemplate.dtModifyTime).SetParam("template_text", clsCriticalTendPlanTemplate.strTemplateText));
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         public int DeleteCriticalTendPlanTemplate(int nSerialNo)
         {
-            return Execute(Sql("DELETE FROM criticaltend_plan_template WHERE serial_no = :serial_no").P("serial_no", nSerialNo));
+            return Execute(Sql("DELETE FROM criticaltend_plan_template WHERE serial_no = :serial_no").SetParam("serial_no", nSerialNo));
         }
 
         /// <summary>

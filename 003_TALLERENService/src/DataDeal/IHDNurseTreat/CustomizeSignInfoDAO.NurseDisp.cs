@@ -18,11 +18,11 @@ namespace DataDeal.IHDNurseTreat
             if (nVisitId != null) sb.Append(" AND visit_id = :visit_id");
             bool bItems = listItemName != null && listItemName.Count > 0;
             if (bItems) sb.Append(" AND vital_signs IN (:items)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString())
-                .P("patient_id", strPatientId).P("dt_from", dtFrom).P("dt_to", dtTo);
-            if (nVisitId != null) s.P("visit_id", nVisitId);
-            if (bItems) s.SetParameterList("items", listItemName);
-            return Fill(clsList, s, VitalSignsRecDAO.ReadVitalSignsRec);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString())
+                .SetParam("patient_id", strPatientId).SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo);
+            if (nVisitId != null) clsQuery.SetParam("visit_id", nVisitId);
+            if (bItems) clsQuery.SetParameterList("items", listItemName);
+            return Fill(clsList, clsQuery, VitalSignsRecDAO.ReadVitalSignsRec);
         }
     }
 }

@@ -9,19 +9,19 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 危重护理计划模板：给了的创建人、病区、共享级别与段名作条件
         /// </summary>
-        public int GetCriticalTendPlanTemplate(IHDCriticalTendPlanTemplateQry q, ref IHDCriticalTendPlanTemplateList clsList)
+        public int GetCriticalTendPlanTemplate(IHDCriticalTendPlanTemplateQry clsCriticalTendPlanTemplateQry, ref IHDCriticalTendPlanTemplateList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM criticaltend_plan_template WHERE 1 = 1");
-            if (q.strCreatorName != null) sb.Append(" AND creator_name = :creator_name");
-            if (q.strWardCode != null) sb.Append(" AND ward_code = :ward_code");
-            if (q.eShareLevel != null) sb.Append(" AND share_level = :share_level");
-            if (q.strSectionName != null) sb.Append(" AND section_name = :section_name");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY section_name, serial_no").ToString());
-            if (q.strCreatorName != null) s.P("creator_name", q.strCreatorName);
-            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            if (q.eShareLevel != null) s.P("share_level", q.eShareLevel);
-            if (q.strSectionName != null) s.P("section_name", q.strSectionName);
-            return Fill(clsList, s, CriticaltendPlanTemplateDAO.ReadCriticalTendPlanTemplate);
+            if (clsCriticalTendPlanTemplateQry.strCreatorName != null) sb.Append(" AND creator_name = :creator_name");
+            if (clsCriticalTendPlanTemplateQry.strWardCode != null) sb.Append(" AND ward_code = :ward_code");
+            if (clsCriticalTendPlanTemplateQry.eShareLevel != null) sb.Append(" AND share_level = :share_level");
+            if (clsCriticalTendPlanTemplateQry.strSectionName != null) sb.Append(" AND section_name = :section_name");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY section_name, serial_no").ToString());
+            if (clsCriticalTendPlanTemplateQry.strCreatorName != null) clsQuery.SetParam("creator_name", clsCriticalTendPlanTemplateQry.strCreatorName);
+            if (clsCriticalTendPlanTemplateQry.strWardCode != null) clsQuery.SetParam("ward_code", clsCriticalTendPlanTemplateQry.strWardCode);
+            if (clsCriticalTendPlanTemplateQry.eShareLevel != null) clsQuery.SetParam("share_level", clsCriticalTendPlanTemplateQry.eShareLevel);
+            if (clsCriticalTendPlanTemplateQry.strSectionName != null) clsQuery.SetParam("section_name", clsCriticalTendPlanTemplateQry.strSectionName);
+            return Fill(clsList, clsQuery, CriticaltendPlanTemplateDAO.ReadCriticalTendPlanTemplate);
         }
     }
 }

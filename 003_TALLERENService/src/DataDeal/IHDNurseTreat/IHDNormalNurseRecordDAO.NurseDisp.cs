@@ -9,10 +9,10 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 病人本次住院的一般护理记录首页，找到时换掉 clsNormalNurseRecord
         /// </summary>
-        public int GetNormalNurseRecord(IHDNormalNurseRecordSheetQry q, ref IHDNormalNurseRecord clsNormalNurseRecord)
+        public int GetNormalNurseRecord(IHDNormalNurseRecordSheetQry clsNormalNurseRecordSheetQry, ref IHDNormalNurseRecord clsNormalNurseRecord)
         {
             IList<IDictionary> list = Select(Sql("SELECT * FROM normal_nurserecord_summary WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", q.strPatientID).P("visit_id", q.nVisitId));
+                .SetParam("patient_id", clsNormalNurseRecordSheetQry.strPatientID).SetParam("visit_id", clsNormalNurseRecordSheetQry.nVisitId));
             if (list.Count > 0)
             {
                 clsNormalNurseRecord = NormalNurserecordSummaryDAO.ReadNormalNurseRecord(list[0]);

@@ -11,29 +11,29 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 某类护理记录的页面排布，每行带上其序号所指的记录（一般：normal_nurserecord_sheet，特殊：special_nurserecord）
         /// </summary>
-        public int SearchImageSheet(IHDEnumNurseRecordType eType, IHDNurseRecordImageSheetQry q, ref IHDNormalOrSpecialImageSheetList clsList)
+        public int SearchImageSheet(IHDEnumNurseRecordType eType, IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry, ref IHDNormalOrSpecialImageSheetList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM nurserecord_imagesheet WHERE nurse_record_type = :record_type");
-            NurserecordImagesheetDAO.AppendConditions(sb, q);
-            ISQLQuery s = Sql(sb.Append(" ORDER BY page_no, line_no").ToString()).P("record_type", eType);
-            NurserecordImagesheetDAO.SetConditions(s, q);
+            NurserecordImagesheetDAO.AppendConditions(sb, clsNurseRecordImageSheetQry);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY page_no, line_no").ToString()).SetParam("record_type", eType);
+            NurserecordImagesheetDAO.SetConditions(clsQuery, clsNurseRecordImageSheetQry);
             string strRecordSql = eType == IHDEnumNurseRecordType.NORMAL
                 ? "SELECT * FROM normal_nurserecord_sheet WHERE serial_no = :serial_no"
                 : "SELECT * FROM special_nurserecord WHERE serial_no = :serial_no";
-            return Fill(clsList, s, r =>
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDNormalOrSpecialImageSheet c = new IHDNormalOrSpecialImageSheet();
-                c.clsNormalNurseRecordImageSheet = NurserecordImagesheetDAO.ReadNurseRecordImageSheet(r);
-                IList<IDictionary> listRecord = Select(Sql(strRecordSql).P("serial_no", (long?)c.clsNormalNurseRecordImageSheet.nSerialNo));
+                IHDNormalOrSpecialImageSheet clsNormalOrSpecialImageSheet = new IHDNormalOrSpecialImageSheet();
+                clsNormalOrSpecialImageSheet.clsNormalNurseRecordImageSheet = NurserecordImagesheetDAO.ReadNurseRecordImageSheet(clsRow);
+                IList<IDictionary> listRecord = Select(Sql(strRecordSql).SetParam("serial_no", (long?)clsNormalOrSpecialImageSheet.clsNormalNurseRecordImageSheet.nSerialNo));
                 if (listRecord.Count > 0 && eType == IHDEnumNurseRecordType.NORMAL)
                 {
-                    c.clsNormalNurseRecordSheet = NormalNurserecordSheetDAO.ReadNormalNurseRecordSheet(listRecord[0]);
+                    clsNormalOrSpecialImageSheet.clsNormalNurseRecordSheet = NormalNurserecordSheetDAO.ReadNormalNurseRecordSheet(listRecord[0]);
                 }
                 else if (listRecord.Count > 0)
                 {
-                    c.clsSpecialNurseRecord = SpecialNurserecordDAO.ReadSpecialNurseRecord(listRecord[0]);
+                    clsNormalOrSpecialImageSheet.clsSpecialNurseRecord = SpecialNurserecordDAO.ReadSpecialNurseRecord(listRecord[0]);
                 }
-                return c;
+                return clsNormalOrSpecialImageSheet;
             });
         }
     }

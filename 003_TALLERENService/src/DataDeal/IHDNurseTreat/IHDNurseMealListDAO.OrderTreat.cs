@@ -20,11 +20,11 @@ namespace DataDeal.IHDNurseTreat
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
                 + " WHERE h.ward_code = :ward_code AND o.order_class = :order_class AND o.order_status IN (:status_new, :status_execute)"
                 + " ORDER BY h.bed_no, o.order_no, o.order_sub_no")
-                .P("ward_code", strWardCode).P("order_class", IHDEnumOrderClass.MEAL).P("status_new", IHDEnumOrderStatus.NEW).P("status_execute", IHDEnumOrderStatus.EXECUTE),
-                r => new IHDNurseMeal
+                .SetParam("ward_code", strWardCode).SetParam("order_class", IHDEnumOrderClass.MEAL).SetParam("status_new", IHDEnumOrderStatus.NEW).SetParam("status_execute", IHDEnumOrderStatus.EXECUTE),
+                clsRow => new IHDNurseMeal
                 {
-                    strOrderText = S(r, "order_text"), nBedNo = N(r, "bed_no"), strName = S(r, "name"),
-                    eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class"), strBedLabel = S(r, "bed_label")
+                    strOrderText = ReadString(clsRow, "order_text"), nBedNo = ReadInt(clsRow, "bed_no"), strName = ReadString(clsRow, "name"),
+                    eNursingClass = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class"), strBedLabel = ReadString(clsRow, "bed_label")
                 });
         }
     }

@@ -12,35 +12,35 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 护理记录模板的一行
         /// </summary>
-        internal static IHDNurseRecordTemplate ReadNurseRecordTemplate(IDictionary r)
+        internal static IHDNurseRecordTemplate ReadNurseRecordTemplate(IDictionary clsRow)
         {
             return new IHDNurseRecordTemplate
             {
-                lSeiralNo = L(r, "seiral_no"),
-                strTemplateName = S(r, "template_name"),
-                strTemplateValue = S(r, "template_value"),
-                strCreateDept = S(r, "create_dept"),
-                strCreateUser = S(r, "create_user"),
-                dtCreateTime = DT(r, "create_time"),
-                nShareLever = N(r, "share_lever"),
-                strModifyUser = S(r, "modify_user"),
-                dtModifyTime = DT(r, "modify_time")
+                lSeiralNo = ReadLong(clsRow, "seiral_no"),
+                strTemplateName = ReadString(clsRow, "template_name"),
+                strTemplateValue = ReadString(clsRow, "template_value"),
+                strCreateDept = ReadString(clsRow, "create_dept"),
+                strCreateUser = ReadString(clsRow, "create_user"),
+                dtCreateTime = ReadDateTime(clsRow, "create_time"),
+                nShareLever = ReadInt(clsRow, "share_lever"),
+                strModifyUser = ReadString(clsRow, "modify_user"),
+                dtModifyTime = ReadDateTime(clsRow, "modify_time")
             };
         }
 
         /// <summary>
         /// 保存护理记录模板：同键的旧行先删去再插入
         /// </summary>
-        public int InsertNurseRecordTemplate(IHDNurseRecordTemplate c)
+        public int InsertNurseRecordTemplate(IHDNurseRecordTemplate clsNurseRecordTemplate)
         {
-            Execute(Sql("DELETE FROM nurse_record_template WHERE seiral_no = :seiral_no").P("seiral_no", c.lSeiralNo));
+            Execute(Sql("DELETE FROM nurse_record_template WHERE seiral_no = :seiral_no").SetParam("seiral_no", clsNurseRecordTemplate.lSeiralNo));
             return Execute(Sql("INSERT INTO nurse_record_template (seiral_no, template_name, template_value, create_dept, create_user, create_time, share_lever, modify_user,"
                 + " modify_time)"
                 + " VALUES (:seiral_no, :template_name, :template_value, :create_dept, :create_user, :create_time, :share_lever, :modify_user,"
                 + " :modify_time)")
-                .P("seiral_no", c.lSeiralNo).P("template_name", c.strTemplateName).P("template_value", c.strTemplateValue).P("create_dept", c.strCreateDept)
-                .P("create_user", c.strCreateUser).P("create_time", c.dtCreateTime).P("share_lever", c.nShareLever).P("modify_user", c.strModifyUser)
-                .P("modify_time", c.dtModifyTime));
+                .SetParam("seiral_no", clsNurseRecordTemplate.lSeiralNo).SetParam("template_name", clsNurseRecordTemplate.strTemplateName).SetParam("template_value", clsNurseRecordTemplate.strTemplateValue).SetParam("create_dept", clsNurseRecordTemplate.strCreateDept)
+                .SetParam("create_user", clsNurseRecordTemplate.strCreateUser).SetParam("create_time", clsNurseRecordTemplate.dtCreateTime).SetParam("share_lever", clsNurseRecordTemplate.nShareLever).SetParam("modify_user", clsNurseRecordTemplate.strModifyUser)
+                .SetParam("modify_time", clsNurseRecordTemplate.dtModifyTime));
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         public int DeleteNurseRecordTemplate(long lSeiralNo)
         {
-            return Execute(Sql("DELETE FROM nurse_record_template WHERE seiral_no = :seiral_no").P("seiral_no", lSeiralNo));
+            return Execute(Sql("DELETE FROM nurse_record_template WHERE seiral_no = :seiral_no").SetParam("seiral_no", lSeiralNo));
         }
 
         /// <summary>
@@ -67,9 +67,9 @@ namespace DataDeal.IHDNurseTreat
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM nurse_record_template WHERE share_lever = :share_lever");
             if (strDeptCode != null) sb.Append(" AND create_dept = :create_dept");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY template_name, seiral_no").ToString()).P("share_lever", nShareLevel);
-            if (strDeptCode != null) s.P("create_dept", strDeptCode);
-            return Fill(clsList, s, ReadNurseRecordTemplate);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY template_name, seiral_no").ToString()).SetParam("share_lever", nShareLevel);
+            if (strDeptCode != null) clsQuery.SetParam("create_dept", strDeptCode);
+            return Fill(clsList, clsQuery, ReadNurseRecordTemplate);
         }
     }
 }

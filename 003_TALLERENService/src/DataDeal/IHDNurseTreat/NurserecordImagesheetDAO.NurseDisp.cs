@@ -12,71 +12,71 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 护理记录页面排布的一行
         /// </summary>
-        internal static IHDNurseRecordImageSheet ReadNurseRecordImageSheet(IDictionary r)
+        internal static IHDNurseRecordImageSheet ReadNurseRecordImageSheet(IDictionary clsRow)
         {
             return new IHDNurseRecordImageSheet
             {
-                strPatientId = S(r, "patient_id"),
-                nVisitId = N(r, "visit_id"),
-                nLineNo = N(r, "line_no"),
-                nPageNo = N(r, "page_no"),
-                eNurseRecordType = E<IHDEnumNurseRecordType>(r, "nurse_record_type"),
-                dtDate = DT(r, "date"),
-                nSerialNo = N(r, "serial_no"),
-                nStartPageNo = N(r, "start_page_no"),
-                nStartLineNo = N(r, "start_line_no"),
-                strDescription = S(r, "description")
+                strPatientId = ReadString(clsRow, "patient_id"),
+                nVisitId = ReadInt(clsRow, "visit_id"),
+                nLineNo = ReadInt(clsRow, "line_no"),
+                nPageNo = ReadInt(clsRow, "page_no"),
+                eNurseRecordType = ReadEnum<IHDEnumNurseRecordType>(clsRow, "nurse_record_type"),
+                dtDate = ReadDateTime(clsRow, "date"),
+                nSerialNo = ReadInt(clsRow, "serial_no"),
+                nStartPageNo = ReadInt(clsRow, "start_page_no"),
+                nStartLineNo = ReadInt(clsRow, "start_line_no"),
+                strDescription = ReadString(clsRow, "description")
             };
         }
 
         /// <summary>
         /// 删护理记录页面排布：给了的病人、住院次、记录类型、起始页、日期与页号表作条件
         /// </summary>
-        public int DeleteNurseImageSheet(IHDNurseRecordImageSheetQry q)
+        public int DeleteNurseImageSheet(IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM nurserecord_imagesheet WHERE 1 = 1");
-            AppendConditions(sb, q);
-            ISQLQuery s = Sql(sb.ToString());
-            SetConditions(s, q);
-            return Execute(s);
+            AppendConditions(sb, clsNurseRecordImageSheetQry);
+            ISQLQuery clsQuery = Sql(sb.ToString());
+            SetConditions(clsQuery, clsNurseRecordImageSheetQry);
+            return Execute(clsQuery);
         }
 
         /// <summary>
         /// 条件：给了的病人、住院次、记录类型、起始页、日期与页号表
         /// </summary>
-        internal static void AppendConditions(StringBuilder sb, IHDNurseRecordImageSheetQry q)
+        internal static void AppendConditions(StringBuilder sb, IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry)
         {
-            if (q.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (q.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (q.eNurseRecordType != null) sb.Append(" AND nurse_record_type = :nurse_record_type");
-            if (q.nStartPageNo != null) sb.Append(" AND start_page_no = :start_page_no");
-            if (q.dtDate != null) sb.Append(" AND date = :date");
-            if (q.lstPageNo != null && q.lstPageNo.Count > 0) sb.Append(" AND page_no IN (:page_nos)");
+            if (clsNurseRecordImageSheetQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
+            if (clsNurseRecordImageSheetQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
+            if (clsNurseRecordImageSheetQry.eNurseRecordType != null) sb.Append(" AND nurse_record_type = :nurse_record_type");
+            if (clsNurseRecordImageSheetQry.nStartPageNo != null) sb.Append(" AND start_page_no = :start_page_no");
+            if (clsNurseRecordImageSheetQry.dtDate != null) sb.Append(" AND date = :date");
+            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0) sb.Append(" AND page_no IN (:page_nos)");
         }
 
         /// <summary>
         /// 条件的参数值
         /// </summary>
-        internal static void SetConditions(ISQLQuery s, IHDNurseRecordImageSheetQry q)
+        internal static void SetConditions(ISQLQuery clsQuery, IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry)
         {
-            if (q.strPatientId != null) s.P("patient_id", q.strPatientId);
-            if (q.nVisitId != null) s.P("visit_id", q.nVisitId);
-            if (q.eNurseRecordType != null) s.P("nurse_record_type", q.eNurseRecordType);
-            if (q.nStartPageNo != null) s.P("start_page_no", q.nStartPageNo);
-            if (q.dtDate != null) s.P("date", q.dtDate);
-            if (q.lstPageNo != null && q.lstPageNo.Count > 0) s.SetParameterList("page_nos", q.lstPageNo);
+            if (clsNurseRecordImageSheetQry.strPatientId != null) clsQuery.SetParam("patient_id", clsNurseRecordImageSheetQry.strPatientId);
+            if (clsNurseRecordImageSheetQry.nVisitId != null) clsQuery.SetParam("visit_id", clsNurseRecordImageSheetQry.nVisitId);
+            if (clsNurseRecordImageSheetQry.eNurseRecordType != null) clsQuery.SetParam("nurse_record_type", clsNurseRecordImageSheetQry.eNurseRecordType);
+            if (clsNurseRecordImageSheetQry.nStartPageNo != null) clsQuery.SetParam("start_page_no", clsNurseRecordImageSheetQry.nStartPageNo);
+            if (clsNurseRecordImageSheetQry.dtDate != null) clsQuery.SetParam("date", clsNurseRecordImageSheetQry.dtDate);
+            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0) clsQuery.SetParameterList("page_nos", clsNurseRecordImageSheetQry.lstPageNo);
         }
 
         /// <summary>
         /// 记一行护理记录页面排布
         /// </summary>
-        public int SaveNurseRecordImageSheet(IHDNurseRecordImageSheet c)
+        public int SaveNurseRecordImageSheet(IHDNurseRecordImageSheet clsNurseRecordImageSheet)
         {
             return Execute(Sql("INSERT INTO nurserecord_imagesheet (patient_id, visit_id, line_no, page_no, nurse_record_type, date, serial_no, start_page_no, start_line_no, description)"
                 + " VALUES (:patient_id, :visit_id, :line_no, :page_no, :nurse_record_type, :date, :serial_no, :start_page_no, :start_line_no, :description)")
-                .P("patient_id", c.strPatientId).P("visit_id", c.nVisitId).P("line_no", c.nLineNo).P("page_no", c.nPageNo)
-                .P("nurse_record_type", c.eNurseRecordType).P("date", c.dtDate).P("serial_no", c.nSerialNo).P("start_page_no", c.nStartPageNo)
-                .P("start_line_no", c.nStartLineNo).P("description", c.strDescription));
+                .SetParam("patient_id", clsNurseRecordImageSheet.strPatientId).SetParam("visit_id", clsNurseRecordImageSheet.nVisitId).SetParam("line_no", clsNurseRecordImageSheet.nLineNo).SetParam("page_no", clsNurseRecordImageSheet.nPageNo)
+                .SetParam("nurse_record_type", clsNurseRecordImageSheet.eNurseRecordType).SetParam("date", clsNurseRecordImageSheet.dtDate).SetParam("serial_no", clsNurseRecordImageSheet.nSerialNo).SetParam("start_page_no", clsNurseRecordImageSheet.nStartPageNo)
+                .SetParam("start_line_no", clsNurseRecordImageSheet.nStartLineNo).SetParam("description", clsNurseRecordImageSheet.strDescription));
         }
     }
 }

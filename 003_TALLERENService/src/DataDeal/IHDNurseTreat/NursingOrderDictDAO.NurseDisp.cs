@@ -12,28 +12,28 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 护理医嘱的一行
         /// </summary>
-        internal static IHDNursingOrder ReadNursingOrder(IDictionary r)
+        internal static IHDNursingOrder ReadNursingOrder(IDictionary clsRow)
         {
             return new IHDNursingOrder
             {
-                lSeiralNo = L(r, "seiral_no"),
-                strItemClass = S(r, "item_class"),
-                strItemName = S(r, "item_name"),
-                strItemCode = S(r, "item_code"),
-                strInputCode = S(r, "input_code")
+                lSeiralNo = ReadLong(clsRow, "seiral_no"),
+                strItemClass = ReadString(clsRow, "item_class"),
+                strItemName = ReadString(clsRow, "item_name"),
+                strItemCode = ReadString(clsRow, "item_code"),
+                strInputCode = ReadString(clsRow, "input_code")
             };
         }
 
         /// <summary>
         /// 保存护理医嘱：同键的旧行先删去再插入
         /// </summary>
-        public int InsertNursingOrder(IHDNursingOrder c)
+        public int InsertNursingOrder(IHDNursingOrder clsNursingOrder)
         {
-            Execute(Sql("DELETE FROM nursing_order_dict WHERE seiral_no = :seiral_no").P("seiral_no", c.lSeiralNo));
+            Execute(Sql("DELETE FROM nursing_order_dict WHERE seiral_no = :seiral_no").SetParam("seiral_no", clsNursingOrder.lSeiralNo));
             return Execute(Sql("INSERT INTO nursing_order_dict (seiral_no, item_class, item_name, item_code, input_code)"
                 + " VALUES (:seiral_no, :item_class, :item_name, :item_code, :input_code)")
-                .P("seiral_no", c.lSeiralNo).P("item_class", c.strItemClass).P("item_name", c.strItemName).P("item_code", c.strItemCode)
-                .P("input_code", c.strInputCode));
+                .SetParam("seiral_no", clsNursingOrder.lSeiralNo).SetParam("item_class", clsNursingOrder.strItemClass).SetParam("item_name", clsNursingOrder.strItemName).SetParam("item_code", clsNursingOrder.strItemCode)
+                .SetParam("input_code", clsNursingOrder.strInputCode));
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         public int DeleteNurseOrder(long lSeiralNo)
         {
-            return Execute(Sql("DELETE FROM nursing_order_dict WHERE seiral_no = :seiral_no").P("seiral_no", lSeiralNo));
+            return Execute(Sql("DELETE FROM nursing_order_dict WHERE seiral_no = :seiral_no").SetParam("seiral_no", lSeiralNo));
         }
 
         /// <summary>

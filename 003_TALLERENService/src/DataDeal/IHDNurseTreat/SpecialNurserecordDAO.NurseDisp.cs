@@ -12,50 +12,50 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 特殊护理记录的一行
         /// </summary>
-        internal static IHDSpecialNurseRecord ReadSpecialNurseRecord(IDictionary r)
+        internal static IHDSpecialNurseRecord ReadSpecialNurseRecord(IDictionary clsRow)
         {
             return new IHDSpecialNurseRecord
             {
-                chStatus = C(r, "status"),
-                dtSignTime = DT(r, "sign_time"),
-                dtOtherTime = DT(r, "other_time"),
-                strOtherUser = S(r, "other_user"),
-                strDBUser = S(r, "db_user"),
-                nPrintFlag = N(r, "print_flag"),
-                lSerialNo = L(r, "serial_no"),
-                strPatientId = S(r, "patient_id"),
-                nVisitId = N(r, "visit_id"),
-                dtRecordTime = DT(r, "record_time"),
-                strOrderText = S(r, "order_text"),
-                dDosage = D(r, "dosage"),
-                strDosageUnits = S(r, "dosage_units"),
-                strAdministration = S(r, "administration"),
-                nOrderNo = N(r, "order_no"),
-                nOrderSubNo = N(r, "order_sub_no"),
-                dReserveDosage = D(r, "reserve_dosage"),
-                dActualDosage = D(r, "actual_dosage"),
-                strVolumeName = S(r, "volume_name"),
-                dVolumeNuit = D(r, "volume_nuit"),
-                dUrine = D(r, "urine"),
-                dDefecation = D(r, "defecation"),
-                nTempratureType = N(r, "temprature_type"),
-                dTempratureValue = D(r, "temprature_value"),
-                strPulse = S(r, "pulse"),
-                strRespire = S(r, "respire"),
-                strBloodPressure1 = S(r, "blood_pressure1"),
-                strBloodPressure2 = S(r, "blood_pressure2"),
-                strIllnessTreatment = S(r, "illness_treatment"),
-                strUserName = S(r, "user_name"),
-                strSAO2 = S(r, "sao2")
+                chStatus = ReadChar(clsRow, "status"),
+                dtSignTime = ReadDateTime(clsRow, "sign_time"),
+                dtOtherTime = ReadDateTime(clsRow, "other_time"),
+                strOtherUser = ReadString(clsRow, "other_user"),
+                strDBUser = ReadString(clsRow, "db_user"),
+                nPrintFlag = ReadInt(clsRow, "print_flag"),
+                lSerialNo = ReadLong(clsRow, "serial_no"),
+                strPatientId = ReadString(clsRow, "patient_id"),
+                nVisitId = ReadInt(clsRow, "visit_id"),
+                dtRecordTime = ReadDateTime(clsRow, "record_time"),
+                strOrderText = ReadString(clsRow, "order_text"),
+                dDosage = ReadDouble(clsRow, "dosage"),
+                strDosageUnits = ReadString(clsRow, "dosage_units"),
+                strAdministration = ReadString(clsRow, "administration"),
+                nOrderNo = ReadInt(clsRow, "order_no"),
+                nOrderSubNo = ReadInt(clsRow, "order_sub_no"),
+                dReserveDosage = ReadDouble(clsRow, "reserve_dosage"),
+                dActualDosage = ReadDouble(clsRow, "actual_dosage"),
+                strVolumeName = ReadString(clsRow, "volume_name"),
+                dVolumeNuit = ReadDouble(clsRow, "volume_nuit"),
+                dUrine = ReadDouble(clsRow, "urine"),
+                dDefecation = ReadDouble(clsRow, "defecation"),
+                nTempratureType = ReadInt(clsRow, "temprature_type"),
+                dTempratureValue = ReadDouble(clsRow, "temprature_value"),
+                strPulse = ReadString(clsRow, "pulse"),
+                strRespire = ReadString(clsRow, "respire"),
+                strBloodPressure1 = ReadString(clsRow, "blood_pressure1"),
+                strBloodPressure2 = ReadString(clsRow, "blood_pressure2"),
+                strIllnessTreatment = ReadString(clsRow, "illness_treatment"),
+                strUserName = ReadString(clsRow, "user_name"),
+                strSAO2 = ReadString(clsRow, "sao2")
             };
         }
 
         /// <summary>
         /// 保存特殊护理记录：同键的旧行先删去再插入
         /// </summary>
-        public int InsertSpecialNurseRecord(IHDSpecialNurseRecord c)
+        public int InsertSpecialNurseRecord(IHDSpecialNurseRecord clsSpecialNurseRecord)
         {
-            Execute(Sql("DELETE FROM special_nurserecord WHERE serial_no = :serial_no").P("serial_no", c.lSerialNo));
+            Execute(Sql("DELETE FROM special_nurserecord WHERE serial_no = :serial_no").SetParam("serial_no", clsSpecialNurseRecord.lSerialNo));
             return Execute(Sql("INSERT INTO special_nurserecord (status, sign_time, other_time, other_user, db_user, print_flag, serial_no, patient_id,"
                 + " visit_id, record_time, order_text, dosage, dosage_units, administration, order_no, order_sub_no,"
                 + " reserve_dosage, actual_dosage, volume_name, volume_nuit, urine, defecation, temprature_type, temprature_value,"
@@ -64,14 +64,14 @@ namespace DataDeal.IHDNurseTreat
                 + " :visit_id, :record_time, :order_text, :dosage, :dosage_units, :administration, :order_no, :order_sub_no,"
                 + " :reserve_dosage, :actual_dosage, :volume_name, :volume_nuit, :urine, :defecation, :temprature_type, :temprature_value,"
                 + " :pulse, :respire, :blood_pressure1, :blood_pressure2, :illness_treatment, :user_name, :sao2)")
-                .P("status", c.chStatus).P("sign_time", c.dtSignTime).P("other_time", c.dtOtherTime).P("other_user", c.strOtherUser)
-                .P("db_user", c.strDBUser).P("print_flag", c.nPrintFlag).P("serial_no", c.lSerialNo).P("patient_id", c.strPatientId)
-                .P("visit_id", c.nVisitId).P("record_time", c.dtRecordTime).P("order_text", c.strOrderText).P("dosage", c.dDosage)
-                .P("dosage_units", c.strDosageUnits).P("administration", c.strAdministration).P("order_no", c.nOrderNo).P("order_sub_no", c.nOrderSubNo)
-                .P("reserve_dosage", c.dReserveDosage).P("actual_dosage", c.dActualDosage).P("volume_name", c.strVolumeName).P("volume_nuit", c.dVolumeNuit)
-                .P("urine", c.dUrine).P("defecation", c.dDefecation).P("temprature_type", c.nTempratureType).P("temprature_value", c.dTempratureValue)
-                .P("pulse", c.strPulse).P("respire", c.strRespire).P("blood_pressure1", c.strBloodPressure1).P("blood_pressure2", c.strBloodPressure2)
-                .P("illness_treatment", c.strIllnessTreatment).P("user_name", c.strUserName).P("sao2", c.strSAO2));
+                .SetParam("status", clsSpecialNurseRecord.chStatus).SetParam("sign_time", clsSpecialNurseRecord.dtSignTime).SetParam("other_time", clsSpecialNurseRecord.dtOtherTime).SetParam("other_user", clsSpecialNurseRecord.strOtherUser)
+                .SetParam("db_user", clsSpecialNurseRecord.strDBUser).SetParam("print_flag", clsSpecialNurseRecord.nPrintFlag).SetParam("serial_no", clsSpecialNurseRecord.lSerialNo).SetParam("patient_id", clsSpecialNurseRecord.strPatientId)
+                .SetParam("visit_id", clsSpecialNurseRecord.nVisitId).SetParam("record_time", clsSpecialNurseRecord.dtRecordTime).SetParam("order_text", clsSpecialNurseRecord.strOrderText).SetParam("dosage", clsSpecialNurseRecord.dDosage)
+                .SetParam("dosage_units", clsSpecialNurseRecord.strDosageUnits).SetParam("administration", clsSpecialNurseRecord.strAdministration).SetParam("order_no", clsSpecialNurseRecord.nOrderNo).SetParam("order_sub_no", clsSpecialNurseRecord.nOrderSubNo)
+                .SetParam("reserve_dosage", clsSpecialNurseRecord.dReserveDosage).SetParam("actual_dosage", clsSpecialNurseRecord.dActualDosage).SetParam("volume_name", clsSpecialNurseRecord.strVolumeName).SetParam("volume_nuit", clsSpecialNurseRecord.dVolumeNuit)
+                .SetParam("urine", clsSpecialNurseRecord.dUrine).SetParam("defecation", clsSpecialNurseRecord.dDefecation).SetParam("temprature_type", clsSpecialNurseRecord.nTempratureType).SetParam("temprature_value", clsSpecialNurseRecord.dTempratureValue)
+                .SetParam("pulse", clsSpecialNurseRecord.strPulse).SetParam("respire", clsSpecialNurseRecord.strRespire).SetParam("blood_pressure1", clsSpecialNurseRecord.strBloodPressure1).SetParam("blood_pressure2", clsSpecialNurseRecord.strBloodPressure2)
+                .SetParam("illness_treatment", clsSpecialNurseRecord.strIllnessTreatment).SetParam("user_name", clsSpecialNurseRecord.strUserName).SetParam("sao2", clsSpecialNurseRecord.strSAO2));
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         public int DeleteSpecialNurseRecordSheet(long lSerialNo)
         {
-            return Execute(Sql("DELETE FROM special_nurserecord WHERE serial_no = :serial_no").P("serial_no", lSerialNo));
+            return Execute(Sql("DELETE FROM special_nurserecord WHERE serial_no = :serial_no").SetParam("serial_no", lSerialNo));
         }
 
         /// <summary>
@@ -94,19 +94,19 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 特殊护理记录：给了的病人、住院次与记录时间起止作条件
         /// </summary>
-        public int SearchSpecialNurseRecord(IHDSpecialNurseRecordQry q, ref IHDSpecialNurseRecordList clsList)
+        public int SearchSpecialNurseRecord(IHDSpecialNurseRecordQry clsSpecialNurseRecordQry, ref IHDSpecialNurseRecordList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM special_nurserecord WHERE 1 = 1");
-            if (q.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (q.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (q.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
-            if (q.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitId != null) s.P("visit_id", q.nVisitId);
-            if (q.dtStartTime != null) s.P("dt_start", q.dtStartTime);
-            if (q.dtEndTime != null) s.P("dt_end", q.dtEndTime);
-            return Fill(clsList, s, ReadSpecialNurseRecord);
+            if (clsSpecialNurseRecordQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
+            if (clsSpecialNurseRecordQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
+            if (clsSpecialNurseRecordQry.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
+            if (clsSpecialNurseRecordQry.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
+            if (clsSpecialNurseRecordQry.strPatientID != null) clsQuery.SetParam("patient_id", clsSpecialNurseRecordQry.strPatientID);
+            if (clsSpecialNurseRecordQry.nVisitId != null) clsQuery.SetParam("visit_id", clsSpecialNurseRecordQry.nVisitId);
+            if (clsSpecialNurseRecordQry.dtStartTime != null) clsQuery.SetParam("dt_start", clsSpecialNurseRecordQry.dtStartTime);
+            if (clsSpecialNurseRecordQry.dtEndTime != null) clsQuery.SetParam("dt_end", clsSpecialNurseRecordQry.dtEndTime);
+            return Fill(clsList, clsQuery, ReadSpecialNurseRecord);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DataDeal.IHDNurseTreat
         public int UpdatePrintFlag(long lSerialNo, int nPrintFlag)
         {
             return Execute(Sql("UPDATE special_nurserecord SET print_flag = :print_flag WHERE serial_no = :serial_no")
-                .P("print_flag", nPrintFlag).P("serial_no", lSerialNo));
+                .SetParam("print_flag", nPrintFlag).SetParam("serial_no", lSerialNo));
         }
 
         private const string WARD_ORDERS = "FROM orders o JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
@@ -136,7 +136,7 @@ namespace DataDeal.IHDNurseTreat
         {
             return Append(lstOrder, Sql("SELECT o.* " + WARD_ORDERS + " AND o.order_text LIKE :keyword"
                 + " AND o.start_date_time >= :dt_from AND o.start_date_time <= :dt_to ORDER BY o.patient_id, o.order_no, o.order_sub_no")
-                .P("ward_code", strWardCode).P("keyword", "%" + strKeyword + "%").P("dt_from", dtFrom).P("dt_to", dtTo), ReadOrder);
+                .SetParam("ward_code", strWardCode).SetParam("keyword", "%" + strKeyword + "%").SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo), ReadOrder);
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace DataDeal.IHDNurseTreat
         {
             nNum = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) " + WARD_ORDERS + " AND o.order_class = :order_class"
                 + " AND o.start_date_time >= :dt_from AND o.start_date_time <= :dt_to")
-                .P("ward_code", strWardCode).P("order_class", IHDEnumOrderClass.OPERATION).P("dt_from", dtFrom).P("dt_to", dtTo)));
+                .SetParam("ward_code", strWardCode).SetParam("order_class", IHDEnumOrderClass.OPERATION).SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo)));
             return nNum;
         }
 
@@ -157,7 +157,7 @@ namespace DataDeal.IHDNurseTreat
         {
             nNum = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) " + WARD_ORDERS + " AND o.order_text LIKE :keyword"
                 + " AND o.start_date_time >= :dt_from AND o.start_date_time <= :dt_to")
-                .P("ward_code", strWardCode).P("keyword", "%" + strKeyword + "%").P("dt_from", dtFrom).P("dt_to", dtTo)));
+                .SetParam("ward_code", strWardCode).SetParam("keyword", "%" + strKeyword + "%").SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo)));
             return nNum;
         }
 
@@ -168,7 +168,7 @@ namespace DataDeal.IHDNurseTreat
         {
             nOperationNum = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM operation p JOIN pats_in_hospital h ON h.patient_id = p.patient_id"
                 + " AND h.visit_id = p.visit_id WHERE h.ward_code = :ward_code AND p.operation_date >= :dt_from AND p.operation_date <= :dt_to")
-                .P("ward_code", strWardCode).P("dt_from", dtFrom).P("dt_to", dtTo)));
+                .SetParam("ward_code", strWardCode).SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo)));
             return nOperationNum;
         }
 
@@ -178,7 +178,7 @@ namespace DataDeal.IHDNurseTreat
         public int GetOperationOrderList(string strWardCode, ref IHDOrderList lstOrder)
         {
             return Fill(lstOrder, Sql("SELECT o.* " + WARD_ORDERS + " AND o.order_class = :order_class AND o.stop_date_time IS NULL"
-                + " ORDER BY o.patient_id, o.order_no, o.order_sub_no").P("ward_code", strWardCode).P("order_class", IHDEnumOrderClass.OPERATION), ReadOrder);
+                + " ORDER BY o.patient_id, o.order_no, o.order_sub_no").SetParam("ward_code", strWardCode).SetParam("order_class", IHDEnumOrderClass.OPERATION), ReadOrder);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace DataDeal.IHDNurseTreat
         public int GetCurrentWardOrderByText(string strWardCode, string strKeyword, ref IHDOrderList lstOrder)
         {
             return Fill(lstOrder, Sql("SELECT o.* " + WARD_ORDERS + " AND o.order_text LIKE :keyword AND o.stop_date_time IS NULL"
-                + " ORDER BY o.patient_id, o.order_no, o.order_sub_no").P("ward_code", strWardCode).P("keyword", "%" + strKeyword + "%"), ReadOrder);
+                + " ORDER BY o.patient_id, o.order_no, o.order_sub_no").SetParam("ward_code", strWardCode).SetParam("keyword", "%" + strKeyword + "%"), ReadOrder);
         }
     }
 }

@@ -11,36 +11,36 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 体征记录的一行
         /// </summary>
-        internal static IHDVitalSignsRec ReadVitalSignsRec(System.Collections.IDictionary r)
+        internal static IHDVitalSignsRec ReadVitalSignsRec(System.Collections.IDictionary clsRow)
         {
             return new IHDVitalSignsRec
             {
-                strPatientID = S(r, "patient_id"),
-                nVisitID = N(r, "visit_id"),
-                dtRecodingDate = DT(r, "recoding_date"),
-                dtTimePoint = DT(r, "time_point"),
-                strVitalSigns = S(r, "vital_signs"),
-                dVitalSignsValues = D(r, "vital_signs_values"),
-                strUnits = S(r, "units")
+                strPatientID = ReadString(clsRow, "patient_id"),
+                nVisitID = ReadInt(clsRow, "visit_id"),
+                dtRecodingDate = ReadDateTime(clsRow, "recoding_date"),
+                dtTimePoint = ReadDateTime(clsRow, "time_point"),
+                strVitalSigns = ReadString(clsRow, "vital_signs"),
+                dVitalSignsValues = ReadDouble(clsRow, "vital_signs_values"),
+                strUnits = ReadString(clsRow, "units")
             };
         }
 
         /// <summary>
         /// 删一条体征：病人、住院次、记录日期、时间点与项目中给了的都作条件
         /// </summary>
-        public int DeletePatVitalSignsRec(IHDVitalSignsRec c)
+        public int DeletePatVitalSignsRec(IHDVitalSignsRec clsVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM vital_signs_rec WHERE patient_id = :patient_id");
-            if (c.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (c.dtRecodingDate != null) sb.Append(" AND recoding_date = :recoding_date");
-            if (c.dtTimePoint != null) sb.Append(" AND time_point = :time_point");
-            if (c.strVitalSigns != null) sb.Append(" AND vital_signs = :vital_signs");
-            ISQLQuery s = Sql(sb.ToString()).P("patient_id", c.strPatientID);
-            if (c.nVisitID != null) s.P("visit_id", c.nVisitID);
-            if (c.dtRecodingDate != null) s.P("recoding_date", c.dtRecodingDate);
-            if (c.dtTimePoint != null) s.P("time_point", c.dtTimePoint);
-            if (c.strVitalSigns != null) s.P("vital_signs", c.strVitalSigns);
-            return Execute(s);
+            if (clsVitalSignsRec.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
+            if (clsVitalSignsRec.dtRecodingDate != null) sb.Append(" AND recoding_date = :recoding_date");
+            if (clsVitalSignsRec.dtTimePoint != null) sb.Append(" AND time_point = :time_point");
+            if (clsVitalSignsRec.strVitalSigns != null) sb.Append(" AND vital_signs = :vital_signs");
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsVitalSignsRec.strPatientID);
+            if (clsVitalSignsRec.nVisitID != null) clsQuery.SetParam("visit_id", clsVitalSignsRec.nVisitID);
+            if (clsVitalSignsRec.dtRecodingDate != null) clsQuery.SetParam("recoding_date", clsVitalSignsRec.dtRecodingDate);
+            if (clsVitalSignsRec.dtTimePoint != null) clsQuery.SetParam("time_point", clsVitalSignsRec.dtTimePoint);
+            if (clsVitalSignsRec.strVitalSigns != null) clsQuery.SetParam("vital_signs", clsVitalSignsRec.strVitalSigns);
+            return Execute(clsQuery);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace DataDeal.IHDNurseTreat
         {
             return Execute(Sql("DELETE FROM vital_signs_rec WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND recoding_date >= :day AND recoding_date < :next_day")
-                .P("patient_id", strPatID).P("visit_id", nVisitID).P("day", dtRecordingDate.Date).P("next_day", dtRecordingDate.Date.AddDays(1)));
+                .SetParam("patient_id", strPatID).SetParam("visit_id", nVisitID).SetParam("day", dtRecordingDate.Date).SetParam("next_day", dtRecordingDate.Date.AddDays(1)));
         }
 
         /// <summary>
@@ -60,16 +60,16 @@ namespace DataDeal.IHDNurseTreat
         {
             return Fill(clsListVitalSignsRec, Sql("SELECT * FROM vital_signs_rec WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND recoding_date >= :dt_start AND recoding_date <= :dt_end ORDER BY recoding_date, time_point, vital_signs")
-                .P("patient_id", strPatientId).P("visit_id", nVisitId).P("dt_start", dtStartDate).P("dt_end", dtEndDate), ReadVitalSignsRec);
+                .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId).SetParam("dt_start", dtStartDate).SetParam("dt_end", dtEndDate), ReadVitalSignsRec);
         }
 
         /// <summary>
         /// 一组病人（病人ID、住院次）某一天的体征，项目表不空时只取其中的项目
         /// </summary>
-        public int GetPatVitalSignsRecList(IHDVitalSignQry q, ref IHDVitalSignsRecList clsListVitalSignsRec)
+        public int GetPatVitalSignsRecList(IHDVitalSignQry clsVitalSignQry, ref IHDVitalSignsRecList clsListVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM vital_signs_rec WHERE 1 = 1");
-            int nPats = q.clsListPatientAndVisitId == null ? 0 : q.clsListPatientAndVisitId.Count;
+            int nPats = clsVitalSignQry.clsListPatientAndVisitId == null ? 0 : clsVitalSignQry.clsListPatientAndVisitId.Count;
             if (nPats > 0)
             {
                 List<string> listCond = new List<string>();
@@ -79,33 +79,33 @@ namespace DataDeal.IHDNurseTreat
                 }
                 sb.Append(" AND (" + string.Join(" OR ", listCond) + ")");
             }
-            if (q.dtRecodingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
-            bool bItems = q.strListVitalSigns != null && q.strListVitalSigns.Count > 0;
+            if (clsVitalSignQry.dtRecodingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
+            bool bItems = clsVitalSignQry.strListVitalSigns != null && clsVitalSignQry.strListVitalSigns.Count > 0;
             if (bItems) sb.Append(" AND vital_signs IN (:items)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY patient_id, visit_id, recoding_date, time_point, vital_signs").ToString());
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id, visit_id, recoding_date, time_point, vital_signs").ToString());
             for (int i = 0; i < nPats; i++)
             {
-                s.P("patient_id" + i, q.clsListPatientAndVisitId[i].strPatientId).P("visit_id" + i, q.clsListPatientAndVisitId[i].nVisitId);
+                clsQuery.SetParam("patient_id" + i, clsVitalSignQry.clsListPatientAndVisitId[i].strPatientId).SetParam("visit_id" + i, clsVitalSignQry.clsListPatientAndVisitId[i].nVisitId);
             }
-            if (q.dtRecodingDate != null) s.P("day", q.dtRecodingDate.Value.Date).P("next_day", q.dtRecodingDate.Value.Date.AddDays(1));
-            if (bItems) s.SetParameterList("items", q.strListVitalSigns);
-            return Fill(clsListVitalSignsRec, s, ReadVitalSignsRec);
+            if (clsVitalSignQry.dtRecodingDate != null) clsQuery.SetParam("day", clsVitalSignQry.dtRecodingDate.Value.Date).SetParam("next_day", clsVitalSignQry.dtRecodingDate.Value.Date.AddDays(1));
+            if (bItems) clsQuery.SetParameterList("items", clsVitalSignQry.strListVitalSigns);
+            return Fill(clsListVitalSignsRec, clsQuery, ReadVitalSignsRec);
         }
 
         /// <summary>
         /// 病人（各次住院）记录日期在起止之间的体征
         /// </summary>
-        public int GetPatVitalSignsRecList(IHDVitalSignsRecQry q, ref IHDVitalSignsRecList clsListVitalSignsRec)
+        public int GetPatVitalSignsRecList(IHDVitalSignsRecQry clsVitalSignsRecQry, ref IHDVitalSignsRecList clsListVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM vital_signs_rec WHERE patient_id = :patient_id");
-            if (q.dtRecordingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
-            if (q.dtRecordingDateFrom != null) sb.Append(" AND recoding_date >= :dt_from");
-            if (q.dtRecordingDateTo != null) sb.Append(" AND recoding_date <= :dt_to");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString()).P("patient_id", q.strPatientId);
-            if (q.dtRecordingDate != null) s.P("day", q.dtRecordingDate.Value.Date).P("next_day", q.dtRecordingDate.Value.Date.AddDays(1));
-            if (q.dtRecordingDateFrom != null) s.P("dt_from", q.dtRecordingDateFrom);
-            if (q.dtRecordingDateTo != null) s.P("dt_to", q.dtRecordingDateTo);
-            return Fill(clsListVitalSignsRec, s, ReadVitalSignsRec);
+            if (clsVitalSignsRecQry.dtRecordingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
+            if (clsVitalSignsRecQry.dtRecordingDateFrom != null) sb.Append(" AND recoding_date >= :dt_from");
+            if (clsVitalSignsRecQry.dtRecordingDateTo != null) sb.Append(" AND recoding_date <= :dt_to");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString()).SetParam("patient_id", clsVitalSignsRecQry.strPatientId);
+            if (clsVitalSignsRecQry.dtRecordingDate != null) clsQuery.SetParam("day", clsVitalSignsRecQry.dtRecordingDate.Value.Date).SetParam("next_day", clsVitalSignsRecQry.dtRecordingDate.Value.Date.AddDays(1));
+            if (clsVitalSignsRecQry.dtRecordingDateFrom != null) clsQuery.SetParam("dt_from", clsVitalSignsRecQry.dtRecordingDateFrom);
+            if (clsVitalSignsRecQry.dtRecordingDateTo != null) clsQuery.SetParam("dt_to", clsVitalSignsRecQry.dtRecordingDateTo);
+            return Fill(clsListVitalSignsRec, clsQuery, ReadVitalSignsRec);
         }
 
         /// <summary>
@@ -116,11 +116,11 @@ namespace DataDeal.IHDNurseTreat
             IList<System.Collections.IDictionary> list = Select(Sql("SELECT vital_signs, " + (bMax ? "MAX" : "MIN") + "(vital_signs_values) AS v"
                 + " FROM vital_signs_rec WHERE patient_id = :patient_id AND visit_id = :visit_id AND recoding_date >= :dt_start"
                 + " AND recoding_date <= :dt_end AND vital_signs_values IS NOT NULL GROUP BY vital_signs ORDER BY vital_signs")
-                .P("patient_id", strPatientId).P("visit_id", nVisitId).P("dt_start", dtStartDate).P("dt_end", dtEndDate));
+                .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId).SetParam("dt_start", dtStartDate).SetParam("dt_end", dtEndDate));
             List<string> listValue = new List<string>();
-            foreach (System.Collections.IDictionary r in list)
+            foreach (System.Collections.IDictionary clsRow in list)
             {
-                listValue.Add(S(r, "vital_signs") + ":" + D(r, "v").Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                listValue.Add(ReadString(clsRow, "vital_signs") + ":" + ReadDouble(clsRow, "v").Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
             strValues = string.Join(";", listValue);
             return list.Count;
@@ -131,14 +131,14 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         public int GetVitalSignTimePoint(bool bLast, string strPatientID, int nVisitID, string strTimePoint, ref DateTime? dtTimePoint)
         {
-            object o = Scalar(Sql("SELECT " + (bLast ? "MAX" : "MIN") + "(time_point) FROM vital_signs_rec"
+            object objValue = Scalar(Sql("SELECT " + (bLast ? "MAX" : "MIN") + "(time_point) FROM vital_signs_rec"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND vital_signs = :vital_signs")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("vital_signs", strTimePoint));
-            if (o == null || o is DBNull)
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("vital_signs", strTimePoint));
+            if (objValue == null || objValue is DBNull)
             {
                 return 0;
             }
-            dtTimePoint = Convert.ToDateTime(o);
+            dtTimePoint = Convert.ToDateTime(objValue);
             return 1;
         }
     }

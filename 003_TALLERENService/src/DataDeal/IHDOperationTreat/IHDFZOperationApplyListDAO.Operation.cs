@@ -12,39 +12,39 @@ namespace DataDeal.IHDOperationTreat
             return Fill(clsList, Sql("SELECT a.*, dr.dept_name AS operating_room_name, dd.dept_name AS operating_dept_name FROM operation_apply a"
                 + " LEFT JOIN dept_dict dr ON dr.dept_code = a.operating_room LEFT JOIN dept_dict dd ON dd.dept_code = a.operating_dept"
                 + " WHERE (COALESCE(a.infect_station, '') = '') = :is_normal ORDER BY a.schedule_date_time, a.patient_id, a.visit_id, a.schedule_id")
-                .P("is_normal", bIsNormal), r =>
+                .SetParam("is_normal", bIsNormal), clsRow =>
             {
-                IHDFZOperationApply c = new IHDFZOperationApply();
-                c.strPatientID = S(r, "patient_id");
-                c.strXH = S(r, "xh");
-                c.nVisitID = N(r, "visit_id");
-                c.nScheduleID = N(r, "schedule_id");
-                c.strDeptStayed = S(r, "dept_stayed");
-                c.dtScheduleDateTime = DT(r, "schedule_date_time");
-                c.strOperatingRoom = S(r, "operating_room");
-                c.strOperatingRoomName = S(r, "operating_room_name");
-                c.nOperationNo = N(r, "operation_no");
-                c.strOperationScale = S(r, "operation_scale");
-                c.strOperatingDept = S(r, "operating_dept");
-                c.strOperatingDeptName = S(r, "operating_dept_name");
-                c.strSurgeon = S(r, "surgeon");
-                c.strFirstAssistant = S(r, "first_assistant");
-                c.strSecondAssistant = S(r, "second_assistant");
-                c.strThirdAssistant = S(r, "third_assistant");
-                c.strFourthAssistant = S(r, "fourth_assistant");
-                c.strAnesthesiaMethod = S(r, "anesthesia_method");
-                c.strNotesOnOperation = S(r, "notes_on_operation");
-                c.dtReqDateTime = DT(r, "req_date_time");
-                c.strEnteredBy = S(r, "entered_by");
-                c.nBedNo = N(r, "bed_no");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.strInfectStation = S(r, "infect_station");
-                c.nAge = N(r, "age");
-                c.strDoctorInCharge = S(r, "doctor_in_charge");
-                c.strDiagnosis = S(r, "diagnosis");
-                c.strOperation = S(r, "operation");
-                return c;
+                IHDFZOperationApply clsFZOperationApply = new IHDFZOperationApply();
+                clsFZOperationApply.strPatientID = ReadString(clsRow, "patient_id");
+                clsFZOperationApply.strXH = ReadString(clsRow, "xh");
+                clsFZOperationApply.nVisitID = ReadInt(clsRow, "visit_id");
+                clsFZOperationApply.nScheduleID = ReadInt(clsRow, "schedule_id");
+                clsFZOperationApply.strDeptStayed = ReadString(clsRow, "dept_stayed");
+                clsFZOperationApply.dtScheduleDateTime = ReadDateTime(clsRow, "schedule_date_time");
+                clsFZOperationApply.strOperatingRoom = ReadString(clsRow, "operating_room");
+                clsFZOperationApply.strOperatingRoomName = ReadString(clsRow, "operating_room_name");
+                clsFZOperationApply.nOperationNo = ReadInt(clsRow, "operation_no");
+                clsFZOperationApply.strOperationScale = ReadString(clsRow, "operation_scale");
+                clsFZOperationApply.strOperatingDept = ReadString(clsRow, "operating_dept");
+                clsFZOperationApply.strOperatingDeptName = ReadString(clsRow, "operating_dept_name");
+                clsFZOperationApply.strSurgeon = ReadString(clsRow, "surgeon");
+                clsFZOperationApply.strFirstAssistant = ReadString(clsRow, "first_assistant");
+                clsFZOperationApply.strSecondAssistant = ReadString(clsRow, "second_assistant");
+                clsFZOperationApply.strThirdAssistant = ReadString(clsRow, "third_assistant");
+                clsFZOperationApply.strFourthAssistant = ReadString(clsRow, "fourth_assistant");
+                clsFZOperationApply.strAnesthesiaMethod = ReadString(clsRow, "anesthesia_method");
+                clsFZOperationApply.strNotesOnOperation = ReadString(clsRow, "notes_on_operation");
+                clsFZOperationApply.dtReqDateTime = ReadDateTime(clsRow, "req_date_time");
+                clsFZOperationApply.strEnteredBy = ReadString(clsRow, "entered_by");
+                clsFZOperationApply.nBedNo = ReadInt(clsRow, "bed_no");
+                clsFZOperationApply.strName = ReadString(clsRow, "name");
+                clsFZOperationApply.strSex = ReadString(clsRow, "sex");
+                clsFZOperationApply.strInfectStation = ReadString(clsRow, "infect_station");
+                clsFZOperationApply.nAge = ReadInt(clsRow, "age");
+                clsFZOperationApply.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+                clsFZOperationApply.strDiagnosis = ReadString(clsRow, "diagnosis");
+                clsFZOperationApply.strOperation = ReadString(clsRow, "operation");
+                return clsFZOperationApply;
             });
         }
     }

@@ -11,62 +11,62 @@ namespace DataDeal.IHDOperationTreat
         public int GetOperationSchedule(string strPatientID, int nVisitID, int nScheduleID, ref IHDOperationApply clsOperationApply)
         {
             List<IHDOperationApply> clsList = new List<IHDOperationApply>();
-            int n = Fill(clsList, Sql("SELECT * FROM operation_schedule WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("schedule_id", nScheduleID), r =>
+            int nCount = Fill(clsList, Sql("SELECT * FROM operation_schedule WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id")
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("schedule_id", nScheduleID), clsRow =>
             {
-                IHDOperationApply c = new IHDOperationApply();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.nScheduleID = N(r, "schedule_id");
-                c.strDeptStayed = S(r, "dept_stayed");
-                c.dtScheduleDateTime = DT(r, "schedule_date_time");
-                c.strOperatingRoom = S(r, "operating_room");
-                c.strOperatingRoomNo = S(r, "operating_room_no");
-                c.nSequence = N(r, "sequence");
-                c.strDiagBeforeOperation = S(r, "diag_before_operation");
-                c.strPatientCondition = S(r, "patient_condition");
-                c.strOperationScale = S(r, "operation_scale");
-                c.eIsolationIndicator = E<IHDEnumIsolationIndicator>(r, "isolation_indicator");
-                c.strOperatingDept = S(r, "operating_dept");
-                c.strSurgeon = S(r, "surgeon");
-                c.strFirstAssistant = S(r, "first_assistant");
-                c.strSecondAssistant = S(r, "second_assistant");
-                c.strThirdAssistant = S(r, "third_assistant");
-                c.strFourthAssistant = S(r, "fourth_assistant");
-                c.strAnesthesiaMethod = S(r, "anesthesia_method");
-                c.strAnesthesiaDoctor = S(r, "anesthesia_doctor");
-                c.strAnesthesiaAssistant = S(r, "anesthesia_assistant");
-                c.strBloodTranDoctor = S(r, "blood_tran_doctor");
-                c.strFirstOperationNurse = S(r, "first_operation_nurse");
-                c.strSecondOperationNurse = S(r, "second_operation_nurse");
-                c.strFirstSupplyNurse = S(r, "first_supply_nurse");
-                c.strSecondSupplyNurse = S(r, "second_supply_nurse");
-                c.strNotesOnOperation = S(r, "notes_on_operation");
-                c.dtReqDateTime = DT(r, "req_date_time");
-                c.bAckIndicator = (bool?)V(r, "ack_indicator") ?? false;
-                c.strEnteredBy = S(r, "entered_by");
-                c.nBedNo = N(r, "bed_no");
-                c.clsListScheduleOperationName = new IHDScheduleOperationNameList();
-                return c;
+                IHDOperationApply clsApply = new IHDOperationApply();
+                clsApply.strPatientID = ReadString(clsRow, "patient_id");
+                clsApply.nVisitID = ReadInt(clsRow, "visit_id");
+                clsApply.nScheduleID = ReadInt(clsRow, "schedule_id");
+                clsApply.strDeptStayed = ReadString(clsRow, "dept_stayed");
+                clsApply.dtScheduleDateTime = ReadDateTime(clsRow, "schedule_date_time");
+                clsApply.strOperatingRoom = ReadString(clsRow, "operating_room");
+                clsApply.strOperatingRoomNo = ReadString(clsRow, "operating_room_no");
+                clsApply.nSequence = ReadInt(clsRow, "sequence");
+                clsApply.strDiagBeforeOperation = ReadString(clsRow, "diag_before_operation");
+                clsApply.strPatientCondition = ReadString(clsRow, "patient_condition");
+                clsApply.strOperationScale = ReadString(clsRow, "operation_scale");
+                clsApply.eIsolationIndicator = ReadEnum<IHDEnumIsolationIndicator>(clsRow, "isolation_indicator");
+                clsApply.strOperatingDept = ReadString(clsRow, "operating_dept");
+                clsApply.strSurgeon = ReadString(clsRow, "surgeon");
+                clsApply.strFirstAssistant = ReadString(clsRow, "first_assistant");
+                clsApply.strSecondAssistant = ReadString(clsRow, "second_assistant");
+                clsApply.strThirdAssistant = ReadString(clsRow, "third_assistant");
+                clsApply.strFourthAssistant = ReadString(clsRow, "fourth_assistant");
+                clsApply.strAnesthesiaMethod = ReadString(clsRow, "anesthesia_method");
+                clsApply.strAnesthesiaDoctor = ReadString(clsRow, "anesthesia_doctor");
+                clsApply.strAnesthesiaAssistant = ReadString(clsRow, "anesthesia_assistant");
+                clsApply.strBloodTranDoctor = ReadString(clsRow, "blood_tran_doctor");
+                clsApply.strFirstOperationNurse = ReadString(clsRow, "first_operation_nurse");
+                clsApply.strSecondOperationNurse = ReadString(clsRow, "second_operation_nurse");
+                clsApply.strFirstSupplyNurse = ReadString(clsRow, "first_supply_nurse");
+                clsApply.strSecondSupplyNurse = ReadString(clsRow, "second_supply_nurse");
+                clsApply.strNotesOnOperation = ReadString(clsRow, "notes_on_operation");
+                clsApply.dtReqDateTime = ReadDateTime(clsRow, "req_date_time");
+                clsApply.bAckIndicator = (bool?)ReadValue(clsRow, "ack_indicator") ?? false;
+                clsApply.strEnteredBy = ReadString(clsRow, "entered_by");
+                clsApply.nBedNo = ReadInt(clsRow, "bed_no");
+                clsApply.clsListScheduleOperationName = new IHDScheduleOperationNameList();
+                return clsApply;
             });
-            if (n > 0)
+            if (nCount > 0)
             {
                 clsOperationApply = clsList[0];
                 Fill(clsOperationApply.clsListScheduleOperationName, Sql("SELECT * FROM scheduled_operation_name"
                     + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :schedule_id ORDER BY operation_no")
-                    .P("patient_id", strPatientID).P("visit_id", nVisitID).P("schedule_id", nScheduleID), r =>
+                    .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("schedule_id", nScheduleID), clsRow =>
                 {
-                    IHDScheduleOperationName c = new IHDScheduleOperationName();
-                    c.strPatientID = S(r, "patient_id");
-                    c.nVisitID = N(r, "visit_id");
-                    c.nScheduleID = N(r, "schedule_id");
-                    c.nOperationNo = N(r, "operation_no");
-                    c.strOperation = S(r, "operation");
-                    c.strOperationScale = S(r, "operation_scale");
-                    return c;
+                    IHDScheduleOperationName clsScheduleOperationName = new IHDScheduleOperationName();
+                    clsScheduleOperationName.strPatientID = ReadString(clsRow, "patient_id");
+                    clsScheduleOperationName.nVisitID = ReadInt(clsRow, "visit_id");
+                    clsScheduleOperationName.nScheduleID = ReadInt(clsRow, "schedule_id");
+                    clsScheduleOperationName.nOperationNo = ReadInt(clsRow, "operation_no");
+                    clsScheduleOperationName.strOperation = ReadString(clsRow, "operation");
+                    clsScheduleOperationName.strOperationScale = ReadString(clsRow, "operation_scale");
+                    return clsScheduleOperationName;
                 });
             }
-            return n;
+            return nCount;
         }
     }
 }

@@ -25,52 +25,52 @@ namespace DataDeal.IHDOperationTreat
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND oper_id = :oper_id"), strPatientID, nVisitID, nOperID, ref clsInfo);
         }
 
-        private int ReadExpInfo(bool bSchedule, NHibernate.ISQLQuery s, string strPatientID, int nVisitID, int nOperID, ref IHDOperationExpInfo clsInfo)
+        private int ReadExpInfo(bool bSchedule, NHibernate.ISQLQuery clsQuery, string strPatientID, int nVisitID, int nOperID, ref IHDOperationExpInfo clsInfo)
         {
             List<IHDOperationExpInfo> clsList = new List<IHDOperationExpInfo>();
-            int n = Fill(clsList, s.P("patient_id", strPatientID).P("visit_id", nVisitID).P("oper_id", nOperID), r =>
+            int nCount = Fill(clsList, clsQuery.SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("oper_id", nOperID), clsRow =>
             {
-                IHDOperationExpInfo c = new IHDOperationExpInfo();
-                c.nOperID = N(r, "oper_id");
-                c.dtScheduleDateTime = DT(r, "schedule_date_time");
-                c.strOperationScale = S(r, "operation_scale");
-                c.eOperationClass = E<IHDEnumOperationClass>(r, "operation_class");
-                c.strSurgeon = S(r, "surgeon");
-                c.dtReqDateTime = DT(r, "req_date_time");
-                c.strReqBy = S(r, "req_by");
-                c.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.SCHEDULED : E<IHDEnumOperationResultStatus>(r, "oper_result_status");
-                c.strAnesthesiaMethod = S(r, "anesthesia_method");
-                c.strAnesthesiaDoctor = S(r, "anesthesia_doctor");
-                c.clslistOperationAppoint = new IHDOperationAppointList();
-                c.clslistOperationExecuted = new IHDOperationExecutedList();
-                return c;
+                IHDOperationExpInfo clsOperationExpInfo = new IHDOperationExpInfo();
+                clsOperationExpInfo.nOperID = ReadInt(clsRow, "oper_id");
+                clsOperationExpInfo.dtScheduleDateTime = ReadDateTime(clsRow, "schedule_date_time");
+                clsOperationExpInfo.strOperationScale = ReadString(clsRow, "operation_scale");
+                clsOperationExpInfo.eOperationClass = ReadEnum<IHDEnumOperationClass>(clsRow, "operation_class");
+                clsOperationExpInfo.strSurgeon = ReadString(clsRow, "surgeon");
+                clsOperationExpInfo.dtReqDateTime = ReadDateTime(clsRow, "req_date_time");
+                clsOperationExpInfo.strReqBy = ReadString(clsRow, "req_by");
+                clsOperationExpInfo.eOperResultStatus = bSchedule ? IHDEnumOperationResultStatus.SCHEDULED : ReadEnum<IHDEnumOperationResultStatus>(clsRow, "oper_result_status");
+                clsOperationExpInfo.strAnesthesiaMethod = ReadString(clsRow, "anesthesia_method");
+                clsOperationExpInfo.strAnesthesiaDoctor = ReadString(clsRow, "anesthesia_doctor");
+                clsOperationExpInfo.clslistOperationAppoint = new IHDOperationAppointList();
+                clsOperationExpInfo.clslistOperationExecuted = new IHDOperationExecutedList();
+                return clsOperationExpInfo;
             });
-            if (n > 0)
+            if (nCount > 0)
             {
                 clsInfo = clsList[0];
                 string strNames = bSchedule
                     ? "SELECT operation_no, operation FROM scheduled_operation_name WHERE patient_id = :patient_id AND visit_id = :visit_id AND schedule_id = :oper_id ORDER BY operation_no"
                     : "SELECT operation_no, operation FROM operation_name WHERE patient_id = :patient_id AND visit_id = :visit_id AND oper_id = :oper_id ORDER BY operation_no";
-                IList<System.Collections.IDictionary> listName = Select(Sql(strNames).P("patient_id", strPatientID).P("visit_id", nVisitID).P("oper_id", nOperID));
-                foreach (System.Collections.IDictionary r in listName)
+                IList<System.Collections.IDictionary> listName = Select(Sql(strNames).SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("oper_id", nOperID));
+                foreach (System.Collections.IDictionary clsRow in listName)
                 {
                     if (bSchedule)
                     {
-                        IHDOperationAppoint a = new IHDOperationAppoint();
-                        a.nItemNo = N(r, "operation_no");
-                        a.strOperation = S(r, "operation");
-                        clsInfo.clslistOperationAppoint.Add(a);
+                        IHDOperationAppoint clsOperationAppoint = new IHDOperationAppoint();
+                        clsOperationAppoint.nItemNo = ReadInt(clsRow, "operation_no");
+                        clsOperationAppoint.strOperation = ReadString(clsRow, "operation");
+                        clsInfo.clslistOperationAppoint.Add(clsOperationAppoint);
                     }
                     else
                     {
-                        IHDOperationExecuted e = new IHDOperationExecuted();
-                        e.nItemNo = N(r, "operation_no");
-                        e.strOperation = S(r, "operation");
-                        clsInfo.clslistOperationExecuted.Add(e);
+                        IHDOperationExecuted clsOperationExecuted = new IHDOperationExecuted();
+                        clsOperationExecuted.nItemNo = ReadInt(clsRow, "operation_no");
+                        clsOperationExecuted.strOperation = ReadString(clsRow, "operation");
+                        clsInfo.clslistOperationExecuted.Add(clsOperationExecuted);
                     }
                 }
             }
-            return n;
+            return nCount;
         }
     }
 }

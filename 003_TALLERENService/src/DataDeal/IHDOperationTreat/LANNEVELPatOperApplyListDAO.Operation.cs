@@ -15,24 +15,24 @@ namespace DataDeal.IHDOperationTreat
                 + " m.date_of_birth, m.charge_type, m.inp_no FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id WHERE 1 = 1");
             if (strDeptCode != null) sb.Append(" AND h.dept_code = :dept_code");
             if (strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY h.bed_no, h.patient_id").ToString());
-            if (strDeptCode != null) s.P("dept_code", strDeptCode);
-            if (strWardCode != null) s.P("ward_code", strWardCode);
-            return Fill(clsList, s, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, h.patient_id").ToString());
+            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
+            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDPatOperApply c = new IHDPatOperApply();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.nBedNO = N(r, "bed_no");
-                c.strDiagnosis = S(r, "diagnosis");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.strChargeType = S(r, "charge_type");
-                c.dTotalCost = D(r, "total_costs");
-                c.strInpNO = S(r, "inp_no");
-                c.strWardCode = S(r, "ward_code");
-                return c;
+                IHDPatOperApply clsPatOperApply = new IHDPatOperApply();
+                clsPatOperApply.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatOperApply.nVisitID = ReadInt(clsRow, "visit_id");
+                clsPatOperApply.nBedNO = ReadInt(clsRow, "bed_no");
+                clsPatOperApply.strDiagnosis = ReadString(clsRow, "diagnosis");
+                clsPatOperApply.strName = ReadString(clsRow, "name");
+                clsPatOperApply.strSex = ReadString(clsRow, "sex");
+                clsPatOperApply.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsPatOperApply.strChargeType = ReadString(clsRow, "charge_type");
+                clsPatOperApply.dTotalCost = ReadDouble(clsRow, "total_costs");
+                clsPatOperApply.strInpNO = ReadString(clsRow, "inp_no");
+                clsPatOperApply.strWardCode = ReadString(clsRow, "ward_code");
+                return clsPatOperApply;
             });
         }
     }

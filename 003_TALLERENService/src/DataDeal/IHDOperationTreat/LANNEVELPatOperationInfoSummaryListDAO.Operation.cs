@@ -13,24 +13,24 @@ namespace DataDeal.IHDOperationTreat
                 + " n.wound_grade, m.surgeon, m.first_assistant, m.second_assistant, m.anesthesia_doctor, m.anesthesia_method, m.start_date_time"
                 + " FROM operation_master m JOIN operation_name n ON n.patient_id = m.patient_id AND n.visit_id = m.visit_id AND n.oper_id = m.oper_id"
                 + " WHERE m.patient_id = :patient_id AND m.visit_id = :visit_id ORDER BY m.oper_id, n.operation_no")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r =>
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow =>
             {
-                IHDPatOperationInfoSummary c = new IHDPatOperationInfoSummary();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.nOperationID = N(r, "oper_id");
-                c.nOperationNo = N(r, "operation_no");
-                c.strOperation = S(r, "operation");
-                c.strOperationCode = S(r, "operation_code");
-                c.strOperationScale = S(r, "operation_scale");
-                c.strWoundGrade = S(r, "wound_grade");
-                c.strSurgeon = S(r, "surgeon");
-                c.strFirstAssistant = S(r, "first_assistant");
-                c.strSecondAssistant = S(r, "second_assistant");
-                c.strAnesthesiaDoctor = S(r, "anesthesia_doctor");
-                c.strAnaesthesiaMethod = S(r, "anesthesia_method");
-                c.dtOperationStartDate = DT(r, "start_date_time");
-                return c;
+                IHDPatOperationInfoSummary clsPatOperationInfoSummary = new IHDPatOperationInfoSummary();
+                clsPatOperationInfoSummary.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatOperationInfoSummary.nVisitID = ReadInt(clsRow, "visit_id");
+                clsPatOperationInfoSummary.nOperationID = ReadInt(clsRow, "oper_id");
+                clsPatOperationInfoSummary.nOperationNo = ReadInt(clsRow, "operation_no");
+                clsPatOperationInfoSummary.strOperation = ReadString(clsRow, "operation");
+                clsPatOperationInfoSummary.strOperationCode = ReadString(clsRow, "operation_code");
+                clsPatOperationInfoSummary.strOperationScale = ReadString(clsRow, "operation_scale");
+                clsPatOperationInfoSummary.strWoundGrade = ReadString(clsRow, "wound_grade");
+                clsPatOperationInfoSummary.strSurgeon = ReadString(clsRow, "surgeon");
+                clsPatOperationInfoSummary.strFirstAssistant = ReadString(clsRow, "first_assistant");
+                clsPatOperationInfoSummary.strSecondAssistant = ReadString(clsRow, "second_assistant");
+                clsPatOperationInfoSummary.strAnesthesiaDoctor = ReadString(clsRow, "anesthesia_doctor");
+                clsPatOperationInfoSummary.strAnaesthesiaMethod = ReadString(clsRow, "anesthesia_method");
+                clsPatOperationInfoSummary.dtOperationStartDate = ReadDateTime(clsRow, "start_date_time");
+                return clsPatOperationInfoSummary;
             });
         }
     }

@@ -9,29 +9,29 @@ namespace DataDeal.IHDOperationTreat
         /// <summary>
         /// 删除病人就诊的手术，给了手术序号时按其过滤
         /// </summary>
-        public int DeletePatOperInfo(IHDPatOperationInfo c)
+        public int DeletePatOperInfo(IHDPatOperationInfo clsPatOperationInfo)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM operation WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (c.nOperationNo != null) sb.Append(" AND operation_no = :operation_no");
-            ISQLQuery s = Sql(sb.ToString()).P("patient_id", c.strPatientID).P("visit_id", c.nVisitID);
-            if (c.nOperationNo != null) s.P("operation_no", c.nOperationNo);
-            return Execute(s);
+            if (clsPatOperationInfo.nOperationNo != null) sb.Append(" AND operation_no = :operation_no");
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsPatOperationInfo.strPatientID).SetParam("visit_id", clsPatOperationInfo.nVisitID);
+            if (clsPatOperationInfo.nOperationNo != null) clsQuery.SetParam("operation_no", clsPatOperationInfo.nOperationNo);
+            return Execute(clsQuery);
         }
 
         /// <summary>
         /// 插入一条手术
         /// </summary>
-        public int InsertPatOperInfo(IHDPatOperationInfo c)
+        public int InsertPatOperInfo(IHDPatOperationInfo clsPatOperationInfo)
         {
             return Execute(Sql("INSERT INTO operation (patient_id, visit_id, operation_no, operation_desc, operation_code, wound_grade, heal, operation_date,"
                 + " anaesthesia_method, operator, first_assistant, second_assistant, anesthesia_doctor)"
                 + " VALUES (:patient_id, :visit_id, :operation_no, :operation_desc, :operation_code, :wound_grade, :heal, :operation_date,"
                 + " :anaesthesia_method, :operator, :first_assistant, :second_assistant, :anesthesia_doctor)")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("operation_no", c.nOperationNo)
-                .P("operation_desc", c.strOperationDesc).P("operation_code", c.strOperationCode).P("wound_grade", c.strWoundGrade)
-                .P("heal", c.strHeal).P("operation_date", c.dtOperationDate).P("anaesthesia_method", c.strAnaesthesiaMethod)
-                .P("operator", c.strOperator).P("first_assistant", c.strFirstAssistant).P("second_assistant", c.strSecondAssistant)
-                .P("anesthesia_doctor", c.strAnesthesiaDoctor));
+                .SetParam("patient_id", clsPatOperationInfo.strPatientID).SetParam("visit_id", clsPatOperationInfo.nVisitID).SetParam("operation_no", clsPatOperationInfo.nOperationNo)
+                .SetParam("operation_desc", clsPatOperationInfo.strOperationDesc).SetParam("operation_code", clsPatOperationInfo.strOperationCode).SetParam("wound_grade", clsPatOperationInfo.strWoundGrade)
+                .SetParam("heal", clsPatOperationInfo.strHeal).SetParam("operation_date", clsPatOperationInfo.dtOperationDate).SetParam("anaesthesia_method", clsPatOperationInfo.strAnaesthesiaMethod)
+                .SetParam("operator", clsPatOperationInfo.strOperator).SetParam("first_assistant", clsPatOperationInfo.strFirstAssistant).SetParam("second_assistant", clsPatOperationInfo.strSecondAssistant)
+                .SetParam("anesthesia_doctor", clsPatOperationInfo.strAnesthesiaDoctor));
         }
     }
 }

@@ -10,23 +10,23 @@ namespace DataDeal.IHDOperationTreat
         public int GetPatOperInfo(string strPatientID, int nVisitID, ref IHDPatOperationInfoList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM operation WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY operation_no")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r =>
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow =>
             {
-                IHDPatOperationInfo c = new IHDPatOperationInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.nOperationNo = N(r, "operation_no");
-                c.strOperationDesc = S(r, "operation_desc");
-                c.strOperationCode = S(r, "operation_code");
-                c.strWoundGrade = S(r, "wound_grade");
-                c.strHeal = S(r, "heal");
-                c.dtOperationDate = DT(r, "operation_date");
-                c.strAnaesthesiaMethod = S(r, "anaesthesia_method");
-                c.strOperator = S(r, "operator");
-                c.strFirstAssistant = S(r, "first_assistant");
-                c.strSecondAssistant = S(r, "second_assistant");
-                c.strAnesthesiaDoctor = S(r, "anesthesia_doctor");
-                return c;
+                IHDPatOperationInfo clsPatOperationInfo = new IHDPatOperationInfo();
+                clsPatOperationInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatOperationInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                clsPatOperationInfo.nOperationNo = ReadInt(clsRow, "operation_no");
+                clsPatOperationInfo.strOperationDesc = ReadString(clsRow, "operation_desc");
+                clsPatOperationInfo.strOperationCode = ReadString(clsRow, "operation_code");
+                clsPatOperationInfo.strWoundGrade = ReadString(clsRow, "wound_grade");
+                clsPatOperationInfo.strHeal = ReadString(clsRow, "heal");
+                clsPatOperationInfo.dtOperationDate = ReadDateTime(clsRow, "operation_date");
+                clsPatOperationInfo.strAnaesthesiaMethod = ReadString(clsRow, "anaesthesia_method");
+                clsPatOperationInfo.strOperator = ReadString(clsRow, "operator");
+                clsPatOperationInfo.strFirstAssistant = ReadString(clsRow, "first_assistant");
+                clsPatOperationInfo.strSecondAssistant = ReadString(clsRow, "second_assistant");
+                clsPatOperationInfo.strAnesthesiaDoctor = ReadString(clsRow, "anesthesia_doctor");
+                return clsPatOperationInfo;
             });
         }
     }

@@ -16,22 +16,22 @@ namespace DataDeal.IHDOperationTreat
             if (clsQry.strDicomMoDality != null) sb.Append(" AND dicom_modality = :dicom_modality");
             if (clsQry.strFilterScheduleId != null) sb.Append(" AND filter_schedule_id = :filter_schedule_id");
             if (clsQry.strRefSerialNo != null) sb.Append(" AND ref_serial_no = :ref_serial_no");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strFirstPath != null) q.P("first_path", clsQry.strFirstPath);
-            if (clsQry.strDicomMoDality != null) q.P("dicom_modality", clsQry.strDicomMoDality);
-            if (clsQry.strFilterScheduleId != null) q.P("filter_schedule_id", clsQry.strFilterScheduleId);
-            if (clsQry.strRefSerialNo != null) q.P("ref_serial_no", clsQry.strRefSerialNo);
-            return Fill(clsList, q, r => new IHDOperationItemData
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
+            if (clsQry.strFirstPath != null) clsQuery.SetParam("first_path", clsQry.strFirstPath);
+            if (clsQry.strDicomMoDality != null) clsQuery.SetParam("dicom_modality", clsQry.strDicomMoDality);
+            if (clsQry.strFilterScheduleId != null) clsQuery.SetParam("filter_schedule_id", clsQry.strFilterScheduleId);
+            if (clsQry.strRefSerialNo != null) clsQuery.SetParam("ref_serial_no", clsQry.strRefSerialNo);
+            return Fill(clsList, clsQuery, clsRow => new IHDOperationItemData
             {
-                lSerialNo = L(r, "serial_no"),
-                strRefSerialNo = S(r, "ref_serial_no"),
-                strDicomMoDality = S(r, "dicom_modality"),
-                strFilterScheduleId = S(r, "filter_schedule_id"),
-                strFirstMedia = S(r, "first_media"),
-                strFirstPath = S(r, "first_path"),
-                strSecondMedia = S(r, "second_media"),
-                strSecondPath = S(r, "second_path"),
-                strDataType = S(r, "data_type")
+                lSerialNo = ReadLong(clsRow, "serial_no"),
+                strRefSerialNo = ReadString(clsRow, "ref_serial_no"),
+                strDicomMoDality = ReadString(clsRow, "dicom_modality"),
+                strFilterScheduleId = ReadString(clsRow, "filter_schedule_id"),
+                strFirstMedia = ReadString(clsRow, "first_media"),
+                strFirstPath = ReadString(clsRow, "first_path"),
+                strSecondMedia = ReadString(clsRow, "second_media"),
+                strSecondPath = ReadString(clsRow, "second_path"),
+                strDataType = ReadString(clsRow, "data_type")
             });
         }
     }

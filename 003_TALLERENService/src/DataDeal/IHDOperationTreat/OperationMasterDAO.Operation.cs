@@ -10,23 +10,23 @@ namespace DataDeal.IHDOperationTreat
         /// </summary>
         public int GetOperationResultStatusList(IHDOperationOperIdInfoList clsListOperId, ref IHDOperationResultStatusInfoList clsList)
         {
-            int n = 0;
+            int nCount = 0;
             clsList.Clear();
-            foreach (IHDOperationOperIdInfo o in clsListOperId)
+            foreach (IHDOperationOperIdInfo clsOperationOperIdInfo in clsListOperId)
             {
-                n += Append(clsList, Sql("SELECT patient_id, visit_id, oper_id, oper_result_status FROM operation_master"
+                nCount += Append(clsList, Sql("SELECT patient_id, visit_id, oper_id, oper_result_status FROM operation_master"
                     + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND oper_id = :oper_id")
-                    .P("patient_id", o.strPatientID).P("visit_id", o.nVisitID).P("oper_id", o.nOperID), r =>
+                    .SetParam("patient_id", clsOperationOperIdInfo.strPatientID).SetParam("visit_id", clsOperationOperIdInfo.nVisitID).SetParam("oper_id", clsOperationOperIdInfo.nOperID), clsRow =>
                 {
-                    IHDOperationResultStatusInfo c = new IHDOperationResultStatusInfo();
-                    c.strPatientID = S(r, "patient_id");
-                    c.nVisitID = N(r, "visit_id");
-                    c.nOperID = N(r, "oper_id");
-                    c.eOperationResultStatus = E<IHDEnumOperationResultStatus>(r, "oper_result_status");
-                    return c;
+                    IHDOperationResultStatusInfo clsOperationResultStatusInfo = new IHDOperationResultStatusInfo();
+                    clsOperationResultStatusInfo.strPatientID = ReadString(clsRow, "patient_id");
+                    clsOperationResultStatusInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                    clsOperationResultStatusInfo.nOperID = ReadInt(clsRow, "oper_id");
+                    clsOperationResultStatusInfo.eOperationResultStatus = ReadEnum<IHDEnumOperationResultStatus>(clsRow, "oper_result_status");
+                    return clsOperationResultStatusInfo;
                 });
             }
-            return n;
+            return nCount;
         }
 
         /// <summary>
@@ -34,14 +34,14 @@ namespace DataDeal.IHDOperationTreat
         /// </summary>
         public int GetOperationMasterDate(string strPatientID, int nVisitID, DateTime dtStartDate, DateTime dtEndDate, ref DateTime dtStartDateTime)
         {
-            object o = Scalar(Sql("SELECT MIN(start_date_time) FROM operation_master WHERE patient_id = :patient_id AND visit_id = :visit_id"
+            object objValue = Scalar(Sql("SELECT MIN(start_date_time) FROM operation_master WHERE patient_id = :patient_id AND visit_id = :visit_id"
                 + " AND start_date_time >= :date_from AND start_date_time <= :date_to")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("date_from", dtStartDate).P("date_to", dtEndDate));
-            if (o == null || o is DBNull)
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("date_from", dtStartDate).SetParam("date_to", dtEndDate));
+            if (objValue == null || objValue is DBNull)
             {
                 return 0;
             }
-            dtStartDateTime = Convert.ToDateTime(o);
+            dtStartDateTime = Convert.ToDateTime(objValue);
             return 1;
         }
 
@@ -51,7 +51,7 @@ namespace DataDeal.IHDOperationTreat
         public int GetMaxOperId(string strPatientID, int nVisitID, ref int nOperID)
         {
             nOperID = Convert.ToInt32(Scalar(Sql("SELECT COALESCE(MAX(oper_id), 0) + 1 FROM operation_master"
-                + " WHERE patient_id = :patient_id AND visit_id = :visit_id").P("patient_id", strPatientID).P("visit_id", nVisitID)));
+                + " WHERE patient_id = :patient_id AND visit_id = :visit_id").SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID)));
             return 1;
         }
     }

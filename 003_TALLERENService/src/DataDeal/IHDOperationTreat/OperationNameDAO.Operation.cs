@@ -11,24 +11,24 @@ namespace DataDeal.IHDOperationTreat
         public int GetOperationInfo(string strPatientID, int nVisitID, ref IHDOperationNamePerformed clsInfo)
         {
             List<IHDOperationNamePerformed> clsList = new List<IHDOperationNamePerformed>();
-            int n = Fill(clsList, Sql("SELECT oper_id, operation_no, operation, operation_code, operation_scale, wound_grade FROM operation_name"
+            int nCount = Fill(clsList, Sql("SELECT oper_id, operation_no, operation, operation_code, operation_scale, wound_grade FROM operation_name"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id ORDER BY oper_id, operation_no LIMIT 1")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID), r =>
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID), clsRow =>
             {
-                IHDOperationNamePerformed c = new IHDOperationNamePerformed();
-                c.strOperationNo = S(r, "oper_id");
-                c.nItemNo = N(r, "operation_no");
-                c.strOperation = S(r, "operation");
-                c.strOperationCode = S(r, "operation_code");
-                c.strOperationScale = S(r, "operation_scale");
-                c.strWoundGrade = S(r, "wound_grade");
-                return c;
+                IHDOperationNamePerformed clsOperationNamePerformed = new IHDOperationNamePerformed();
+                clsOperationNamePerformed.strOperationNo = ReadString(clsRow, "oper_id");
+                clsOperationNamePerformed.nItemNo = ReadInt(clsRow, "operation_no");
+                clsOperationNamePerformed.strOperation = ReadString(clsRow, "operation");
+                clsOperationNamePerformed.strOperationCode = ReadString(clsRow, "operation_code");
+                clsOperationNamePerformed.strOperationScale = ReadString(clsRow, "operation_scale");
+                clsOperationNamePerformed.strWoundGrade = ReadString(clsRow, "wound_grade");
+                return clsOperationNamePerformed;
             });
-            if (n > 0)
+            if (nCount > 0)
             {
                 clsInfo = clsList[0];
             }
-            return n;
+            return nCount;
         }
     }
 }

@@ -25,13 +25,13 @@ namespace DataDeal.IHDOperationTreat
         public int GetOperationAndScale(string strPatientID, int nVisitID, ref string strOperation, ref string strOperationScale)
         {
             IHDOperationNamePerformed clsInfo = null;
-            int n = GetOperationInfo(strPatientID, nVisitID, ref clsInfo);
-            if (n > 0)
+            int nCount = GetOperationInfo(strPatientID, nVisitID, ref clsInfo);
+            if (nCount > 0)
             {
                 strOperation = clsInfo.strOperation;
                 strOperationScale = clsInfo.strOperationScale;
             }
-            return n;
+            return nCount;
         }
     }
 }

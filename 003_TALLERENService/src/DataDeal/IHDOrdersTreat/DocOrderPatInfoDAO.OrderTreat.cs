@@ -12,36 +12,36 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 在院病人的医师医嘱及病人、床位信息
         /// </summary>
-        public int SearchInHospitalDoctorOrderList(IHDInHospitalDocOrderQry q, ref IHDDocOrderPatInfoList list)
+        public int SearchInHospitalDoctorOrderList(IHDInHospitalDocOrderQry clsInHospitalDocOrderQry, ref IHDDocOrderPatInfoList list)
         {
             StringBuilder sb = new StringBuilder("SELECT o.*, m.name, m.sex, m.date_of_birth, m.inp_no, m.charge_type, m.identity, h.ward_code, h.dept_code, h.bed_no, b.bed_label"
                 + " FROM doctor_orders o JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (q.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (q.strPatientID != null) sb.Append(" AND o.patient_id = :patient_id");
-            if (q.nVisitID != null) sb.Append(" AND o.visit_id = :visit_id");
-            if (q.clsRepeatIndicator != null && q.clsRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
-            if (q.clsListOrderClass != null && q.clsListOrderClass.Count > 0) sb.Append(" AND o.order_class IN (:classes)");
-            if (q.clsListOrderStatus != null && q.clsListOrderStatus.Count > 0) sb.Append(" AND o.order_status IN (:statuses)");
-            if (q.dtStartDateTimeFrom != null) sb.Append(" AND o.start_date_time >= :start_from");
-            if (q.dtStartDateTimeTo != null) sb.Append(" AND o.start_date_time <= :start_to");
-            if (q.clsListBedNo != null && q.clsListBedNo.Count > 0) sb.Append(" AND h.bed_no IN (:beds)");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
-            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
-            if (q.clsRepeatIndicator != null && q.clsRepeatIndicator.Count > 0) s.SetParameterList("repeats", q.clsRepeatIndicator.Select(e => (int)e).ToList());
-            if (q.clsListOrderClass != null && q.clsListOrderClass.Count > 0) s.SetParameterList("classes", q.clsListOrderClass.Select(e => (int)e).ToList());
-            if (q.clsListOrderStatus != null && q.clsListOrderStatus.Count > 0) s.SetParameterList("statuses", q.clsListOrderStatus.Select(e => (int)e).ToList());
-            if (q.dtStartDateTimeFrom != null) s.P("start_from", q.dtStartDateTimeFrom);
-            if (q.dtStartDateTimeTo != null) s.P("start_to", q.dtStartDateTimeTo);
-            if (q.clsListBedNo != null && q.clsListBedNo.Count > 0) s.SetParameterList("beds", q.clsListBedNo.ToList());
-            return Fill(list, s, r => new IHDDocOrderPatInfo
+            if (clsInHospitalDocOrderQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            if (clsInHospitalDocOrderQry.strPatientID != null) sb.Append(" AND o.patient_id = :patient_id");
+            if (clsInHospitalDocOrderQry.nVisitID != null) sb.Append(" AND o.visit_id = :visit_id");
+            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0) sb.Append(" AND o.order_class IN (:classes)");
+            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0) sb.Append(" AND o.order_status IN (:statuses)");
+            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null) sb.Append(" AND o.start_date_time >= :start_from");
+            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null) sb.Append(" AND o.start_date_time <= :start_to");
+            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0) sb.Append(" AND h.bed_no IN (:beds)");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
+            if (clsInHospitalDocOrderQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInHospitalDocOrderQry.strWardCode);
+            if (clsInHospitalDocOrderQry.strPatientID != null) clsQuery.SetParam("patient_id", clsInHospitalDocOrderQry.strPatientID);
+            if (clsInHospitalDocOrderQry.nVisitID != null) clsQuery.SetParam("visit_id", clsInHospitalDocOrderQry.nVisitID);
+            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsInHospitalDocOrderQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0) clsQuery.SetParameterList("classes", clsInHospitalDocOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
+            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0) clsQuery.SetParameterList("statuses", clsInHospitalDocOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
+            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null) clsQuery.SetParam("start_from", clsInHospitalDocOrderQry.dtStartDateTimeFrom);
+            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null) clsQuery.SetParam("start_to", clsInHospitalDocOrderQry.dtStartDateTimeTo);
+            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0) clsQuery.SetParameterList("beds", clsInHospitalDocOrderQry.clsListBedNo.ToList());
+            return Fill(list, clsQuery, clsRow => new IHDDocOrderPatInfo
             {
-                clsDocOrder = DoctorOrderDAO.ReadDocOrder(r),
-                clsPatBasicInfo = DataDeal.IHDPatInfo.PatMasterIndexDAO.ReadPatBasicInfo(r),
-                clsBedInfo = new IHDBedInfo { nBedNo = N(r, "bed_no"), strWardCode = S(r, "ward_code"), strDeptCode = S(r, "dept_code"), strBedLabel = S(r, "bed_label") }
+                clsDocOrder = DoctorOrderDAO.ReadDocOrder(clsRow),
+                clsPatBasicInfo = DataDeal.IHDPatInfo.PatMasterIndexDAO.ReadPatBasicInfo(clsRow),
+                clsBedInfo = new IHDBedInfo { nBedNo = ReadInt(clsRow, "bed_no"), strWardCode = ReadString(clsRow, "ward_code"), strDeptCode = ReadString(clsRow, "dept_code"), strBedLabel = ReadString(clsRow, "bed_label") }
             });
         }
     }

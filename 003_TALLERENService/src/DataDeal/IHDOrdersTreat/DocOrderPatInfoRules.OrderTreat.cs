@@ -7,11 +7,11 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 在院病人的医师医嘱
         /// </summary>
-        public int SearchInHospitalDoctorOrderList(IHDInHospitalDocOrderQry q, ref IHDDocOrderPatInfoList list)
+        public int SearchInHospitalDoctorOrderList(IHDInHospitalDocOrderQry clsInHospitalDocOrderQry, ref IHDDocOrderPatInfoList list)
         {
-            m_clsValidate.CheckRequired(q, "clsDocOrderQry");
+            m_clsValidate.CheckRequired(clsInHospitalDocOrderQry, "clsDocOrderQry");
             m_clsValidate.CheckRequired(list, "clsListDocOrderPatInfo");
-            return m_clsDAO.SearchInHospitalDoctorOrderList(q, ref list);
+            return m_clsDAO.SearchInHospitalDoctorOrderList(clsInHospitalDocOrderQry, ref list);
         }
     }
 }

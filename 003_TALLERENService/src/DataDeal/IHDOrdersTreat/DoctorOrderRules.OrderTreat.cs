@@ -4,49 +4,49 @@ namespace DataDeal.IHDOrdersTreat
 {
     public partial class DoctorOrderRules : IDoctorOrderRules
     {
-        private void CheckKey(IHDDocOrder c)
+        private void CheckKey(IHDDocOrder clsDocOrder)
         {
-            m_clsValidate.CheckRequired(c, "clsDocOrder");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
+            m_clsValidate.CheckRequired(clsDocOrder, "clsDocOrder");
+            m_clsValidate.CheckRequired(clsDocOrder.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsDocOrder.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsDocOrder.nOrderNo, "nOrderNo");
         }
 
         /// <summary>
         /// 删除医师医嘱（病人ID、就诊次、医嘱号必填）
         /// </summary>
-        public int DeleteDoctorOrder(IHDDocOrder c)
+        public int DeleteDoctorOrder(IHDDocOrder clsDocOrder)
         {
-            CheckKey(c);
-            return m_clsDAO.DeleteDoctorOrder(c);
+            CheckKey(clsDocOrder);
+            return m_clsDAO.DeleteDoctorOrder(clsDocOrder);
         }
 
         /// <summary>
         /// 保存（插入）医师医嘱（子医嘱号必填）
         /// </summary>
-        public int Save(IHDDocOrder c)
+        public int Save(IHDDocOrder clsDocOrder)
         {
-            m_clsValidate.CheckRequired(c, "clsDocOrder");
-            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
-            return InsertDoctorOrder(c);
+            m_clsValidate.CheckRequired(clsDocOrder, "clsDocOrder");
+            m_clsValidate.CheckRequired(clsDocOrder.nOrderSubNo, "nOrderSubNo");
+            return InsertDoctorOrder(clsDocOrder);
         }
 
         /// <summary>
         /// 按主键改写医师医嘱
         /// </summary>
-        public int UpdateDoctorOrder(IHDDocOrder c)
+        public int UpdateDoctorOrder(IHDDocOrder clsDocOrder)
         {
-            CheckKey(c);
-            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
-            return m_clsDAO.UpdateDoctorOrder(c);
+            CheckKey(clsDocOrder);
+            m_clsValidate.CheckRequired(clsDocOrder.nOrderSubNo, "nOrderSubNo");
+            return m_clsDAO.UpdateDoctorOrder(clsDocOrder);
         }
 
         /// <summary>
         /// 按主键改写医师医嘱
         /// </summary>
-        public int Update(IHDDocOrder c)
+        public int Update(IHDDocOrder clsDocOrder)
         {
-            return UpdateDoctorOrder(c);
+            return UpdateDoctorOrder(clsDocOrder);
         }
 
         /// <summary>
@@ -55,9 +55,9 @@ namespace DataDeal.IHDOrdersTreat
         public int DeleteDoctorOrder1(IHDDocOrderList list)
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
-            int n = 0;
-            foreach (IHDDocOrder c in list) n += DeleteDoctorOrder(c);
-            return n;
+            int nCount = 0;
+            foreach (IHDDocOrder clsDocOrder in list) nCount += DeleteDoctorOrder(clsDocOrder);
+            return nCount;
         }
 
         /// <summary>
@@ -66,9 +66,9 @@ namespace DataDeal.IHDOrdersTreat
         public int InsertDoctorOrder1(IHDDocOrderList list)
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
-            int n = 0;
-            foreach (IHDDocOrder c in list) n += InsertDoctorOrder(c);
-            return n;
+            int nCount = 0;
+            foreach (IHDDocOrder clsDocOrder in list) nCount += InsertDoctorOrder(clsDocOrder);
+            return nCount;
         }
 
         /// <summary>
@@ -77,21 +77,21 @@ namespace DataDeal.IHDOrdersTreat
         public int UpdateDoctorOrder1(IHDDocOrderList list)
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
-            int n = 0;
-            foreach (IHDDocOrder c in list) n += UpdateDoctorOrder(c);
-            return n;
+            int nCount = 0;
+            foreach (IHDDocOrder clsDocOrder in list) nCount += UpdateDoctorOrder(clsDocOrder);
+            return nCount;
         }
 
         /// <summary>
         /// 医师医嘱是否存在（病人ID、就诊次、医嘱号必填）
         /// </summary>
-        public int ExistDocOrder(IHDExistOrderQry q, ref bool bExists)
+        public int ExistDocOrder(IHDExistOrderQry clsExistOrderQry, ref bool bExists)
         {
-            m_clsValidate.CheckRequired(q, "clsExistOrderQry");
-            m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(q.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(q.nOrderNo, "nOrderNo");
-            return m_clsDAO.ExistDocOrder(q, ref bExists);
+            m_clsValidate.CheckRequired(clsExistOrderQry, "clsExistOrderQry");
+            m_clsValidate.CheckRequired(clsExistOrderQry.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsExistOrderQry.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsExistOrderQry.nOrderNo, "nOrderNo");
+            return m_clsDAO.ExistDocOrder(clsExistOrderQry, ref bExists);
         }
 
         /// <summary>
@@ -124,32 +124,32 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 记入临时医嘱表
         /// </summary>
-        public int InsertDocOrderTemp(IHDDocOrder c)
+        public int InsertDocOrderTemp(IHDDocOrder clsDocOrder)
         {
-            CheckKey(c);
-            return m_clsDAO.InsertDocOrderTemp(c);
+            CheckKey(clsDocOrder);
+            return m_clsDAO.InsertDocOrderTemp(clsDocOrder);
         }
 
         /// <summary>
         /// 巡视卡
         /// </summary>
-        public int SearchPatrolCardList(IHDOrderLabelQry q, ref IHDOrderLabelInfoList list)
+        public int SearchPatrolCardList(IHDOrderLabelQry clsOrderLabelQry, ref IHDOrderLabelInfoList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderLabelQry");
+            m_clsValidate.CheckRequired(clsOrderLabelQry, "clsOrderLabelQry");
             m_clsValidate.CheckRequired(list, "listOrderLabelInfo");
-            return m_clsDAO.SearchPatrolCardList(q, ref list);
+            return m_clsDAO.SearchPatrolCardList(clsOrderLabelQry, ref list);
         }
 
         /// <summary>
         /// 医保对照信息（项目类别、项目代码必填）
         /// </summary>
-        public int SearchInsuranceInfo(IHDInsuranceQuery q, ref IHDInsuranceResult c)
+        public int SearchInsuranceInfo(IHDInsuranceQuery clsInsuranceQuery, ref IHDInsuranceResult clsInsuranceResult)
         {
-            m_clsValidate.CheckRequired(q, "ihdparamIn");
-            m_clsValidate.CheckRequired(q.strItemClass, "strItemClass");
-            m_clsValidate.CheckRequired(q.strItemCode, "strItemCode");
-            if (c == null) c = new IHDInsuranceResult();
-            return m_clsDAO.SearchInsuranceInfo(q, ref c);
+            m_clsValidate.CheckRequired(clsInsuranceQuery, "ihdparamIn");
+            m_clsValidate.CheckRequired(clsInsuranceQuery.strItemClass, "strItemClass");
+            m_clsValidate.CheckRequired(clsInsuranceQuery.strItemCode, "strItemCode");
+            if (clsInsuranceResult == null) clsInsuranceResult = new IHDInsuranceResult();
+            return m_clsDAO.SearchInsuranceInfo(clsInsuranceQuery, ref clsInsuranceResult);
         }
     }
 }

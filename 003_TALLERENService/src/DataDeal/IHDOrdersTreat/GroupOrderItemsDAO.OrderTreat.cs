@@ -5,27 +5,27 @@ namespace DataDeal.IHDOrdersTreat
 {
     public partial class GroupOrderItemsDAO
     {
-        internal static IHDGroupOrderItem ReadGroupOrderItem(IDictionary r)
+        internal static IHDGroupOrderItem ReadGroupOrderItem(IDictionary clsRow)
         {
-            IHDGroupOrderItem c = new IHDGroupOrderItem();
-            c.strGroupOrderID = S(r, "group_order_id");
-            c.nItemNo = N(r, "item_no");
-            c.nItemSubNo = N(r, "item_sub_no");
-            c.eRepeatIndicator = E<IHDEnumOrderRepeatIndicator>(r, "repeat_indicator");
-            c.eOrderClass = E<IHDEnumOrderClass>(r, "order_class");
-            c.strOrderText = S(r, "order_text");
-            c.strOrderCode = S(r, "order_code");
-            c.dDosage = D(r, "dosage");
-            c.strDosageUnits = S(r, "dosage_units");
-            c.strAdministration = S(r, "administration");
-            c.strFrequency = S(r, "frequency");
-            c.nFreqCounter = N(r, "freq_counter");
-            c.nFreqInterval = N(r, "freq_interval");
-            c.strFreqIntervalUnit = S(r, "freq_interval_unit");
-            c.strFreqDetail = S(r, "freq_detail");
-            c.nDuration = N(r, "duration");
-            c.strDurationUnits = S(r, "duration_units");
-            return c;
+            IHDGroupOrderItem clsGroupOrderItem = new IHDGroupOrderItem();
+            clsGroupOrderItem.strGroupOrderID = ReadString(clsRow, "group_order_id");
+            clsGroupOrderItem.nItemNo = ReadInt(clsRow, "item_no");
+            clsGroupOrderItem.nItemSubNo = ReadInt(clsRow, "item_sub_no");
+            clsGroupOrderItem.eRepeatIndicator = ReadEnum<IHDEnumOrderRepeatIndicator>(clsRow, "repeat_indicator");
+            clsGroupOrderItem.eOrderClass = ReadEnum<IHDEnumOrderClass>(clsRow, "order_class");
+            clsGroupOrderItem.strOrderText = ReadString(clsRow, "order_text");
+            clsGroupOrderItem.strOrderCode = ReadString(clsRow, "order_code");
+            clsGroupOrderItem.dDosage = ReadDouble(clsRow, "dosage");
+            clsGroupOrderItem.strDosageUnits = ReadString(clsRow, "dosage_units");
+            clsGroupOrderItem.strAdministration = ReadString(clsRow, "administration");
+            clsGroupOrderItem.strFrequency = ReadString(clsRow, "frequency");
+            clsGroupOrderItem.nFreqCounter = ReadInt(clsRow, "freq_counter");
+            clsGroupOrderItem.nFreqInterval = ReadInt(clsRow, "freq_interval");
+            clsGroupOrderItem.strFreqIntervalUnit = ReadString(clsRow, "freq_interval_unit");
+            clsGroupOrderItem.strFreqDetail = ReadString(clsRow, "freq_detail");
+            clsGroupOrderItem.nDuration = ReadInt(clsRow, "duration");
+            clsGroupOrderItem.strDurationUnits = ReadString(clsRow, "duration_units");
+            return clsGroupOrderItem;
         }
 
         /// <summary>
@@ -33,33 +33,33 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int DeleteGroupOrderItem(string strGroupOrderID)
         {
-            return Execute(Sql("DELETE FROM group_order_items WHERE group_order_id = :group_order_id").P("group_order_id", strGroupOrderID));
+            return Execute(Sql("DELETE FROM group_order_items WHERE group_order_id = :group_order_id").SetParam("group_order_id", strGroupOrderID));
         }
 
         /// <summary>
         /// 插入一条套餐项目
         /// </summary>
-        public int InsertGroupOrderItem(IHDGroupOrderItem c)
+        public int InsertGroupOrderItem(IHDGroupOrderItem clsGroupOrderItem)
         {
             return Execute(Sql("INSERT INTO group_order_items (group_order_id, item_no, item_sub_no, repeat_indicator, order_class, order_text, order_code, dosage, dosage_units, administration, frequency, freq_counter, freq_interval, freq_interval_unit, freq_detail, duration, duration_units)"
                 + " VALUES (:group_order_id, :item_no, :item_sub_no, :repeat_indicator, :order_class, :order_text, :order_code, :dosage, :dosage_units, :administration, :frequency, :freq_counter, :freq_interval, :freq_interval_unit, :freq_detail, :duration, :duration_units)")
-                .P("group_order_id", c.strGroupOrderID)
-                .P("item_no", c.nItemNo)
-                .P("item_sub_no", c.nItemSubNo)
-                .P("repeat_indicator", c.eRepeatIndicator)
-                .P("order_class", c.eOrderClass)
-                .P("order_text", c.strOrderText)
-                .P("order_code", c.strOrderCode)
-                .P("dosage", c.dDosage)
-                .P("dosage_units", c.strDosageUnits)
-                .P("administration", c.strAdministration)
-                .P("frequency", c.strFrequency)
-                .P("freq_counter", c.nFreqCounter)
-                .P("freq_interval", c.nFreqInterval)
-                .P("freq_interval_unit", c.strFreqIntervalUnit)
-                .P("freq_detail", c.strFreqDetail)
-                .P("duration", c.nDuration)
-                .P("duration_units", c.strDurationUnits));
+                .SetParam("group_order_id", clsGroupOrderItem.strGroupOrderID)
+                .SetParam("item_no", clsGroupOrderItem.nItemNo)
+                .SetParam("item_sub_no", clsGroupOrderItem.nItemSubNo)
+                .SetParam("repeat_indicator", clsGroupOrderItem.eRepeatIndicator)
+                .SetParam("order_class", clsGroupOrderItem.eOrderClass)
+                .SetParam("order_text", clsGroupOrderItem.strOrderText)
+                .SetParam("order_code", clsGroupOrderItem.strOrderCode)
+                .SetParam("dosage", clsGroupOrderItem.dDosage)
+                .SetParam("dosage_units", clsGroupOrderItem.strDosageUnits)
+                .SetParam("administration", clsGroupOrderItem.strAdministration)
+                .SetParam("frequency", clsGroupOrderItem.strFrequency)
+                .SetParam("freq_counter", clsGroupOrderItem.nFreqCounter)
+                .SetParam("freq_interval", clsGroupOrderItem.nFreqInterval)
+                .SetParam("freq_interval_unit", clsGroupOrderItem.strFreqIntervalUnit)
+                .SetParam("freq_detail", clsGroupOrderItem.strFreqDetail)
+                .SetParam("duration", clsGroupOrderItem.nDuration)
+                .SetParam("duration_units", clsGroupOrderItem.strDurationUnits));
         }
     }
 }

@@ -16,12 +16,12 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 保存（插入）套餐项目（套餐ID、项目号必填）
         /// </summary>
-        public int Save(IHDGroupOrderItem c)
+        public int Save(IHDGroupOrderItem clsGroupOrderItem)
         {
-            m_clsValidate.CheckRequired(c, "clsGroupOrderItem");
-            m_clsValidate.CheckRequired(c.strGroupOrderID, "strGroupOrderID");
-            m_clsValidate.CheckRequired(c.nItemNo, "nItemNo");
-            return m_clsDAO.InsertGroupOrderItem(c);
+            m_clsValidate.CheckRequired(clsGroupOrderItem, "clsGroupOrderItem");
+            m_clsValidate.CheckRequired(clsGroupOrderItem.strGroupOrderID, "strGroupOrderID");
+            m_clsValidate.CheckRequired(clsGroupOrderItem.nItemNo, "nItemNo");
+            return m_clsDAO.InsertGroupOrderItem(clsGroupOrderItem);
         }
     }
 }

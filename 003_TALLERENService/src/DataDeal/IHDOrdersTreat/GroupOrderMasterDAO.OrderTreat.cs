@@ -11,7 +11,7 @@ namespace DataDeal.IHDOrdersTreat
         public int AddUserGroupOrder(string strDBUser, string strGroupOrderID)
         {
             return Execute(Sql("INSERT INTO user_group_order (db_user, group_order_id) VALUES (:db_user, :group_order_id)")
-                .P("db_user", strDBUser).P("group_order_id", strGroupOrderID));
+                .SetParam("db_user", strDBUser).SetParam("group_order_id", strGroupOrderID));
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace DataDeal.IHDOrdersTreat
         public int DeleteUserGroupOrder(string strDBUser, string strGroupOrderID)
         {
             return Execute(Sql("DELETE FROM user_group_order WHERE db_user = :db_user AND group_order_id = :group_order_id")
-                .P("db_user", strDBUser).P("group_order_id", strGroupOrderID));
+                .SetParam("db_user", strDBUser).SetParam("group_order_id", strGroupOrderID));
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int DeleteGroupOrder(string strGroupOrderID)
         {
-            return Execute(Sql("DELETE FROM group_order_master WHERE group_order_id = :group_order_id").P("group_order_id", strGroupOrderID));
+            return Execute(Sql("DELETE FROM group_order_master WHERE group_order_id = :group_order_id").SetParam("group_order_id", strGroupOrderID));
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace DataDeal.IHDOrdersTreat
         {
             IList list = Sql("SELECT group_order_id FROM group_order_master WHERE title = :title"
                 + (strDBUser == null ? " AND dept_code = :owner" : " AND db_user = :owner") + " ORDER BY group_order_id")
-                .P("title", strTitle).P("owner", strDBUser ?? strDeptCode).List();
+                .SetParam("title", strTitle).SetParam("owner", strDBUser ?? strDeptCode).List();
             if (list.Count > 0)
             {
                 strGroupOrderID = (string)list[0];
@@ -61,7 +61,7 @@ namespace DataDeal.IHDOrdersTreat
         public int GetGroupOrderItemList(string strGroupOrderID, ref IHDGroupOrderItemList list)
         {
             return Fill(list, Sql("SELECT * FROM group_order_items WHERE group_order_id = :group_order_id ORDER BY item_no, item_sub_no")
-                .P("group_order_id", strGroupOrderID), r => GroupOrderItemsDAO.ReadGroupOrderItem(r));
+                .SetParam("group_order_id", strGroupOrderID), clsRow => GroupOrderItemsDAO.ReadGroupOrderItem(clsRow));
         }
 
         /// <summary>
@@ -69,8 +69,8 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int GetGroupOrderList(string strDeptCode, ref IHDGroupOrderList list)
         {
-            return Fill(list, Sql("SELECT * FROM group_order_master WHERE dept_code = :dept_code ORDER BY group_order_id").P("dept_code", strDeptCode),
-                r => new IHDGroupOrder { strGroupOrderID = S(r, "group_order_id"), strTitle = S(r, "title"), strDeptCode = S(r, "dept_code") });
+            return Fill(list, Sql("SELECT * FROM group_order_master WHERE dept_code = :dept_code ORDER BY group_order_id").SetParam("dept_code", strDeptCode),
+                clsRow => new IHDGroupOrder { strGroupOrderID = ReadString(clsRow, "group_order_id"), strTitle = ReadString(clsRow, "title"), strDeptCode = ReadString(clsRow, "dept_code") });
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace DataDeal.IHDOrdersTreat
         public int GetUserGroupOrderList(string strDBUser, ref IHDGroupOrderList list)
         {
             return Fill(list, Sql("SELECT m.* FROM user_group_order u JOIN group_order_master m ON m.group_order_id = u.group_order_id"
-                + " WHERE u.db_user = :db_user ORDER BY m.group_order_id").P("db_user", strDBUser),
-                r => new IHDGroupOrder { strGroupOrderID = S(r, "group_order_id"), strTitle = S(r, "title"), strDeptCode = S(r, "dept_code") });
+                + " WHERE u.db_user = :db_user ORDER BY m.group_order_id").SetParam("db_user", strDBUser),
+                clsRow => new IHDGroupOrder { strGroupOrderID = ReadString(clsRow, "group_order_id"), strTitle = ReadString(clsRow, "title"), strDeptCode = ReadString(clsRow, "dept_code") });
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int GetUserOrderList(string strDBUser, ref IHDUserOrderList list)
         {
-            return Fill(list, Sql("SELECT * FROM group_order_master WHERE db_user = :db_user ORDER BY group_order_id").P("db_user", strDBUser),
-                r => new IHDUserOrder { strGroupOrderID = S(r, "group_order_id"), strTitle = S(r, "title"), strDBUser = S(r, "db_user") });
+            return Fill(list, Sql("SELECT * FROM group_order_master WHERE db_user = :db_user ORDER BY group_order_id").SetParam("db_user", strDBUser),
+                clsRow => new IHDUserOrder { strGroupOrderID = ReadString(clsRow, "group_order_id"), strTitle = ReadString(clsRow, "title"), strDBUser = ReadString(clsRow, "db_user") });
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace DataDeal.IHDOrdersTreat
         public int InsertGroupOrderMaster(string strGroupOrderID, string strTitle, string strDeptCode, string strDBUser)
         {
             return Execute(Sql("INSERT INTO group_order_master (group_order_id, title, dept_code, db_user) VALUES (:group_order_id, :title, :dept_code, :db_user)")
-                .P("group_order_id", strGroupOrderID).P("title", strTitle).P("dept_code", strDeptCode).P("db_user", strDBUser));
+                .SetParam("group_order_id", strGroupOrderID).SetParam("title", strTitle).SetParam("dept_code", strDeptCode).SetParam("db_user", strDBUser));
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace DataDeal.IHDOrdersTreat
         public int UpdateGroupOrderTitle(string strGroupOrderID, string strTitle)
         {
             return Execute(Sql("UPDATE group_order_master SET title = :title WHERE group_order_id = :group_order_id")
-                .P("title", strTitle).P("group_order_id", strGroupOrderID));
+                .SetParam("title", strTitle).SetParam("group_order_id", strGroupOrderID));
         }
     }
 }

@@ -112,33 +112,33 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 保存（插入）科室套餐主记录（套餐ID、名称必填）
         /// </summary>
-        public int Save(IHDGroupOrder c)
+        public int Save(IHDGroupOrder clsGroupOrder)
         {
-            m_clsValidate.CheckRequired(c, "clsGroupOrder");
-            m_clsValidate.CheckRequired(c.strGroupOrderID, "strGroupOrderID");
-            m_clsValidate.CheckRequired(c.strTitle, "strTitle");
-            return m_clsDAO.InsertGroupOrderMaster(c.strGroupOrderID, c.strTitle, c.strDeptCode, null);
+            m_clsValidate.CheckRequired(clsGroupOrder, "clsGroupOrder");
+            m_clsValidate.CheckRequired(clsGroupOrder.strGroupOrderID, "strGroupOrderID");
+            m_clsValidate.CheckRequired(clsGroupOrder.strTitle, "strTitle");
+            return m_clsDAO.InsertGroupOrderMaster(clsGroupOrder.strGroupOrderID, clsGroupOrder.strTitle, clsGroupOrder.strDeptCode, null);
         }
 
         /// <summary>
         /// 插入个人套餐主记录（套餐ID、名称、用户必填）
         /// </summary>
-        public int InsertUserOrderMaster(IHDUserOrder c)
+        public int InsertUserOrderMaster(IHDUserOrder clsUserOrder)
         {
-            m_clsValidate.CheckRequired(c, "clsUserOrder");
-            m_clsValidate.CheckRequired(c.strGroupOrderID, "strGroupOrderID");
-            m_clsValidate.CheckRequired(c.strTitle, "strTitle");
-            m_clsValidate.CheckRequired(c.strDBUser, "strDBUser");
-            return m_clsDAO.InsertGroupOrderMaster(c.strGroupOrderID, c.strTitle, null, c.strDBUser);
+            m_clsValidate.CheckRequired(clsUserOrder, "clsUserOrder");
+            m_clsValidate.CheckRequired(clsUserOrder.strGroupOrderID, "strGroupOrderID");
+            m_clsValidate.CheckRequired(clsUserOrder.strTitle, "strTitle");
+            m_clsValidate.CheckRequired(clsUserOrder.strDBUser, "strDBUser");
+            return m_clsDAO.InsertGroupOrderMaster(clsUserOrder.strGroupOrderID, clsUserOrder.strTitle, null, clsUserOrder.strDBUser);
         }
 
         /// <summary>
         /// 插入套餐项目（套餐ID、项目号必填）
         /// </summary>
-        public int InsertGroupOrderItem(IHDGroupOrderItem c)
+        public int InsertGroupOrderItem(IHDGroupOrderItem clsGroupOrderItem)
         {
             GroupOrderItemsRules clsItemsRules = new GroupOrderItemsRules(new GroupOrderItemsDAO(m_clsDAO.Session));
-            return clsItemsRules.Save(c);
+            return clsItemsRules.Save(clsGroupOrderItem);
         }
 
         /// <summary>

@@ -4,49 +4,49 @@ namespace DataDeal.IHDOrdersTreat
 {
     public partial class HuanyaoRecRules
     {
-        private void CheckQry(IHDHuanyaoRecQry q)
+        private void CheckQry(IHDHuanyaoRecQry clsHuanyaoRecQry)
         {
-            m_clsValidate.CheckRequired(q, "clsHuanyaoRecQry");
-            m_clsValidate.CheckRequired(q.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsHuanyaoRecQry, "clsHuanyaoRecQry");
+            m_clsValidate.CheckRequired(clsHuanyaoRecQry.strPatientId, "strPatientId");
         }
 
         /// <summary>
         /// 删除换药记录（病人ID必填）
         /// </summary>
-        public int DeleteHuanyaoRec(IHDHuanyaoRecQry q)
+        public int DeleteHuanyaoRec(IHDHuanyaoRecQry clsHuanyaoRecQry)
         {
-            CheckQry(q);
-            return m_clsDAO.DeleteHuanyaoRec(q);
+            CheckQry(clsHuanyaoRecQry);
+            return m_clsDAO.DeleteHuanyaoRec(clsHuanyaoRecQry);
         }
 
         /// <summary>
         /// 查换药记录（病人ID必填），返回查到的条数
         /// </summary>
-        public int GetHuanyaoRecCount(IHDHuanyaoRecQry q, ref IHDHuanyaoRecList list)
+        public int GetHuanyaoRecCount(IHDHuanyaoRecQry clsHuanyaoRecQry, ref IHDHuanyaoRecList list)
         {
-            CheckQry(q);
+            CheckQry(clsHuanyaoRecQry);
             m_clsValidate.CheckRequired(list, "list");
-            return m_clsDAO.GetHuanyaoRec(q, ref list);
+            return m_clsDAO.GetHuanyaoRec(clsHuanyaoRecQry, ref list);
         }
 
         /// <summary>
         /// 换药记录条数（病人ID必填）
         /// </summary>
-        public int GetHuanyaoRecCount(IHDHuanyaoRecQry q, ref int nCount)
+        public int GetHuanyaoRecCount(IHDHuanyaoRecQry clsHuanyaoRecQry, ref int nCount)
         {
-            CheckQry(q);
-            return m_clsDAO.GetHuanyaoRecCount(q, ref nCount);
+            CheckQry(clsHuanyaoRecQry);
+            return m_clsDAO.GetHuanyaoRecCount(clsHuanyaoRecQry, ref nCount);
         }
 
         /// <summary>
         /// 保存（插入）换药记录（病人ID、就诊次必填）
         /// </summary>
-        public int Save(IHDHuanyaoRec c)
+        public int Save(IHDHuanyaoRec clsHuanyaoRec)
         {
-            m_clsValidate.CheckRequired(c, "clsHuanyaoRec");
-            m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
-            m_clsValidate.CheckRequired(c.nVisitId, "nVisitId");
-            return m_clsDAO.InsertHuanyaoRec(c);
+            m_clsValidate.CheckRequired(clsHuanyaoRec, "clsHuanyaoRec");
+            m_clsValidate.CheckRequired(clsHuanyaoRec.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsHuanyaoRec.nVisitId, "nVisitId");
+            return m_clsDAO.InsertHuanyaoRec(clsHuanyaoRec);
         }
     }
 }

@@ -7,11 +7,11 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 病区在院病人的医嘱
         /// </summary>
-        public int SearchInHospitalOrderList(IHDInHospitalOrderQry q, ref IHDInHospitalOrderList list)
+        public int SearchInHospitalOrderList(IHDInHospitalOrderQry clsInHospitalOrderQry, ref IHDInHospitalOrderList list)
         {
-            m_clsValidate.CheckRequired(q, "clsInHospitalOrderQry");
+            m_clsValidate.CheckRequired(clsInHospitalOrderQry, "clsInHospitalOrderQry");
             m_clsValidate.CheckRequired(list, "clsListInHospitalOrder");
-            return m_clsDAO.SearchInHospitalOrderList(q, ref list);
+            return m_clsDAO.SearchInHospitalOrderList(clsInHospitalOrderQry, ref list);
         }
     }
 }

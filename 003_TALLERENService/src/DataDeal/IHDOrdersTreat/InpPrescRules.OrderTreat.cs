@@ -4,12 +4,12 @@ namespace DataDeal.IHDOrdersTreat
 {
     public partial class InpPrescRules
     {
-        private void CheckKey(IHDInpPresc c)
+        private void CheckKey(IHDInpPresc clsInpPresc)
         {
-            m_clsValidate.CheckRequired(c, "clsInpPresc");
-            m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
-            m_clsValidate.CheckRequired(c.nVisitId, "nVisitId");
-            m_clsValidate.CheckRequired(c.nItemNo, "nItemNo");
+            m_clsValidate.CheckRequired(clsInpPresc, "clsInpPresc");
+            m_clsValidate.CheckRequired(clsInpPresc.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsInpPresc.nVisitId, "nVisitId");
+            m_clsValidate.CheckRequired(clsInpPresc.nItemNo, "nItemNo");
         }
 
         /// <summary>
@@ -34,19 +34,19 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 保存（插入）处方项目（病人ID、就诊次、项目号必填）
         /// </summary>
-        public int Save(IHDInpPresc c)
+        public int Save(IHDInpPresc clsInpPresc)
         {
-            CheckKey(c);
-            return m_clsDAO.InsertInpPresc(c);
+            CheckKey(clsInpPresc);
+            return m_clsDAO.InsertInpPresc(clsInpPresc);
         }
 
         /// <summary>
         /// 改写处方项目（病人ID、就诊次、项目号必填）
         /// </summary>
-        public int Update(IHDInpPresc c)
+        public int Update(IHDInpPresc clsInpPresc)
         {
-            CheckKey(c);
-            return m_clsDAO.UpdateInpPresc(c);
+            CheckKey(clsInpPresc);
+            return m_clsDAO.UpdateInpPresc(clsInpPresc);
         }
     }
 }

@@ -7,44 +7,44 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 删除医嘱单行（病人ID必填）
         /// </summary>
-        public int DeleteOrdersSheetImage(IHDOrderSheetImageQry q)
+        public int DeleteOrdersSheetImage(IHDOrderSheetImageQry clsOrderSheetImageQry)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderSheetImageQry");
-            m_clsValidate.CheckRequired(q.strPatientId, "strPatientId");
-            return m_clsDAO.DeleteOrdersSheetImage(q);
+            m_clsValidate.CheckRequired(clsOrderSheetImageQry, "clsOrderSheetImageQry");
+            m_clsValidate.CheckRequired(clsOrderSheetImageQry.strPatientId, "strPatientId");
+            return m_clsDAO.DeleteOrdersSheetImage(clsOrderSheetImageQry);
         }
 
         /// <summary>
         /// 插入医嘱单行（病人ID、就诊次必填）
         /// </summary>
-        public int InsertOrderSheetImage(IHDOrderSheetImage c)
+        public int InsertOrderSheetImage(IHDOrderSheetImage clsOrderSheetImage)
         {
-            m_clsValidate.CheckRequired(c, "clsOrderSheetImage");
-            m_clsValidate.CheckRequired(c.strPatientId, "strPatientId");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            return m_clsDAO.InsertOrderSheetImage(c);
+            m_clsValidate.CheckRequired(clsOrderSheetImage, "clsOrderSheetImage");
+            m_clsValidate.CheckRequired(clsOrderSheetImage.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsOrderSheetImage.nVisitID, "nVisitID");
+            return m_clsDAO.InsertOrderSheetImage(clsOrderSheetImage);
         }
 
         /// <summary>
         /// 查医嘱单行（病人ID必填）
         /// </summary>
-        public int SearchOrderSheetImage(IHDOrderSheetImageQry q, ref IHDOrderSheetImageList list)
+        public int SearchOrderSheetImage(IHDOrderSheetImageQry clsOrderSheetImageQry, ref IHDOrderSheetImageList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderSheetImageQry");
-            m_clsValidate.CheckRequired(q.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsOrderSheetImageQry, "clsOrderSheetImageQry");
+            m_clsValidate.CheckRequired(clsOrderSheetImageQry.strPatientId, "strPatientId");
             m_clsValidate.CheckRequired(list, "clsListOrderSheetImage");
-            return m_clsDAO.SearchOrderSheetImage(q, ref list);
+            return m_clsDAO.SearchOrderSheetImage(clsOrderSheetImageQry, ref list);
         }
 
         /// <summary>
         /// 查医嘱单行及医嘱（病人ID必填）
         /// </summary>
-        public int SearchOrderSheetImageData(IHDOrderSheetImageDataQry q, ref IHDOrderSheetImageDataList list)
+        public int SearchOrderSheetImageData(IHDOrderSheetImageDataQry clsOrderSheetImageDataQry, ref IHDOrderSheetImageDataList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderSheetImageDataQry");
-            m_clsValidate.CheckRequired(q.strPatientId, "strPatientId");
+            m_clsValidate.CheckRequired(clsOrderSheetImageDataQry, "clsOrderSheetImageDataQry");
+            m_clsValidate.CheckRequired(clsOrderSheetImageDataQry.strPatientId, "strPatientId");
             m_clsValidate.CheckRequired(list, "clsListOrderSheetImageData");
-            return m_clsDAO.SearchOrderSheetImageData(q, ref list);
+            return m_clsDAO.SearchOrderSheetImageData(clsOrderSheetImageDataQry, ref list);
         }
     }
 }

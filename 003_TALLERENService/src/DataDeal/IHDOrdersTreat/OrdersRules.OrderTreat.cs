@@ -4,25 +4,25 @@ namespace DataDeal.IHDOrdersTreat
 {
     public partial class OrdersRules
     {
-        private void CheckKey(IHDOrder c, bool bSubNo)
+        private void CheckKey(IHDOrder clsOrder, bool bSubNo)
         {
-            m_clsValidate.CheckRequired(c, "clsOrder");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
-            if (bSubNo) m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
+            m_clsValidate.CheckRequired(clsOrder, "clsOrder");
+            m_clsValidate.CheckRequired(clsOrder.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsOrder.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsOrder.nOrderNo, "nOrderNo");
+            if (bSubNo) m_clsValidate.CheckRequired(clsOrder.nOrderSubNo, "nOrderSubNo");
         }
 
         /// <summary>
         /// 医嘱是否存在（病人ID、就诊次、医嘱号必填）
         /// </summary>
-        public int ExistOrder(IHDExistOrderQry q, ref bool bExists)
+        public int ExistOrder(IHDExistOrderQry clsExistOrderQry, ref bool bExists)
         {
-            m_clsValidate.CheckRequired(q, "clsExistOrderQry");
-            m_clsValidate.CheckRequired(q.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(q.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(q.nOrderNo, "nOrderNo");
-            return m_clsDAO.ExistOrder(q, ref bExists);
+            m_clsValidate.CheckRequired(clsExistOrderQry, "clsExistOrderQry");
+            m_clsValidate.CheckRequired(clsExistOrderQry.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsExistOrderQry.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsExistOrderQry.nOrderNo, "nOrderNo");
+            return m_clsDAO.ExistOrder(clsExistOrderQry, ref bExists);
         }
 
         /// <summary>
@@ -85,89 +85,89 @@ namespace DataDeal.IHDOrdersTreat
         public int InsertOrder1(IHDOrderList list)
         {
             m_clsValidate.CheckRequired(list, "clsListOrder");
-            int n = 0;
-            foreach (IHDOrder c in list) n += InsertOrder(c);
-            return n;
+            int nCount = 0;
+            foreach (IHDOrder clsOrder in list) nCount += InsertOrder(clsOrder);
+            return nCount;
         }
 
         /// <summary>
         /// 按主键改写医嘱（主键必填）
         /// </summary>
-        public int UpdateOrderWithOut(IHDOrder c)
+        public int UpdateOrderWithOut(IHDOrder clsOrder)
         {
-            CheckKey(c, true);
-            return m_clsDAO.UpdateOrderWithOut(c);
+            CheckKey(clsOrder, true);
+            return m_clsDAO.UpdateOrderWithOut(clsOrder);
         }
 
         /// <summary>
         /// 停医嘱（主键必填）
         /// </summary>
-        public int UpdateStopOrder(IHDOrder c)
+        public int UpdateStopOrder(IHDOrder clsOrder)
         {
-            CheckKey(c, true);
-            return m_clsDAO.UpdateStopOrder(c);
+            CheckKey(clsOrder, true);
+            return m_clsDAO.UpdateStopOrder(clsOrder);
         }
 
         /// <summary>
         /// 医嘱执行情况（主键必填）
         /// </summary>
-        public int UpdateOrderPerform(IHDOrder c)
+        public int UpdateOrderPerform(IHDOrder clsOrder)
         {
-            CheckKey(c, true);
-            return m_clsDAO.UpdateOrderPerform(c);
+            CheckKey(clsOrder, true);
+            return m_clsDAO.UpdateOrderPerform(clsOrder);
         }
 
         /// <summary>
         /// 打印标志 3（主键必填）
         /// </summary>
-        public int UpdateOrderPrintFlag3(IHDOrderLabelInfo c)
+        public int UpdateOrderPrintFlag3(IHDOrderLabelInfo clsOrderLabelInfo)
         {
-            m_clsValidate.CheckRequired(c, "clsOrderLabelInfo");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            m_clsValidate.CheckRequired(c.nOrderNo, "nOrderNo");
-            m_clsValidate.CheckRequired(c.nOrderSubNo, "nOrderSubNo");
-            return m_clsDAO.UpdateOrderPrintFlag3(c);
+            m_clsValidate.CheckRequired(clsOrderLabelInfo, "clsOrderLabelInfo");
+            m_clsValidate.CheckRequired(clsOrderLabelInfo.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsOrderLabelInfo.nVisitID, "nVisitID");
+            m_clsValidate.CheckRequired(clsOrderLabelInfo.nOrderNo, "nOrderNo");
+            m_clsValidate.CheckRequired(clsOrderLabelInfo.nOrderSubNo, "nOrderSubNo");
+            return m_clsDAO.UpdateOrderPrintFlag3(clsOrderLabelInfo);
         }
 
         /// <summary>
         /// 查医师医嘱
         /// </summary>
-        public int SearchDoctorOrderList(IHDDocOrderQry q, ref IHDDocOrderList list)
+        public int SearchDoctorOrderList(IHDDocOrderQry clsDocOrderQry, ref IHDDocOrderList list)
         {
-            m_clsValidate.CheckRequired(q, "clsDocOrderQry");
+            m_clsValidate.CheckRequired(clsDocOrderQry, "clsDocOrderQry");
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
-            return m_clsDAO.SearchDoctorOrderList(q, ref list);
+            return m_clsDAO.SearchDoctorOrderList(clsDocOrderQry, ref list);
         }
 
         /// <summary>
         /// 查待执行医嘱
         /// </summary>
-        public int SearchExecuteOrderList(IHDExecuteOrderQry q, ref IHDExecuteOrderList list)
+        public int SearchExecuteOrderList(IHDExecuteOrderQry clsExecuteOrderQry, ref IHDExecuteOrderList list)
         {
-            m_clsValidate.CheckRequired(q, "clsExecuteOrderQry");
+            m_clsValidate.CheckRequired(clsExecuteOrderQry, "clsExecuteOrderQry");
             m_clsValidate.CheckRequired(list, "clsListExecuteOrder");
-            return m_clsDAO.SearchExecuteOrderList(q, ref list);
+            return m_clsDAO.SearchExecuteOrderList(clsExecuteOrderQry, ref list);
         }
 
         /// <summary>
         /// 查医嘱标签
         /// </summary>
-        public int SearchOrderLabelList(IHDOrderLabelQry q, ref IHDOrderLabelInfoList list)
+        public int SearchOrderLabelList(IHDOrderLabelQry clsOrderLabelQry, ref IHDOrderLabelInfoList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderLabelQry");
+            m_clsValidate.CheckRequired(clsOrderLabelQry, "clsOrderLabelQry");
             m_clsValidate.CheckRequired(list, "listOrderLabelInfo");
-            return m_clsDAO.SearchOrderLabelList(q, ref list);
+            return m_clsDAO.SearchOrderLabelList(clsOrderLabelQry, ref list);
         }
 
         /// <summary>
         /// 查医嘱
         /// </summary>
-        public int SearchOrderList(IHDOrderQry q, ref IHDOrderList list)
+        public int SearchOrderList(IHDOrderQry clsOrderQry, ref IHDOrderList list)
         {
-            m_clsValidate.CheckRequired(q, "clsOrderQry");
+            m_clsValidate.CheckRequired(clsOrderQry, "clsOrderQry");
             m_clsValidate.CheckRequired(list, "clsListOrder");
-            return m_clsDAO.SearchOrderList(q, ref list);
+            return m_clsDAO.SearchOrderList(clsOrderQry, ref list);
         }
     }
 }

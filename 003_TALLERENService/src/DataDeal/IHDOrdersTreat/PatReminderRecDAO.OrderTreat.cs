@@ -14,25 +14,25 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int DeleteReminderRec(string strPatientID, int? nVisitID)
         {
-            ISQLQuery s = Sql("DELETE FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "")).P("patient_id", strPatientID);
-            if (nVisitID != null) s.P("visit_id", nVisitID);
-            return Execute(s);
+            ISQLQuery clsQuery = Sql("DELETE FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "")).SetParam("patient_id", strPatientID);
+            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            return Execute(clsQuery);
         }
 
         /// <summary>
         /// 插入一条提示记录
         /// </summary>
-        public int InsertReminderRec(IHDReminderRec c)
+        public int InsertReminderRec(IHDReminderRec clsReminderRec)
         {
             return Execute(Sql("INSERT INTO pat_reminder_rec (patient_id, visit_id, item_no, reminder_date, context, operator, enter_date_time)"
                 + " VALUES (:patient_id, :visit_id, :item_no, :reminder_date, :context, :operator, :enter_date_time)")
-                .P("patient_id", c.strPatientID)
-                .P("visit_id", c.nVisitID)
-                .P("item_no", c.nItemNo)
-                .P("reminder_date", c.dtReminderDate)
-                .P("context", c.strContext)
-                .P("operator", c.strOperator)
-                .P("enter_date_time", c.dtEnterDateTime));
+                .SetParam("patient_id", clsReminderRec.strPatientID)
+                .SetParam("visit_id", clsReminderRec.nVisitID)
+                .SetParam("item_no", clsReminderRec.nItemNo)
+                .SetParam("reminder_date", clsReminderRec.dtReminderDate)
+                .SetParam("context", clsReminderRec.strContext)
+                .SetParam("operator", clsReminderRec.strOperator)
+                .SetParam("enter_date_time", clsReminderRec.dtEnterDateTime));
         }
 
         /// <summary>
@@ -40,23 +40,23 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int SearchReminderRec(string strPatientID, int? nVisitID, ref IHDReminderRecList list)
         {
-            ISQLQuery s = Sql("SELECT * FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "") + " ORDER BY visit_id, item_no")
-                .P("patient_id", strPatientID);
-            if (nVisitID != null) s.P("visit_id", nVisitID);
-            return Fill(list, s, r => ReadReminderRec(r));
+            ISQLQuery clsQuery = Sql("SELECT * FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "") + " ORDER BY visit_id, item_no")
+                .SetParam("patient_id", strPatientID);
+            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            return Fill(list, clsQuery, clsRow => ReadReminderRec(clsRow));
         }
 
-        internal static IHDReminderRec ReadReminderRec(IDictionary r)
+        internal static IHDReminderRec ReadReminderRec(IDictionary clsRow)
         {
-            IHDReminderRec c = new IHDReminderRec();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.nItemNo = N(r, "item_no");
-            c.dtReminderDate = DT(r, "reminder_date");
-            c.strContext = S(r, "context");
-            c.strOperator = S(r, "operator");
-            c.dtEnterDateTime = DT(r, "enter_date_time");
-            return c;
+            IHDReminderRec clsReminderRec = new IHDReminderRec();
+            clsReminderRec.strPatientID = ReadString(clsRow, "patient_id");
+            clsReminderRec.nVisitID = ReadInt(clsRow, "visit_id");
+            clsReminderRec.nItemNo = ReadInt(clsRow, "item_no");
+            clsReminderRec.dtReminderDate = ReadDateTime(clsRow, "reminder_date");
+            clsReminderRec.strContext = ReadString(clsRow, "context");
+            clsReminderRec.strOperator = ReadString(clsRow, "operator");
+            clsReminderRec.dtEnterDateTime = ReadDateTime(clsRow, "enter_date_time");
+            return clsReminderRec;
         }
     }
 }

@@ -16,12 +16,12 @@ namespace DataDeal.IHDOrdersTreat
         /// <summary>
         /// 保存（插入）提示记录（病人ID、就诊次必填）
         /// </summary>
-        public int Save(IHDReminderRec c)
+        public int Save(IHDReminderRec clsReminderRec)
         {
-            m_clsValidate.CheckRequired(c, "clsReminderRec");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-            return m_clsDAO.InsertReminderRec(c);
+            m_clsValidate.CheckRequired(clsReminderRec, "clsReminderRec");
+            m_clsValidate.CheckRequired(clsReminderRec.strPatientID, "strPatientID");
+            m_clsValidate.CheckRequired(clsReminderRec.nVisitID, "nVisitID");
+            return m_clsDAO.InsertReminderRec(clsReminderRec);
         }
 
         /// <summary>

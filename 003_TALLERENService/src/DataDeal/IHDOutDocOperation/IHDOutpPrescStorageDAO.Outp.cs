@@ -10,13 +10,13 @@ namespace DataDeal.IHDOutDocOperation
         public int SearchOutpPrescStorage(string strChargeTypeName, ref IHDOutpPrescStorageList clsListOutpPrescStorage)
         {
             return Fill(clsListOutpPrescStorage, Sql("SELECT d.* FROM drug_storage_dept d JOIN charge_type_dict c ON c.storage_type = d.storage_type"
-                + " WHERE c.charge_type_name = :name ORDER BY d.storage_code").P("name", strChargeTypeName), r =>
+                + " WHERE c.charge_type_name = :name ORDER BY d.storage_code").SetParam("name", strChargeTypeName), clsRow =>
             {
-                IHDOutpPrescStorage c = new IHDOutpPrescStorage();
-                c.strStorageCode = S(r, "storage_code");
-                c.strStorageName = S(r, "storage_name");
-                c.strStorageType = S(r, "storage_type");
-                return c;
+                IHDOutpPrescStorage clsOutpPrescStorage = new IHDOutpPrescStorage();
+                clsOutpPrescStorage.strStorageCode = ReadString(clsRow, "storage_code");
+                clsOutpPrescStorage.strStorageName = ReadString(clsRow, "storage_name");
+                clsOutpPrescStorage.strStorageType = ReadString(clsRow, "storage_type");
+                return clsOutpPrescStorage;
             });
         }
     }

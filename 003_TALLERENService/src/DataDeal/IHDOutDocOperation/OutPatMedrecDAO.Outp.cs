@@ -9,30 +9,30 @@ namespace DataDeal.IHDOutDocOperation
         private const string MEDREC_SET = "visit_date = :visit_date, visit_time = :visit_time, symptom = :symptom, result = :result, diag_name = :diag_name,"
             + " doctor = :doctor, dept = :dept, notes = :notes, admit_dept = :admit_dept, patient_condition = :patient_condition, sicken_date = :sicken_date";
 
-        private static IHDOutpMedrec ReadMedrec(IDictionary r)
+        private static IHDOutpMedrec ReadMedrec(IDictionary clsRow)
         {
             IHDOutpMedrec cls = new IHDOutpMedrec();
-            cls.strPatientId = S(r, "patient_id");
-            cls.nOutpId = N(r, "outp_id");
-            cls.dtVisitDate = DT(r, "visit_date");
-            cls.strVisitTime = S(r, "visit_time");
-            cls.strSymptom = S(r, "symptom");
-            cls.strResult = S(r, "result");
-            cls.strDiagName = S(r, "diag_name");
-            cls.strDoctor = S(r, "doctor");
-            cls.strDept = S(r, "dept");
-            cls.strNotes = S(r, "notes");
-            cls.strAdmitDept = S(r, "admit_dept");
-            cls.strPatientCondition = S(r, "patient_condition");
-            cls.dtSickenDate = DT(r, "sicken_date");
+            cls.strPatientId = ReadString(clsRow, "patient_id");
+            cls.nOutpId = ReadInt(clsRow, "outp_id");
+            cls.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+            cls.strVisitTime = ReadString(clsRow, "visit_time");
+            cls.strSymptom = ReadString(clsRow, "symptom");
+            cls.strResult = ReadString(clsRow, "result");
+            cls.strDiagName = ReadString(clsRow, "diag_name");
+            cls.strDoctor = ReadString(clsRow, "doctor");
+            cls.strDept = ReadString(clsRow, "dept");
+            cls.strNotes = ReadString(clsRow, "notes");
+            cls.strAdmitDept = ReadString(clsRow, "admit_dept");
+            cls.strPatientCondition = ReadString(clsRow, "patient_condition");
+            cls.dtSickenDate = ReadDateTime(clsRow, "sicken_date");
             return cls;
         }
 
-        private NHibernate.ISQLQuery BindMedrec(string strSql, IHDOutpMedrec c)
+        private NHibernate.ISQLQuery BindMedrec(string strSql, IHDOutpMedrec clsOutpMedrec)
         {
-            return Sql(strSql).P("patient_id", c.strPatientId).P("outp_id", c.nOutpId).P("visit_date", c.dtVisitDate).P("visit_time", c.strVisitTime)
-                .P("symptom", c.strSymptom).P("result", c.strResult).P("diag_name", c.strDiagName).P("doctor", c.strDoctor).P("dept", c.strDept)
-                .P("notes", c.strNotes).P("admit_dept", c.strAdmitDept).P("patient_condition", c.strPatientCondition).P("sicken_date", c.dtSickenDate);
+            return Sql(strSql).SetParam("patient_id", clsOutpMedrec.strPatientId).SetParam("outp_id", clsOutpMedrec.nOutpId).SetParam("visit_date", clsOutpMedrec.dtVisitDate).SetParam("visit_time", clsOutpMedrec.strVisitTime)
+                .SetParam("symptom", clsOutpMedrec.strSymptom).SetParam("result", clsOutpMedrec.strResult).SetParam("diag_name", clsOutpMedrec.strDiagName).SetParam("doctor", clsOutpMedrec.strDoctor).SetParam("dept", clsOutpMedrec.strDept)
+                .SetParam("notes", clsOutpMedrec.strNotes).SetParam("admit_dept", clsOutpMedrec.strAdmitDept).SetParam("patient_condition", clsOutpMedrec.strPatientCondition).SetParam("sicken_date", clsOutpMedrec.dtSickenDate);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetPatMedrec(string strPatientId, int nOutpId, ref IHDOutpMedrec clsOutpMedrec)
         {
             IList<IDictionary> list = Select(Sql("SELECT * FROM outp_medrec WHERE patient_id = :patient_id AND outp_id = :outp_id")
-                .P("patient_id", strPatientId).P("outp_id", nOutpId));
+                .SetParam("patient_id", strPatientId).SetParam("outp_id", nOutpId));
             if (list.Count > 0)
             {
                 clsOutpMedrec = ReadMedrec(list[0]);
@@ -73,7 +73,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetPatMedrecList(string strPatientId, ref IHDOutpMedrecList clsOutpMedrecList)
         {
             return Fill(clsOutpMedrecList, Sql("SELECT * FROM outp_medrec WHERE patient_id = :patient_id ORDER BY outp_id")
-                .P("patient_id", strPatientId), ReadMedrec);
+                .SetParam("patient_id", strPatientId), ReadMedrec);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace DataDeal.IHDOutDocOperation
         public int SaveMedrecTemplet(IHDDiseaseDict clsDiseaseDict)
         {
             return Execute(Sql("INSERT INTO disease_dict (dept_code, disease, symptom) VALUES (:dept_code, :disease, :symptom)")
-                .P("dept_code", clsDiseaseDict.strDeptCode).P("disease", clsDiseaseDict.strDisease).P("symptom", clsDiseaseDict.strSymptom));
+                .SetParam("dept_code", clsDiseaseDict.strDeptCode).SetParam("disease", clsDiseaseDict.strDisease).SetParam("symptom", clsDiseaseDict.strSymptom));
         }
 
         /// <summary>
@@ -90,12 +90,12 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetMedrecTemplets(string strDeptCode, ref IHDDiseaseDictList clsDiseaseDictList)
         {
-            return Fill(clsDiseaseDictList, Sql("SELECT * FROM disease_dict WHERE dept_code = :dept_code ORDER BY disease").P("dept_code", strDeptCode), r =>
+            return Fill(clsDiseaseDictList, Sql("SELECT * FROM disease_dict WHERE dept_code = :dept_code ORDER BY disease").SetParam("dept_code", strDeptCode), clsRow =>
             {
                 IHDDiseaseDict cls = new IHDDiseaseDict();
-                cls.strDeptCode = S(r, "dept_code");
-                cls.strDisease = S(r, "disease");
-                cls.strSymptom = S(r, "symptom");
+                cls.strDeptCode = ReadString(clsRow, "dept_code");
+                cls.strDisease = ReadString(clsRow, "disease");
+                cls.strSymptom = ReadString(clsRow, "symptom");
                 return cls;
             });
         }
@@ -106,7 +106,7 @@ namespace DataDeal.IHDOutDocOperation
         public int DeleteMedrecTemplet(IHDDiseaseDict clsDiseaseDict)
         {
             return Execute(Sql("DELETE FROM disease_dict WHERE dept_code = :dept_code AND disease = :disease")
-                .P("dept_code", clsDiseaseDict.strDeptCode).P("disease", clsDiseaseDict.strDisease));
+                .SetParam("dept_code", clsDiseaseDict.strDeptCode).SetParam("disease", clsDiseaseDict.strDisease));
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace DataDeal.IHDOutDocOperation
         public int UpdateMedrecTemplet(IHDDiseaseDict clsDiseaseDict, string strSymptom)
         {
             return Execute(Sql("UPDATE disease_dict SET symptom = :symptom WHERE dept_code = :dept_code AND disease = :disease")
-                .P("symptom", strSymptom).P("dept_code", clsDiseaseDict.strDeptCode).P("disease", clsDiseaseDict.strDisease));
+                .SetParam("symptom", strSymptom).SetParam("dept_code", clsDiseaseDict.strDeptCode).SetParam("disease", clsDiseaseDict.strDisease));
         }
     }
 }

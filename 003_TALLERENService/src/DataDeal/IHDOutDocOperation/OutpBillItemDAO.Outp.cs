@@ -11,27 +11,27 @@ namespace DataDeal.IHDOutDocOperation
     {
         private const string BY_PATIENT_OUTP = " AND (b.visit_date, b.visit_no) IN (SELECT visit_date, visit_no FROM {0} WHERE patient_id = :patient_id AND outp_id = :outp_id)";
 
-        private static IHDTBDOutpBillItems ReadBillItem(IDictionary r)
+        private static IHDTBDOutpBillItems ReadBillItem(IDictionary clsRow)
         {
-            IHDTBDOutpBillItems c = new IHDTBDOutpBillItems();
-            c.dtVisitDate = DT(r, "visit_date") ?? DateTime.MinValue;
-            c.nVisitNO = N(r, "visit_no") ?? 0;
-            c.strRcptNo = S(r, "rcpt_no");
-            c.nItemNO = N(r, "item_no") ?? 0;
-            c.strItemClass = S(r, "item_class");
-            c.strClassOnRcpt = S(r, "class_on_rcpt");
-            c.strItemCode = S(r, "item_code");
-            c.strItemName = S(r, "item_name");
-            c.strItemSpec = S(r, "item_spec");
-            c.dAmount = D(r, "amount");
-            c.strUnit = S(r, "units");
-            c.strPerformedBy = S(r, "performed_by");
-            c.dCost = D(r, "costs");
-            c.dCharge = D(r, "charges");
-            c.dSpecialCharge = D(r, "special_charge");
-            c.dPurchasePrice = D(r, "purchase_price");
-            c.strMinusFlag = S(r, "minus_flag");
-            return c;
+            IHDTBDOutpBillItems clsTBDOutpBillItems = new IHDTBDOutpBillItems();
+            clsTBDOutpBillItems.dtVisitDate = ReadDateTime(clsRow, "visit_date") ?? DateTime.MinValue;
+            clsTBDOutpBillItems.nVisitNO = ReadInt(clsRow, "visit_no") ?? 0;
+            clsTBDOutpBillItems.strRcptNo = ReadString(clsRow, "rcpt_no");
+            clsTBDOutpBillItems.nItemNO = ReadInt(clsRow, "item_no") ?? 0;
+            clsTBDOutpBillItems.strItemClass = ReadString(clsRow, "item_class");
+            clsTBDOutpBillItems.strClassOnRcpt = ReadString(clsRow, "class_on_rcpt");
+            clsTBDOutpBillItems.strItemCode = ReadString(clsRow, "item_code");
+            clsTBDOutpBillItems.strItemName = ReadString(clsRow, "item_name");
+            clsTBDOutpBillItems.strItemSpec = ReadString(clsRow, "item_spec");
+            clsTBDOutpBillItems.dAmount = ReadDouble(clsRow, "amount");
+            clsTBDOutpBillItems.strUnit = ReadString(clsRow, "units");
+            clsTBDOutpBillItems.strPerformedBy = ReadString(clsRow, "performed_by");
+            clsTBDOutpBillItems.dCost = ReadDouble(clsRow, "costs");
+            clsTBDOutpBillItems.dCharge = ReadDouble(clsRow, "charges");
+            clsTBDOutpBillItems.dSpecialCharge = ReadDouble(clsRow, "special_charge");
+            clsTBDOutpBillItems.dPurchasePrice = ReadDouble(clsRow, "purchase_price");
+            clsTBDOutpBillItems.strMinusFlag = ReadString(clsRow, "minus_flag");
+            return clsTBDOutpBillItems;
         }
 
         /// <summary>
@@ -41,9 +41,9 @@ namespace DataDeal.IHDOutDocOperation
         {
             OutpPrescDAO clsDAO = new OutpPrescDAO(m_clsSession);
             int nRut = 0;
-            foreach (IHDTBDOutpBillItems c in clsListOutpBillItem)
+            foreach (IHDTBDOutpBillItems clsTBDOutpBillItems in clsListOutpBillItem)
             {
-                nRut += clsDAO.InsertOutpBillItems(c);
+                nRut += clsDAO.InsertOutpBillItems(clsTBDOutpBillItems);
             }
             return nRut;
         }
@@ -51,17 +51,17 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 按就诊日期、就诊号、项目序号改门诊费用项目
         /// </summary>
-        public int UpdateOutpBillItem(IHDTBDOutpBillItems c)
+        public int UpdateOutpBillItem(IHDTBDOutpBillItems clsTBDOutpBillItems)
         {
             return Execute(Sql("UPDATE outp_bill_items SET rcpt_no = :rcpt_no, item_class = :item_class, class_on_rcpt = :class_on_rcpt, item_code = :item_code,"
                 + " item_name = :item_name, item_spec = :item_spec, amount = :amount, units = :units, performed_by = :performed_by, costs = :costs,"
                 + " charges = :charges, special_charge = :special_charge, purchase_price = :purchase_price, minus_flag = :minus_flag"
                 + " WHERE visit_date = :visit_date AND visit_no = :visit_no AND item_no = :item_no")
-                .P("rcpt_no", c.strRcptNo).P("item_class", c.strItemClass).P("class_on_rcpt", c.strClassOnRcpt).P("item_code", c.strItemCode)
-                .P("item_name", c.strItemName).P("item_spec", c.strItemSpec).P("amount", c.dAmount).P("units", c.strUnit)
-                .P("performed_by", c.strPerformedBy).P("costs", c.dCost).P("charges", c.dCharge).P("special_charge", c.dSpecialCharge)
-                .P("purchase_price", c.dPurchasePrice).P("minus_flag", c.strMinusFlag)
-                .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("item_no", c.nItemNO));
+                .SetParam("rcpt_no", clsTBDOutpBillItems.strRcptNo).SetParam("item_class", clsTBDOutpBillItems.strItemClass).SetParam("class_on_rcpt", clsTBDOutpBillItems.strClassOnRcpt).SetParam("item_code", clsTBDOutpBillItems.strItemCode)
+                .SetParam("item_name", clsTBDOutpBillItems.strItemName).SetParam("item_spec", clsTBDOutpBillItems.strItemSpec).SetParam("amount", clsTBDOutpBillItems.dAmount).SetParam("units", clsTBDOutpBillItems.strUnit)
+                .SetParam("performed_by", clsTBDOutpBillItems.strPerformedBy).SetParam("costs", clsTBDOutpBillItems.dCost).SetParam("charges", clsTBDOutpBillItems.dCharge).SetParam("special_charge", clsTBDOutpBillItems.dSpecialCharge)
+                .SetParam("purchase_price", clsTBDOutpBillItems.dPurchasePrice).SetParam("minus_flag", clsTBDOutpBillItems.strMinusFlag)
+                .SetParam("visit_date", clsTBDOutpBillItems.dtVisitDate).SetParam("visit_no", clsTBDOutpBillItems.nVisitNO).SetParam("item_no", clsTBDOutpBillItems.nItemNO));
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace DataDeal.IHDOutDocOperation
         public int DeleteOutpBillItem(DateTime dtVisitDate, int nVisitNo, int nItemNo)
         {
             return Execute(Sql("DELETE FROM outp_bill_items WHERE visit_date = :visit_date AND visit_no = :visit_no AND item_no = :item_no")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNo).P("item_no", nItemNo));
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNo).SetParam("item_no", nItemNo));
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpBillItems(DateTime dtVisitDate, int nVisitNO, ref IHDTBDOutpBillItemsList clsListOutpBillItem)
         {
             return Fill(clsListOutpBillItem, Sql("SELECT * FROM outp_bill_items WHERE visit_date = :visit_date AND visit_no = :visit_no ORDER BY item_no")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNO), ReadBillItem);
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNO), ReadBillItem);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpBillItemsByPatId(string strPatientID, int nOutpID, ref IHDTBDOutpBillItemsList clsOutpBillItemList)
         {
             return Fill(clsOutpBillItemList, Sql("SELECT b.* FROM outp_bill_items b WHERE 1 = 1" + string.Format(BY_PATIENT_OUTP, "outp_order_desc")
-                + " ORDER BY b.visit_date, b.visit_no, b.item_no").P("patient_id", strPatientID).P("outp_id", nOutpID), ReadBillItem);
+                + " ORDER BY b.visit_date, b.visit_no, b.item_no").SetParam("patient_id", strPatientID).SetParam("outp_id", nOutpID), ReadBillItem);
         }
 
         /// <summary>
@@ -97,17 +97,17 @@ namespace DataDeal.IHDOutDocOperation
         public int GetItemCosts(string strItemCode, char chItemClass, ref IHDTBDOutpPriceInfoList clsCharge)
         {
             return Fill(clsCharge, Sql("SELECT * FROM price_list WHERE item_code = :item_code AND item_class = :item_class AND start_date <= LOCALTIMESTAMP"
-                + " AND (stop_date IS NULL OR stop_date > LOCALTIMESTAMP) ORDER BY item_spec, units").P("item_code", strItemCode).P("item_class", chItemClass), r =>
+                + " AND (stop_date IS NULL OR stop_date > LOCALTIMESTAMP) ORDER BY item_spec, units").SetParam("item_code", strItemCode).SetParam("item_class", chItemClass), clsRow =>
             {
-                IHDTBDOutpPriceInfo c = new IHDTBDOutpPriceInfo();
-                c.strItemCode = S(r, "item_code");
-                c.chItemClass = C(r, "item_class") ?? ' ';
-                c.strItemSpec = S(r, "item_spec");
-                c.strUnits = S(r, "units");
-                c.dPrice = D(r, "price");
-                c.strPerformanceBy = S(r, "performed_by");
-                c.chClassOnOutpRcpt = C(r, "class_on_outp_rcpt");
-                return c;
+                IHDTBDOutpPriceInfo clsTBDOutpPriceInfo = new IHDTBDOutpPriceInfo();
+                clsTBDOutpPriceInfo.strItemCode = ReadString(clsRow, "item_code");
+                clsTBDOutpPriceInfo.chItemClass = ReadChar(clsRow, "item_class") ?? ' ';
+                clsTBDOutpPriceInfo.strItemSpec = ReadString(clsRow, "item_spec");
+                clsTBDOutpPriceInfo.strUnits = ReadString(clsRow, "units");
+                clsTBDOutpPriceInfo.dPrice = ReadDouble(clsRow, "price");
+                clsTBDOutpPriceInfo.strPerformanceBy = ReadString(clsRow, "performed_by");
+                clsTBDOutpPriceInfo.chClassOnOutpRcpt = ReadChar(clsRow, "class_on_outp_rcpt");
+                return clsTBDOutpPriceInfo;
             });
         }
 
@@ -117,7 +117,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetMaxItemCode(string strPatCode, int nOutpCode, ref int nItemCode)
         {
             nItemCode = Convert.ToInt32(Scalar(Sql("SELECT COALESCE(MAX(b.item_no), 0) FROM outp_bill_items b WHERE 1 = 1" + string.Format(BY_PATIENT_OUTP, "outp_order_desc"))
-                .P("patient_id", strPatCode).P("outp_id", nOutpCode)));
+                .SetParam("patient_id", strPatCode).SetParam("outp_id", nOutpCode)));
             return 1;
         }
 
@@ -126,16 +126,16 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetClinicIndexAndTime(string strPatCode, int nOutpCode, int nChargeFlag, string strPerformedBy, ref int nVisitNo, ref DateTime dtVisitDate)
         {
-            ISQLQuery q = Sql("SELECT m.visit_no, m.visit_date FROM outp_doctor_presc_master m WHERE m.patient_id = :patient_id AND m.outp_id = :outp_id"
+            ISQLQuery clsQuery = Sql("SELECT m.visit_no, m.visit_date FROM outp_doctor_presc_master m WHERE m.patient_id = :patient_id AND m.outp_id = :outp_id"
                 + " AND m.charge_flag = :charge_flag" + (strPerformedBy != null ? " AND EXISTS (SELECT 1 FROM outp_bill_items b WHERE b.visit_date = m.visit_date"
                 + " AND b.visit_no = m.visit_no AND b.performed_by = :performed_by)" : "") + " ORDER BY m.visit_date DESC, m.visit_no DESC")
-                .P("patient_id", strPatCode).P("outp_id", nOutpCode).P("charge_flag", nChargeFlag);
-            if (strPerformedBy != null) q.P("performed_by", strPerformedBy);
-            IList<IDictionary> list = Select(q);
+                .SetParam("patient_id", strPatCode).SetParam("outp_id", nOutpCode).SetParam("charge_flag", nChargeFlag);
+            if (strPerformedBy != null) clsQuery.SetParam("performed_by", strPerformedBy);
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                nVisitNo = N(list[0], "visit_no") ?? 0;
-                dtVisitDate = DT(list[0], "visit_date") ?? DateTime.MinValue;
+                nVisitNo = ReadInt(list[0], "visit_no") ?? 0;
+                dtVisitDate = ReadDateTime(list[0], "visit_date") ?? DateTime.MinValue;
             }
             return list.Count;
         }
@@ -145,7 +145,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int DeleteOrderInfo(int nVisitCode, DateTime dtVisitTime)
         {
-            return Execute(Sql("DELETE FROM outp_order_desc WHERE visit_no = :visit_no AND visit_date = :visit_date").P("visit_no", nVisitCode).P("visit_date", dtVisitTime));
+            return Execute(Sql("DELETE FROM outp_order_desc WHERE visit_no = :visit_no AND visit_date = :visit_date").SetParam("visit_no", nVisitCode).SetParam("visit_date", dtVisitTime));
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int DeleteOutpBillItems(int nVisitCode, DateTime dtVisitTime)
         {
-            return Execute(Sql("DELETE FROM outp_bill_items WHERE visit_no = :visit_no AND visit_date = :visit_date").P("visit_no", nVisitCode).P("visit_date", dtVisitTime));
+            return Execute(Sql("DELETE FROM outp_bill_items WHERE visit_no = :visit_no AND visit_date = :visit_date").SetParam("visit_no", nVisitCode).SetParam("visit_date", dtVisitTime));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace DataDeal.IHDOutDocOperation
         public int DeleteLocalValuation(int nOutpCode, string strPatCode, int nItemCode)
         {
             return Execute(Sql("DELETE FROM outp_bill_items b WHERE b.item_no = :item_no" + string.Format(BY_PATIENT_OUTP, "outp_order_desc"))
-                .P("item_no", nItemCode).P("patient_id", strPatCode).P("outp_id", nOutpCode));
+                .SetParam("item_no", nItemCode).SetParam("patient_id", strPatCode).SetParam("outp_id", nOutpCode));
         }
 
         /// <summary>
@@ -172,9 +172,9 @@ namespace DataDeal.IHDOutDocOperation
         {
             OutpOrderDescDAO clsDAO = new OutpOrderDescDAO(m_clsSession);
             int nRut = 0;
-            foreach (IHDTBDOutpOrderDesc c in clsClinicOrder)
+            foreach (IHDTBDOutpOrderDesc clsTBDOutpOrderDesc in clsClinicOrder)
             {
-                nRut += clsDAO.InsertOutpOrderDesc(c);
+                nRut += clsDAO.InsertOutpOrderDesc(clsTBDOutpOrderDesc);
             }
             return nRut;
         }
@@ -182,10 +182,10 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 插入医生助手记录
         /// </summary>
-        public int SaveOutpDoctorAssistant(OutpDoctorAssistant c)
+        public int SaveOutpDoctorAssistant(OutpDoctorAssistant clsOutpDoctorAssistant)
         {
             return Execute(Sql("INSERT INTO outp_doctor_assistant (visit_date, visit_no, patient_id, doctor, assistant) VALUES (:visit_date, :visit_no, :patient_id, :doctor, :assistant)")
-                .P("visit_date", c.VisitDate).P("visit_no", c.VisitNo).P("patient_id", c.PatientId).P("doctor", c.Doctor).P("assistant", c.Assistant));
+                .SetParam("visit_date", clsOutpDoctorAssistant.VisitDate).SetParam("visit_no", clsOutpDoctorAssistant.VisitNo).SetParam("patient_id", clsOutpDoctorAssistant.PatientId).SetParam("doctor", clsOutpDoctorAssistant.Doctor).SetParam("assistant", clsOutpDoctorAssistant.Assistant));
         }
 
         /// <summary>
@@ -207,12 +207,12 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 插入医嘱暂存
         /// </summary>
-        public int SaveOutpOrderDescTemp(OutpOrderDesc c)
+        public int SaveOutpOrderDescTemp(OutpOrderDesc clsOutpOrderDesc)
         {
             return Execute(Sql("INSERT INTO outp_order_desc_temp (patient_id, outp_id, visit_date, visit_no, presc_indicator, ordered_by_dept, ordered_by_doctor)"
                 + " VALUES (:patient_id, :outp_id, :visit_date, :visit_no, :presc_indicator, :ordered_by_dept, :ordered_by_doctor)")
-                .P("patient_id", c.PatientId).P("outp_id", c.OutpId).P("visit_date", c.VisitDate).P("visit_no", c.VisitNo)
-                .P("presc_indicator", c.PrescIndicator).P("ordered_by_dept", c.OrderedByDept).P("ordered_by_doctor", c.OrderedByDoctor));
+                .SetParam("patient_id", clsOutpOrderDesc.PatientId).SetParam("outp_id", clsOutpOrderDesc.OutpId).SetParam("visit_date", clsOutpOrderDesc.VisitDate).SetParam("visit_no", clsOutpOrderDesc.VisitNo)
+                .SetParam("presc_indicator", clsOutpOrderDesc.PrescIndicator).SetParam("ordered_by_dept", clsOutpOrderDesc.OrderedByDept).SetParam("ordered_by_doctor", clsOutpOrderDesc.OrderedByDoctor));
         }
 
         /// <summary>
@@ -221,14 +221,14 @@ namespace DataDeal.IHDOutDocOperation
         public int SaveOutpBillItemsTemp(IHDTBDOutpBillItemsList clsOutpBillItemsTemp)
         {
             int nRut = 0;
-            foreach (IHDTBDOutpBillItems c in clsOutpBillItemsTemp)
+            foreach (IHDTBDOutpBillItems clsTBDOutpBillItems in clsOutpBillItemsTemp)
             {
                 nRut += Execute(Sql("INSERT INTO outp_bill_items_temp (visit_date, visit_no, rcpt_no, item_no, item_class, class_on_rcpt, item_code, item_name,"
                     + " item_spec, amount, units, performed_by, costs, charges) VALUES (:visit_date, :visit_no, :rcpt_no, :item_no, :item_class, :class_on_rcpt,"
                     + " :item_code, :item_name, :item_spec, :amount, :units, :performed_by, :costs, :charges)")
-                    .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("rcpt_no", c.strRcptNo).P("item_no", c.nItemNO).P("item_class", c.strItemClass)
-                    .P("class_on_rcpt", c.strClassOnRcpt).P("item_code", c.strItemCode).P("item_name", c.strItemName).P("item_spec", c.strItemSpec)
-                    .P("amount", c.dAmount).P("units", c.strUnit).P("performed_by", c.strPerformedBy).P("costs", c.dCost).P("charges", c.dCharge));
+                    .SetParam("visit_date", clsTBDOutpBillItems.dtVisitDate).SetParam("visit_no", clsTBDOutpBillItems.nVisitNO).SetParam("rcpt_no", clsTBDOutpBillItems.strRcptNo).SetParam("item_no", clsTBDOutpBillItems.nItemNO).SetParam("item_class", clsTBDOutpBillItems.strItemClass)
+                    .SetParam("class_on_rcpt", clsTBDOutpBillItems.strClassOnRcpt).SetParam("item_code", clsTBDOutpBillItems.strItemCode).SetParam("item_name", clsTBDOutpBillItems.strItemName).SetParam("item_spec", clsTBDOutpBillItems.strItemSpec)
+                    .SetParam("amount", clsTBDOutpBillItems.dAmount).SetParam("units", clsTBDOutpBillItems.strUnit).SetParam("performed_by", clsTBDOutpBillItems.strPerformedBy).SetParam("costs", clsTBDOutpBillItems.dCost).SetParam("charges", clsTBDOutpBillItems.dCharge));
             }
             return nRut;
         }
@@ -239,7 +239,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutBillItemsTemp(string strPatientID, int nOutpID, ref IHDTBDOutpBillItemsList clsOutpBillItemList)
         {
             return Fill(clsOutpBillItemList, Sql("SELECT b.* FROM outp_bill_items_temp b WHERE 1 = 1" + string.Format(BY_PATIENT_OUTP, "outp_order_desc_temp")
-                + " ORDER BY b.visit_date, b.visit_no, b.item_no").P("patient_id", strPatientID).P("outp_id", nOutpID), ReadBillItem);
+                + " ORDER BY b.visit_date, b.visit_no, b.item_no").SetParam("patient_id", strPatientID).SetParam("outp_id", nOutpID), ReadBillItem);
         }
     }
 }

@@ -110,9 +110,9 @@ namespace DataDeal.IHDOutDocOperation
         public int SaveClinicOrderInfo(IHDTBDOutpOrderDescList clsClinicOrder)
         {
             m_clsValidate.CheckRequired(clsClinicOrder, "clsClinicOrder");
-            foreach (IHDTBDOutpOrderDesc c in clsClinicOrder)
+            foreach (IHDTBDOutpOrderDesc clsTBDOutpOrderDesc in clsClinicOrder)
             {
-                m_clsValidate.CheckRequired(c.strPatientID, "clsClinicOrder.strPatientID");
+                m_clsValidate.CheckRequired(clsTBDOutpOrderDesc.strPatientID, "clsClinicOrder.strPatientID");
             }
             return m_clsDAO.SaveClinicOrderInfo(clsClinicOrder);
         }

@@ -11,19 +11,19 @@ namespace DataDeal.IHDOutDocOperation
         public int InsertOutpDoctorPrescItemsList(IHDTBDOutpDoctorPrescItemsList clsListOutpDoctorPrescItems)
         {
             int nRut = 0;
-            foreach (IHDTBDOutpDoctorPrescItems c in clsListOutpDoctorPrescItems)
+            foreach (IHDTBDOutpDoctorPrescItems clsTBDOutpDoctorPrescItems in clsListOutpDoctorPrescItems)
             {
                 nRut += Execute(Sql("INSERT INTO outp_doctor_presc_items (visit_date, visit_no, item_no, item_sub_no, pham_class, pham_name, pham_code,"
                     + " pham_spec, firm_id, per_amount, p_unit, frequency, days, amount, repetition, unit, numbers, n_unit, number_per_package, administration,"
                     + " performed_by, costs, payments, notes) VALUES (:visit_date, :visit_no, :item_no, :item_sub_no, :pham_class, :pham_name, :pham_code,"
                     + " :pham_spec, :firm_id, :per_amount, :p_unit, :frequency, :days, :amount, :repetition, :unit, :numbers, :n_unit, :number_per_package,"
                     + " :administration, :performed_by, :costs, :payments, :notes)")
-                    .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("item_no", c.nItemNO).P("item_sub_no", c.nItemSubNO)
-                    .P("pham_class", c.strPhamClass).P("pham_name", c.strPhamName).P("pham_code", c.strPhamCode).P("pham_spec", c.strPhamSpec)
-                    .P("firm_id", c.strFirmID).P("per_amount", c.dPerAmount).P("p_unit", c.strPUnit).P("frequency", c.strFrequency).P("days", c.nDays)
-                    .P("amount", c.nAmount).P("repetition", c.nRepetition).P("unit", c.strUnit).P("numbers", c.nNumbers).P("n_unit", c.strNUnit)
-                    .P("number_per_package", c.nNumberPerPackage).P("administration", c.strAdministration).P("performed_by", c.strPerformedBy)
-                    .P("costs", c.dCosts).P("payments", c.dPayments).P("notes", c.strNotes));
+                    .SetParam("visit_date", clsTBDOutpDoctorPrescItems.dtVisitDate).SetParam("visit_no", clsTBDOutpDoctorPrescItems.nVisitNO).SetParam("item_no", clsTBDOutpDoctorPrescItems.nItemNO).SetParam("item_sub_no", clsTBDOutpDoctorPrescItems.nItemSubNO)
+                    .SetParam("pham_class", clsTBDOutpDoctorPrescItems.strPhamClass).SetParam("pham_name", clsTBDOutpDoctorPrescItems.strPhamName).SetParam("pham_code", clsTBDOutpDoctorPrescItems.strPhamCode).SetParam("pham_spec", clsTBDOutpDoctorPrescItems.strPhamSpec)
+                    .SetParam("firm_id", clsTBDOutpDoctorPrescItems.strFirmID).SetParam("per_amount", clsTBDOutpDoctorPrescItems.dPerAmount).SetParam("p_unit", clsTBDOutpDoctorPrescItems.strPUnit).SetParam("frequency", clsTBDOutpDoctorPrescItems.strFrequency).SetParam("days", clsTBDOutpDoctorPrescItems.nDays)
+                    .SetParam("amount", clsTBDOutpDoctorPrescItems.nAmount).SetParam("repetition", clsTBDOutpDoctorPrescItems.nRepetition).SetParam("unit", clsTBDOutpDoctorPrescItems.strUnit).SetParam("numbers", clsTBDOutpDoctorPrescItems.nNumbers).SetParam("n_unit", clsTBDOutpDoctorPrescItems.strNUnit)
+                    .SetParam("number_per_package", clsTBDOutpDoctorPrescItems.nNumberPerPackage).SetParam("administration", clsTBDOutpDoctorPrescItems.strAdministration).SetParam("performed_by", clsTBDOutpDoctorPrescItems.strPerformedBy)
+                    .SetParam("costs", clsTBDOutpDoctorPrescItems.dCosts).SetParam("payments", clsTBDOutpDoctorPrescItems.dPayments).SetParam("notes", clsTBDOutpDoctorPrescItems.strNotes));
             }
             return nRut;
         }
@@ -34,34 +34,34 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpDoctorPrescItemsList(DateTime dtVisitDate, int nVisitNO, ref IHDTBDOutpDoctorPrescItemsList clsListOutpDoctorPrescItems)
         {
             return Fill(clsListOutpDoctorPrescItems, Sql("SELECT * FROM outp_doctor_presc_items WHERE visit_date = :visit_date AND visit_no = :visit_no"
-                + " ORDER BY item_no, item_sub_no").P("visit_date", dtVisitDate).P("visit_no", nVisitNO), r =>
+                + " ORDER BY item_no, item_sub_no").SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNO), clsRow =>
             {
-                IHDTBDOutpDoctorPrescItems c = new IHDTBDOutpDoctorPrescItems();
-                c.dtVisitDate = DT(r, "visit_date") ?? DateTime.MinValue;
-                c.nVisitNO = N(r, "visit_no") ?? 0;
-                c.nItemNO = N(r, "item_no") ?? 0;
-                c.nItemSubNO = N(r, "item_sub_no") ?? 0;
-                c.strPhamClass = S(r, "pham_class");
-                c.strPhamName = S(r, "pham_name");
-                c.strPhamCode = S(r, "pham_code");
-                c.strPhamSpec = S(r, "pham_spec");
-                c.strFirmID = S(r, "firm_id");
-                c.dPerAmount = D(r, "per_amount");
-                c.strPUnit = S(r, "p_unit");
-                c.strFrequency = S(r, "frequency");
-                c.nDays = N(r, "days");
-                c.nAmount = D(r, "amount");
-                c.nRepetition = N(r, "repetition");
-                c.strUnit = S(r, "unit");
-                c.nNumbers = N(r, "numbers");
-                c.strNUnit = S(r, "n_unit");
-                c.nNumberPerPackage = N(r, "number_per_package");
-                c.strAdministration = S(r, "administration");
-                c.strPerformedBy = S(r, "performed_by");
-                c.dCosts = D(r, "costs");
-                c.dPayments = D(r, "payments");
-                c.strNotes = S(r, "notes");
-                return c;
+                IHDTBDOutpDoctorPrescItems clsTBDOutpDoctorPrescItems = new IHDTBDOutpDoctorPrescItems();
+                clsTBDOutpDoctorPrescItems.dtVisitDate = ReadDateTime(clsRow, "visit_date") ?? DateTime.MinValue;
+                clsTBDOutpDoctorPrescItems.nVisitNO = ReadInt(clsRow, "visit_no") ?? 0;
+                clsTBDOutpDoctorPrescItems.nItemNO = ReadInt(clsRow, "item_no") ?? 0;
+                clsTBDOutpDoctorPrescItems.nItemSubNO = ReadInt(clsRow, "item_sub_no") ?? 0;
+                clsTBDOutpDoctorPrescItems.strPhamClass = ReadString(clsRow, "pham_class");
+                clsTBDOutpDoctorPrescItems.strPhamName = ReadString(clsRow, "pham_name");
+                clsTBDOutpDoctorPrescItems.strPhamCode = ReadString(clsRow, "pham_code");
+                clsTBDOutpDoctorPrescItems.strPhamSpec = ReadString(clsRow, "pham_spec");
+                clsTBDOutpDoctorPrescItems.strFirmID = ReadString(clsRow, "firm_id");
+                clsTBDOutpDoctorPrescItems.dPerAmount = ReadDouble(clsRow, "per_amount");
+                clsTBDOutpDoctorPrescItems.strPUnit = ReadString(clsRow, "p_unit");
+                clsTBDOutpDoctorPrescItems.strFrequency = ReadString(clsRow, "frequency");
+                clsTBDOutpDoctorPrescItems.nDays = ReadInt(clsRow, "days");
+                clsTBDOutpDoctorPrescItems.nAmount = ReadDouble(clsRow, "amount");
+                clsTBDOutpDoctorPrescItems.nRepetition = ReadInt(clsRow, "repetition");
+                clsTBDOutpDoctorPrescItems.strUnit = ReadString(clsRow, "unit");
+                clsTBDOutpDoctorPrescItems.nNumbers = ReadInt(clsRow, "numbers");
+                clsTBDOutpDoctorPrescItems.strNUnit = ReadString(clsRow, "n_unit");
+                clsTBDOutpDoctorPrescItems.nNumberPerPackage = ReadInt(clsRow, "number_per_package");
+                clsTBDOutpDoctorPrescItems.strAdministration = ReadString(clsRow, "administration");
+                clsTBDOutpDoctorPrescItems.strPerformedBy = ReadString(clsRow, "performed_by");
+                clsTBDOutpDoctorPrescItems.dCosts = ReadDouble(clsRow, "costs");
+                clsTBDOutpDoctorPrescItems.dPayments = ReadDouble(clsRow, "payments");
+                clsTBDOutpDoctorPrescItems.strNotes = ReadString(clsRow, "notes");
+                return clsTBDOutpDoctorPrescItems;
             });
         }
     }

@@ -10,14 +10,14 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 插入门诊医嘱主记录
         /// </summary>
-        public int InsertOutpOrderDesc(IHDTBDOutpOrderDesc c)
+        public int InsertOutpOrderDesc(IHDTBDOutpOrderDesc clsTBDOutpOrderDesc)
         {
             return Execute(Sql("INSERT INTO outp_order_desc (visit_date, visit_no, patient_id, presc_indicator, ordered_by_dept, ordered_by_doctor, rcpt_no,"
                 + " outp_id, operator_no, w_flag, visit_id) VALUES (:visit_date, :visit_no, :patient_id, :presc_indicator, :ordered_by_dept,"
                 + " :ordered_by_doctor, :rcpt_no, :outp_id, :operator_no, :w_flag, :visit_id)")
-                .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("patient_id", c.strPatientID).P("presc_indicator", c.nPrescIndicator)
-                .P("ordered_by_dept", c.strOrderedByDept).P("ordered_by_doctor", c.strOrderedByDoctor).P("rcpt_no", c.strRcptNo).P("outp_id", c.nOutpID)
-                .P("operator_no", c.strOperatorNo).P("w_flag", c.strWFlag).P("visit_id", c.nVisitID));
+                .SetParam("visit_date", clsTBDOutpOrderDesc.dtVisitDate).SetParam("visit_no", clsTBDOutpOrderDesc.nVisitNO).SetParam("patient_id", clsTBDOutpOrderDesc.strPatientID).SetParam("presc_indicator", clsTBDOutpOrderDesc.nPrescIndicator)
+                .SetParam("ordered_by_dept", clsTBDOutpOrderDesc.strOrderedByDept).SetParam("ordered_by_doctor", clsTBDOutpOrderDesc.strOrderedByDoctor).SetParam("rcpt_no", clsTBDOutpOrderDesc.strRcptNo).SetParam("outp_id", clsTBDOutpOrderDesc.nOutpID)
+                .SetParam("operator_no", clsTBDOutpOrderDesc.strOperatorNo).SetParam("w_flag", clsTBDOutpOrderDesc.strWFlag).SetParam("visit_id", clsTBDOutpOrderDesc.nVisitID));
         }
     
         /// <summary>
@@ -26,23 +26,23 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpOrderDesc(DateTime dtVisitDate, int nVisitNO, ref IHDTBDOutpOrderDesc clsOutpOrderDesc)
         {
             IList<IDictionary> list = Select(Sql("SELECT * FROM outp_order_desc WHERE visit_date = :visit_date AND visit_no = :visit_no")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNO));
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNO));
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
-                IHDTBDOutpOrderDesc c = new IHDTBDOutpOrderDesc();
-                c.dtVisitDate = DT(r, "visit_date") ?? DateTime.MinValue;
-                c.nVisitNO = N(r, "visit_no") ?? 0;
-                c.strPatientID = S(r, "patient_id");
-                c.nPrescIndicator = N(r, "presc_indicator");
-                c.strOrderedByDept = S(r, "ordered_by_dept");
-                c.strOrderedByDoctor = S(r, "ordered_by_doctor");
-                c.strRcptNo = S(r, "rcpt_no");
-                c.nOutpID = N(r, "outp_id");
-                c.strOperatorNo = S(r, "operator_no");
-                c.strWFlag = S(r, "w_flag");
-                c.nVisitID = N(r, "visit_id");
-                clsOutpOrderDesc = c;
+                IDictionary clsRow = list[0];
+                IHDTBDOutpOrderDesc clsTBDOutpOrderDesc = new IHDTBDOutpOrderDesc();
+                clsTBDOutpOrderDesc.dtVisitDate = ReadDateTime(clsRow, "visit_date") ?? DateTime.MinValue;
+                clsTBDOutpOrderDesc.nVisitNO = ReadInt(clsRow, "visit_no") ?? 0;
+                clsTBDOutpOrderDesc.strPatientID = ReadString(clsRow, "patient_id");
+                clsTBDOutpOrderDesc.nPrescIndicator = ReadInt(clsRow, "presc_indicator");
+                clsTBDOutpOrderDesc.strOrderedByDept = ReadString(clsRow, "ordered_by_dept");
+                clsTBDOutpOrderDesc.strOrderedByDoctor = ReadString(clsRow, "ordered_by_doctor");
+                clsTBDOutpOrderDesc.strRcptNo = ReadString(clsRow, "rcpt_no");
+                clsTBDOutpOrderDesc.nOutpID = ReadInt(clsRow, "outp_id");
+                clsTBDOutpOrderDesc.strOperatorNo = ReadString(clsRow, "operator_no");
+                clsTBDOutpOrderDesc.strWFlag = ReadString(clsRow, "w_flag");
+                clsTBDOutpOrderDesc.nVisitID = ReadInt(clsRow, "visit_id");
+                clsOutpOrderDesc = clsTBDOutpOrderDesc;
             }
             return list.Count;
         }

@@ -13,41 +13,41 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 医嘱执行附加表行
         /// </summary>
-        internal static IHDOutpDoctorOrderItems ReadOrderItem(IDictionary r)
+        internal static IHDOutpDoctorOrderItems ReadOrderItem(IDictionary clsRow)
         {
-            IHDOutpDoctorOrderItems c = new IHDOutpDoctorOrderItems();
-            c.dtVisitDate = DT(r, "visit_date") ?? DateTime.MinValue;
-            c.nVisitNO = N(r, "visit_no") ?? 0;
-            c.OrderNO = N(r, "order_no") ?? 0;
-            c.nItemNO = N(r, "item_no") ?? 0;
-            c.nItemSubNO = N(r, "item_sub_no") ?? 0;
-            c.strPhamClass = S(r, "pham_class");
-            c.strPhamName = S(r, "pham_name");
-            c.strPhamCode = S(r, "pham_code");
-            c.strPhamSpec = S(r, "pham_spec");
-            c.strFirmID = S(r, "firm_id");
-            c.dPerAmount = D(r, "per_amount");
-            c.strPUnit = S(r, "p_unit");
-            c.strFrequency = S(r, "frequency");
-            c.nDays = N(r, "days");
-            c.dAmount = D(r, "amount");
-            c.nRepetition = N(r, "repetition");
-            c.strUnit = S(r, "unit");
-            c.nNumbers = N(r, "numbers");
-            c.strNUnit = S(r, "n_unit");
-            c.nNumberPerPackage = N(r, "number_per_package");
-            c.strAdministration = S(r, "administration");
-            c.strPerformedBy = S(r, "performed_by");
-            c.dCosts = D(r, "costs");
-            c.dPayments = D(r, "payments");
-            c.strNotes = S(r, "notes");
-            c.Poisanesth = N(r, "poisanesth");
-            c.OwnFlag = N(r, "own_flag");
-            c.InsurClass = N(r, "insur_class");
-            c.Specimen = S(r, "specimen");
-            c.ExamClass = S(r, "exam_class");
-            c.ExamSubClass = S(r, "exam_sub_class");
-            return c;
+            IHDOutpDoctorOrderItems clsOutpDoctorOrderItems = new IHDOutpDoctorOrderItems();
+            clsOutpDoctorOrderItems.dtVisitDate = ReadDateTime(clsRow, "visit_date") ?? DateTime.MinValue;
+            clsOutpDoctorOrderItems.nVisitNO = ReadInt(clsRow, "visit_no") ?? 0;
+            clsOutpDoctorOrderItems.OrderNO = ReadInt(clsRow, "order_no") ?? 0;
+            clsOutpDoctorOrderItems.nItemNO = ReadInt(clsRow, "item_no") ?? 0;
+            clsOutpDoctorOrderItems.nItemSubNO = ReadInt(clsRow, "item_sub_no") ?? 0;
+            clsOutpDoctorOrderItems.strPhamClass = ReadString(clsRow, "pham_class");
+            clsOutpDoctorOrderItems.strPhamName = ReadString(clsRow, "pham_name");
+            clsOutpDoctorOrderItems.strPhamCode = ReadString(clsRow, "pham_code");
+            clsOutpDoctorOrderItems.strPhamSpec = ReadString(clsRow, "pham_spec");
+            clsOutpDoctorOrderItems.strFirmID = ReadString(clsRow, "firm_id");
+            clsOutpDoctorOrderItems.dPerAmount = ReadDouble(clsRow, "per_amount");
+            clsOutpDoctorOrderItems.strPUnit = ReadString(clsRow, "p_unit");
+            clsOutpDoctorOrderItems.strFrequency = ReadString(clsRow, "frequency");
+            clsOutpDoctorOrderItems.nDays = ReadInt(clsRow, "days");
+            clsOutpDoctorOrderItems.dAmount = ReadDouble(clsRow, "amount");
+            clsOutpDoctorOrderItems.nRepetition = ReadInt(clsRow, "repetition");
+            clsOutpDoctorOrderItems.strUnit = ReadString(clsRow, "unit");
+            clsOutpDoctorOrderItems.nNumbers = ReadInt(clsRow, "numbers");
+            clsOutpDoctorOrderItems.strNUnit = ReadString(clsRow, "n_unit");
+            clsOutpDoctorOrderItems.nNumberPerPackage = ReadInt(clsRow, "number_per_package");
+            clsOutpDoctorOrderItems.strAdministration = ReadString(clsRow, "administration");
+            clsOutpDoctorOrderItems.strPerformedBy = ReadString(clsRow, "performed_by");
+            clsOutpDoctorOrderItems.dCosts = ReadDouble(clsRow, "costs");
+            clsOutpDoctorOrderItems.dPayments = ReadDouble(clsRow, "payments");
+            clsOutpDoctorOrderItems.strNotes = ReadString(clsRow, "notes");
+            clsOutpDoctorOrderItems.Poisanesth = ReadInt(clsRow, "poisanesth");
+            clsOutpDoctorOrderItems.OwnFlag = ReadInt(clsRow, "own_flag");
+            clsOutpDoctorOrderItems.InsurClass = ReadInt(clsRow, "insur_class");
+            clsOutpDoctorOrderItems.Specimen = ReadString(clsRow, "specimen");
+            clsOutpDoctorOrderItems.ExamClass = ReadString(clsRow, "exam_class");
+            clsOutpDoctorOrderItems.ExamSubClass = ReadString(clsRow, "exam_sub_class");
+            return clsOutpDoctorOrderItems;
         }
 
         /// <summary>
@@ -59,10 +59,10 @@ namespace DataDeal.IHDOutDocOperation
                 + " ON m.visit_date = i.visit_date AND m.visit_no = i.visit_no WHERE m.patient_id = :patient_id");
             if (strPhamCode != null) sb.Append(" AND i.pham_code = :pham_code");
             if (strPhamSpec != null) sb.Append(" AND i.pham_spec = :pham_spec");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY i.visit_date, i.visit_no, i.order_no, i.item_no, i.item_sub_no").ToString()).P("patient_id", strPatientID);
-            if (strPhamCode != null) q.P("pham_code", strPhamCode);
-            if (strPhamSpec != null) q.P("pham_spec", strPhamSpec);
-            return Fill(clsOutpDoctorOrderItemsList, q, ReadOrderItem);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY i.visit_date, i.visit_no, i.order_no, i.item_no, i.item_sub_no").ToString()).SetParam("patient_id", strPatientID);
+            if (strPhamCode != null) clsQuery.SetParam("pham_code", strPhamCode);
+            if (strPhamSpec != null) clsQuery.SetParam("pham_spec", strPhamSpec);
+            return Fill(clsOutpDoctorOrderItemsList, clsQuery, ReadOrderItem);
         }
 
         /// <summary>
@@ -70,13 +70,13 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetOutBillItemsLevel(string strChargeType, string strItemCode, string strItemSpec, ref int nConstrainedLevel)
         {
-            ISQLQuery q = Sql("SELECT constrained_level FROM drug_constrained_level WHERE charge_type = :charge_type AND item_code = :item_code"
-                + (strItemSpec != null ? " AND item_spec = :item_spec" : "")).P("charge_type", strChargeType).P("item_code", strItemCode);
-            if (strItemSpec != null) q.P("item_spec", strItemSpec);
-            IList<IDictionary> list = Select(q);
+            ISQLQuery clsQuery = Sql("SELECT constrained_level FROM drug_constrained_level WHERE charge_type = :charge_type AND item_code = :item_code"
+                + (strItemSpec != null ? " AND item_spec = :item_spec" : "")).SetParam("charge_type", strChargeType).SetParam("item_code", strItemCode);
+            if (strItemSpec != null) clsQuery.SetParam("item_spec", strItemSpec);
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                nConstrainedLevel = N(list[0], "constrained_level") ?? 0;
+                nConstrainedLevel = ReadInt(list[0], "constrained_level") ?? 0;
             }
             return list.Count;
         }
@@ -84,59 +84,59 @@ namespace DataDeal.IHDOutDocOperation
         /// <summary>
         /// 插入门诊医生处方主表
         /// </summary>
-        public int InsertOutpDoctorPrescMaster(IHDOutpDoctorPrescMaster c)
+        public int InsertOutpDoctorPrescMaster(IHDOutpDoctorPrescMaster clsOutpDoctorPrescMaster)
         {
             return Execute(Sql("INSERT INTO outp_doctor_presc_master (patient_id, outp_id, visit_date, visit_time, visit_no, name, sex, age, identity,"
                 + " charge_type, unit_in_contract, ordered_by, prescriber, charge_flag) VALUES (:patient_id, :outp_id, :visit_date, :visit_time, :visit_no,"
                 + " :name, :sex, :age, :identity, :charge_type, :unit_in_contract, :ordered_by, :prescriber, :charge_flag)")
-                .P("patient_id", c.PatientID).P("outp_id", c.OutpID).P("visit_date", c.VisitDate).P("visit_time", c.VisitTime).P("visit_no", c.VisitNO)
-                .P("name", c.Name).P("sex", c.Sex).P("age", c.Age).P("identity", c.Identity).P("charge_type", c.ChargeType)
-                .P("unit_in_contract", c.UnitInContract).P("ordered_by", c.OrderBy).P("prescriber", c.PrescRiber).P("charge_flag", c.ChargeFlag));
+                .SetParam("patient_id", clsOutpDoctorPrescMaster.PatientID).SetParam("outp_id", clsOutpDoctorPrescMaster.OutpID).SetParam("visit_date", clsOutpDoctorPrescMaster.VisitDate).SetParam("visit_time", clsOutpDoctorPrescMaster.VisitTime).SetParam("visit_no", clsOutpDoctorPrescMaster.VisitNO)
+                .SetParam("name", clsOutpDoctorPrescMaster.Name).SetParam("sex", clsOutpDoctorPrescMaster.Sex).SetParam("age", clsOutpDoctorPrescMaster.Age).SetParam("identity", clsOutpDoctorPrescMaster.Identity).SetParam("charge_type", clsOutpDoctorPrescMaster.ChargeType)
+                .SetParam("unit_in_contract", clsOutpDoctorPrescMaster.UnitInContract).SetParam("ordered_by", clsOutpDoctorPrescMaster.OrderBy).SetParam("prescriber", clsOutpDoctorPrescMaster.PrescRiber).SetParam("charge_flag", clsOutpDoctorPrescMaster.ChargeFlag));
         }
 
         /// <summary>
         /// 插入门诊医嘱暂存
         /// </summary>
-        public int InsertOutpOrderDescTemp(IHDOutpOrderDescTemp c)
+        public int InsertOutpOrderDescTemp(IHDOutpOrderDescTemp clsOutpOrderDescTemp)
         {
             return Execute(Sql("INSERT INTO outp_order_desc_temp (patient_id, outp_id, visit_date, visit_no, presc_indicator, ordered_by_dept, ordered_by_doctor)"
                 + " VALUES (:patient_id, :outp_id, :visit_date, :visit_no, :presc_indicator, :ordered_by_dept, :ordered_by_doctor)")
-                .P("patient_id", c.PatientID).P("outp_id", c.OutpID).P("visit_date", c.VisitDate).P("visit_no", c.VisitNO)
-                .P("presc_indicator", c.PrescIndicator).P("ordered_by_dept", c.OrderedByDept).P("ordered_by_doctor", c.OrderedByDoctor));
+                .SetParam("patient_id", clsOutpOrderDescTemp.PatientID).SetParam("outp_id", clsOutpOrderDescTemp.OutpID).SetParam("visit_date", clsOutpOrderDescTemp.VisitDate).SetParam("visit_no", clsOutpOrderDescTemp.VisitNO)
+                .SetParam("presc_indicator", clsOutpOrderDescTemp.PrescIndicator).SetParam("ordered_by_dept", clsOutpOrderDescTemp.OrderedByDept).SetParam("ordered_by_doctor", clsOutpOrderDescTemp.OrderedByDoctor));
         }
 
         /// <summary>
         /// 插入门诊费用项目暂存
         /// </summary>
-        public int InsertOutpBillItemsTemp(IHDOutpBillItemsTemp c)
+        public int InsertOutpBillItemsTemp(IHDOutpBillItemsTemp clsOutpBillItemsTemp)
         {
             return Execute(Sql("INSERT INTO outp_bill_items_temp (visit_date, visit_no, item_no, item_class, class_on_rcpt, item_code, item_name, item_spec,"
                 + " amount, units, performed_by, costs, charges) VALUES (:visit_date, :visit_no, :item_no, :item_class, :class_on_rcpt, :item_code,"
                 + " :item_name, :item_spec, :amount, :units, :performed_by, :costs, :charges)")
-                .P("visit_date", c.VisitDate).P("visit_no", c.VisitNO).P("item_no", c.ItemNO).P("item_class", c.ItemClass).P("class_on_rcpt", c.ClassOnRcpt)
-                .P("item_code", c.ItemCode).P("item_name", c.ItemName).P("item_spec", c.ItemSpec).P("amount", c.Amount).P("units", c.Units)
-                .P("performed_by", c.PerformedBy).P("costs", c.Cost).P("charges", c.Charges));
+                .SetParam("visit_date", clsOutpBillItemsTemp.VisitDate).SetParam("visit_no", clsOutpBillItemsTemp.VisitNO).SetParam("item_no", clsOutpBillItemsTemp.ItemNO).SetParam("item_class", clsOutpBillItemsTemp.ItemClass).SetParam("class_on_rcpt", clsOutpBillItemsTemp.ClassOnRcpt)
+                .SetParam("item_code", clsOutpBillItemsTemp.ItemCode).SetParam("item_name", clsOutpBillItemsTemp.ItemName).SetParam("item_spec", clsOutpBillItemsTemp.ItemSpec).SetParam("amount", clsOutpBillItemsTemp.Amount).SetParam("units", clsOutpBillItemsTemp.Units)
+                .SetParam("performed_by", clsOutpBillItemsTemp.PerformedBy).SetParam("costs", clsOutpBillItemsTemp.Cost).SetParam("charges", clsOutpBillItemsTemp.Charges));
         }
 
         /// <summary>
         /// 插入门诊费用项目
         /// </summary>
-        public int InsertOutpBillItems(IHDTBDOutpBillItems c)
+        public int InsertOutpBillItems(IHDTBDOutpBillItems clsTBDOutpBillItems)
         {
             return Execute(Sql("INSERT INTO outp_bill_items (visit_date, visit_no, rcpt_no, item_no, item_class, class_on_rcpt, item_code, item_name, item_spec,"
                 + " amount, units, performed_by, costs, charges, special_charge, purchase_price, minus_flag) VALUES (:visit_date, :visit_no, :rcpt_no,"
                 + " :item_no, :item_class, :class_on_rcpt, :item_code, :item_name, :item_spec, :amount, :units, :performed_by, :costs, :charges,"
                 + " :special_charge, :purchase_price, :minus_flag)")
-                .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("rcpt_no", c.strRcptNo).P("item_no", c.nItemNO).P("item_class", c.strItemClass)
-                .P("class_on_rcpt", c.strClassOnRcpt).P("item_code", c.strItemCode).P("item_name", c.strItemName).P("item_spec", c.strItemSpec)
-                .P("amount", c.dAmount).P("units", c.strUnit).P("performed_by", c.strPerformedBy).P("costs", c.dCost).P("charges", c.dCharge)
-                .P("special_charge", c.dSpecialCharge).P("purchase_price", c.dPurchasePrice).P("minus_flag", c.strMinusFlag));
+                .SetParam("visit_date", clsTBDOutpBillItems.dtVisitDate).SetParam("visit_no", clsTBDOutpBillItems.nVisitNO).SetParam("rcpt_no", clsTBDOutpBillItems.strRcptNo).SetParam("item_no", clsTBDOutpBillItems.nItemNO).SetParam("item_class", clsTBDOutpBillItems.strItemClass)
+                .SetParam("class_on_rcpt", clsTBDOutpBillItems.strClassOnRcpt).SetParam("item_code", clsTBDOutpBillItems.strItemCode).SetParam("item_name", clsTBDOutpBillItems.strItemName).SetParam("item_spec", clsTBDOutpBillItems.strItemSpec)
+                .SetParam("amount", clsTBDOutpBillItems.dAmount).SetParam("units", clsTBDOutpBillItems.strUnit).SetParam("performed_by", clsTBDOutpBillItems.strPerformedBy).SetParam("costs", clsTBDOutpBillItems.dCost).SetParam("charges", clsTBDOutpBillItems.dCharge)
+                .SetParam("special_charge", clsTBDOutpBillItems.dSpecialCharge).SetParam("purchase_price", clsTBDOutpBillItems.dPurchasePrice).SetParam("minus_flag", clsTBDOutpBillItems.strMinusFlag));
         }
 
         /// <summary>
         /// 插入医嘱执行附加表
         /// </summary>
-        public int InsertOutpDoctorOrderItems(IHDOutpDoctorOrderItems c)
+        public int InsertOutpDoctorOrderItems(IHDOutpDoctorOrderItems clsOutpDoctorOrderItems)
         {
             return Execute(Sql("INSERT INTO outp_doctor_order_items (visit_date, visit_no, order_no, item_no, item_sub_no, pham_class, pham_name, pham_code,"
                 + " pham_spec, firm_id, per_amount, p_unit, frequency, days, amount, repetition, unit, numbers, n_unit, number_per_package, administration,"
@@ -144,13 +144,13 @@ namespace DataDeal.IHDOutDocOperation
                 + " :visit_no, :order_no, :item_no, :item_sub_no, :pham_class, :pham_name, :pham_code, :pham_spec, :firm_id, :per_amount, :p_unit,"
                 + " :frequency, :days, :amount, :repetition, :unit, :numbers, :n_unit, :number_per_package, :administration, :performed_by, :costs,"
                 + " :payments, :notes, :poisanesth, :own_flag, :insur_class, :specimen, :exam_class, :exam_sub_class)")
-                .P("visit_date", c.dtVisitDate).P("visit_no", c.nVisitNO).P("order_no", c.OrderNO).P("item_no", c.nItemNO).P("item_sub_no", c.nItemSubNO)
-                .P("pham_class", c.strPhamClass).P("pham_name", c.strPhamName).P("pham_code", c.strPhamCode).P("pham_spec", c.strPhamSpec)
-                .P("firm_id", c.strFirmID).P("per_amount", c.dPerAmount).P("p_unit", c.strPUnit).P("frequency", c.strFrequency).P("days", c.nDays)
-                .P("amount", c.dAmount).P("repetition", c.nRepetition).P("unit", c.strUnit).P("numbers", c.nNumbers).P("n_unit", c.strNUnit)
-                .P("number_per_package", c.nNumberPerPackage).P("administration", c.strAdministration).P("performed_by", c.strPerformedBy)
-                .P("costs", c.dCosts).P("payments", c.dPayments).P("notes", c.strNotes).P("poisanesth", c.Poisanesth).P("own_flag", c.OwnFlag)
-                .P("insur_class", c.InsurClass).P("specimen", c.Specimen).P("exam_class", c.ExamClass).P("exam_sub_class", c.ExamSubClass));
+                .SetParam("visit_date", clsOutpDoctorOrderItems.dtVisitDate).SetParam("visit_no", clsOutpDoctorOrderItems.nVisitNO).SetParam("order_no", clsOutpDoctorOrderItems.OrderNO).SetParam("item_no", clsOutpDoctorOrderItems.nItemNO).SetParam("item_sub_no", clsOutpDoctorOrderItems.nItemSubNO)
+                .SetParam("pham_class", clsOutpDoctorOrderItems.strPhamClass).SetParam("pham_name", clsOutpDoctorOrderItems.strPhamName).SetParam("pham_code", clsOutpDoctorOrderItems.strPhamCode).SetParam("pham_spec", clsOutpDoctorOrderItems.strPhamSpec)
+                .SetParam("firm_id", clsOutpDoctorOrderItems.strFirmID).SetParam("per_amount", clsOutpDoctorOrderItems.dPerAmount).SetParam("p_unit", clsOutpDoctorOrderItems.strPUnit).SetParam("frequency", clsOutpDoctorOrderItems.strFrequency).SetParam("days", clsOutpDoctorOrderItems.nDays)
+                .SetParam("amount", clsOutpDoctorOrderItems.dAmount).SetParam("repetition", clsOutpDoctorOrderItems.nRepetition).SetParam("unit", clsOutpDoctorOrderItems.strUnit).SetParam("numbers", clsOutpDoctorOrderItems.nNumbers).SetParam("n_unit", clsOutpDoctorOrderItems.strNUnit)
+                .SetParam("number_per_package", clsOutpDoctorOrderItems.nNumberPerPackage).SetParam("administration", clsOutpDoctorOrderItems.strAdministration).SetParam("performed_by", clsOutpDoctorOrderItems.strPerformedBy)
+                .SetParam("costs", clsOutpDoctorOrderItems.dCosts).SetParam("payments", clsOutpDoctorOrderItems.dPayments).SetParam("notes", clsOutpDoctorOrderItems.strNotes).SetParam("poisanesth", clsOutpDoctorOrderItems.Poisanesth).SetParam("own_flag", clsOutpDoctorOrderItems.OwnFlag)
+                .SetParam("insur_class", clsOutpDoctorOrderItems.InsurClass).SetParam("specimen", clsOutpDoctorOrderItems.Specimen).SetParam("exam_class", clsOutpDoctorOrderItems.ExamClass).SetParam("exam_sub_class", clsOutpDoctorOrderItems.ExamSubClass));
         }
 
         /// <summary>
@@ -160,30 +160,30 @@ namespace DataDeal.IHDOutDocOperation
         {
             return Fill(clsOutpDoctorPrescMasterList, Sql("SELECT * FROM outp_doctor_presc_master WHERE patient_id = :patient_id"
                 + " AND visit_date >= :start_date AND visit_date <= :end_date ORDER BY visit_date, visit_no")
-                .P("patient_id", strPatId).P("start_date", dtStartVisitDate).P("end_date", dtEndVisitDate), r =>
+                .SetParam("patient_id", strPatId).SetParam("start_date", dtStartVisitDate).SetParam("end_date", dtEndVisitDate), clsRow =>
             {
-                IHDTBDOutpDoctorPrescMaster c = new IHDTBDOutpDoctorPrescMaster();
-                c.strPatId = S(r, "patient_id");
-                c.nOutpId = N(r, "outp_id");
-                c.dtVisitDate = DT(r, "visit_date") ?? DateTime.MinValue;
-                c.strVisitTime = S(r, "visit_time");
-                c.nVisitNo = N(r, "visit_no") ?? 0;
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.nAge = N(r, "age");
-                c.strIdentity = S(r, "identity");
-                c.strChargeType = S(r, "charge_type");
-                c.strUnitInContract = S(r, "unit_in_contract");
-                c.strOrderedBy = S(r, "ordered_by");
-                c.strPrescriber = S(r, "prescriber");
-                c.nChargeFlag = N(r, "charge_flag");
-                return c;
+                IHDTBDOutpDoctorPrescMaster clsTBDOutpDoctorPrescMaster = new IHDTBDOutpDoctorPrescMaster();
+                clsTBDOutpDoctorPrescMaster.strPatId = ReadString(clsRow, "patient_id");
+                clsTBDOutpDoctorPrescMaster.nOutpId = ReadInt(clsRow, "outp_id");
+                clsTBDOutpDoctorPrescMaster.dtVisitDate = ReadDateTime(clsRow, "visit_date") ?? DateTime.MinValue;
+                clsTBDOutpDoctorPrescMaster.strVisitTime = ReadString(clsRow, "visit_time");
+                clsTBDOutpDoctorPrescMaster.nVisitNo = ReadInt(clsRow, "visit_no") ?? 0;
+                clsTBDOutpDoctorPrescMaster.strName = ReadString(clsRow, "name");
+                clsTBDOutpDoctorPrescMaster.strSex = ReadString(clsRow, "sex");
+                clsTBDOutpDoctorPrescMaster.nAge = ReadInt(clsRow, "age");
+                clsTBDOutpDoctorPrescMaster.strIdentity = ReadString(clsRow, "identity");
+                clsTBDOutpDoctorPrescMaster.strChargeType = ReadString(clsRow, "charge_type");
+                clsTBDOutpDoctorPrescMaster.strUnitInContract = ReadString(clsRow, "unit_in_contract");
+                clsTBDOutpDoctorPrescMaster.strOrderedBy = ReadString(clsRow, "ordered_by");
+                clsTBDOutpDoctorPrescMaster.strPrescriber = ReadString(clsRow, "prescriber");
+                clsTBDOutpDoctorPrescMaster.nChargeFlag = ReadInt(clsRow, "charge_flag");
+                return clsTBDOutpDoctorPrescMaster;
             });
         }
 
-        private IDictionary First(ISQLQuery q)
+        private IDictionary First(ISQLQuery clsQuery)
         {
-            IList<IDictionary> list = Select(q);
+            IList<IDictionary> list = Select(clsQuery);
             return list.Count > 0 ? list[0] : null;
         }
 
@@ -192,12 +192,12 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetStorageTypeByChargeType(string strChargeTypeName, ref string strStorageType)
         {
-            IDictionary r = First(Sql("SELECT storage_type FROM charge_type_dict WHERE charge_type_name = :name").P("name", strChargeTypeName));
-            if (r == null)
+            IDictionary clsRow = First(Sql("SELECT storage_type FROM charge_type_dict WHERE charge_type_name = :name").SetParam("name", strChargeTypeName));
+            if (clsRow == null)
             {
                 return 0;
             }
-            strStorageType = S(r, "storage_type");
+            strStorageType = ReadString(clsRow, "storage_type");
             return 1;
         }
 
@@ -206,14 +206,14 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetStorageInfoBystorageType(string strStorageType, ref string strStorageCode, ref string strStorageName)
         {
-            IDictionary r = First(Sql("SELECT storage_code, storage_name FROM drug_storage_dept WHERE storage_type = :storage_type ORDER BY storage_code")
-                .P("storage_type", strStorageType));
-            if (r == null)
+            IDictionary clsRow = First(Sql("SELECT storage_code, storage_name FROM drug_storage_dept WHERE storage_type = :storage_type ORDER BY storage_code")
+                .SetParam("storage_type", strStorageType));
+            if (clsRow == null)
             {
                 return 0;
             }
-            strStorageCode = S(r, "storage_code");
-            strStorageName = S(r, "storage_name");
+            strStorageCode = ReadString(clsRow, "storage_code");
+            strStorageName = ReadString(clsRow, "storage_name");
             return 1;
         }
 
@@ -225,25 +225,25 @@ namespace DataDeal.IHDOutDocOperation
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_stock WHERE drug_code = :drug_code AND supply_indicator = :supply_indicator");
             if (strStorage != null) sb.Append(" AND storage = :storage");
             else if (strStorageType != null) sb.Append(" AND storage IN (SELECT storage_code FROM drug_storage_dept WHERE storage_type = :storage_type)");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY storage, drug_spec").ToString()).P("drug_code", strDrugCode).P("supply_indicator", nSupplyIndicator);
-            if (strStorage != null) q.P("storage", strStorage);
-            else if (strStorageType != null) q.P("storage_type", strStorageType);
-            IDictionary r = First(q);
-            if (r == null)
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY storage, drug_spec").ToString()).SetParam("drug_code", strDrugCode).SetParam("supply_indicator", nSupplyIndicator);
+            if (strStorage != null) clsQuery.SetParam("storage", strStorage);
+            else if (strStorageType != null) clsQuery.SetParam("storage_type", strStorageType);
+            IDictionary clsRow = First(clsQuery);
+            if (clsRow == null)
             {
                 return 0;
             }
             clsDrugStock = new DrugStock();
-            clsDrugStock.Storage = S(r, "storage");
-            clsDrugStock.DrugCode = S(r, "drug_code");
-            clsDrugStock.DrugName = S(r, "drug_name");
-            clsDrugStock.DrugSpec = S(r, "drug_spec");
-            clsDrugStock.Units = S(r, "units");
-            clsDrugStock.FirmId = S(r, "firm_id");
-            clsDrugStock.PackageSpec = S(r, "package_spec");
-            clsDrugStock.PackageUnits = S(r, "package_units");
-            clsDrugStock.Quantity = D(r, "quantity");
-            clsDrugStock.SupplyIndicator = N(r, "supply_indicator");
+            clsDrugStock.Storage = ReadString(clsRow, "storage");
+            clsDrugStock.DrugCode = ReadString(clsRow, "drug_code");
+            clsDrugStock.DrugName = ReadString(clsRow, "drug_name");
+            clsDrugStock.DrugSpec = ReadString(clsRow, "drug_spec");
+            clsDrugStock.Units = ReadString(clsRow, "units");
+            clsDrugStock.FirmId = ReadString(clsRow, "firm_id");
+            clsDrugStock.PackageSpec = ReadString(clsRow, "package_spec");
+            clsDrugStock.PackageUnits = ReadString(clsRow, "package_units");
+            clsDrugStock.Quantity = ReadDouble(clsRow, "quantity");
+            clsDrugStock.SupplyIndicator = ReadInt(clsRow, "supply_indicator");
             return 1;
         }
 
@@ -252,13 +252,13 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetLimitDayByStorgeCode(string strStorageCode, ref string strStorageName, ref int nLimitDay)
         {
-            IDictionary r = First(Sql("SELECT storage_name, limit_day FROM drug_storage_dept WHERE storage_code = :storage_code").P("storage_code", strStorageCode));
-            if (r == null)
+            IDictionary clsRow = First(Sql("SELECT storage_name, limit_day FROM drug_storage_dept WHERE storage_code = :storage_code").SetParam("storage_code", strStorageCode));
+            if (clsRow == null)
             {
                 return 0;
             }
-            strStorageName = S(r, "storage_name");
-            nLimitDay = N(r, "limit_day") ?? 0;
+            strStorageName = ReadString(clsRow, "storage_name");
+            nLimitDay = ReadInt(clsRow, "limit_day") ?? 0;
             return 1;
         }
 
@@ -270,15 +270,15 @@ namespace DataDeal.IHDOutDocOperation
             StringBuilder sb = new StringBuilder("SELECT sm FROM special_disease_item WHERE item_code = :item_code");
             if (strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
             if (strUnit != null) sb.Append(" AND units = :units");
-            ISQLQuery q = Sql(sb.ToString()).P("item_code", strItemCode);
-            if (strItemSpec != null) q.P("item_spec", strItemSpec);
-            if (strUnit != null) q.P("units", strUnit);
-            IDictionary r = First(q);
-            if (r == null)
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("item_code", strItemCode);
+            if (strItemSpec != null) clsQuery.SetParam("item_spec", strItemSpec);
+            if (strUnit != null) clsQuery.SetParam("units", strUnit);
+            IDictionary clsRow = First(clsQuery);
+            if (clsRow == null)
             {
                 return 0;
             }
-            strSm = S(r, "sm");
+            strSm = ReadString(clsRow, "sm");
             return 1;
         }
 
@@ -287,16 +287,16 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetChargePriceSchedule(string strChargeType, ref ChargePriceSchedule clsChargePriceSchedule)
         {
-            IDictionary r = First(Sql("SELECT * FROM charge_price_schedule WHERE charge_type = :charge_type").P("charge_type", strChargeType));
-            if (r == null)
+            IDictionary clsRow = First(Sql("SELECT * FROM charge_price_schedule WHERE charge_type = :charge_type").SetParam("charge_type", strChargeType));
+            if (clsRow == null)
             {
                 return 0;
             }
             clsChargePriceSchedule = new ChargePriceSchedule();
-            clsChargePriceSchedule.ChargeType = S(r, "charge_type");
-            clsChargePriceSchedule.PriceCoeffNumerator = D(r, "price_coeff_numerator");
-            clsChargePriceSchedule.PriceCoeffDenominator = D(r, "price_coeff_denominator");
-            clsChargePriceSchedule.ChargeSpecialIndicator = N(r, "charge_special_indicator");
+            clsChargePriceSchedule.ChargeType = ReadString(clsRow, "charge_type");
+            clsChargePriceSchedule.PriceCoeffNumerator = ReadDouble(clsRow, "price_coeff_numerator");
+            clsChargePriceSchedule.PriceCoeffDenominator = ReadDouble(clsRow, "price_coeff_denominator");
+            clsChargePriceSchedule.ChargeSpecialIndicator = ReadInt(clsRow, "charge_special_indicator");
             return 1;
         }
 
@@ -308,26 +308,26 @@ namespace DataDeal.IHDOutDocOperation
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_name_dict WHERE item_class = :item_class AND user_flag = :user_flag");
             if (strInputCode != null) sb.Append(" AND input_code LIKE :input_code");
             if (strDrugCode != null) sb.Append(" AND drug_code = :drug_code");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY std_indicator DESC, drug_code, drug_name").ToString()).P("item_class", chItemClass).P("user_flag", chUserFlag);
-            if (strInputCode != null) q.P("input_code", strInputCode + "%");
-            if (strDrugCode != null) q.P("drug_code", strDrugCode);
-            IDictionary r = First(q);
-            if (r == null)
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY std_indicator DESC, drug_code, drug_name").ToString()).SetParam("item_class", chItemClass).SetParam("user_flag", chUserFlag);
+            if (strInputCode != null) clsQuery.SetParam("input_code", strInputCode + "%");
+            if (strDrugCode != null) clsQuery.SetParam("drug_code", strDrugCode);
+            IDictionary clsRow = First(clsQuery);
+            if (clsRow == null)
             {
                 return 0;
             }
             clsDrugNameDict = new DrugNameDict();
-            clsDrugNameDict.DrugCode = S(r, "drug_code");
-            clsDrugNameDict.DrugName = S(r, "drug_name");
-            clsDrugNameDict.StdIndicator = N(r, "std_indicator");
-            clsDrugNameDict.InputCode = S(r, "input_code");
+            clsDrugNameDict.DrugCode = ReadString(clsRow, "drug_code");
+            clsDrugNameDict.DrugName = ReadString(clsRow, "drug_name");
+            clsDrugNameDict.StdIndicator = ReadInt(clsRow, "std_indicator");
+            clsDrugNameDict.InputCode = ReadString(clsRow, "input_code");
             return 1;
         }
 
         private int DeleteByVisit(string strTable, DateTime dtVisitDate, int nVisitNo)
         {
             return Execute(Sql("DELETE FROM " + strTable + " WHERE visit_date = :visit_date AND visit_no = :visit_no")
-                .P("visit_date", dtVisitDate).P("visit_no", nVisitNo));
+                .SetParam("visit_date", dtVisitDate).SetParam("visit_no", nVisitNo));
         }
 
         /// <summary>

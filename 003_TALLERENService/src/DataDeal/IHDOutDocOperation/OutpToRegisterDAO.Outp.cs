@@ -10,14 +10,14 @@ namespace DataDeal.IHDOutDocOperation
 {
     public partial class OutpToRegisterDAO
     {
-        private int ScalarDouble(ISQLQuery q, ref double dValue)
+        private int ScalarDouble(ISQLQuery clsQuery, ref double dValue)
         {
-            object o = Scalar(q);
-            if (o == null || o is DBNull)
+            object objValue = Scalar(clsQuery);
+            if (objValue == null || objValue is DBNull)
             {
                 return 0;
             }
-            dValue = Convert.ToDouble(o);
+            dValue = Convert.ToDouble(objValue);
             return 1;
         }
 
@@ -26,11 +26,11 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetPatCardStatus(string strPatCode, ref string strPatCardStatus, ref string strPatCardRuncode)
         {
-            IList<IDictionary> list = Select(Sql("SELECT card_status, rund_code FROM pat_master_index WHERE patient_id = :patient_id").P("patient_id", strPatCode));
+            IList<IDictionary> list = Select(Sql("SELECT card_status, rund_code FROM pat_master_index WHERE patient_id = :patient_id").SetParam("patient_id", strPatCode));
             if (list.Count > 0)
             {
-                strPatCardStatus = S(list[0], "card_status");
-                strPatCardRuncode = S(list[0], "rund_code");
+                strPatCardStatus = ReadString(list[0], "card_status");
+                strPatCardRuncode = ReadString(list[0], "rund_code");
             }
             return list.Count;
         }
@@ -40,7 +40,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetOutpPrepayRcpt(string strPatCode, ref double dTotalPayment)
         {
-            return ScalarDouble(Sql("SELECT SUM(amount) FROM outp_prepay_rcpt WHERE patient_id = :patient_id").P("patient_id", strPatCode), ref dTotalPayment);
+            return ScalarDouble(Sql("SELECT SUM(amount) FROM outp_prepay_rcpt WHERE patient_id = :patient_id").SetParam("patient_id", strPatCode), ref dTotalPayment);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace DataDeal.IHDOutDocOperation
         {
             return ScalarDouble(Sql("SELECT COALESCE(SUM(b.charges), 0) FROM outp_bill_items b WHERE (b.visit_date, b.visit_no) IN (SELECT visit_date, visit_no"
                 + " FROM outp_order_desc WHERE patient_id = :patient_id) AND b.visit_date >= CURRENT_DATE AND b.visit_date < CURRENT_DATE + 1")
-                .P("patient_id", strPatCode), ref dTotalCharge);
+                .SetParam("patient_id", strPatCode), ref dTotalCharge);
         }
 
         /// <summary>
@@ -59,19 +59,19 @@ namespace DataDeal.IHDOutDocOperation
         public int GetInsuranceInfoList(string strPatCode, ref IHDInsuranceAccountsList clsInsuranceAccountsList)
         {
             return Fill(clsInsuranceAccountsList, Sql("SELECT * FROM insurance_accounts WHERE patient_id = :patient_id ORDER BY insurance_no")
-                .P("patient_id", strPatCode), r =>
+                .SetParam("patient_id", strPatCode), clsRow =>
             {
-                IHDInsuranceAccounts c = new IHDInsuranceAccounts();
-                c.InsuranceNo = S(r, "insurance_no");
-                c.PatientId = S(r, "patient_id");
-                c.Name = S(r, "name");
-                c.Sex = S(r, "sex");
-                c.InsuranceType = S(r, "insurance_type");
-                c.IdentityClass = S(r, "identity_class");
-                c.Unit = S(r, "unit");
-                c.AccountBalance = D(r, "account_balance") ?? 0;
-                c.ExpirationDate = DT(r, "expiration_date") ?? DateTime.MinValue;
-                return c;
+                IHDInsuranceAccounts clsInsuranceAccounts = new IHDInsuranceAccounts();
+                clsInsuranceAccounts.InsuranceNo = ReadString(clsRow, "insurance_no");
+                clsInsuranceAccounts.PatientId = ReadString(clsRow, "patient_id");
+                clsInsuranceAccounts.Name = ReadString(clsRow, "name");
+                clsInsuranceAccounts.Sex = ReadString(clsRow, "sex");
+                clsInsuranceAccounts.InsuranceType = ReadString(clsRow, "insurance_type");
+                clsInsuranceAccounts.IdentityClass = ReadString(clsRow, "identity_class");
+                clsInsuranceAccounts.Unit = ReadString(clsRow, "unit");
+                clsInsuranceAccounts.AccountBalance = ReadDouble(clsRow, "account_balance") ?? 0;
+                clsInsuranceAccounts.ExpirationDate = ReadDateTime(clsRow, "expiration_date") ?? DateTime.MinValue;
+                return clsInsuranceAccounts;
             });
         }
 
@@ -80,7 +80,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetIndagationPrice(string strClinicType, ref double dIndagationPrice)
         {
-            return ScalarDouble(Sql("SELECT clinic_price FROM clinic_type_dict WHERE clinic_type = :clinic_type").P("clinic_type", strClinicType), ref dIndagationPrice);
+            return ScalarDouble(Sql("SELECT clinic_price FROM clinic_type_dict WHERE clinic_type = :clinic_type").SetParam("clinic_type", strClinicType), ref dIndagationPrice);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpatientPrice(string strChargeType, ref double dOutpatientPrice)
         {
             return ScalarDouble(Sql("SELECT price FROM outp_regist_price WHERE charge_type = :charge_type AND dept_code IS NULL")
-                .P("charge_type", strChargeType), ref dOutpatientPrice);
+                .SetParam("charge_type", strChargeType), ref dOutpatientPrice);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetSpecialDepthPrice(string strDeptCode, string strChargeType, ref double dSpecialDepthPrice)
         {
             return ScalarDouble(Sql("SELECT price FROM outp_regist_price WHERE charge_type = :charge_type AND dept_code = :dept_code")
-                .P("charge_type", strChargeType).P("dept_code", strDeptCode), ref dSpecialDepthPrice);
+                .SetParam("charge_type", strChargeType).SetParam("dept_code", strDeptCode), ref dSpecialDepthPrice);
         }
 
         /// <summary>
@@ -107,11 +107,11 @@ namespace DataDeal.IHDOutDocOperation
         public int GetArmyHealthCareReformPrice(string strClinicCode, string strChargeType, ref double dClinicPrice, ref double dChargePrice)
         {
             IList<IDictionary> list = Select(Sql("SELECT clinic_price, charge_price FROM reform_price WHERE clinic_code = :clinic_code AND charge_type = :charge_type")
-                .P("clinic_code", strClinicCode).P("charge_type", strChargeType));
+                .SetParam("clinic_code", strClinicCode).SetParam("charge_type", strChargeType));
             if (list.Count > 0)
             {
-                dClinicPrice = D(list[0], "clinic_price") ?? 0;
-                dChargePrice = D(list[0], "charge_price") ?? 0;
+                dClinicPrice = ReadDouble(list[0], "clinic_price") ?? 0;
+                dChargePrice = ReadDouble(list[0], "charge_price") ?? 0;
             }
             return list.Count;
         }
@@ -121,10 +121,10 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetExtraCharge(string strClinicType, ref char chExtraCharge)
         {
-            IList<IDictionary> list = Select(Sql("SELECT addfee_flag FROM clinic_type_dict WHERE clinic_type = :clinic_type").P("clinic_type", strClinicType));
-            if (list.Count > 0 && C(list[0], "addfee_flag") != null)
+            IList<IDictionary> list = Select(Sql("SELECT addfee_flag FROM clinic_type_dict WHERE clinic_type = :clinic_type").SetParam("clinic_type", strClinicType));
+            if (list.Count > 0 && ReadChar(list[0], "addfee_flag") != null)
             {
-                chExtraCharge = C(list[0], "addfee_flag").Value;
+                chExtraCharge = ReadChar(list[0], "addfee_flag").Value;
             }
             return list.Count;
         }
@@ -134,18 +134,18 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetRegisterInfo(string strClinicType, ref IHDRegisterInfo clsRegisterInfo)
         {
-            IList<IDictionary> list = Select(Sql("SELECT * FROM clinic_type_dict WHERE clinic_type = :clinic_type").P("clinic_type", strClinicType));
+            IList<IDictionary> list = Select(Sql("SELECT * FROM clinic_type_dict WHERE clinic_type = :clinic_type").SetParam("clinic_type", strClinicType));
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
+                IDictionary clsRow = list[0];
                 clsRegisterInfo = new IHDRegisterInfo();
-                clsRegisterInfo.dPrice = D(r, "price");
-                clsRegisterInfo.chRegClass = S(r, "reg_class");
-                clsRegisterInfo.chRegRpiClass = S(r, "reg_rcpt_class");
-                clsRegisterInfo.strRegCode = S(r, "reg_code");
-                clsRegisterInfo.strRegItemName = S(r, "reg_item_name");
-                clsRegisterInfo.strClinicSpec = S(r, "reg_spec");
-                clsRegisterInfo.strRegUnit = S(r, "reg_unit");
+                clsRegisterInfo.dPrice = ReadDouble(clsRow, "price");
+                clsRegisterInfo.chRegClass = ReadString(clsRow, "reg_class");
+                clsRegisterInfo.chRegRpiClass = ReadString(clsRow, "reg_rcpt_class");
+                clsRegisterInfo.strRegCode = ReadString(clsRow, "reg_code");
+                clsRegisterInfo.strRegItemName = ReadString(clsRow, "reg_item_name");
+                clsRegisterInfo.strClinicSpec = ReadString(clsRow, "reg_spec");
+                clsRegisterInfo.strRegUnit = ReadString(clsRow, "reg_unit");
             }
             return list.Count;
         }
@@ -155,7 +155,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int IsFirstSeeDoctor(string strPatCode, ref int nCount)
         {
-            nCount = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM clinic_master WHERE patient_id = :patient_id").P("patient_id", strPatCode)));
+            nCount = Convert.ToInt32(Scalar(Sql("SELECT COUNT(*) FROM clinic_master WHERE patient_id = :patient_id").SetParam("patient_id", strPatCode)));
             return 1;
         }
 
@@ -165,7 +165,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetMaxOutPatientCode(string strPatCode, ref int nMaxOutPatientCode)
         {
             nMaxOutPatientCode = Convert.ToInt32(Scalar(Sql("SELECT COALESCE(MAX(outp_id), 0) FROM clinic_master WHERE patient_id = :patient_id")
-                .P("patient_id", strPatCode)));
+                .SetParam("patient_id", strPatCode)));
             return 1;
         }
 
@@ -175,32 +175,32 @@ namespace DataDeal.IHDOutDocOperation
         public int UpdateClinicMasterState(string strDoctor, IHDClinicMaster clsClinicMaster)
         {
             return Execute(Sql("UPDATE clinic_master SET doctor = :doctor, registeration_status = :status WHERE visit_date = :visit_date AND visit_no = :visit_no")
-                .P("doctor", strDoctor).P("status", clsClinicMaster.nRegisterationStatus)
-                .P("visit_date", clsClinicMaster.dtVisitDate).P("visit_no", clsClinicMaster.nVisitNO));
+                .SetParam("doctor", strDoctor).SetParam("status", clsClinicMaster.nRegisterationStatus)
+                .SetParam("visit_date", clsClinicMaster.dtVisitDate).SetParam("visit_no", clsClinicMaster.nVisitNO));
         }
 
-        private static IHDTBClinicTypeDict ReadClinicType(IDictionary r)
+        private static IHDTBClinicTypeDict ReadClinicType(IDictionary clsRow)
         {
-            IHDTBClinicTypeDict c = new IHDTBClinicTypeDict();
-            c.nSerialNO = N(r, "serial_no");
-            c.strClinicType = S(r, "clinic_type");
-            c.dPrice = D(r, "price");
-            c.dClinicPrice = D(r, "clinic_price");
-            c.strRegClass = S(r, "reg_class");
-            c.strRegRcptClass = S(r, "reg_rcpt_class");
-            c.strRegCode = S(r, "reg_code");
-            c.strRegItemName = S(r, "reg_item_name");
-            c.strRegSpec = S(r, "reg_spec");
-            c.strRegUnit = S(r, "reg_unit");
-            c.strClinicClass = S(r, "clinic_class");
-            c.strClinicRcptClass = S(r, "clinic_rcpt_class");
-            c.strClinicCode = S(r, "clinic_code");
-            c.strClinicItemName = S(r, "clinic_item_name");
-            c.strClinicSpec = S(r, "clinic_spec");
-            c.strClinicUnit = S(r, "clinic_unit");
-            c.strAddfeeFlag = S(r, "addfee_flag");
-            c.strStorageType = S(r, "storage_type");
-            return c;
+            IHDTBClinicTypeDict clsTBClinicTypeDict = new IHDTBClinicTypeDict();
+            clsTBClinicTypeDict.nSerialNO = ReadInt(clsRow, "serial_no");
+            clsTBClinicTypeDict.strClinicType = ReadString(clsRow, "clinic_type");
+            clsTBClinicTypeDict.dPrice = ReadDouble(clsRow, "price");
+            clsTBClinicTypeDict.dClinicPrice = ReadDouble(clsRow, "clinic_price");
+            clsTBClinicTypeDict.strRegClass = ReadString(clsRow, "reg_class");
+            clsTBClinicTypeDict.strRegRcptClass = ReadString(clsRow, "reg_rcpt_class");
+            clsTBClinicTypeDict.strRegCode = ReadString(clsRow, "reg_code");
+            clsTBClinicTypeDict.strRegItemName = ReadString(clsRow, "reg_item_name");
+            clsTBClinicTypeDict.strRegSpec = ReadString(clsRow, "reg_spec");
+            clsTBClinicTypeDict.strRegUnit = ReadString(clsRow, "reg_unit");
+            clsTBClinicTypeDict.strClinicClass = ReadString(clsRow, "clinic_class");
+            clsTBClinicTypeDict.strClinicRcptClass = ReadString(clsRow, "clinic_rcpt_class");
+            clsTBClinicTypeDict.strClinicCode = ReadString(clsRow, "clinic_code");
+            clsTBClinicTypeDict.strClinicItemName = ReadString(clsRow, "clinic_item_name");
+            clsTBClinicTypeDict.strClinicSpec = ReadString(clsRow, "clinic_spec");
+            clsTBClinicTypeDict.strClinicUnit = ReadString(clsRow, "clinic_unit");
+            clsTBClinicTypeDict.strAddfeeFlag = ReadString(clsRow, "addfee_flag");
+            clsTBClinicTypeDict.strStorageType = ReadString(clsRow, "storage_type");
+            return clsTBClinicTypeDict;
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace DataDeal.IHDOutDocOperation
         /// </summary>
         public int GetClinicPriceInfo(string strClinicType, ref IHDTBClinicTypeDict clsClinicTypeDict)
         {
-            IList<IDictionary> list = Select(Sql("SELECT * FROM clinic_type_dict WHERE clinic_type = :clinic_type").P("clinic_type", strClinicType));
+            IList<IDictionary> list = Select(Sql("SELECT * FROM clinic_type_dict WHERE clinic_type = :clinic_type").SetParam("clinic_type", strClinicType));
             if (list.Count > 0)
             {
                 clsClinicTypeDict = ReadClinicType(list[0]);
@@ -227,33 +227,33 @@ namespace DataDeal.IHDOutDocOperation
             if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null) sb.Append(" AND m.visit_no = :visit_no");
             if (clsClinicMaster != null && clsClinicMaster.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
             if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null) sb.Append(" AND p.patient_id = :pmi_patient_id");
-            ISQLQuery q = Sql(sb.Append(" ORDER BY m.visit_date DESC, m.visit_no DESC").ToString());
-            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null) q.P("visit_date", clsClinicMaster.dtVisitDate);
-            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null) q.P("visit_no", clsClinicMaster.nVisitNO);
-            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null) q.P("patient_id", clsClinicMaster.strPatientID);
-            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null) q.P("pmi_patient_id", clsPatMasterIndex.strPatientID);
-            IList<IDictionary> list = Select(q);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.visit_date DESC, m.visit_no DESC").ToString());
+            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null) clsQuery.SetParam("visit_date", clsClinicMaster.dtVisitDate);
+            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null) clsQuery.SetParam("visit_no", clsClinicMaster.nVisitNO);
+            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null) clsQuery.SetParam("patient_id", clsClinicMaster.strPatientID);
+            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null) clsQuery.SetParam("pmi_patient_id", clsPatMasterIndex.strPatientID);
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
-                IHDPatAndClinicMaster c = new IHDPatAndClinicMaster();
-                c.strPatientID = S(r, "patient_id");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.nAge = N(r, "age");
-                c.strIdentity = S(r, "identity");
-                c.strUnitInContract = S(r, "unit_in_contract");
-                c.strBitrhPlace = S(r, "birth_place");
-                c.strPatNamePhonetic = S(r, "pat_name_phonetic");
-                c.dtVisitDate = DT(r, "visit_date");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.strMailingAddress = S(r, "mailing_address");
-                c.strZipCode = S(r, "zip_code");
-                c.strPhoneNumberHome = S(r, "phone_number_home");
-                c.strClinicNamePhonetic = S(r, "name_phonetic");
-                c.strChargeType = S(r, "charge_type");
-                c.strInpuNO = S(r, "inp_no");
-                clsPatAndClinicMaster = c;
+                IDictionary clsRow = list[0];
+                IHDPatAndClinicMaster clsPatAndClinic = new IHDPatAndClinicMaster();
+                clsPatAndClinic.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatAndClinic.strName = ReadString(clsRow, "name");
+                clsPatAndClinic.strSex = ReadString(clsRow, "sex");
+                clsPatAndClinic.nAge = ReadInt(clsRow, "age");
+                clsPatAndClinic.strIdentity = ReadString(clsRow, "identity");
+                clsPatAndClinic.strUnitInContract = ReadString(clsRow, "unit_in_contract");
+                clsPatAndClinic.strBitrhPlace = ReadString(clsRow, "birth_place");
+                clsPatAndClinic.strPatNamePhonetic = ReadString(clsRow, "pat_name_phonetic");
+                clsPatAndClinic.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                clsPatAndClinic.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsPatAndClinic.strMailingAddress = ReadString(clsRow, "mailing_address");
+                clsPatAndClinic.strZipCode = ReadString(clsRow, "zip_code");
+                clsPatAndClinic.strPhoneNumberHome = ReadString(clsRow, "phone_number_home");
+                clsPatAndClinic.strClinicNamePhonetic = ReadString(clsRow, "name_phonetic");
+                clsPatAndClinic.strChargeType = ReadString(clsRow, "charge_type");
+                clsPatAndClinic.strInpuNO = ReadString(clsRow, "inp_no");
+                clsPatAndClinicMaster = clsPatAndClinic;
             }
             return list.Count;
         }
@@ -264,7 +264,7 @@ namespace DataDeal.IHDOutDocOperation
         public int GetClinicMasterInfoList(string strDeptCode, ref IHDClinicMasterList clsClinicMasterList)
         {
             return Fill(clsClinicMasterList, Sql("SELECT * FROM clinic_master WHERE visit_dept = :visit_dept ORDER BY visit_date, visit_no")
-                .P("visit_dept", strDeptCode), ClinicMasterDAO.ReadClinicMaster);
+                .SetParam("visit_dept", strDeptCode), ClinicMasterDAO.ReadClinicMaster);
         }
 
         /// <summary>

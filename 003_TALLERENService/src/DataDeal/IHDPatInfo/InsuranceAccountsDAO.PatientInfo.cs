@@ -11,7 +11,7 @@ namespace DataDeal.IHDPatInfo
         public int GetInsuranceNo(string strPatientID, ref string strInsuranceNo)
         {
             IList list = Sql("SELECT insurance_no FROM insurance_accounts WHERE patient_id = :patient_id ORDER BY create_date DESC NULLS LAST LIMIT 1")
-                .P("patient_id", strPatientID).List();
+                .SetParam("patient_id", strPatientID).List();
             if (list.Count > 0)
             {
                 strInsuranceNo = (string)list[0];
@@ -24,47 +24,47 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetInsuranceAccount(string strPatientID, ref InsuranceAccountList clsList)
         {
-            return Fill(clsList, Sql("SELECT * FROM insurance_accounts WHERE patient_id = :patient_id ORDER BY insurance_no").P("patient_id", strPatientID), r =>
+            return Fill(clsList, Sql("SELECT * FROM insurance_accounts WHERE patient_id = :patient_id ORDER BY insurance_no").SetParam("patient_id", strPatientID), clsRow =>
             {
-                InsuranceAccount c = new InsuranceAccount();
-                c.strInsuranceNO = S(r, "insurance_no");
-                c.strPatientID = S(r, "patient_id");
-                c.strName = S(r, "name");
-                c.strNamePhonetic = S(r, "name_phonetic");
-                c.strSex = S(r, "sex");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.dtStartDateOfWork = DT(r, "start_date_of_work");
-                c.nWorkingYears = N(r, "working_years");
-                c.dSalary = D(r, "salary");
-                c.strUnit = S(r, "unit");
-                c.strIdentityClass = S(r, "identity_class");
-                c.strInsuranceType = S(r, "insurance_type");
-                c.dAccountRatedAmount = D(r, "account_rated_amount");
-                c.dPaymentBeginningLine = D(r, "payment_beginning_line");
-                c.dAccountInitialAmount = D(r, "account_initial_amount");
-                c.dAccountBalance = D(r, "account_balance");
-                c.dAccountReservedAmount = D(r, "account_reserved_amount");
-                c.strRelatedInsuranceNO1 = S(r, "related_insurance_no1");
-                c.strRelationship1 = S(r, "relationship1");
-                c.strRelatedInsuranceNO2 = S(r, "related_insurance_no2");
-                c.strRelationship2 = S(r, "relationship2");
-                c.dtCreateDate = DT(r, "create_date");
-                c.dtExpirationDate = DT(r, "expiration_date");
-                c.dtLastDepositDate = DT(r, "last_deposit_date");
-                c.nAccountStatus = N(r, "account_status");
-                c.dtCancelDate = DT(r, "cancel_date");
-                c.strCancelCause = S(r, "cancel_cause");
-                c.dtUpdateDateTime = DT(r, "update_date_time");
-                c.strOperator = S(r, "operator");
-                c.strNation = S(r, "nation");
-                c.strMaritalStatus = S(r, "marital_status");
-                c.strIDNO = S(r, "id_no");
-                c.strDesignatedPoliclinic = S(r, "designated_policlinic");
-                c.strDesignatedHospital = S(r, "designated_hospital");
-                c.nWorkingStatus = N(r, "working_status");
-                c.strFundType = S(r, "fund_type");
-                c.strSubsidyType = S(r, "subsidy_type");
-                return c;
+                InsuranceAccount clsInsuranceAccount = new InsuranceAccount();
+                clsInsuranceAccount.strInsuranceNO = ReadString(clsRow, "insurance_no");
+                clsInsuranceAccount.strPatientID = ReadString(clsRow, "patient_id");
+                clsInsuranceAccount.strName = ReadString(clsRow, "name");
+                clsInsuranceAccount.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+                clsInsuranceAccount.strSex = ReadString(clsRow, "sex");
+                clsInsuranceAccount.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsInsuranceAccount.dtStartDateOfWork = ReadDateTime(clsRow, "start_date_of_work");
+                clsInsuranceAccount.nWorkingYears = ReadInt(clsRow, "working_years");
+                clsInsuranceAccount.dSalary = ReadDouble(clsRow, "salary");
+                clsInsuranceAccount.strUnit = ReadString(clsRow, "unit");
+                clsInsuranceAccount.strIdentityClass = ReadString(clsRow, "identity_class");
+                clsInsuranceAccount.strInsuranceType = ReadString(clsRow, "insurance_type");
+                clsInsuranceAccount.dAccountRatedAmount = ReadDouble(clsRow, "account_rated_amount");
+                clsInsuranceAccount.dPaymentBeginningLine = ReadDouble(clsRow, "payment_beginning_line");
+                clsInsuranceAccount.dAccountInitialAmount = ReadDouble(clsRow, "account_initial_amount");
+                clsInsuranceAccount.dAccountBalance = ReadDouble(clsRow, "account_balance");
+                clsInsuranceAccount.dAccountReservedAmount = ReadDouble(clsRow, "account_reserved_amount");
+                clsInsuranceAccount.strRelatedInsuranceNO1 = ReadString(clsRow, "related_insurance_no1");
+                clsInsuranceAccount.strRelationship1 = ReadString(clsRow, "relationship1");
+                clsInsuranceAccount.strRelatedInsuranceNO2 = ReadString(clsRow, "related_insurance_no2");
+                clsInsuranceAccount.strRelationship2 = ReadString(clsRow, "relationship2");
+                clsInsuranceAccount.dtCreateDate = ReadDateTime(clsRow, "create_date");
+                clsInsuranceAccount.dtExpirationDate = ReadDateTime(clsRow, "expiration_date");
+                clsInsuranceAccount.dtLastDepositDate = ReadDateTime(clsRow, "last_deposit_date");
+                clsInsuranceAccount.nAccountStatus = ReadInt(clsRow, "account_status");
+                clsInsuranceAccount.dtCancelDate = ReadDateTime(clsRow, "cancel_date");
+                clsInsuranceAccount.strCancelCause = ReadString(clsRow, "cancel_cause");
+                clsInsuranceAccount.dtUpdateDateTime = ReadDateTime(clsRow, "update_date_time");
+                clsInsuranceAccount.strOperator = ReadString(clsRow, "operator");
+                clsInsuranceAccount.strNation = ReadString(clsRow, "nation");
+                clsInsuranceAccount.strMaritalStatus = ReadString(clsRow, "marital_status");
+                clsInsuranceAccount.strIDNO = ReadString(clsRow, "id_no");
+                clsInsuranceAccount.strDesignatedPoliclinic = ReadString(clsRow, "designated_policlinic");
+                clsInsuranceAccount.strDesignatedHospital = ReadString(clsRow, "designated_hospital");
+                clsInsuranceAccount.nWorkingStatus = ReadInt(clsRow, "working_status");
+                clsInsuranceAccount.strFundType = ReadString(clsRow, "fund_type");
+                clsInsuranceAccount.strSubsidyType = ReadString(clsRow, "subsidy_type");
+                return clsInsuranceAccount;
             });
         }
     }

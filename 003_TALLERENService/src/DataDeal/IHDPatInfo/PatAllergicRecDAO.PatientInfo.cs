@@ -9,7 +9,7 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int DeletePatAllergicRec(string strPatientID)
         {
-            return Execute(Sql("DELETE FROM pat_allergic_rec WHERE patient_id = :patient_id").P("patient_id", strPatientID));
+            return Execute(Sql("DELETE FROM pat_allergic_rec WHERE patient_id = :patient_id").SetParam("patient_id", strPatientID));
         }
 
         /// <summary>
@@ -18,18 +18,18 @@ namespace DataDeal.IHDPatInfo
         public int SavePatAllergicRec(IHDPatAllergicRecList clsList)
         {
             int nRows = 0;
-            foreach (IHDPatAllergicRec c in clsList)
+            foreach (IHDPatAllergicRec clsPatAllergicRec in clsList)
             {
                 nRows += Execute(Sql("INSERT INTO pat_allergic_rec (patient_id, item_no, outp_or_inp, results, rec_date, name, visit_id, outp_id,"
                     + " item_name, item_code, doctor, order_by, order_by_name, operator, performed_by, performed_by_name, context)"
                     + " VALUES (:patient_id, :item_no, :outp_or_inp, :results, :rec_date, :name, :visit_id, :outp_id, :item_name,"
                     + " :item_code, :doctor, :order_by, :order_by_name, :operator, :performed_by, :performed_by_name, :context)")
-                    .P("patient_id", c.strPatientID).P("item_no", c.nItemNo).P("outp_or_inp", c.strOutpOrInp)
-                    .P("results", c.strResults).P("rec_date", c.dtRecDate).P("name", c.strName)
-                    .P("visit_id", c.nVisitId).P("outp_id", c.nOutpID).P("item_name", c.strItemName)
-                    .P("item_code", c.strItemCode).P("doctor", c.strDoctor).P("order_by", c.strOrderBy)
-                    .P("order_by_name", c.strOrderByName).P("operator", c.strOperator).P("performed_by", c.strPerformedBy)
-                    .P("performed_by_name", c.strPerformedByName).P("context", c.strContext));
+                    .SetParam("patient_id", clsPatAllergicRec.strPatientID).SetParam("item_no", clsPatAllergicRec.nItemNo).SetParam("outp_or_inp", clsPatAllergicRec.strOutpOrInp)
+                    .SetParam("results", clsPatAllergicRec.strResults).SetParam("rec_date", clsPatAllergicRec.dtRecDate).SetParam("name", clsPatAllergicRec.strName)
+                    .SetParam("visit_id", clsPatAllergicRec.nVisitId).SetParam("outp_id", clsPatAllergicRec.nOutpID).SetParam("item_name", clsPatAllergicRec.strItemName)
+                    .SetParam("item_code", clsPatAllergicRec.strItemCode).SetParam("doctor", clsPatAllergicRec.strDoctor).SetParam("order_by", clsPatAllergicRec.strOrderBy)
+                    .SetParam("order_by_name", clsPatAllergicRec.strOrderByName).SetParam("operator", clsPatAllergicRec.strOperator).SetParam("performed_by", clsPatAllergicRec.strPerformedBy)
+                    .SetParam("performed_by_name", clsPatAllergicRec.strPerformedByName).SetParam("context", clsPatAllergicRec.strContext));
             }
             return nRows;
         }
@@ -39,27 +39,27 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetPatAllergicRec(string strPatientID, ref IHDPatAllergicRecList clsList)
         {
-            return Fill(clsList, Sql("SELECT * FROM pat_allergic_rec WHERE patient_id = :patient_id ORDER BY item_no").P("patient_id", strPatientID), r =>
+            return Fill(clsList, Sql("SELECT * FROM pat_allergic_rec WHERE patient_id = :patient_id ORDER BY item_no").SetParam("patient_id", strPatientID), clsRow =>
             {
-                IHDPatAllergicRec c = new IHDPatAllergicRec();
-                c.strPatientID = S(r, "patient_id");
-                c.nItemNo = N(r, "item_no");
-                c.strOutpOrInp = S(r, "outp_or_inp");
-                c.strResults = S(r, "results");
-                c.dtRecDate = DT(r, "rec_date");
-                c.strName = S(r, "name");
-                c.nVisitId = N(r, "visit_id");
-                c.nOutpID = N(r, "outp_id");
-                c.strItemName = S(r, "item_name");
-                c.strItemCode = S(r, "item_code");
-                c.strDoctor = S(r, "doctor");
-                c.strOrderBy = S(r, "order_by");
-                c.strOrderByName = S(r, "order_by_name");
-                c.strOperator = S(r, "operator");
-                c.strPerformedBy = S(r, "performed_by");
-                c.strPerformedByName = S(r, "performed_by_name");
-                c.strContext = S(r, "context");
-                return c;
+                IHDPatAllergicRec clsPatAllergicRec = new IHDPatAllergicRec();
+                clsPatAllergicRec.strPatientID = ReadString(clsRow, "patient_id");
+                clsPatAllergicRec.nItemNo = ReadInt(clsRow, "item_no");
+                clsPatAllergicRec.strOutpOrInp = ReadString(clsRow, "outp_or_inp");
+                clsPatAllergicRec.strResults = ReadString(clsRow, "results");
+                clsPatAllergicRec.dtRecDate = ReadDateTime(clsRow, "rec_date");
+                clsPatAllergicRec.strName = ReadString(clsRow, "name");
+                clsPatAllergicRec.nVisitId = ReadInt(clsRow, "visit_id");
+                clsPatAllergicRec.nOutpID = ReadInt(clsRow, "outp_id");
+                clsPatAllergicRec.strItemName = ReadString(clsRow, "item_name");
+                clsPatAllergicRec.strItemCode = ReadString(clsRow, "item_code");
+                clsPatAllergicRec.strDoctor = ReadString(clsRow, "doctor");
+                clsPatAllergicRec.strOrderBy = ReadString(clsRow, "order_by");
+                clsPatAllergicRec.strOrderByName = ReadString(clsRow, "order_by_name");
+                clsPatAllergicRec.strOperator = ReadString(clsRow, "operator");
+                clsPatAllergicRec.strPerformedBy = ReadString(clsRow, "performed_by");
+                clsPatAllergicRec.strPerformedByName = ReadString(clsRow, "performed_by_name");
+                clsPatAllergicRec.strContext = ReadString(clsRow, "context");
+                return clsPatAllergicRec;
             });
         }
     }

@@ -19,9 +19,9 @@ namespace DataDeal.IHDPatInfo
         public int SavePatAllergicRec(IHDPatAllergicRecList clsList)
         {
             m_clsValidate.CheckRequired(clsList, "clsListPatAllergicRec");
-            foreach (IHDPatAllergicRec c in clsList)
+            foreach (IHDPatAllergicRec clsPatAllergicRec in clsList)
             {
-                m_clsValidate.CheckRequired(c.strPatientID, "clsPatAllergicRec.strPatientID");
+                m_clsValidate.CheckRequired(clsPatAllergicRec.strPatientID, "clsPatAllergicRec.strPatientID");
             }
             return m_clsDAO.SavePatAllergicRec(clsList);
         }

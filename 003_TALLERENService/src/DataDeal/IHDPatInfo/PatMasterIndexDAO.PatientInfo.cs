@@ -28,271 +28,271 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 住院记录行（含主索引的姓名、性别、出生日期、住院号与科室名）
         /// </summary>
-        internal static IHDPatVisitInfo ReadPatVisitInfo(IDictionary r)
+        internal static IHDPatVisitInfo ReadPatVisitInfo(IDictionary clsRow)
         {
-            IHDPatVisitInfo c = new IHDPatVisitInfo();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.strHospitalID = S(r, "hospital_id");
-            c.strHospitalName = S(r, "hospital_name");
-            c.ePatientClass = E<IHDEnumPatientClass>(r, "patient_class");
-            c.ePatAdmCondition = E<IHDEnumPatAdmCondition>(r, "pat_adm_condition");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.strDeptAdmissionTo = S(r, "dept_admission_to");
-            c.dtDischargeDateTime = DT(r, "discharge_date_time");
-            c.strDeptDischargeFrom = S(r, "dept_discharge_from");
-            c.chDischargeDisposition = C(r, "discharge_disposition");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.strChargeType = S(r, "charge_type");
-            c.dtCatalogDate = DT(r, "catalog_date");
-            c.strAlergyDrugs = S(r, "alergy_drugs");
-            c.strDirector = S(r, "director");
-            c.strAttendingDoctor = S(r, "attending_doctor");
-            c.strConsultingDoctor = S(r, "consulting_doctor");
-            c.strCataloger = S(r, "cataloger");
-            c.strMaritalStatus = S(r, "marital_status");
-            c.strIdentity = S(r, "identity");
-            c.strOccupation = S(r, "occupation");
-            c.strServiceAgency = S(r, "service_agency");
-            c.dTotalCosts = D(r, "total_costs");
-            c.dTotalPayments = D(r, "total_payments");
-            c.dBodyHeight = D(r, "body_height");
-            c.dBodyWeight = D(r, "body_weight");
-            c.strInsuranceNo = S(r, "insurance_no");
-            c.strMedicalPayWay = S(r, "medical_pay_way");
-            c.strBloodType = S(r, "blood_type");
-            c.bBloodTypeRH = (bool?)V(r, "blood_type_rh");
-            c.strAdmittedBy = S(r, "admitted_by");
-            c.eFollowIndicator = E<IHDEnumPatVisitFollowIndicator>(r, "follow_indicator");
-            c.nICUDays = N(r, "icu_days");
-            c.nCCUDays = N(r, "ccu_days");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.dtDateOfBirth = DT(r, "date_of_birth");
-            c.strInpNo = S(r, "inp_no");
-            c.strDeptAdmissionToName = S(r, "dept_admission_to_name");
-            c.strDeptDischargeFromName = S(r, "dept_discharge_from_name");
-            return c;
+            IHDPatVisitInfo clsPatVisitInfo = new IHDPatVisitInfo();
+            clsPatVisitInfo.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatVisitInfo.nVisitID = ReadInt(clsRow, "visit_id");
+            clsPatVisitInfo.strHospitalID = ReadString(clsRow, "hospital_id");
+            clsPatVisitInfo.strHospitalName = ReadString(clsRow, "hospital_name");
+            clsPatVisitInfo.ePatientClass = ReadEnum<IHDEnumPatientClass>(clsRow, "patient_class");
+            clsPatVisitInfo.ePatAdmCondition = ReadEnum<IHDEnumPatAdmCondition>(clsRow, "pat_adm_condition");
+            clsPatVisitInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsPatVisitInfo.strDeptAdmissionTo = ReadString(clsRow, "dept_admission_to");
+            clsPatVisitInfo.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+            clsPatVisitInfo.strDeptDischargeFrom = ReadString(clsRow, "dept_discharge_from");
+            clsPatVisitInfo.chDischargeDisposition = ReadChar(clsRow, "discharge_disposition");
+            clsPatVisitInfo.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            clsPatVisitInfo.strChargeType = ReadString(clsRow, "charge_type");
+            clsPatVisitInfo.dtCatalogDate = ReadDateTime(clsRow, "catalog_date");
+            clsPatVisitInfo.strAlergyDrugs = ReadString(clsRow, "alergy_drugs");
+            clsPatVisitInfo.strDirector = ReadString(clsRow, "director");
+            clsPatVisitInfo.strAttendingDoctor = ReadString(clsRow, "attending_doctor");
+            clsPatVisitInfo.strConsultingDoctor = ReadString(clsRow, "consulting_doctor");
+            clsPatVisitInfo.strCataloger = ReadString(clsRow, "cataloger");
+            clsPatVisitInfo.strMaritalStatus = ReadString(clsRow, "marital_status");
+            clsPatVisitInfo.strIdentity = ReadString(clsRow, "identity");
+            clsPatVisitInfo.strOccupation = ReadString(clsRow, "occupation");
+            clsPatVisitInfo.strServiceAgency = ReadString(clsRow, "service_agency");
+            clsPatVisitInfo.dTotalCosts = ReadDouble(clsRow, "total_costs");
+            clsPatVisitInfo.dTotalPayments = ReadDouble(clsRow, "total_payments");
+            clsPatVisitInfo.dBodyHeight = ReadDouble(clsRow, "body_height");
+            clsPatVisitInfo.dBodyWeight = ReadDouble(clsRow, "body_weight");
+            clsPatVisitInfo.strInsuranceNo = ReadString(clsRow, "insurance_no");
+            clsPatVisitInfo.strMedicalPayWay = ReadString(clsRow, "medical_pay_way");
+            clsPatVisitInfo.strBloodType = ReadString(clsRow, "blood_type");
+            clsPatVisitInfo.bBloodTypeRH = (bool?)ReadValue(clsRow, "blood_type_rh");
+            clsPatVisitInfo.strAdmittedBy = ReadString(clsRow, "admitted_by");
+            clsPatVisitInfo.eFollowIndicator = ReadEnum<IHDEnumPatVisitFollowIndicator>(clsRow, "follow_indicator");
+            clsPatVisitInfo.nICUDays = ReadInt(clsRow, "icu_days");
+            clsPatVisitInfo.nCCUDays = ReadInt(clsRow, "ccu_days");
+            clsPatVisitInfo.strName = ReadString(clsRow, "name");
+            clsPatVisitInfo.strSex = ReadString(clsRow, "sex");
+            clsPatVisitInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+            clsPatVisitInfo.strInpNo = ReadString(clsRow, "inp_no");
+            clsPatVisitInfo.strDeptAdmissionToName = ReadString(clsRow, "dept_admission_to_name");
+            clsPatVisitInfo.strDeptDischargeFromName = ReadString(clsRow, "dept_discharge_from_name");
+            return clsPatVisitInfo;
         }
 
         /// <summary>
         /// 在院病人行
         /// </summary>
-        internal static IHDInPatBasicInfo ReadInPatBasicInfo(IDictionary r)
+        internal static IHDInPatBasicInfo ReadInPatBasicInfo(IDictionary clsRow)
         {
-            IHDInPatBasicInfo c = new IHDInPatBasicInfo();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitID = N(r, "visit_id");
-            c.strWardCode = S(r, "ward_code");
-            c.strDeptCode = S(r, "dept_code");
-            c.nBedNo = N(r, "bed_no");
-            c.dtAdmWardDateTime = DT(r, "adm_ward_date_time");
-            c.strDiagnosis = S(r, "diagnosis");
-            c.ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition");
-            c.eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class");
-            c.dtOperatingDate = DT(r, "operating_date");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.dPrepayments = D(r, "prepayments");
-            c.dTotalCosts = D(r, "total_costs");
-            c.dTotalCharges = D(r, "total_charges");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.dtBillingDateTime = DT(r, "billing_date_time");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.strInpNo = S(r, "inp_no");
-            c.strChargeType = S(r, "charge_type");
-            c.strNamePhonetic = S(r, "name_phonetic");
-            c.strBirthPlace = S(r, "birth_place");
-            c.dtBirthDate = DT(r, "date_of_birth");
-            c.strNextOfKin = S(r, "next_of_kin");
-            c.strNextOfKinPhone = S(r, "next_of_kin_phone");
-            c.strIdentity = S(r, "identity");
-            c.strMailingAddress = S(r, "mailing_address");
-            c.strZipCode = S(r, "zip_code");
-            c.strHomePhone = S(r, "phone_number_home");
-            c.strDeptName = S(r, "dept_name");
-            c.nAge = N(r, "age");
-            c.strBedLabel = S(r, "bed_label");
-            return c;
+            IHDInPatBasicInfo clsInPatBasicInfo = new IHDInPatBasicInfo();
+            clsInPatBasicInfo.strPatientID = ReadString(clsRow, "patient_id");
+            clsInPatBasicInfo.nVisitID = ReadInt(clsRow, "visit_id");
+            clsInPatBasicInfo.strWardCode = ReadString(clsRow, "ward_code");
+            clsInPatBasicInfo.strDeptCode = ReadString(clsRow, "dept_code");
+            clsInPatBasicInfo.nBedNo = ReadInt(clsRow, "bed_no");
+            clsInPatBasicInfo.dtAdmWardDateTime = ReadDateTime(clsRow, "adm_ward_date_time");
+            clsInPatBasicInfo.strDiagnosis = ReadString(clsRow, "diagnosis");
+            clsInPatBasicInfo.ePatCondition = ReadEnum<IHDEnumPatientStatus>(clsRow, "patient_condition");
+            clsInPatBasicInfo.eNursingClass = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class");
+            clsInPatBasicInfo.dtOperatingDate = ReadDateTime(clsRow, "operating_date");
+            clsInPatBasicInfo.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            clsInPatBasicInfo.dPrepayments = ReadDouble(clsRow, "prepayments");
+            clsInPatBasicInfo.dTotalCosts = ReadDouble(clsRow, "total_costs");
+            clsInPatBasicInfo.dTotalCharges = ReadDouble(clsRow, "total_charges");
+            clsInPatBasicInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsInPatBasicInfo.dtBillingDateTime = ReadDateTime(clsRow, "billing_date_time");
+            clsInPatBasicInfo.strName = ReadString(clsRow, "name");
+            clsInPatBasicInfo.strSex = ReadString(clsRow, "sex");
+            clsInPatBasicInfo.strInpNo = ReadString(clsRow, "inp_no");
+            clsInPatBasicInfo.strChargeType = ReadString(clsRow, "charge_type");
+            clsInPatBasicInfo.strNamePhonetic = ReadString(clsRow, "name_phonetic");
+            clsInPatBasicInfo.strBirthPlace = ReadString(clsRow, "birth_place");
+            clsInPatBasicInfo.dtBirthDate = ReadDateTime(clsRow, "date_of_birth");
+            clsInPatBasicInfo.strNextOfKin = ReadString(clsRow, "next_of_kin");
+            clsInPatBasicInfo.strNextOfKinPhone = ReadString(clsRow, "next_of_kin_phone");
+            clsInPatBasicInfo.strIdentity = ReadString(clsRow, "identity");
+            clsInPatBasicInfo.strMailingAddress = ReadString(clsRow, "mailing_address");
+            clsInPatBasicInfo.strZipCode = ReadString(clsRow, "zip_code");
+            clsInPatBasicInfo.strHomePhone = ReadString(clsRow, "phone_number_home");
+            clsInPatBasicInfo.strDeptName = ReadString(clsRow, "dept_name");
+            clsInPatBasicInfo.nAge = ReadInt(clsRow, "age");
+            clsInPatBasicInfo.strBedLabel = ReadString(clsRow, "bed_label");
+            return clsInPatBasicInfo;
         }
 
         /// <summary>
         /// 病人综合信息行
         /// </summary>
-        internal static IHDPatInHospitalSyntheticInfo ReadSyntheticInfo(IDictionary r)
+        internal static IHDPatInHospitalSyntheticInfo ReadSyntheticInfo(IDictionary clsRow)
         {
-            IHDPatInHospitalSyntheticInfo c = new IHDPatInHospitalSyntheticInfo();
-            c.strPatientID = S(r, "patient_id");
-            c.nVisitId = N(r, "visit_id");
-            c.nBedNo = N(r, "bed_no");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.dtDateOfBirth = DT(r, "date_of_birth");
-            c.strChargeType = S(r, "charge_type");
-            c.strMailingAddress = S(r, "mailing_address");
-            c.strNextOfKin = S(r, "next_of_kin");
-            c.strInpNo = S(r, "inp_no");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            c.dPrepayments = D(r, "prepayments");
-            c.ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition");
-            c.eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class");
-            c.strDeptCode = S(r, "dept_code");
-            c.strDeptName = S(r, "dept_name");
-            c.dtAdmWardDateTime = DT(r, "adm_ward_date_time");
-            c.strUnitInContract = S(r, "unit_in_contract");
-            c.strBedClass = S(r, "bed_class");
-            c.strIdentity = S(r, "identity");
-            c.dTotalCharges = D(r, "total_charges");
-            c.dTotalCosts = D(r, "total_costs");
-            c.strHomePhone = S(r, "phone_number_home");
-            c.strBedLabel = S(r, "bed_label");
-            c.strDiagnosis = S(r, "diagnosis");
-            return c;
+            IHDPatInHospitalSyntheticInfo clsPatInHospitalSyntheticInfo = new IHDPatInHospitalSyntheticInfo();
+            clsPatInHospitalSyntheticInfo.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatInHospitalSyntheticInfo.nVisitId = ReadInt(clsRow, "visit_id");
+            clsPatInHospitalSyntheticInfo.nBedNo = ReadInt(clsRow, "bed_no");
+            clsPatInHospitalSyntheticInfo.strName = ReadString(clsRow, "name");
+            clsPatInHospitalSyntheticInfo.strSex = ReadString(clsRow, "sex");
+            clsPatInHospitalSyntheticInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+            clsPatInHospitalSyntheticInfo.strChargeType = ReadString(clsRow, "charge_type");
+            clsPatInHospitalSyntheticInfo.strMailingAddress = ReadString(clsRow, "mailing_address");
+            clsPatInHospitalSyntheticInfo.strNextOfKin = ReadString(clsRow, "next_of_kin");
+            clsPatInHospitalSyntheticInfo.strInpNo = ReadString(clsRow, "inp_no");
+            clsPatInHospitalSyntheticInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsPatInHospitalSyntheticInfo.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            clsPatInHospitalSyntheticInfo.dPrepayments = ReadDouble(clsRow, "prepayments");
+            clsPatInHospitalSyntheticInfo.ePatCondition = ReadEnum<IHDEnumPatientStatus>(clsRow, "patient_condition");
+            clsPatInHospitalSyntheticInfo.eNursingClass = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class");
+            clsPatInHospitalSyntheticInfo.strDeptCode = ReadString(clsRow, "dept_code");
+            clsPatInHospitalSyntheticInfo.strDeptName = ReadString(clsRow, "dept_name");
+            clsPatInHospitalSyntheticInfo.dtAdmWardDateTime = ReadDateTime(clsRow, "adm_ward_date_time");
+            clsPatInHospitalSyntheticInfo.strUnitInContract = ReadString(clsRow, "unit_in_contract");
+            clsPatInHospitalSyntheticInfo.strBedClass = ReadString(clsRow, "bed_class");
+            clsPatInHospitalSyntheticInfo.strIdentity = ReadString(clsRow, "identity");
+            clsPatInHospitalSyntheticInfo.dTotalCharges = ReadDouble(clsRow, "total_charges");
+            clsPatInHospitalSyntheticInfo.dTotalCosts = ReadDouble(clsRow, "total_costs");
+            clsPatInHospitalSyntheticInfo.strHomePhone = ReadString(clsRow, "phone_number_home");
+            clsPatInHospitalSyntheticInfo.strBedLabel = ReadString(clsRow, "bed_label");
+            clsPatInHospitalSyntheticInfo.strDiagnosis = ReadString(clsRow, "diagnosis");
+            return clsPatInHospitalSyntheticInfo;
         }
 
         /// <summary>
         /// 出院病人行
         /// </summary>
-        internal static IHDOutPatInfo ReadOutPatInfo(IDictionary r)
+        internal static IHDOutPatInfo ReadOutPatInfo(IDictionary clsRow)
         {
-            IHDOutPatInfo c = new IHDOutPatInfo();
-            c.strInpNo = S(r, "inp_no");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.dtDateOfBirth = DT(r, "date_of_birth");
-            c.dtAdmissionDateTime = DT(r, "admission_date_time");
-            c.dtDischargeDateTime = DT(r, "discharge_date_time");
-            c.strDeptDischargeFrom = S(r, "dept_discharge_from");
-            c.strDeptDischargeFromName = S(r, "dept_discharge_from_name");
-            c.strAdmissionDept = S(r, "dept_admission_to");
-            c.strPatientId = S(r, "patient_id");
-            c.nVisitId = N(r, "visit_id");
-            c.strIdentity = S(r, "identity");
-            char? chDisposition = C(r, "discharge_disposition");
-            c.eDischargeDisposition = chDisposition == null ? (IHDEnumDischargeDisposition?)null : (IHDEnumDischargeDisposition)chDisposition.Value;
-            c.strDoctorInCharge = S(r, "doctor_in_charge");
-            return c;
+            IHDOutPatInfo clsOutPatInfo = new IHDOutPatInfo();
+            clsOutPatInfo.strInpNo = ReadString(clsRow, "inp_no");
+            clsOutPatInfo.strName = ReadString(clsRow, "name");
+            clsOutPatInfo.strSex = ReadString(clsRow, "sex");
+            clsOutPatInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+            clsOutPatInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+            clsOutPatInfo.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+            clsOutPatInfo.strDeptDischargeFrom = ReadString(clsRow, "dept_discharge_from");
+            clsOutPatInfo.strDeptDischargeFromName = ReadString(clsRow, "dept_discharge_from_name");
+            clsOutPatInfo.strAdmissionDept = ReadString(clsRow, "dept_admission_to");
+            clsOutPatInfo.strPatientId = ReadString(clsRow, "patient_id");
+            clsOutPatInfo.nVisitId = ReadInt(clsRow, "visit_id");
+            clsOutPatInfo.strIdentity = ReadString(clsRow, "identity");
+            char? chDisposition = ReadChar(clsRow, "discharge_disposition");
+            clsOutPatInfo.eDischargeDisposition = chDisposition == null ? (IHDEnumDischargeDisposition?)null : (IHDEnumDischargeDisposition)chDisposition.Value;
+            clsOutPatInfo.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+            return clsOutPatInfo;
         }
 
         /// <summary>
         /// 按病人基本信息条件建查询（主索引别名 m）
         /// </summary>
-        private ISQLQuery PatBasicQuery(string strSelect, IHDPatBasicQry q, string strTail)
+        private ISQLQuery PatBasicQuery(string strSelect, IHDPatBasicQry clsPatBasicQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + " WHERE 1 = 1");
-            if (q.strInpNo != null) sb.Append(" AND m.inp_no = :inp_no");
-            if (q.strPatientId != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (q.strName != null) sb.Append(" AND m.name = :name");
-            if (q.strListSex != null && q.strListSex.Count > 0) sb.Append(" AND m.sex IN (:sexes)");
-            if (q.dtDateofBirthFrom != null) sb.Append(" AND m.date_of_birth >= :birth_from");
-            if (q.dtDateofBirthTo != null) sb.Append(" AND m.date_of_birth <= :birth_to");
-            ISQLQuery s = Sql(sb.Append(strTail).ToString());
-            if (q.strInpNo != null) s.P("inp_no", q.strInpNo);
-            if (q.strPatientId != null) s.P("patient_id", q.strPatientId);
-            if (q.strName != null) s.P("name", q.strName);
-            if (q.strListSex != null && q.strListSex.Count > 0) s.SetParameterList("sexes", q.strListSex);
-            if (q.dtDateofBirthFrom != null) s.P("birth_from", q.dtDateofBirthFrom);
-            if (q.dtDateofBirthTo != null) s.P("birth_to", q.dtDateofBirthTo);
-            return s;
+            if (clsPatBasicQry.strInpNo != null) sb.Append(" AND m.inp_no = :inp_no");
+            if (clsPatBasicQry.strPatientId != null) sb.Append(" AND m.patient_id = :patient_id");
+            if (clsPatBasicQry.strName != null) sb.Append(" AND m.name = :name");
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) sb.Append(" AND m.sex IN (:sexes)");
+            if (clsPatBasicQry.dtDateofBirthFrom != null) sb.Append(" AND m.date_of_birth >= :birth_from");
+            if (clsPatBasicQry.dtDateofBirthTo != null) sb.Append(" AND m.date_of_birth <= :birth_to");
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
+            if (clsPatBasicQry.strInpNo != null) clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
+            if (clsPatBasicQry.strPatientId != null) clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
+            if (clsPatBasicQry.strName != null) clsQuery.SetParam("name", clsPatBasicQry.strName);
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
+            if (clsPatBasicQry.dtDateofBirthFrom != null) clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
+            if (clsPatBasicQry.dtDateofBirthTo != null) clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
+            return clsQuery;
         }
 
         /// <summary>
         /// 按出院病人条件建查询
         /// </summary>
-        private ISQLQuery OutPatQuery(string strSelect, IHDOutPatInfoQry q, string strTail)
+        private ISQLQuery OutPatQuery(string strSelect, IHDOutPatInfoQry clsOutPatInfoQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + OUT_PAT_FROM);
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) sb.Append(" AND v.dept_discharge_from IN (:depts)");
-            if (q.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (q.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
-            if (q.strName != null) sb.Append(" AND m.name = :name");
-            if (q.strPatientId != null) sb.Append(" AND v.patient_id = :patient_id");
-            ISQLQuery s = Sql(sb.Append(strTail).ToString());
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) s.SetParameterList("depts", q.strListDeptCode);
-            if (q.dtDischargeDateTimeFrom != null) s.P("discharge_from", q.dtDischargeDateTimeFrom);
-            if (q.dtDischargeDateTimeTo != null) s.P("discharge_to", q.dtDischargeDateTimeTo);
-            if (q.strName != null) s.P("name", q.strName);
-            if (q.strPatientId != null) s.P("patient_id", q.strPatientId);
-            return s;
+            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0) sb.Append(" AND v.dept_discharge_from IN (:depts)");
+            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            if (clsOutPatInfoQry.strName != null) sb.Append(" AND m.name = :name");
+            if (clsOutPatInfoQry.strPatientId != null) sb.Append(" AND v.patient_id = :patient_id");
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
+            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsOutPatInfoQry.strListDeptCode);
+            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsOutPatInfoQry.dtDischargeDateTimeFrom);
+            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsOutPatInfoQry.dtDischargeDateTimeTo);
+            if (clsOutPatInfoQry.strName != null) clsQuery.SetParam("name", clsOutPatInfoQry.strName);
+            if (clsOutPatInfoQry.strPatientId != null) clsQuery.SetParam("patient_id", clsOutPatInfoQry.strPatientId);
+            return clsQuery;
         }
 
         /// <summary>
         /// 按病人ID、住院次数排序的一页（页号从 1 起），页数按调用者给的记录数算
         /// </summary>
-        private static ISQLQuery Page(ISQLQuery s, int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount)
+        private static ISQLQuery Page(ISQLQuery clsQuery, int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount)
         {
             nPageCount = (nRecordCount + nPageSize - 1) / nPageSize;
-            return s.P("page_size", nPageSize).P("page_offset", (nPageIndex - 1) * nPageSize);
+            return clsQuery.SetParam("page_size", nPageSize).SetParam("page_offset", (nPageIndex - 1) * nPageSize);
         }
 
         /// <summary>
         /// 病人基本信息的一页
         /// </summary>
-        public int GetPatBasicInfo(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatBasicQry q, ref IHDPatBasicInfoList clsListPatBasicInfo)
+        public int GetPatBasicInfo(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatBasicQry clsPatBasicQry, ref IHDPatBasicInfoList clsListPatBasicInfo)
         {
-            ISQLQuery s = PatBasicQuery("SELECT m.* FROM pat_master_index m", q, " ORDER BY m.patient_id LIMIT :page_size OFFSET :page_offset");
-            return Fill(clsListPatBasicInfo, Page(s, nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadPatBasicInfo(r));
+            ISQLQuery clsQuery = PatBasicQuery("SELECT m.* FROM pat_master_index m", clsPatBasicQry, " ORDER BY m.patient_id LIMIT :page_size OFFSET :page_offset");
+            return Fill(clsListPatBasicInfo, Page(clsQuery, nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadPatBasicInfo(clsRow));
         }
 
         /// <summary>
         /// 病人基本信息（合理用药）：在院病人带床标号
         /// </summary>
-        public int GetPatBasicInfoForMedViewer(IHDPatBasicQry q, ref IHDPatBasicInfoForMdeViewerList clsList)
+        public int GetPatBasicInfoForMedViewer(IHDPatBasicQry clsPatBasicQry, ref IHDPatBasicInfoForMdeViewerList clsList)
         {
-            return Fill(clsList, PatBasicQuery(MED_VIEWER_SELECT, q, " ORDER BY m.patient_id"), r => ReadMedViewer(r));
+            return Fill(clsList, PatBasicQuery(MED_VIEWER_SELECT, clsPatBasicQry, " ORDER BY m.patient_id"), clsRow => ReadMedViewer(clsRow));
         }
 
         /// <summary>
         /// 病人基本信息（合理用药）的一页
         /// </summary>
-        public int GetPatBasicInfoForMedViewer(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatBasicQry q, ref IHDPatBasicInfoForMdeViewerList clsList)
+        public int GetPatBasicInfoForMedViewer(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDPatBasicQry clsPatBasicQry, ref IHDPatBasicInfoForMdeViewerList clsList)
         {
-            ISQLQuery s = PatBasicQuery(MED_VIEWER_SELECT, q, " ORDER BY m.patient_id LIMIT :page_size OFFSET :page_offset");
-            return Fill(clsList, Page(s, nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadMedViewer(r));
+            ISQLQuery clsQuery = PatBasicQuery(MED_VIEWER_SELECT, clsPatBasicQry, " ORDER BY m.patient_id LIMIT :page_size OFFSET :page_offset");
+            return Fill(clsList, Page(clsQuery, nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadMedViewer(clsRow));
         }
 
         private const string MED_VIEWER_SELECT = "SELECT m.patient_id, m.name, m.sex, m.date_of_birth, m.identity, m.mailing_address, m.phone_number_home,"
             + " b.bed_label FROM pat_master_index m LEFT JOIN pats_in_hospital h ON h.patient_id = m.patient_id"
             + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no";
 
-        private static IHDPatBasicInfoForMdeViewer ReadMedViewer(IDictionary r)
+        private static IHDPatBasicInfoForMdeViewer ReadMedViewer(IDictionary clsRow)
         {
-            IHDPatBasicInfoForMdeViewer c = new IHDPatBasicInfoForMdeViewer();
-            c.strPatientID = S(r, "patient_id");
-            c.strName = S(r, "name");
-            c.strSex = S(r, "sex");
-            c.dtDateOfBirth = DT(r, "date_of_birth");
-            c.strIdentity = S(r, "identity");
-            c.strMailingAddress = S(r, "mailing_address");
-            c.strPhoneNumberHome = S(r, "phone_number_home");
-            c.strBedLable = S(r, "bed_label");
-            return c;
+            IHDPatBasicInfoForMdeViewer clsPatBasicInfoForMdeViewer = new IHDPatBasicInfoForMdeViewer();
+            clsPatBasicInfoForMdeViewer.strPatientID = ReadString(clsRow, "patient_id");
+            clsPatBasicInfoForMdeViewer.strName = ReadString(clsRow, "name");
+            clsPatBasicInfoForMdeViewer.strSex = ReadString(clsRow, "sex");
+            clsPatBasicInfoForMdeViewer.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+            clsPatBasicInfoForMdeViewer.strIdentity = ReadString(clsRow, "identity");
+            clsPatBasicInfoForMdeViewer.strMailingAddress = ReadString(clsRow, "mailing_address");
+            clsPatBasicInfoForMdeViewer.strPhoneNumberHome = ReadString(clsRow, "phone_number_home");
+            clsPatBasicInfoForMdeViewer.strBedLable = ReadString(clsRow, "bed_label");
+            return clsPatBasicInfoForMdeViewer;
         }
 
         /// <summary>
         /// 符合条件的病人数，返回该数
         /// </summary>
-        public int GetPatBasicInfoCount(IHDPatBasicQry q, ref int nCount)
+        public int GetPatBasicInfoCount(IHDPatBasicQry clsPatBasicQry, ref int nCount)
         {
-            nCount = Convert.ToInt32(Scalar(PatBasicQuery("SELECT count(*) FROM pat_master_index m", q, "")));
+            nCount = Convert.ToInt32(Scalar(PatBasicQuery("SELECT count(*) FROM pat_master_index m", clsPatBasicQry, "")));
             return nCount;
         }
 
         /// <summary>
         /// 在院病人基本信息列表（按病区、床号排序）
         /// </summary>
-        public int GetInPatBasicInfoList(IHDInPatQry q, ref IHDInPatBasicInfoList clsList)
+        public int GetInPatBasicInfoList(IHDInPatQry clsInPatQry, ref IHDInPatBasicInfoList clsList)
         {
             StringBuilder sb = new StringBuilder(IN_PAT_SELECT + " WHERE 1 = 1");
-            if (q.strPatientID != null) sb.Append(" AND h.patient_id = :patient_id");
-            if (q.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (q.nBedNo != null) sb.Append(" AND h.bed_no = :bed_no");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no, h.patient_id").ToString());
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            if (q.nBedNo != null) s.P("bed_no", q.nBedNo);
-            return Fill(clsList, s, r => ReadInPatBasicInfo(r));
+            if (clsInPatQry.strPatientID != null) sb.Append(" AND h.patient_id = :patient_id");
+            if (clsInPatQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            if (clsInPatQry.nBedNo != null) sb.Append(" AND h.bed_no = :bed_no");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no, h.patient_id").ToString());
+            if (clsInPatQry.strPatientID != null) clsQuery.SetParam("patient_id", clsInPatQry.strPatientID);
+            if (clsInPatQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInPatQry.strWardCode);
+            if (clsInPatQry.nBedNo != null) clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
+            return Fill(clsList, clsQuery, clsRow => ReadInPatBasicInfo(clsRow));
         }
 
         /// <summary>
@@ -300,25 +300,25 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetInPatInsuranceInfoByDept(string strDeptCode, ref IHDInPatInsuranceInfoList clsList)
         {
-            ISQLQuery s = Sql("SELECT h.patient_id, h.visit_id, m.name, d.dept_name, h.prepayments, h.total_charges, i.pay_from_account, i.pay_from_fund,"
+            ISQLQuery clsQuery = Sql("SELECT h.patient_id, h.visit_id, m.name, d.dept_name, h.prepayments, h.total_charges, i.pay_from_account, i.pay_from_fund,"
                 + " i.pay_from_insured, i.pay_way FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = h.dept_code"
                 + " LEFT JOIN inp_insurance_settle i ON i.patient_id = h.patient_id AND i.visit_id = h.visit_id"
-                + " WHERE h.dept_code = :dept_code ORDER BY h.bed_no, h.patient_id").P("dept_code", strDeptCode);
-            return Fill(clsList, s, r =>
+                + " WHERE h.dept_code = :dept_code ORDER BY h.bed_no, h.patient_id").SetParam("dept_code", strDeptCode);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDInPatInsuranceInfo c = new IHDInPatInsuranceInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.strName = S(r, "name");
-                c.strDeptName = S(r, "dept_name");
-                c.dPrepayments = D(r, "prepayments");
-                c.dPayFromAccount = D(r, "pay_from_account");
-                c.dPayFromFund = D(r, "pay_from_fund");
-                c.dPayFromInsured = D(r, "pay_from_insured");
-                c.dPayWay = D(r, "pay_way");
-                c.dTotalCharges = D(r, "total_charges");
-                return c;
+                IHDInPatInsuranceInfo clsInPatInsuranceInfo = new IHDInPatInsuranceInfo();
+                clsInPatInsuranceInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsInPatInsuranceInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                clsInPatInsuranceInfo.strName = ReadString(clsRow, "name");
+                clsInPatInsuranceInfo.strDeptName = ReadString(clsRow, "dept_name");
+                clsInPatInsuranceInfo.dPrepayments = ReadDouble(clsRow, "prepayments");
+                clsInPatInsuranceInfo.dPayFromAccount = ReadDouble(clsRow, "pay_from_account");
+                clsInPatInsuranceInfo.dPayFromFund = ReadDouble(clsRow, "pay_from_fund");
+                clsInPatInsuranceInfo.dPayFromInsured = ReadDouble(clsRow, "pay_from_insured");
+                clsInPatInsuranceInfo.dPayWay = ReadDouble(clsRow, "pay_way");
+                clsInPatInsuranceInfo.dTotalCharges = ReadDouble(clsRow, "total_charges");
+                return clsInPatInsuranceInfo;
             });
         }
 
@@ -348,43 +348,43 @@ namespace DataDeal.IHDPatInfo
                     + " :local_hospital AS hospital_code, NULL AS hospital_name"
                     + " FROM clinic_master c WHERE c.patient_id = :patient_id");
             }
-            ISQLQuery s = Sql(string.Join(" UNION ALL ", listPart) + " ORDER BY 3, 2").P("patient_id", strPatientID).P("local_hospital", strLocalHospital);
+            ISQLQuery clsQuery = Sql(string.Join(" UNION ALL ", listPart) + " ORDER BY 3, 2").SetParam("patient_id", strPatientID).SetParam("local_hospital", strLocalHospital);
             if (bIn)
             {
-                s.P("remote_hospital", strRemoteHospital).P("main_type", IHDEnumDiagnosisType.PatDiagnosisMainDiagnosis);
+                clsQuery.SetParam("remote_hospital", strRemoteHospital).SetParam("main_type", IHDEnumDiagnosisType.PatDiagnosisMainDiagnosis);
             }
-            return Fill(clsList, s, r =>
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDPatVisitRecord c = new IHDPatVisitRecord();
-                c.strPatientID = strPatientID;
-                c.stringClinicOrHospitalized = S(r, "kind");
-                c.nVisitIDNO = N(r, "visit_no");
-                c.dtAdmissionDateTime = DT(r, "visit_time");
-                c.dtDischargeDateTime = DT(r, "discharge_date_time");
-                c.strDeptName = S(r, "dept_name");
-                c.strDiagnosisDesc = S(r, "diag_desc");
-                c.strHospitalCode = S(r, "hospital_code");
-                c.strHospitalName = S(r, "hospital_name");
-                return c;
+                IHDPatVisitRecord clsPatVisitRecord = new IHDPatVisitRecord();
+                clsPatVisitRecord.strPatientID = strPatientID;
+                clsPatVisitRecord.stringClinicOrHospitalized = ReadString(clsRow, "kind");
+                clsPatVisitRecord.nVisitIDNO = ReadInt(clsRow, "visit_no");
+                clsPatVisitRecord.dtAdmissionDateTime = ReadDateTime(clsRow, "visit_time");
+                clsPatVisitRecord.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+                clsPatVisitRecord.strDeptName = ReadString(clsRow, "dept_name");
+                clsPatVisitRecord.strDiagnosisDesc = ReadString(clsRow, "diag_desc");
+                clsPatVisitRecord.strHospitalCode = ReadString(clsRow, "hospital_code");
+                clsPatVisitRecord.strHospitalName = ReadString(clsRow, "hospital_name");
+                return clsPatVisitRecord;
             });
         }
 
         /// <summary>
         /// 住院记录（病人ID、住院次数、出院时间范围）
         /// </summary>
-        public int GetPatVisitInfo(IHDPatVisitQry q, ref IHDPatVisitInfoList clsList)
+        public int GetPatVisitInfo(IHDPatVisitQry clsPatVisitQry, ref IHDPatVisitInfoList clsList)
         {
             StringBuilder sb = new StringBuilder(PAT_VISIT_SELECT + " WHERE 1 = 1");
-            if (q.strPatientID != null) sb.Append(" AND v.patient_id = :patient_id");
-            if (q.nVisitID != null) sb.Append(" AND v.visit_id = :visit_id");
-            if (q.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (q.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY v.patient_id, v.visit_id").ToString());
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
-            if (q.dtDischargeDateTimeFrom != null) s.P("discharge_from", q.dtDischargeDateTimeFrom);
-            if (q.dtDischargeDateTimeTo != null) s.P("discharge_to", q.dtDischargeDateTimeTo);
-            return Fill(clsList, s, r => ReadPatVisitInfo(r));
+            if (clsPatVisitQry.strPatientID != null) sb.Append(" AND v.patient_id = :patient_id");
+            if (clsPatVisitQry.nVisitID != null) sb.Append(" AND v.visit_id = :visit_id");
+            if (clsPatVisitQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            if (clsPatVisitQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.patient_id, v.visit_id").ToString());
+            if (clsPatVisitQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatVisitQry.strPatientID);
+            if (clsPatVisitQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatVisitQry.nVisitID);
+            if (clsPatVisitQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsPatVisitQry.dtDischargeDateTimeFrom);
+            if (clsPatVisitQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsPatVisitQry.dtDischargeDateTimeTo);
+            return Fill(clsList, clsQuery, clsRow => ReadPatVisitInfo(clsRow));
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace DataDeal.IHDPatInfo
         public int GetPatVisitLastInfo(string strPatientID, ref IHDPatVisitInfo clsPatVisitInfo)
         {
             IList<IDictionary> list = Select(Sql(PAT_VISIT_SELECT + " WHERE v.patient_id = :patient_id ORDER BY v.visit_id DESC LIMIT 1")
-                .P("patient_id", strPatientID));
+                .SetParam("patient_id", strPatientID));
             if (list.Count > 0)
             {
                 clsPatVisitInfo = ReadPatVisitInfo(list[0]);
@@ -404,7 +404,7 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 改住院记录（按病人ID与住院次数）
         /// </summary>
-        public int UpdatePatVisitInfo(IHDPatVisitInfo c)
+        public int UpdatePatVisitInfo(IHDPatVisitInfo clsPatVisitInfo)
         {
             return Execute(Sql("UPDATE pat_visit SET hospital_id = :hospital_id, hospital_name = :hospital_name, patient_class ="
                 + " :patient_class, pat_adm_condition = :pat_adm_condition, admission_date_time = :admission_date_time,"
@@ -418,18 +418,18 @@ namespace DataDeal.IHDPatInfo
                 + " :blood_type, blood_type_rh = :blood_type_rh, admitted_by = :admitted_by, follow_indicator ="
                 + " :follow_indicator, icu_days = :icu_days, ccu_days = :ccu_days"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("hospital_id", c.strHospitalID).P("hospital_name", c.strHospitalName).P("patient_class", c.ePatientClass)
-                .P("pat_adm_condition", c.ePatAdmCondition).P("admission_date_time", c.dtAdmissionDateTime).P("dept_admission_to", c.strDeptAdmissionTo)
-                .P("discharge_date_time", c.dtDischargeDateTime).P("dept_discharge_from", c.strDeptDischargeFrom).P("discharge_disposition", c.chDischargeDisposition)
-                .P("doctor_in_charge", c.strDoctorInCharge).P("charge_type", c.strChargeType).P("catalog_date", c.dtCatalogDate)
-                .P("alergy_drugs", c.strAlergyDrugs).P("director", c.strDirector).P("attending_doctor", c.strAttendingDoctor)
-                .P("consulting_doctor", c.strConsultingDoctor).P("cataloger", c.strCataloger).P("marital_status", c.strMaritalStatus)
-                .P("identity", c.strIdentity).P("occupation", c.strOccupation).P("service_agency", c.strServiceAgency)
-                .P("total_costs", c.dTotalCosts).P("total_payments", c.dTotalPayments).P("body_height", c.dBodyHeight)
-                .P("body_weight", c.dBodyWeight).P("insurance_no", c.strInsuranceNo).P("medical_pay_way", c.strMedicalPayWay)
-                .P("blood_type", c.strBloodType).P("blood_type_rh", c.bBloodTypeRH).P("admitted_by", c.strAdmittedBy)
-                .P("follow_indicator", c.eFollowIndicator).P("icu_days", c.nICUDays).P("ccu_days", c.nCCUDays)
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID));
+                .SetParam("hospital_id", clsPatVisitInfo.strHospitalID).SetParam("hospital_name", clsPatVisitInfo.strHospitalName).SetParam("patient_class", clsPatVisitInfo.ePatientClass)
+                .SetParam("pat_adm_condition", clsPatVisitInfo.ePatAdmCondition).SetParam("admission_date_time", clsPatVisitInfo.dtAdmissionDateTime).SetParam("dept_admission_to", clsPatVisitInfo.strDeptAdmissionTo)
+                .SetParam("discharge_date_time", clsPatVisitInfo.dtDischargeDateTime).SetParam("dept_discharge_from", clsPatVisitInfo.strDeptDischargeFrom).SetParam("discharge_disposition", clsPatVisitInfo.chDischargeDisposition)
+                .SetParam("doctor_in_charge", clsPatVisitInfo.strDoctorInCharge).SetParam("charge_type", clsPatVisitInfo.strChargeType).SetParam("catalog_date", clsPatVisitInfo.dtCatalogDate)
+                .SetParam("alergy_drugs", clsPatVisitInfo.strAlergyDrugs).SetParam("director", clsPatVisitInfo.strDirector).SetParam("attending_doctor", clsPatVisitInfo.strAttendingDoctor)
+                .SetParam("consulting_doctor", clsPatVisitInfo.strConsultingDoctor).SetParam("cataloger", clsPatVisitInfo.strCataloger).SetParam("marital_status", clsPatVisitInfo.strMaritalStatus)
+                .SetParam("identity", clsPatVisitInfo.strIdentity).SetParam("occupation", clsPatVisitInfo.strOccupation).SetParam("service_agency", clsPatVisitInfo.strServiceAgency)
+                .SetParam("total_costs", clsPatVisitInfo.dTotalCosts).SetParam("total_payments", clsPatVisitInfo.dTotalPayments).SetParam("body_height", clsPatVisitInfo.dBodyHeight)
+                .SetParam("body_weight", clsPatVisitInfo.dBodyWeight).SetParam("insurance_no", clsPatVisitInfo.strInsuranceNo).SetParam("medical_pay_way", clsPatVisitInfo.strMedicalPayWay)
+                .SetParam("blood_type", clsPatVisitInfo.strBloodType).SetParam("blood_type_rh", clsPatVisitInfo.bBloodTypeRH).SetParam("admitted_by", clsPatVisitInfo.strAdmittedBy)
+                .SetParam("follow_indicator", clsPatVisitInfo.eFollowIndicator).SetParam("icu_days", clsPatVisitInfo.nICUDays).SetParam("ccu_days", clsPatVisitInfo.nCCUDays)
+                .SetParam("patient_id", clsPatVisitInfo.strPatientID).SetParam("visit_id", clsPatVisitInfo.nVisitID));
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace DataDeal.IHDPatInfo
         public int GetMedicalPayWayByPatID(string strPatientID, int nVisitID, ref string strPayWay)
         {
             IList list = Sql("SELECT medical_pay_way FROM pat_visit WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).List();
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).List();
             if (list.Count > 0)
             {
                 strPayWay = (string)list[0];
@@ -451,7 +451,7 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetPatIDByInpNo(string strInpNo, ref string strPatID)
         {
-            IList list = Sql("SELECT patient_id FROM pat_master_index WHERE inp_no = :inp_no").P("inp_no", strInpNo).List();
+            IList list = Sql("SELECT patient_id FROM pat_master_index WHERE inp_no = :inp_no").SetParam("inp_no", strInpNo).List();
             if (list.Count > 0)
             {
                 strPatID = (string)list[0];
@@ -464,23 +464,23 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetPatInHospitalInfoByDeptCode(string strDeptCode, ref IHDPatInfoForCalculateList clsList)
         {
-            ISQLQuery s = Sql("SELECT h.patient_id, h.visit_id, h.bed_no, h.diagnosis, h.total_costs, m.name, m.sex, m.date_of_birth, m.charge_type, m.inp_no"
+            ISQLQuery clsQuery = Sql("SELECT h.patient_id, h.visit_id, h.bed_no, h.diagnosis, h.total_costs, m.name, m.sex, m.date_of_birth, m.charge_type, m.inp_no"
                 + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id WHERE h.dept_code = :dept_code"
-                + " ORDER BY h.bed_no, h.patient_id").P("dept_code", strDeptCode);
-            return Fill(clsList, s, r =>
+                + " ORDER BY h.bed_no, h.patient_id").SetParam("dept_code", strDeptCode);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDPatInfoForCalculate c = new IHDPatInfoForCalculate();
-                c.strPatientId = S(r, "patient_id");
-                c.nVisitId = N(r, "visit_id");
-                c.nBedNo = N(r, "bed_no");
-                c.strDiagnosis = S(r, "diagnosis");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.strChargeType = S(r, "charge_type");
-                c.dTotalCosts = D(r, "total_costs");
-                c.strInpNo = S(r, "inp_no");
-                return c;
+                IHDPatInfoForCalculate clsPatInfoForCalculate = new IHDPatInfoForCalculate();
+                clsPatInfoForCalculate.strPatientId = ReadString(clsRow, "patient_id");
+                clsPatInfoForCalculate.nVisitId = ReadInt(clsRow, "visit_id");
+                clsPatInfoForCalculate.nBedNo = ReadInt(clsRow, "bed_no");
+                clsPatInfoForCalculate.strDiagnosis = ReadString(clsRow, "diagnosis");
+                clsPatInfoForCalculate.strName = ReadString(clsRow, "name");
+                clsPatInfoForCalculate.strSex = ReadString(clsRow, "sex");
+                clsPatInfoForCalculate.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsPatInfoForCalculate.strChargeType = ReadString(clsRow, "charge_type");
+                clsPatInfoForCalculate.dTotalCosts = ReadDouble(clsRow, "total_costs");
+                clsPatInfoForCalculate.strInpNo = ReadString(clsRow, "inp_no");
+                return clsPatInfoForCalculate;
             });
         }
 
@@ -493,18 +493,18 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 给每个出院病人配上其诊断（按查询的诊断类别）
         /// </summary>
-        private void AddDiagnosis(IHDOutPatInfoList clsList, IHDOutPatInfoQry q)
+        private void AddDiagnosis(IHDOutPatInfoList clsList, IHDOutPatInfoQry clsOutPatInfoQry)
         {
             IHDPatDiagnosisListDAO clsDiagDAO = new IHDPatDiagnosisListDAO(m_clsSession);
-            foreach (IHDOutPatInfo c in clsList)
+            foreach (IHDOutPatInfo clsOutPatInfo in clsList)
             {
                 IHDPatDiagnosisQry clsQry = new IHDPatDiagnosisQry();
-                clsQry.strPatientID = c.strPatientId;
-                clsQry.nVisitID = c.nVisitId;
-                clsQry.eDiagnosisType = q.eDiagnosisType;
+                clsQry.strPatientID = clsOutPatInfo.strPatientId;
+                clsQry.nVisitID = clsOutPatInfo.nVisitId;
+                clsQry.eDiagnosisType = clsOutPatInfoQry.eDiagnosisType;
                 IHDPatDiagnosisList listDiag = new IHDPatDiagnosisList();
                 clsDiagDAO.GetPatDiagnosis(clsQry, ref listDiag);
-                c.clsListPatDiagnosis = listDiag;
+                clsOutPatInfo.clsListPatDiagnosis = listDiag;
             }
         }
 
@@ -514,22 +514,22 @@ namespace DataDeal.IHDPatInfo
         private void AddOperation(IHDOutPatInfoList clsList)
         {
             OperationDAO clsOperDAO = new OperationDAO(m_clsSession);
-            foreach (IHDOutPatInfo c in clsList)
+            foreach (IHDOutPatInfo clsOutPatInfo in clsList)
             {
                 IHDPatOperationInfoList listOper = new IHDPatOperationInfoList();
-                clsOperDAO.GetPatOperInfo(c.strPatientId, c.nVisitId.Value, ref listOper);
-                c.clsListPatOperationInfo = listOper;
+                clsOperDAO.GetPatOperInfo(clsOutPatInfo.strPatientId, clsOutPatInfo.nVisitId.Value, ref listOper);
+                clsOutPatInfo.clsListPatOperationInfo = listOper;
             }
         }
 
         /// <summary>
         /// 出院病人及其诊断
         /// </summary>
-        public int SearchPatDiagnosis(IHDOutPatInfoQry q, ref IHDOutPatInfoList clsList)
+        public int SearchPatDiagnosis(IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_ORDER), r => ReadOutPatInfo(r));
-            AddDiagnosis(listRead, q);
+            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
+            AddDiagnosis(listRead, clsOutPatInfoQry);
             clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
@@ -538,11 +538,11 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 出院病人及其诊断的一页
         /// </summary>
-        public int SearchPatDiagnosis(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry q, ref IHDOutPatInfoList clsList)
+        public int SearchPatDiagnosis(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadOutPatInfo(r));
-            AddDiagnosis(listRead, q);
+            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
+            AddDiagnosis(listRead, clsOutPatInfoQry);
             clsList.Clear();
             clsList.AddRange(listRead);
             return nRows;
@@ -551,10 +551,10 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 出院病人及其手术
         /// </summary>
-        public int SearchPatOutHospitalOperation(IHDOutPatInfoQry q, ref IHDOutPatInfoList clsList)
+        public int SearchPatOutHospitalOperation(IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_ORDER), r => ReadOutPatInfo(r));
+            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
             AddOperation(listRead);
             clsList.Clear();
             clsList.AddRange(listRead);
@@ -564,10 +564,10 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 出院病人及其手术的一页
         /// </summary>
-        public int SearchPatOutHospitalOperation(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry q, ref IHDOutPatInfoList clsList)
+        public int SearchPatOutHospitalOperation(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
             IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, q, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), r => ReadOutPatInfo(r));
+            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
             AddOperation(listRead);
             clsList.Clear();
             clsList.AddRange(listRead);
@@ -577,87 +577,87 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 出院病人数，返回该数
         /// </summary>
-        public int GetPatOutHospitalCount(IHDOutPatInfoQry q, ref int nCount)
+        public int GetPatOutHospitalCount(IHDOutPatInfoQry clsOutPatInfoQry, ref int nCount)
         {
-            nCount = Convert.ToInt32(Scalar(OutPatQuery("SELECT count(*)", q, "")));
+            nCount = Convert.ToInt32(Scalar(OutPatQuery("SELECT count(*)", clsOutPatInfoQry, "")));
             return nCount;
         }
 
         /// <summary>
         /// 住院病人（含已出院）：入院科室、入院时间范围、所在病区
         /// </summary>
-        public int SearchPatInHosInfo(IHDInPatInfoQry q, ref IHDPatInHospitalSyntheticInfoList clsList)
+        public int SearchPatInHosInfo(IHDInPatInfoQry clsInPatInfoQry, ref IHDPatInHospitalSyntheticInfoList clsList)
         {
             return SearchSynthetic("SELECT v.patient_id, v.visit_id, v.admission_date_time, v.doctor_in_charge, v.dept_admission_to AS dept_code, v.total_costs, "
                 + SYNTHETIC_COLUMNS + " FROM pat_visit v JOIN pat_master_index m ON m.patient_id = v.patient_id"
-                + " LEFT JOIN pats_in_hospital h ON h.patient_id = v.patient_id AND h.visit_id = v.visit_id", "v.dept_admission_to", "v", q, clsList);
+                + " LEFT JOIN pats_in_hospital h ON h.patient_id = v.patient_id AND h.visit_id = v.visit_id", "v.dept_admission_to", "v", clsInPatInfoQry, clsList);
         }
 
         /// <summary>
         /// 在院病人综合信息：所在科室、入院时间范围、病区
         /// </summary>
-        public int SearchPatInHospitalInfo(IHDInPatInfoQry q, ref IHDPatInHospitalSyntheticInfoList clsList)
+        public int SearchPatInHospitalInfo(IHDInPatInfoQry clsInPatInfoQry, ref IHDPatInHospitalSyntheticInfoList clsList)
         {
             return SearchSynthetic("SELECT h.patient_id, h.visit_id, h.admission_date_time, h.doctor_in_charge, h.dept_code, h.total_costs, "
-                + SYNTHETIC_COLUMNS + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id", "h.dept_code", "h", q, clsList);
+                + SYNTHETIC_COLUMNS + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id", "h.dept_code", "h", clsInPatInfoQry, clsList);
         }
 
-        private int SearchSynthetic(string strSelect, string strDeptColumn, string strAlias, IHDInPatInfoQry q, IHDPatInHospitalSyntheticInfoList clsList)
+        private int SearchSynthetic(string strSelect, string strDeptColumn, string strAlias, IHDInPatInfoQry clsInPatInfoQry, IHDPatInHospitalSyntheticInfoList clsList)
         {
             StringBuilder sb = new StringBuilder(strSelect + " LEFT JOIN dept_dict d ON d.dept_code = " + strDeptColumn
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) sb.Append(" AND " + strDeptColumn + " IN (:depts)");
-            if (q.dtAdmissionDateTimeFrom != null) sb.Append(" AND " + strAlias + ".admission_date_time >= :adm_from");
-            if (q.dtAdmissionDateTimeTo != null) sb.Append(" AND " + strAlias + ".admission_date_time <= :adm_to");
-            if (q.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY " + strAlias + ".patient_id, " + strAlias + ".visit_id").ToString());
-            if (q.strListDeptCode != null && q.strListDeptCode.Count > 0) s.SetParameterList("depts", q.strListDeptCode);
-            if (q.dtAdmissionDateTimeFrom != null) s.P("adm_from", q.dtAdmissionDateTimeFrom);
-            if (q.dtAdmissionDateTimeTo != null) s.P("adm_to", q.dtAdmissionDateTimeTo);
-            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            return Fill(clsList, s, r => ReadSyntheticInfo(r));
+            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0) sb.Append(" AND " + strDeptColumn + " IN (:depts)");
+            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null) sb.Append(" AND " + strAlias + ".admission_date_time >= :adm_from");
+            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null) sb.Append(" AND " + strAlias + ".admission_date_time <= :adm_to");
+            if (clsInPatInfoQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY " + strAlias + ".patient_id, " + strAlias + ".visit_id").ToString());
+            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsInPatInfoQry.strListDeptCode);
+            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null) clsQuery.SetParam("adm_from", clsInPatInfoQry.dtAdmissionDateTimeFrom);
+            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null) clsQuery.SetParam("adm_to", clsInPatInfoQry.dtAdmissionDateTimeTo);
+            if (clsInPatInfoQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInPatInfoQry.strWardCode);
+            return Fill(clsList, clsQuery, clsRow => ReadSyntheticInfo(clsRow));
         }
 
         /// <summary>
         /// 出院病人的入出院诊断；按传染病查时只取有传染病（感染）诊断的
         /// </summary>
-        public int GetCommunicableDiseaseInfo(IHDCommunicableDiseaseQry q, ref IHDCommunicableDiseaseInfoList clsList)
+        public int GetCommunicableDiseaseInfo(IHDCommunicableDiseaseQry clsCommunicableDiseaseQry, ref IHDCommunicableDiseaseInfoList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT v.patient_id, m.name, m.sex, m.date_of_birth, m.mailing_address, v.occupation, v.admission_date_time,"
                 + " a.diag_desc AS admission_diag, v.discharge_date_time, o.diag_desc AS discharge_diag, o.diag_result, v.dept_discharge_from, f.dept_name"
                 + OUT_PAT_FROM.Replace(" WHERE", " LEFT JOIN diagnosis a ON a.patient_id = v.patient_id AND a.visit_id = v.visit_id"
                 + " AND a.diagnosis_type = :adm_type AND a.diag_no = 1 LEFT JOIN diagnosis o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id"
                 + " AND o.diagnosis_type = :dis_type AND o.diag_no = 1 WHERE"));
-            if (q.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
-            if (q.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (q.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
-            if (q.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease)
+            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            if (clsCommunicableDiseaseQry.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease)
             {
                 sb.Append(" AND EXISTS (SELECT 1 FROM diagnosis i WHERE i.patient_id = v.patient_id AND i.visit_id = v.visit_id AND i.diagnosis_type = :infect_type)");
             }
-            ISQLQuery s = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString())
-                .P("adm_type", IHDEnumDiagnosisType.ADMISSION_DIAGNOSIS).P("dis_type", IHDEnumDiagnosisType.DISCHARGE_DIAGNOSIS);
-            if (q.strDeptDischargeFrom != null) s.P("dept", q.strDeptDischargeFrom);
-            if (q.dtDischargeDateTimeFrom != null) s.P("discharge_from", q.dtDischargeDateTimeFrom);
-            if (q.dtDischargeDateTimeTo != null) s.P("discharge_to", q.dtDischargeDateTimeTo);
-            if (q.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease) s.P("infect_type", IHDEnumDiagnosisType.INFECTION_DIAGNOSIS);
-            return Fill(clsList, s, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString())
+                .SetParam("adm_type", IHDEnumDiagnosisType.ADMISSION_DIAGNOSIS).SetParam("dis_type", IHDEnumDiagnosisType.DISCHARGE_DIAGNOSIS);
+            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null) clsQuery.SetParam("dept", clsCommunicableDiseaseQry.strDeptDischargeFrom);
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsCommunicableDiseaseQry.dtDischargeDateTimeFrom);
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsCommunicableDiseaseQry.dtDischargeDateTimeTo);
+            if (clsCommunicableDiseaseQry.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease) clsQuery.SetParam("infect_type", IHDEnumDiagnosisType.INFECTION_DIAGNOSIS);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDCommunicableDiseaseInfo c = new IHDCommunicableDiseaseInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.dtDateOfBirth = DT(r, "date_of_birth");
-                c.strOccupationName = S(r, "occupation");
-                c.strMailingAddress = S(r, "mailing_address");
-                c.dtAdmissionDateTime = DT(r, "admission_date_time");
-                c.strAdmissionDiagnosisDesc = S(r, "admission_diag");
-                c.dtDischargeDateTime = DT(r, "discharge_date_time");
-                c.strDischargeDiagnosisDesc = S(r, "discharge_diag");
-                c.strTreatResult = S(r, "diag_result");
-                c.strDeptDischargeFrom = S(r, "dept_discharge_from");
-                c.strDeptName = S(r, "dept_name");
-                return c;
+                IHDCommunicableDiseaseInfo clsCommunicableDiseaseInfo = new IHDCommunicableDiseaseInfo();
+                clsCommunicableDiseaseInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsCommunicableDiseaseInfo.strName = ReadString(clsRow, "name");
+                clsCommunicableDiseaseInfo.strSex = ReadString(clsRow, "sex");
+                clsCommunicableDiseaseInfo.dtDateOfBirth = ReadDateTime(clsRow, "date_of_birth");
+                clsCommunicableDiseaseInfo.strOccupationName = ReadString(clsRow, "occupation");
+                clsCommunicableDiseaseInfo.strMailingAddress = ReadString(clsRow, "mailing_address");
+                clsCommunicableDiseaseInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+                clsCommunicableDiseaseInfo.strAdmissionDiagnosisDesc = ReadString(clsRow, "admission_diag");
+                clsCommunicableDiseaseInfo.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+                clsCommunicableDiseaseInfo.strDischargeDiagnosisDesc = ReadString(clsRow, "discharge_diag");
+                clsCommunicableDiseaseInfo.strTreatResult = ReadString(clsRow, "diag_result");
+                clsCommunicableDiseaseInfo.strDeptDischargeFrom = ReadString(clsRow, "dept_discharge_from");
+                clsCommunicableDiseaseInfo.strDeptName = ReadString(clsRow, "dept_name");
+                return clsCommunicableDiseaseInfo;
             });
         }
     }

@@ -11,28 +11,28 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 病人的住院记录及其诊断（按诊断类别与序号）
         /// </summary>
-        public int GetPatVisitDiagnosis(IHDVisitAndDiagnoseQuery q, ref IHDVisitInfoList clsList)
+        public int GetPatVisitDiagnosis(IHDVisitAndDiagnoseQuery clsVisitAndDiagnoseQuery, ref IHDVisitInfoList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT v.visit_id, v.admission_date_time, v.discharge_date_time, d.dept_name, g.diag_desc, v.hospital_id, v.hospital_name"
                 + " FROM pat_visit v LEFT JOIN dept_dict d ON d.dept_code = COALESCE(v.dept_discharge_from, v.dept_admission_to)"
                 + " LEFT JOIN diagnosis g ON g.patient_id = v.patient_id AND g.visit_id = v.visit_id");
-            if (q.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
-            if (q.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
-            ISQLQuery s = Sql(sb.Append(" WHERE v.patient_id = :patient_id ORDER BY v.visit_id, g.diag_no").ToString()).P("patient_id", q.strPatientID);
-            if (q.eDiagnosisType != null) s.P("diagnosis_type", q.eDiagnosisType);
-            if (q.nDiagnosisNo != null) s.P("diag_no", q.nDiagnosisNo);
-            return Fill(clsList, s, r =>
+            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
+            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
+            ISQLQuery clsQuery = Sql(sb.Append(" WHERE v.patient_id = :patient_id ORDER BY v.visit_id, g.diag_no").ToString()).SetParam("patient_id", clsVisitAndDiagnoseQuery.strPatientID);
+            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsVisitAndDiagnoseQuery.eDiagnosisType);
+            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null) clsQuery.SetParam("diag_no", clsVisitAndDiagnoseQuery.nDiagnosisNo);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDVisitInfo c = new IHDVisitInfo();
-                c.bIsClinicVisit = false;
-                c.nVisitID = N(r, "visit_id");
-                c.dtVisitDateTime = DT(r, "admission_date_time");
-                c.dtDischargeDateTime = DT(r, "discharge_date_time");
-                c.strDeptmentName = S(r, "dept_name");
-                c.strDiagnosis = S(r, "diag_desc");
-                c.strHospitalID = S(r, "hospital_id");
-                c.strHospitalName = S(r, "hospital_name");
-                return c;
+                IHDVisitInfo clsVisitInfo = new IHDVisitInfo();
+                clsVisitInfo.bIsClinicVisit = false;
+                clsVisitInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                clsVisitInfo.dtVisitDateTime = ReadDateTime(clsRow, "admission_date_time");
+                clsVisitInfo.dtDischargeDateTime = ReadDateTime(clsRow, "discharge_date_time");
+                clsVisitInfo.strDeptmentName = ReadString(clsRow, "dept_name");
+                clsVisitInfo.strDiagnosis = ReadString(clsRow, "diag_desc");
+                clsVisitInfo.strHospitalID = ReadString(clsRow, "hospital_id");
+                clsVisitInfo.strHospitalName = ReadString(clsRow, "hospital_name");
+                return clsVisitInfo;
             });
         }
 
@@ -41,33 +41,33 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetMaxVisitId(string strPatientID, ref int nVisitID)
         {
-            object o = Scalar(Sql("SELECT max(visit_id) FROM pat_visit WHERE patient_id = :patient_id").P("patient_id", strPatientID));
-            if (o == null || o is DBNull)
+            object objValue = Scalar(Sql("SELECT max(visit_id) FROM pat_visit WHERE patient_id = :patient_id").SetParam("patient_id", strPatientID));
+            if (objValue == null || objValue is DBNull)
             {
                 return 0;
             }
-            nVisitID = Convert.ToInt32(o);
+            nVisitID = Convert.ToInt32(objValue);
             return 1;
         }
 
         /// <summary>
         /// 一次住院的自动汇总：各级护理天数（按护理医嘱代码）与 ICU、CCU 天数（按转科记录所在科室）
         /// </summary>
-        public int AutoGetSummaryInfo(IHDAutoGetSummaryInfoQry q, ref IHDAutoGetSummaryInfoList clsList)
+        public int AutoGetSummaryInfo(IHDAutoGetSummaryInfoQry clsAutoGetSummaryInfoQry, ref IHDAutoGetSummaryInfoList clsList)
         {
-            string[,] arrOrder = { { "TJHL", q.strTJHLOrderCodes }, { "YJHL", q.strYJHLOrderCodes }, { "EJHL", q.strEJHLOrderCodes }, { "SJHL", q.strSJHLOrderCodes } };
+            string[,] arrOrder = { { "TJHL", clsAutoGetSummaryInfoQry.strTJHLOrderCodes }, { "YJHL", clsAutoGetSummaryInfoQry.strYJHLOrderCodes }, { "EJHL", clsAutoGetSummaryInfoQry.strEJHLOrderCodes }, { "SJHL", clsAutoGetSummaryInfoQry.strSJHLOrderCodes } };
             int nRows = 0;
             clsList.Clear();
             for (int i = 0; i < arrOrder.GetLength(0); i++)
             {
                 nRows += AddSummary(clsList, arrOrder[i, 0], arrOrder[i, 1], "SELECT COALESCE(sum(CAST(COALESCE(stop_date_time, LOCALTIMESTAMP) AS date)"
-                    + " - CAST(start_date_time AS date)), 0) FROM orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_code IN (:codes)", q);
+                    + " - CAST(start_date_time AS date)), 0) FROM orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_code IN (:codes)", clsAutoGetSummaryInfoQry);
             }
-            string[,] arrDept = { { "ICU", q.strICUDeptCodes }, { "CCU", q.strCCUDeptCodes } };
+            string[,] arrDept = { { "ICU", clsAutoGetSummaryInfoQry.strICUDeptCodes }, { "CCU", clsAutoGetSummaryInfoQry.strCCUDeptCodes } };
             for (int i = 0; i < arrDept.GetLength(0); i++)
             {
                 nRows += AddSummary(clsList, arrDept[i, 0], arrDept[i, 1], "SELECT COALESCE(sum(CAST(COALESCE(discharge_date_time, LOCALTIMESTAMP) AS date)"
-                    + " - CAST(admission_date_time AS date)), 0) FROM transfer WHERE patient_id = :patient_id AND visit_id = :visit_id AND dept_stayed IN (:codes)", q);
+                    + " - CAST(admission_date_time AS date)), 0) FROM transfer WHERE patient_id = :patient_id AND visit_id = :visit_id AND dept_stayed IN (:codes)", clsAutoGetSummaryInfoQry);
             }
             return nRows;
         }
@@ -75,7 +75,7 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 代码串（逗号分隔，可带引号）不空时算一项汇总天数
         /// </summary>
-        private int AddSummary(IHDAutoGetSummaryInfoList clsList, string strFlag, string strCodes, string strSql, IHDAutoGetSummaryInfoQry q)
+        private int AddSummary(IHDAutoGetSummaryInfoList clsList, string strFlag, string strCodes, string strSql, IHDAutoGetSummaryInfoQry clsAutoGetSummaryInfoQry)
         {
             List<string> listCode = new List<string>();
             foreach (string strCode in (strCodes ?? "").Split(','))
@@ -87,12 +87,12 @@ namespace DataDeal.IHDPatInfo
             {
                 return 0;
             }
-            ISQLQuery s = Sql(strSql).P("patient_id", q.strPatientID).P("visit_id", q.nVisitID);
-            s.SetParameterList("codes", listCode);
-            IHDAutoGetSummaryInfo c = new IHDAutoGetSummaryInfo();
-            c.strInfoFlag = strFlag;
-            c.nInfoValue = Convert.ToInt32(Scalar(s));
-            clsList.Add(c);
+            ISQLQuery clsQuery = Sql(strSql).SetParam("patient_id", clsAutoGetSummaryInfoQry.strPatientID).SetParam("visit_id", clsAutoGetSummaryInfoQry.nVisitID);
+            clsQuery.SetParameterList("codes", listCode);
+            IHDAutoGetSummaryInfo clsAutoGetSummaryInfo = new IHDAutoGetSummaryInfo();
+            clsAutoGetSummaryInfo.strInfoFlag = strFlag;
+            clsAutoGetSummaryInfo.nInfoValue = Convert.ToInt32(Scalar(clsQuery));
+            clsList.Add(clsAutoGetSummaryInfo);
             return 1;
         }
     }

@@ -12,11 +12,11 @@ namespace DataDeal.IHDPatInfo
         public int UploadPatientImage(string strPatientID, DateTime dtModify, string strUser, byte[] btsImage)
         {
             int nRows = Execute(Sql("UPDATE patient_image SET image = :image, modify_date = :modify_date, modify_user = :modify_user WHERE patient_id = :patient_id")
-                .P("image", btsImage).P("modify_date", dtModify).P("modify_user", strUser).P("patient_id", strPatientID));
+                .SetParam("image", btsImage).SetParam("modify_date", dtModify).SetParam("modify_user", strUser).SetParam("patient_id", strPatientID));
             if (nRows == 0)
             {
                 nRows = Execute(Sql("INSERT INTO patient_image (patient_id, image, modify_date, modify_user) VALUES (:patient_id, :image, :modify_date, :modify_user)")
-                    .P("patient_id", strPatientID).P("image", btsImage).P("modify_date", dtModify).P("modify_user", strUser));
+                    .SetParam("patient_id", strPatientID).SetParam("image", btsImage).SetParam("modify_date", dtModify).SetParam("modify_user", strUser));
             }
             return nRows;
         }
@@ -26,7 +26,7 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int DownloadPatientImage(string strPatientID, ref byte[] btsImage)
         {
-            IList list = Sql("SELECT image FROM patient_image WHERE patient_id = :patient_id").P("patient_id", strPatientID).List();
+            IList list = Sql("SELECT image FROM patient_image WHERE patient_id = :patient_id").SetParam("patient_id", strPatientID).List();
             if (list.Count > 0)
             {
                 btsImage = list[0] as byte[];

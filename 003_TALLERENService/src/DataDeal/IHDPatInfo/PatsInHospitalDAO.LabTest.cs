@@ -11,11 +11,11 @@ namespace DataDeal.IHDPatInfo
         public int GetPrepayments(string strPatientId, int nVisitId, ref double? dPrepayments, ref double? dTotalCharge)
         {
             IList<IDictionary> listRow = Select(Sql("SELECT prepayments, total_charges FROM pats_in_hospital WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientId).P("visit_id", nVisitId));
+                .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId));
             if (listRow.Count > 0)
             {
-                dPrepayments = D(listRow[0], "prepayments");
-                dTotalCharge = D(listRow[0], "total_charges");
+                dPrepayments = ReadDouble(listRow[0], "prepayments");
+                dTotalCharge = ReadDouble(listRow[0], "total_charges");
             }
             return listRow.Count;
         }

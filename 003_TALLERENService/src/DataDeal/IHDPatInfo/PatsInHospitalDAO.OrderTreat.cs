@@ -12,9 +12,9 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 在院病人基本信息（与 PatMasterIndexDAO 同一查询）
         /// </summary>
-        public int GetInPatBasicInfo(IHDInPatQry q, ref IHDInPatBasicInfo c)
+        public int GetInPatBasicInfo(IHDInPatQry clsInPatQry, ref IHDInPatBasicInfo clsInPatBasicInfo)
         {
-            return new PatMasterIndexDAO(m_clsSession).GetInPatBasicInfo(q, ref c);
+            return new PatMasterIndexDAO(m_clsSession).GetInPatBasicInfo(clsInPatQry, ref clsInPatBasicInfo);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 改在院记录（按病人ID与住院次数）
         /// </summary>
-        public int UpdateInPatBasicInfo(IHDInPatBasicInfo c)
+        public int UpdateInPatBasicInfo(IHDInPatBasicInfo clsInPatBasicInfo)
         {
             return Execute(Sql("UPDATE pats_in_hospital SET ward_code = :ward_code, dept_code = :dept_code, bed_no = :bed_no,"
                 + " adm_ward_date_time = :adm_ward_date_time, diagnosis = :diagnosis, patient_condition = :patient_condition,"
@@ -18,12 +18,12 @@ namespace DataDeal.IHDPatInfo
                 + " prepayments = :prepayments, total_costs = :total_costs, total_charges = :total_charges, admission_date_time ="
                 + " :admission_date_time, billing_date_time = :billing_date_time"
                 + " WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("ward_code", c.strWardCode).P("dept_code", c.strDeptCode).P("bed_no", c.nBedNo)
-                .P("adm_ward_date_time", c.dtAdmWardDateTime).P("diagnosis", c.strDiagnosis).P("patient_condition", c.ePatCondition)
-                .P("nursing_class", c.eNursingClass).P("operating_date", c.dtOperatingDate).P("doctor_in_charge", c.strDoctorInCharge)
-                .P("prepayments", c.dPrepayments).P("total_costs", c.dTotalCosts).P("total_charges", c.dTotalCharges)
-                .P("admission_date_time", c.dtAdmissionDateTime).P("billing_date_time", c.dtBillingDateTime)
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID));
+                .SetParam("ward_code", clsInPatBasicInfo.strWardCode).SetParam("dept_code", clsInPatBasicInfo.strDeptCode).SetParam("bed_no", clsInPatBasicInfo.nBedNo)
+                .SetParam("adm_ward_date_time", clsInPatBasicInfo.dtAdmWardDateTime).SetParam("diagnosis", clsInPatBasicInfo.strDiagnosis).SetParam("patient_condition", clsInPatBasicInfo.ePatCondition)
+                .SetParam("nursing_class", clsInPatBasicInfo.eNursingClass).SetParam("operating_date", clsInPatBasicInfo.dtOperatingDate).SetParam("doctor_in_charge", clsInPatBasicInfo.strDoctorInCharge)
+                .SetParam("prepayments", clsInPatBasicInfo.dPrepayments).SetParam("total_costs", clsInPatBasicInfo.dTotalCosts).SetParam("total_charges", clsInPatBasicInfo.dTotalCharges)
+                .SetParam("admission_date_time", clsInPatBasicInfo.dtAdmissionDateTime).SetParam("billing_date_time", clsInPatBasicInfo.dtBillingDateTime)
+                .SetParam("patient_id", clsInPatBasicInfo.strPatientID).SetParam("visit_id", clsInPatBasicInfo.nVisitID));
         }
 
         /// <summary>
@@ -33,9 +33,9 @@ namespace DataDeal.IHDPatInfo
         {
             StringBuilder sb = new StringBuilder(strSelect + " WHERE h.dept_code = :dept_code");
             if (strDoctor != null) sb.Append(" AND h.doctor_in_charge = :doctor");
-            ISQLQuery s = Sql(sb.Append(strTail).ToString()).P("dept_code", strDeptCode);
-            if (strDoctor != null) s.P("doctor", strDoctor);
-            return s;
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString()).SetParam("dept_code", strDeptCode);
+            if (strDoctor != null) clsQuery.SetParam("doctor", strDoctor);
+            return clsQuery;
         }
 
         /// <summary>
@@ -43,35 +43,35 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetPatientInfoList(string strDoctor, string strDeptCode, ref IHDINPatientInfoList clsList)
         {
-            ISQLQuery s = DeptQuery("SELECT h.*, m.name, m.sex, m.mailing_address, m.date_of_birth, m.charge_type,"
+            ISQLQuery clsQuery = DeptQuery("SELECT h.*, m.name, m.sex, m.mailing_address, m.date_of_birth, m.charge_type,"
                 + " CAST(date_part('year', age(m.date_of_birth)) AS integer) AS age FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id",
                 strDoctor, strDeptCode, " ORDER BY h.bed_no, h.patient_id");
-            return Fill(clsList, s, r =>
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDINPatientInfo c = new IHDINPatientInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.nVisitID = N(r, "visit_id");
-                c.strWardCode = S(r, "ward_code");
-                c.strDeptCode = S(r, "dept_code");
-                c.nBedNo = N(r, "bed_no");
-                c.dtAdmWardDateTime = DT(r, "adm_ward_date_time");
-                c.strDiagnosis = S(r, "diagnosis");
-                c.ePatCondition = E<IHDEnumPatientStatus>(r, "patient_condition");
-                c.eNursingClass = E<IHDEnumNursingClass>(r, "nursing_class");
-                c.dtOperatingDate = DT(r, "operating_date");
-                c.strDoctorInCharge = S(r, "doctor_in_charge");
-                c.dPrepayments = D(r, "prepayments");
-                c.dTotalCosts = D(r, "total_costs");
-                c.dTotalCharges = D(r, "total_charges");
-                c.dtAdmissionDateTime = DT(r, "admission_date_time");
-                c.dtBillingDateTime = DT(r, "billing_date_time");
-                c.strName = S(r, "name");
-                c.strSex = S(r, "sex");
-                c.strMailingAddress = S(r, "mailing_address");
-                c.dtBirthDate = DT(r, "date_of_birth");
-                c.strChargeType = S(r, "charge_type");
-                c.nAge = N(r, "age");
-                return c;
+                IHDINPatientInfo clsINPatientInfo = new IHDINPatientInfo();
+                clsINPatientInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsINPatientInfo.nVisitID = ReadInt(clsRow, "visit_id");
+                clsINPatientInfo.strWardCode = ReadString(clsRow, "ward_code");
+                clsINPatientInfo.strDeptCode = ReadString(clsRow, "dept_code");
+                clsINPatientInfo.nBedNo = ReadInt(clsRow, "bed_no");
+                clsINPatientInfo.dtAdmWardDateTime = ReadDateTime(clsRow, "adm_ward_date_time");
+                clsINPatientInfo.strDiagnosis = ReadString(clsRow, "diagnosis");
+                clsINPatientInfo.ePatCondition = ReadEnum<IHDEnumPatientStatus>(clsRow, "patient_condition");
+                clsINPatientInfo.eNursingClass = ReadEnum<IHDEnumNursingClass>(clsRow, "nursing_class");
+                clsINPatientInfo.dtOperatingDate = ReadDateTime(clsRow, "operating_date");
+                clsINPatientInfo.strDoctorInCharge = ReadString(clsRow, "doctor_in_charge");
+                clsINPatientInfo.dPrepayments = ReadDouble(clsRow, "prepayments");
+                clsINPatientInfo.dTotalCosts = ReadDouble(clsRow, "total_costs");
+                clsINPatientInfo.dTotalCharges = ReadDouble(clsRow, "total_charges");
+                clsINPatientInfo.dtAdmissionDateTime = ReadDateTime(clsRow, "admission_date_time");
+                clsINPatientInfo.dtBillingDateTime = ReadDateTime(clsRow, "billing_date_time");
+                clsINPatientInfo.strName = ReadString(clsRow, "name");
+                clsINPatientInfo.strSex = ReadString(clsRow, "sex");
+                clsINPatientInfo.strMailingAddress = ReadString(clsRow, "mailing_address");
+                clsINPatientInfo.dtBirthDate = ReadDateTime(clsRow, "date_of_birth");
+                clsINPatientInfo.strChargeType = ReadString(clsRow, "charge_type");
+                clsINPatientInfo.nAge = ReadInt(clsRow, "age");
+                return clsINPatientInfo;
             });
         }
 
@@ -80,33 +80,33 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetConCount(string strDoctor, string strDeptCode, ref IHDCountInfoList clsList)
         {
-            ISQLQuery s = Sql("SELECT count(*) AS inp_all, count(*) FILTER (WHERE h.doctor_in_charge = :doctor) AS pat_con,"
+            ISQLQuery clsQuery = Sql("SELECT count(*) AS inp_all, count(*) FILTER (WHERE h.doctor_in_charge = :doctor) AS pat_con,"
                 + " count(*) FILTER (WHERE CAST(h.admission_date_time AS date) = CURRENT_DATE) AS adtr_con,"
                 + " count(*) FILTER (WHERE CAST(h.operating_date AS date) = CURRENT_DATE) AS surg_con,"
                 + " count(*) FILTER (WHERE h.nursing_class = :hlt) AS hlt_con, count(*) FILTER (WHERE h.nursing_class = :hld) AS hld_con,"
                 + " count(*) FILTER (WHERE h.nursing_class = :hlz) AS hlz_con, count(*) FILTER (WHERE h.nursing_class = :hlx) AS hlx_con,"
                 + " count(*) FILTER (WHERE h.patient_condition = :con_w) AS con_w, count(*) FILTER (WHERE h.patient_condition = :con_z) AS con_z,"
                 + " count(*) FILTER (WHERE h.patient_condition = :con_p) AS con_p FROM pats_in_hospital h WHERE h.dept_code = :dept_code")
-                .P("doctor", strDoctor).P("dept_code", strDeptCode)
-                .P("hlt", IHDEnumNursingClass.SPECIAL_CLASS).P("hld", IHDEnumNursingClass.FIRST_CLASS)
-                .P("hlz", IHDEnumNursingClass.SECOND_CLASS).P("hlx", IHDEnumNursingClass.THIRD_CLASS)
-                .P("con_w", IHDEnumPatientStatus.DANGER).P("con_z", IHDEnumPatientStatus.INTENSIVE).P("con_p", IHDEnumPatientStatus.NORMAL);
-            return Fill(clsList, s, r =>
+                .SetParam("doctor", strDoctor).SetParam("dept_code", strDeptCode)
+                .SetParam("hlt", IHDEnumNursingClass.SPECIAL_CLASS).SetParam("hld", IHDEnumNursingClass.FIRST_CLASS)
+                .SetParam("hlz", IHDEnumNursingClass.SECOND_CLASS).SetParam("hlx", IHDEnumNursingClass.THIRD_CLASS)
+                .SetParam("con_w", IHDEnumPatientStatus.DANGER).SetParam("con_z", IHDEnumPatientStatus.INTENSIVE).SetParam("con_p", IHDEnumPatientStatus.NORMAL);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDCountInfo c = new IHDCountInfo();
-                c.strFlag = strDeptCode;
-                c.nInpAll = N(r, "inp_all");
-                c.nPatCon = N(r, "pat_con");
-                c.nADTRCon = N(r, "adtr_con");
-                c.nSURGCon = N(r, "surg_con");
-                c.nHLTCon = N(r, "hlt_con");
-                c.nHLDCon = N(r, "hld_con");
-                c.nHLZCon = N(r, "hlz_con");
-                c.nHLXCon = N(r, "hlx_con");
-                c.nConW = N(r, "con_w");
-                c.nConZ = N(r, "con_z");
-                c.nConP = N(r, "con_p");
-                return c;
+                IHDCountInfo clsCountInfo = new IHDCountInfo();
+                clsCountInfo.strFlag = strDeptCode;
+                clsCountInfo.nInpAll = ReadInt(clsRow, "inp_all");
+                clsCountInfo.nPatCon = ReadInt(clsRow, "pat_con");
+                clsCountInfo.nADTRCon = ReadInt(clsRow, "adtr_con");
+                clsCountInfo.nSURGCon = ReadInt(clsRow, "surg_con");
+                clsCountInfo.nHLTCon = ReadInt(clsRow, "hlt_con");
+                clsCountInfo.nHLDCon = ReadInt(clsRow, "hld_con");
+                clsCountInfo.nHLZCon = ReadInt(clsRow, "hlz_con");
+                clsCountInfo.nHLXCon = ReadInt(clsRow, "hlx_con");
+                clsCountInfo.nConW = ReadInt(clsRow, "con_w");
+                clsCountInfo.nConZ = ReadInt(clsRow, "con_z");
+                clsCountInfo.nConP = ReadInt(clsRow, "con_p");
+                return clsCountInfo;
             });
         }
 
@@ -116,7 +116,7 @@ namespace DataDeal.IHDPatInfo
         public int GetInHospitalPatientID(int nBedNo, string strWardCode, ref string strPatientID)
         {
             IList list = Sql("SELECT patient_id FROM pats_in_hospital WHERE bed_no = :bed_no AND ward_code = :ward_code")
-                .P("bed_no", nBedNo).P("ward_code", strWardCode).List();
+                .SetParam("bed_no", nBedNo).SetParam("ward_code", strWardCode).List();
             if (list.Count > 0)
             {
                 strPatientID = (string)list[0];

@@ -10,7 +10,7 @@ namespace DataDeal.IHDPatInfo
         public int GetPatCount(string strPatientID, int nVisitID, ref int nPatCount)
         {
             nPatCount = Convert.ToInt32(Scalar(Sql("SELECT count(*) FROM pats_in_hospital WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID)));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID)));
             return nPatCount;
         }
     }

@@ -7,11 +7,11 @@ namespace DataDeal.IHDPatInfo
         /// <summary>
         /// 在院病人基本信息
         /// </summary>
-        public int GetInPatBasicInfo(IHDInPatQry q, ref IHDInPatBasicInfo c)
+        public int GetInPatBasicInfo(IHDInPatQry clsInPatQry, ref IHDInPatBasicInfo clsInPatBasicInfo)
         {
-            m_clsValidate.CheckRequired(q, "clsInPatQry");
-            m_clsValidate.CheckRequired(c, "clsInPatBasicInfo");
-            return m_clsDAO.GetInPatBasicInfo(q, ref c);
+            m_clsValidate.CheckRequired(clsInPatQry, "clsInPatQry");
+            m_clsValidate.CheckRequired(clsInPatBasicInfo, "clsInPatBasicInfo");
+            return m_clsDAO.GetInPatBasicInfo(clsInPatQry, ref clsInPatBasicInfo);
         }
     }
 }

@@ -12,27 +12,27 @@ namespace DataDeal.IHDRank
         /// <summary>
         /// 交班明细的一行
         /// </summary>
-        internal static IHDDeliverRankItems ReadDeliverRankItems(IDictionary r)
+        internal static IHDDeliverRankItems ReadDeliverRankItems(IDictionary clsRow)
         {
             return new IHDDeliverRankItems
             {
-                lRelatedSerialNo = L(r, "related_serial_no"),
-                nItemNo = N(r, "item_no"),
-                nItemSubNo = N(r, "item_sub_no"),
-                nBedNo = N(r, "bed_no"),
-                strBedLable = S(r, "bed_lable"),
-                strPatientID = S(r, "patient_id"),
-                strName = S(r, "name"),
-                nVisitID = N(r, "visit_id"),
-                strDiagnosis = S(r, "diagnosis"),
-                strDeliverRankCode = S(r, "deliver_rank_code"),
-                dTemperatureValue = D(r, "temperature_value"),
-                nTemperatureType = N(r, "temperature_type"),
-                strPulse = S(r, "pulse"),
-                strBreath = S(r, "breath"),
-                strContent = S(r, "content"),
-                dtVitalTime = DT(r, "vital_time"),
-                strDeliverRankName = S(r, "deliver_rank_name")
+                lRelatedSerialNo = ReadLong(clsRow, "related_serial_no"),
+                nItemNo = ReadInt(clsRow, "item_no"),
+                nItemSubNo = ReadInt(clsRow, "item_sub_no"),
+                nBedNo = ReadInt(clsRow, "bed_no"),
+                strBedLable = ReadString(clsRow, "bed_lable"),
+                strPatientID = ReadString(clsRow, "patient_id"),
+                strName = ReadString(clsRow, "name"),
+                nVisitID = ReadInt(clsRow, "visit_id"),
+                strDiagnosis = ReadString(clsRow, "diagnosis"),
+                strDeliverRankCode = ReadString(clsRow, "deliver_rank_code"),
+                dTemperatureValue = ReadDouble(clsRow, "temperature_value"),
+                nTemperatureType = ReadInt(clsRow, "temperature_type"),
+                strPulse = ReadString(clsRow, "pulse"),
+                strBreath = ReadString(clsRow, "breath"),
+                strContent = ReadString(clsRow, "content"),
+                dtVitalTime = ReadDateTime(clsRow, "vital_time"),
+                strDeliverRankName = ReadString(clsRow, "deliver_rank_name")
             };
         }
 
@@ -41,23 +41,23 @@ namespace DataDeal.IHDRank
         /// </summary>
         public int DeleteDeliverRankItems(long lRelatedSerialNo)
         {
-            return Execute(Sql("DELETE FROM deliver_rank_items WHERE related_serial_no = :related_serial_no").P("related_serial_no", lRelatedSerialNo));
+            return Execute(Sql("DELETE FROM deliver_rank_items WHERE related_serial_no = :related_serial_no").SetParam("related_serial_no", lRelatedSerialNo));
         }
 
         /// <summary>
         /// 记一条交班明细
         /// </summary>
-        public int InsertDeliverRankItems(IHDDeliverRankItems c)
+        public int InsertDeliverRankItems(IHDDeliverRankItems clsDeliverRankItems)
         {
             return Execute(Sql("INSERT INTO deliver_rank_items (related_serial_no, item_no, item_sub_no, bed_no, bed_lable, patient_id, name, visit_id, diagnosis, "
                 + "deliver_rank_code, temperature_value, temperature_type, pulse, breath, content, vital_time, deliver_rank_name)"
                 + " VALUES (:related_serial_no, :item_no, :item_sub_no, :bed_no, :bed_lable, :patient_id, :name, :visit_id, :diagnosis, "
                 + ":deliver_rank_code, :temperature_value, :temperature_type, :pulse, :breath, :content, :vital_time, :deliver_rank_name)")
-                .P("related_serial_no", c.lRelatedSerialNo).P("item_no", c.nItemNo).P("item_sub_no", c.nItemSubNo).P("bed_no", c.nBedNo)
-                .P("bed_lable", c.strBedLable).P("patient_id", c.strPatientID).P("name", c.strName).P("visit_id", c.nVisitID)
-                .P("diagnosis", c.strDiagnosis).P("deliver_rank_code", c.strDeliverRankCode).P("temperature_value", c.dTemperatureValue).P("temperature_type", c.nTemperatureType)
-                .P("pulse", c.strPulse).P("breath", c.strBreath).P("content", c.strContent).P("vital_time", c.dtVitalTime)
-                .P("deliver_rank_name", c.strDeliverRankName));
+                .SetParam("related_serial_no", clsDeliverRankItems.lRelatedSerialNo).SetParam("item_no", clsDeliverRankItems.nItemNo).SetParam("item_sub_no", clsDeliverRankItems.nItemSubNo).SetParam("bed_no", clsDeliverRankItems.nBedNo)
+                .SetParam("bed_lable", clsDeliverRankItems.strBedLable).SetParam("patient_id", clsDeliverRankItems.strPatientID).SetParam("name", clsDeliverRankItems.strName).SetParam("visit_id", clsDeliverRankItems.nVisitID)
+                .SetParam("diagnosis", clsDeliverRankItems.strDiagnosis).SetParam("deliver_rank_code", clsDeliverRankItems.strDeliverRankCode).SetParam("temperature_value", clsDeliverRankItems.dTemperatureValue).SetParam("temperature_type", clsDeliverRankItems.nTemperatureType)
+                .SetParam("pulse", clsDeliverRankItems.strPulse).SetParam("breath", clsDeliverRankItems.strBreath).SetParam("content", clsDeliverRankItems.strContent).SetParam("vital_time", clsDeliverRankItems.dtVitalTime)
+                .SetParam("deliver_rank_name", clsDeliverRankItems.strDeliverRankName));
         }
     }
 }

@@ -20,42 +20,42 @@ namespace DataDeal.IHDRank
         /// <summary>
         /// 交班信息：给了的级别表、交班日期（当天）与病区选主表，给了病人（住院次）时只取有其明细的主表与其明细
         /// </summary>
-        public int GetDeliverRankInfo(IHDRankQry q, ref IHDDeliverRankList clsList)
+        public int GetDeliverRankInfo(IHDRankQry clsRankQry, ref IHDDeliverRankList clsList)
         {
             StringBuilder sbItem = new StringBuilder();
-            if (q.strPatientID != null) sbItem.Append(" AND i.patient_id = :patient_id");
-            if (q.nVisitID != null) sbItem.Append(" AND i.visit_id = :visit_id");
+            if (clsRankQry.strPatientID != null) sbItem.Append(" AND i.patient_id = :patient_id");
+            if (clsRankQry.nVisitID != null) sbItem.Append(" AND i.visit_id = :visit_id");
             StringBuilder sb = new StringBuilder("SELECT * FROM deliver_rank_master m WHERE 1 = 1");
-            bool bRanks = q.strListRankCode != null && q.strListRankCode.Count > 0;
+            bool bRanks = clsRankQry.strListRankCode != null && clsRankQry.strListRankCode.Count > 0;
             if (bRanks) sb.Append(" AND m.rank_code IN (:ranks)");
-            if (q.dtDeliverDate != null) sb.Append(" AND m.deliver_date >= :day AND m.deliver_date < :next_day");
-            if (q.strWardCode != null) sb.Append(" AND m.ward_code = :ward_code");
+            if (clsRankQry.dtDeliverDate != null) sb.Append(" AND m.deliver_date >= :day AND m.deliver_date < :next_day");
+            if (clsRankQry.strWardCode != null) sb.Append(" AND m.ward_code = :ward_code");
             if (sbItem.Length > 0) sb.Append(" AND EXISTS (SELECT 1 FROM deliver_rank_items i WHERE i.related_serial_no = m.serial_no" + sbItem + ")");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY m.deliver_date, m.serial_no").ToString());
-            if (bRanks) s.SetParameterList("ranks", q.strListRankCode);
-            if (q.dtDeliverDate != null) s.P("day", q.dtDeliverDate.Value.Date).P("next_day", q.dtDeliverDate.Value.Date.AddDays(1));
-            if (q.strWardCode != null) s.P("ward_code", q.strWardCode);
-            SetItemConditions(s, q);
-            return Fill(clsList, s, r =>
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.deliver_date, m.serial_no").ToString());
+            if (bRanks) clsQuery.SetParameterList("ranks", clsRankQry.strListRankCode);
+            if (clsRankQry.dtDeliverDate != null) clsQuery.SetParam("day", clsRankQry.dtDeliverDate.Value.Date).SetParam("next_day", clsRankQry.dtDeliverDate.Value.Date.AddDays(1));
+            if (clsRankQry.strWardCode != null) clsQuery.SetParam("ward_code", clsRankQry.strWardCode);
+            SetItemConditions(clsQuery, clsRankQry);
+            return Fill(clsList, clsQuery, clsRow =>
             {
-                IHDDeliverRank c = new IHDDeliverRank();
-                c.clsDeliverRankMaster = DeliverRankMasterDAO.ReadDeliverRankMaster(r);
-                c.clsListDeliverRankItem = new IHDDeliverRankItemList();
+                IHDDeliverRank clsDeliverRank = new IHDDeliverRank();
+                clsDeliverRank.clsDeliverRankMaster = DeliverRankMasterDAO.ReadDeliverRankMaster(clsRow);
+                clsDeliverRank.clsListDeliverRankItem = new IHDDeliverRankItemList();
                 ISQLQuery si = Sql("SELECT * FROM deliver_rank_items i WHERE i.related_serial_no = :serial_no" + sbItem + " ORDER BY i.item_no, i.item_sub_no")
-                    .P("serial_no", c.clsDeliverRankMaster.lSerialNo);
-                SetItemConditions(si, q);
-                Fill(c.clsListDeliverRankItem, si, DeliverRankItemsDAO.ReadDeliverRankItems);
-                return c;
+                    .SetParam("serial_no", clsDeliverRank.clsDeliverRankMaster.lSerialNo);
+                SetItemConditions(si, clsRankQry);
+                Fill(clsDeliverRank.clsListDeliverRankItem, si, DeliverRankItemsDAO.ReadDeliverRankItems);
+                return clsDeliverRank;
             });
         }
 
         /// <summary>
         /// 明细条件（病人、住院次）的参数值
         /// </summary>
-        private static void SetItemConditions(ISQLQuery s, IHDRankQry q)
+        private static void SetItemConditions(ISQLQuery clsQuery, IHDRankQry clsRankQry)
         {
-            if (q.strPatientID != null) s.P("patient_id", q.strPatientID);
-            if (q.nVisitID != null) s.P("visit_id", q.nVisitID);
+            if (clsRankQry.strPatientID != null) clsQuery.SetParam("patient_id", clsRankQry.strPatientID);
+            if (clsRankQry.nVisitID != null) clsQuery.SetParam("visit_id", clsRankQry.nVisitID);
         }
     }
 }

@@ -11,23 +11,23 @@ namespace DataDeal.IHDReckoning
         /// <summary>
         /// 员工所在的医保分组（按工号，给了用户名时还要相符）
         /// </summary>
-        public int SearchReckoningGroup(string strEmpNo, string strUserName, ref IHDRecockoningUser c)
+        public int SearchReckoningGroup(string strEmpNo, string strUserName, ref IHDRecockoningUser clsRecockoningUser)
         {
             StringBuilder sb = new StringBuilder("SELECT g.*, mb.emp_no FROM reckoning_group_member mb JOIN reckoning_group g ON g.group_code = mb.group_code"
                 + " LEFT JOIN staff_dict s ON s.emp_no = mb.emp_no WHERE mb.emp_no = :emp_no");
             if (strUserName != null) sb.Append(" AND s.user_name = :user_name");
-            ISQLQuery s = Sql(sb.Append(" ORDER BY g.group_code").ToString()).P("emp_no", strEmpNo);
-            if (strUserName != null) s.P("user_name", strUserName);
-            IList<IDictionary> list = Select(s);
+            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY g.group_code").ToString()).SetParam("emp_no", strEmpNo);
+            if (strUserName != null) clsQuery.SetParam("user_name", strUserName);
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                IDictionary r = list[0];
-                c.strEmpNo = S(r, "emp_no");
-                c.strGroupCode = S(r, "group_code");
-                c.strGroupName = S(r, "group_name");
-                c.strGroupDirecator = S(r, "group_director");
-                c.strDeptCode = S(r, "dept_code");
-                c.strInputCode = S(r, "input_code");
+                IDictionary clsRow = list[0];
+                clsRecockoningUser.strEmpNo = ReadString(clsRow, "emp_no");
+                clsRecockoningUser.strGroupCode = ReadString(clsRow, "group_code");
+                clsRecockoningUser.strGroupName = ReadString(clsRow, "group_name");
+                clsRecockoningUser.strGroupDirecator = ReadString(clsRow, "group_director");
+                clsRecockoningUser.strDeptCode = ReadString(clsRow, "dept_code");
+                clsRecockoningUser.strInputCode = ReadString(clsRow, "input_code");
             }
             return list.Count;
         }
@@ -37,13 +37,13 @@ namespace DataDeal.IHDReckoning
         /// </summary>
         public int GetReckoningGroupDoctor(ref List<IHDDict> listDoctor)
         {
-            return Fill(listDoctor, Sql("SELECT group_code, group_name, input_code FROM reckoning_group ORDER BY group_code"), r =>
+            return Fill(listDoctor, Sql("SELECT group_code, group_name, input_code FROM reckoning_group ORDER BY group_code"), clsRow =>
             {
-                IHDDict c = new IHDDict();
-                c.strItemCode = S(r, "group_code");
-                c.strItemName = S(r, "group_name");
-                c.strInputCode = S(r, "input_code");
-                return c;
+                IHDDict clsDict = new IHDDict();
+                clsDict.strItemCode = ReadString(clsRow, "group_code");
+                clsDict.strItemName = ReadString(clsRow, "group_name");
+                clsDict.strInputCode = ReadString(clsRow, "input_code");
+                return clsDict;
             });
         }
 
@@ -53,13 +53,13 @@ namespace DataDeal.IHDReckoning
         public int GetReckoningMemberDoctor(string strGroupCode, ref List<IHDDict> listDoctor)
         {
             return Fill(listDoctor, Sql("SELECT mb.emp_no, s.name, s.input_code FROM reckoning_group_member mb LEFT JOIN staff_dict s ON s.emp_no = mb.emp_no"
-                + " WHERE mb.group_code = :group_code ORDER BY mb.emp_no").P("group_code", strGroupCode), r =>
+                + " WHERE mb.group_code = :group_code ORDER BY mb.emp_no").SetParam("group_code", strGroupCode), clsRow =>
             {
-                IHDDict c = new IHDDict();
-                c.strItemCode = S(r, "emp_no");
-                c.strItemName = S(r, "name");
-                c.strInputCode = S(r, "input_code");
-                return c;
+                IHDDict clsDict = new IHDDict();
+                clsDict.strItemCode = ReadString(clsRow, "emp_no");
+                clsDict.strItemName = ReadString(clsRow, "name");
+                clsDict.strInputCode = ReadString(clsRow, "input_code");
+                return clsDict;
             });
         }
 
@@ -70,8 +70,8 @@ namespace DataDeal.IHDReckoning
         {
             return Execute(Sql("INSERT INTO reckoning_log (patient_id, visit_id, operator, ward_code, group_code, emp_no, doctor_in_charge, log_date_time)"
                 + " VALUES (:patient_id, :visit_id, :operator, :ward_code, :group_code, :emp_no, :doctor_in_charge, LOCALTIMESTAMP(0))")
-                .P("patient_id", strPatientID).P("visit_id", nVisitID).P("operator", strOperator).P("ward_code", strWardCode)
-                .P("group_code", strGroupCode).P("emp_no", strEmpNo).P("doctor_in_charge", strDoctorInCharge));
+                .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID).SetParam("operator", strOperator).SetParam("ward_code", strWardCode)
+                .SetParam("group_code", strGroupCode).SetParam("emp_no", strEmpNo).SetParam("doctor_in_charge", strDoctorInCharge));
         }
     }
 }

@@ -10,14 +10,14 @@ namespace DataDeal.IHDRemindInfo
         public int GetEMRTimeLine(string strEMRTypeID, ref IHDTimeLineList clsList)
         {
             return Fill(clsList, Sql("SELECT * FROM emr_timeline_dict WHERE emr_type_id LIKE :prefix ORDER BY emr_type_id")
-                .P("prefix", (strEMRTypeID ?? "") + "%"), r =>
+                .SetParam("prefix", (strEMRTypeID ?? "") + "%"), clsRow =>
             {
-                IHDTimeLine c = new IHDTimeLine();
-                c.strEMRTypeID = S(r, "emr_type_id");
-                c.strEMRTypeName = S(r, "emr_type_name");
-                c.nEMRRecTimeLine = N(r, "emr_rec_time_line");
-                c.strDescription = S(r, "description");
-                return c;
+                IHDTimeLine clsTimeLine = new IHDTimeLine();
+                clsTimeLine.strEMRTypeID = ReadString(clsRow, "emr_type_id");
+                clsTimeLine.strEMRTypeName = ReadString(clsRow, "emr_type_name");
+                clsTimeLine.nEMRRecTimeLine = ReadInt(clsRow, "emr_rec_time_line");
+                clsTimeLine.strDescription = ReadString(clsRow, "description");
+                return clsTimeLine;
             });
         }
     }

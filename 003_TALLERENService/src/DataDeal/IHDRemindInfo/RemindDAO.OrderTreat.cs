@@ -12,10 +12,10 @@ namespace DataDeal.IHDRemindInfo
         /// <summary>
         /// 删除病人就诊的某提醒（按提醒索引）
         /// </summary>
-        public int DeleteRemind(IHDRemind c)
+        public int DeleteRemind(IHDRemind clsRemind)
         {
             return Execute(Sql("DELETE FROM remind WHERE patient_id = :patient_id AND visit_id = :visit_id AND remind_index = :remind_index")
-                .P("patient_id", c.strPatientID).P("visit_id", c.nVisitID).P("remind_index", c.strRemindIndex));
+                .SetParam("patient_id", clsRemind.strPatientID).SetParam("visit_id", clsRemind.nVisitID).SetParam("remind_index", clsRemind.strRemindIndex));
         }
 
         /// <summary>
@@ -30,26 +30,26 @@ namespace DataDeal.IHDRemindInfo
         /// <summary>
         /// 插入一条提醒
         /// </summary>
-        public int InsertRemind(IHDRemind c)
+        public int InsertRemind(IHDRemind clsRemind)
         {
             return Execute(Sql("INSERT INTO remind (remind_id, patient_id, visit_id, visit_date, visit_no, remind_type, start_date_time, remind_date_time, repeat_interval, remind_depict, remind_index, remind_user_id, remind_user_name, delete_flag, delete_user_id, delete_user_name)"
                 + " VALUES (:remind_id, :patient_id, :visit_id, :visit_date, :visit_no, :remind_type, :start_date_time, :remind_date_time, :repeat_interval, :remind_depict, :remind_index, :remind_user_id, :remind_user_name, :delete_flag, :delete_user_id, :delete_user_name)")
-                .P("remind_id", c.lRemindID)
-                .P("patient_id", c.strPatientID)
-                .P("visit_id", c.nVisitID)
-                .P("visit_date", c.dtVisitDate)
-                .P("visit_no", c.nVisitNo)
-                .P("remind_type", c.eRemindType)
-                .P("start_date_time", c.dtStartDateTime)
-                .P("remind_date_time", c.dtRemindDateTime)
-                .P("repeat_interval", c.nRepeatInterval)
-                .P("remind_depict", c.strRemindDepict)
-                .P("remind_index", c.strRemindIndex)
-                .P("remind_user_id", c.strRemindUserID)
-                .P("remind_user_name", c.strRemindUserName)
-                .P("delete_flag", c.nDeleteFlag)
-                .P("delete_user_id", c.strDeleteUserID)
-                .P("delete_user_name", c.strDeleteUserName));
+                .SetParam("remind_id", clsRemind.lRemindID)
+                .SetParam("patient_id", clsRemind.strPatientID)
+                .SetParam("visit_id", clsRemind.nVisitID)
+                .SetParam("visit_date", clsRemind.dtVisitDate)
+                .SetParam("visit_no", clsRemind.nVisitNo)
+                .SetParam("remind_type", clsRemind.eRemindType)
+                .SetParam("start_date_time", clsRemind.dtStartDateTime)
+                .SetParam("remind_date_time", clsRemind.dtRemindDateTime)
+                .SetParam("repeat_interval", clsRemind.nRepeatInterval)
+                .SetParam("remind_depict", clsRemind.strRemindDepict)
+                .SetParam("remind_index", clsRemind.strRemindIndex)
+                .SetParam("remind_user_id", clsRemind.strRemindUserID)
+                .SetParam("remind_user_name", clsRemind.strRemindUserName)
+                .SetParam("delete_flag", clsRemind.nDeleteFlag)
+                .SetParam("delete_user_id", clsRemind.strDeleteUserID)
+                .SetParam("delete_user_name", clsRemind.strDeleteUserName));
         }
     }
 }

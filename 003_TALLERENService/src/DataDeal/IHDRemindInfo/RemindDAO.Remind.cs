@@ -11,7 +11,7 @@ namespace DataDeal.IHDRemindInfo
         /// <summary>
         /// 按提醒ID更新提醒，值为 null 的项保持原值
         /// </summary>
-        public int UpdateRemind(IHDRemind c)
+        public int UpdateRemind(IHDRemind clsRemind)
         {
             return Execute(Sql("UPDATE remind SET remind_type = COALESCE(:remind_type, remind_type), start_date_time = COALESCE(:start_date_time, start_date_time),"
                 + " remind_date_time = COALESCE(:remind_date_time, remind_date_time), repeat_interval = COALESCE(:repeat_interval, repeat_interval),"
@@ -19,32 +19,32 @@ namespace DataDeal.IHDRemindInfo
                 + " remind_user_id = COALESCE(:remind_user_id, remind_user_id), remind_user_name = COALESCE(:remind_user_name, remind_user_name),"
                 + " delete_flag = COALESCE(:delete_flag, delete_flag), delete_user_id = COALESCE(:delete_user_id, delete_user_id),"
                 + " delete_user_name = COALESCE(:delete_user_name, delete_user_name) WHERE remind_id = :remind_id")
-                .P("remind_id", c.lRemindID).P("remind_type", c.eRemindType).P("start_date_time", c.dtStartDateTime)
-                .P("remind_date_time", c.dtRemindDateTime).P("repeat_interval", c.nRepeatInterval).P("remind_depict", c.strRemindDepict)
-                .P("remind_index", c.strRemindIndex).P("remind_user_id", c.strRemindUserID).P("remind_user_name", c.strRemindUserName)
-                .P("delete_flag", c.nDeleteFlag).P("delete_user_id", c.strDeleteUserID).P("delete_user_name", c.strDeleteUserName));
+                .SetParam("remind_id", clsRemind.lRemindID).SetParam("remind_type", clsRemind.eRemindType).SetParam("start_date_time", clsRemind.dtStartDateTime)
+                .SetParam("remind_date_time", clsRemind.dtRemindDateTime).SetParam("repeat_interval", clsRemind.nRepeatInterval).SetParam("remind_depict", clsRemind.strRemindDepict)
+                .SetParam("remind_index", clsRemind.strRemindIndex).SetParam("remind_user_id", clsRemind.strRemindUserID).SetParam("remind_user_name", clsRemind.strRemindUserName)
+                .SetParam("delete_flag", clsRemind.nDeleteFlag).SetParam("delete_user_id", clsRemind.strDeleteUserID).SetParam("delete_user_name", clsRemind.strDeleteUserName));
         }
 
         /// <summary>
         /// 删除病人的提醒，给出的就诊、类别、索引、开始时间、提醒ID作为条件
         /// </summary>
-        public int DeleteRemind(IHDDeleteRemind c)
+        public int DeleteRemind(IHDDeleteRemind clsDeleteRemind)
         {
-            bool bVisit = c.nListVisitID != null && c.nListVisitID.Count > 0;
-            bool bType = c.eListRemindType != null && c.eListRemindType.Count > 0;
+            bool bVisit = clsDeleteRemind.nListVisitID != null && clsDeleteRemind.nListVisitID.Count > 0;
+            bool bType = clsDeleteRemind.eListRemindType != null && clsDeleteRemind.eListRemindType.Count > 0;
             StringBuilder sb = new StringBuilder("DELETE FROM remind WHERE patient_id = :patient_id");
             if (bVisit) sb.Append(" AND visit_id IN (:visit_ids)");
             if (bType) sb.Append(" AND remind_type IN (:remind_types)");
-            if (c.strRemindIndex != null) sb.Append(" AND remind_index = :remind_index");
-            if (c.dtStartDateTime != null) sb.Append(" AND start_date_time = :start_date_time");
-            if (c.lRemindID != null) sb.Append(" AND remind_id = :remind_id");
-            ISQLQuery s = Sql(sb.ToString()).P("patient_id", c.strPatientID);
-            if (bVisit) s.SetParameterList("visit_ids", c.nListVisitID);
-            if (bType) s.SetParameterList("remind_types", c.eListRemindType.Select(e => (int)e).ToList());
-            if (c.strRemindIndex != null) s.P("remind_index", c.strRemindIndex);
-            if (c.dtStartDateTime != null) s.P("start_date_time", c.dtStartDateTime);
-            if (c.lRemindID != null) s.P("remind_id", c.lRemindID);
-            return Execute(s);
+            if (clsDeleteRemind.strRemindIndex != null) sb.Append(" AND remind_index = :remind_index");
+            if (clsDeleteRemind.dtStartDateTime != null) sb.Append(" AND start_date_time = :start_date_time");
+            if (clsDeleteRemind.lRemindID != null) sb.Append(" AND remind_id = :remind_id");
+            ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsDeleteRemind.strPatientID);
+            if (bVisit) clsQuery.SetParameterList("visit_ids", clsDeleteRemind.nListVisitID);
+            if (bType) clsQuery.SetParameterList("remind_types", clsDeleteRemind.eListRemindType.Select(eValue => (int)eValue).ToList());
+            if (clsDeleteRemind.strRemindIndex != null) clsQuery.SetParam("remind_index", clsDeleteRemind.strRemindIndex);
+            if (clsDeleteRemind.dtStartDateTime != null) clsQuery.SetParam("start_date_time", clsDeleteRemind.dtStartDateTime);
+            if (clsDeleteRemind.lRemindID != null) clsQuery.SetParam("remind_id", clsDeleteRemind.lRemindID);
+            return Execute(clsQuery);
         }
     }
 }

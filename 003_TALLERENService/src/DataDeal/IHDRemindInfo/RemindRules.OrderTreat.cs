@@ -10,15 +10,15 @@ namespace DataDeal.IHDRemindInfo
         public int DeleteRemindList(IHDRemindList list)
         {
             m_clsValidate.CheckRequired(list, "clsListRemind");
-            int n = 0;
-            foreach (IHDRemind c in list)
+            int nCount = 0;
+            foreach (IHDRemind clsRemind in list)
             {
-                m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-                m_clsValidate.CheckRequired(c.nVisitID, "nVisitID");
-                m_clsValidate.CheckRequired(c.strRemindIndex, "strRemindIndex");
-                n += m_clsDAO.DeleteRemind(c);
+                m_clsValidate.CheckRequired(clsRemind.strPatientID, "strPatientID");
+                m_clsValidate.CheckRequired(clsRemind.nVisitID, "nVisitID");
+                m_clsValidate.CheckRequired(clsRemind.strRemindIndex, "strRemindIndex");
+                nCount += m_clsDAO.DeleteRemind(clsRemind);
             }
-            return n;
+            return nCount;
         }
 
         /// <summary>
@@ -32,12 +32,12 @@ namespace DataDeal.IHDRemindInfo
         /// <summary>
         /// 插入提醒（提醒ID、病人ID必填）
         /// </summary>
-        public int InsertRemind(IHDRemind c)
+        public int InsertRemind(IHDRemind clsRemind)
         {
-            m_clsValidate.CheckRequired(c, "clsRemind");
-            m_clsValidate.CheckRequired(c.lRemindID, "lRemindID");
-            m_clsValidate.CheckRequired(c.strPatientID, "strPatientID");
-            return m_clsDAO.InsertRemind(c);
+            m_clsValidate.CheckRequired(clsRemind, "clsRemind");
+            m_clsValidate.CheckRequired(clsRemind.lRemindID, "lRemindID");
+            m_clsValidate.CheckRequired(clsRemind.strPatientID, "strPatientID");
+            return m_clsDAO.InsertRemind(clsRemind);
         }
     }
 }

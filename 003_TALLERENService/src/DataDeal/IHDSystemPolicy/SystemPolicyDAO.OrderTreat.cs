@@ -14,7 +14,7 @@ namespace DataDeal.IHDSystemPolicy
         /// </summary>
         public int GetIntPolicy(string strPolicyName, ref int nValue)
         {
-            IList list = Sql("SELECT policy_value FROM system_policy WHERE policy_name = :policy_name").P("policy_name", strPolicyName).List();
+            IList list = Sql("SELECT policy_value FROM system_policy WHERE policy_name = :policy_name").SetParam("policy_name", strPolicyName).List();
             if (list.Count > 0 && list[0] != null)
             {
                 nValue = System.Convert.ToInt32(list[0]);

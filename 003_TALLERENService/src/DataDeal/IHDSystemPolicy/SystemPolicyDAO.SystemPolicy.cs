@@ -10,7 +10,7 @@ namespace DataDeal.IHDSystemPolicy
         public int GetPolicyValue(string strPolicyName, ref string strPolicyValue)
         {
             List<string> list = new List<string>();
-            int nCount = Fill(list, Sql("SELECT policy_value FROM system_policy WHERE policy_name = :policy_name").P("policy_name", strPolicyName), r => S(r, "policy_value"));
+            int nCount = Fill(list, Sql("SELECT policy_value FROM system_policy WHERE policy_name = :policy_name").SetParam("policy_name", strPolicyName), clsRow => ReadString(clsRow, "policy_value"));
             if (nCount > 0)
             {
                 strPolicyValue = list[0];

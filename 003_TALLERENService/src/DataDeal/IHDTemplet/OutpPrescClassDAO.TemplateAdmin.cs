@@ -10,13 +10,13 @@ namespace DataDeal.IHDTemplet
         /// </summary>
         public int GetOutpPrescClass(ref IHDOutpPrescClassList clsListOutpPresClass)
         {
-            return Fill(clsListOutpPresClass, Sql("SELECT presc_class, presc_alias, presc_name, memo FROM outp_presc_class ORDER BY presc_class"), r =>
+            return Fill(clsListOutpPresClass, Sql("SELECT presc_class, presc_alias, presc_name, memo FROM outp_presc_class ORDER BY presc_class"), clsRow =>
             {
                 IHDOutpPrescClass cls = new IHDOutpPrescClass();
-                cls.strPrescClass = S(r, "presc_class");
-                cls.strPrescAlias = S(r, "presc_alias");
-                cls.strPrescName = S(r, "presc_name");
-                cls.strMemo = S(r, "memo");
+                cls.strPrescClass = ReadString(clsRow, "presc_class");
+                cls.strPrescAlias = ReadString(clsRow, "presc_alias");
+                cls.strPrescName = ReadString(clsRow, "presc_name");
+                cls.strMemo = ReadString(clsRow, "memo");
                 return cls;
             });
         }

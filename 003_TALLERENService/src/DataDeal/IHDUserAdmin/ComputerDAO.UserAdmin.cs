@@ -11,7 +11,7 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetCurrentComputerInfo(string strComputerID, ref IHDComputerInfo clsComputerInfo)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT " + IHDDBUserAgent.ComputerDAO.COMPUTER_COLUMNS + " FROM computer WHERE computer_id = :computer_id").P("computer_id", strComputerID));
+            IList<IDictionary> listRow = Select(Sql("SELECT " + IHDDBUserAgent.ComputerDAO.COMPUTER_COLUMNS + " FROM computer WHERE computer_id = :computer_id").SetParam("computer_id", strComputerID));
             if (listRow.Count > 0)
             {
                 clsComputerInfo = IHDDBUserAgent.ComputerDAO.ReadComputer(listRow[0]);

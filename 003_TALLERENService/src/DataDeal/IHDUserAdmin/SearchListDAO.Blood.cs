@@ -11,24 +11,24 @@ namespace DataDeal.IHDUserAdmin
         {
             return Fill(clsList, Sql("SELECT b.*, m.name, d.dept_name FROM blood_match b LEFT JOIN pat_master_index m ON m.patient_id = b.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = b.dept_code WHERE b.patient_id = :patient_id ORDER BY b.match_date, b.match_sheet_id")
-                .P("patient_id", strPatientID), r =>
+                .SetParam("patient_id", strPatientID), clsRow =>
             {
-                IHDBloodMatchInfo c = new IHDBloodMatchInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.strPatientName = S(r, "name");
-                c.strDeptCode = S(r, "dept_code");
-                c.strDeptName = S(r, "dept_name");
-                c.strPatBloodGroup = S(r, "pat_blood_group");
-                c.strRH = S(r, "rh");
-                c.strFeeType = S(r, "fee_type");
-                c.strApplyId = S(r, "apply_id");
-                c.strMatchSheetID = S(r, "match_sheet_id");
-                c.strBloodID = S(r, "blood_id");
-                c.strMatchResult = S(r, "match_result");
-                c.dtMatchDate = DT(r, "match_date");
-                c.dtStopDate = DT(r, "stop_date");
-                c.strMatchOperator = S(r, "match_operator");
-                return c;
+                IHDBloodMatchInfo clsBloodMatchInfo = new IHDBloodMatchInfo();
+                clsBloodMatchInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsBloodMatchInfo.strPatientName = ReadString(clsRow, "name");
+                clsBloodMatchInfo.strDeptCode = ReadString(clsRow, "dept_code");
+                clsBloodMatchInfo.strDeptName = ReadString(clsRow, "dept_name");
+                clsBloodMatchInfo.strPatBloodGroup = ReadString(clsRow, "pat_blood_group");
+                clsBloodMatchInfo.strRH = ReadString(clsRow, "rh");
+                clsBloodMatchInfo.strFeeType = ReadString(clsRow, "fee_type");
+                clsBloodMatchInfo.strApplyId = ReadString(clsRow, "apply_id");
+                clsBloodMatchInfo.strMatchSheetID = ReadString(clsRow, "match_sheet_id");
+                clsBloodMatchInfo.strBloodID = ReadString(clsRow, "blood_id");
+                clsBloodMatchInfo.strMatchResult = ReadString(clsRow, "match_result");
+                clsBloodMatchInfo.dtMatchDate = ReadDateTime(clsRow, "match_date");
+                clsBloodMatchInfo.dtStopDate = ReadDateTime(clsRow, "stop_date");
+                clsBloodMatchInfo.strMatchOperator = ReadString(clsRow, "match_operator");
+                return clsBloodMatchInfo;
             });
         }
 
@@ -39,27 +39,27 @@ namespace DataDeal.IHDUserAdmin
         {
             return Fill(clsList, Sql("SELECT b.*, m.name, d.dept_name FROM blood_rec b LEFT JOIN pat_master_index m ON m.patient_id = b.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = b.dept_code WHERE b.patient_id = :patient_id ORDER BY b.blood_out_date, b.blood_id")
-                .P("patient_id", strPatientID), r =>
+                .SetParam("patient_id", strPatientID), clsRow =>
             {
-                IHDBloodRecInfo c = new IHDBloodRecInfo();
-                c.strPatientID = S(r, "patient_id");
-                c.strBloodID = S(r, "blood_id");
-                c.strPatientName = S(r, "name");
-                c.strDeptCode = S(r, "dept_code");
-                c.strDeptName = S(r, "dept_name");
-                c.strPatBloodGroup = S(r, "pat_blood_group");
-                c.strRH = S(r, "rh");
-                c.strDonorName = S(r, "donor_name");
-                c.strDonorWorkUnit = S(r, "donor_work_unit");
-                c.strAge = S(r, "age");
-                c.strSex = S(r, "sex");
-                c.strBloodType = S(r, "blood_type");
-                c.dtBloodGatherDate = DT(r, "blood_gather_date");
-                c.dBloodCapacity = D(r, "blood_capacity");
-                c.strBloodSource = S(r, "blood_source");
-                c.strBloodOutID = S(r, "blood_out_id");
-                c.dtBloodOutDate = DT(r, "blood_out_date");
-                return c;
+                IHDBloodRecInfo clsBloodRecInfo = new IHDBloodRecInfo();
+                clsBloodRecInfo.strPatientID = ReadString(clsRow, "patient_id");
+                clsBloodRecInfo.strBloodID = ReadString(clsRow, "blood_id");
+                clsBloodRecInfo.strPatientName = ReadString(clsRow, "name");
+                clsBloodRecInfo.strDeptCode = ReadString(clsRow, "dept_code");
+                clsBloodRecInfo.strDeptName = ReadString(clsRow, "dept_name");
+                clsBloodRecInfo.strPatBloodGroup = ReadString(clsRow, "pat_blood_group");
+                clsBloodRecInfo.strRH = ReadString(clsRow, "rh");
+                clsBloodRecInfo.strDonorName = ReadString(clsRow, "donor_name");
+                clsBloodRecInfo.strDonorWorkUnit = ReadString(clsRow, "donor_work_unit");
+                clsBloodRecInfo.strAge = ReadString(clsRow, "age");
+                clsBloodRecInfo.strSex = ReadString(clsRow, "sex");
+                clsBloodRecInfo.strBloodType = ReadString(clsRow, "blood_type");
+                clsBloodRecInfo.dtBloodGatherDate = ReadDateTime(clsRow, "blood_gather_date");
+                clsBloodRecInfo.dBloodCapacity = ReadDouble(clsRow, "blood_capacity");
+                clsBloodRecInfo.strBloodSource = ReadString(clsRow, "blood_source");
+                clsBloodRecInfo.strBloodOutID = ReadString(clsRow, "blood_out_id");
+                clsBloodRecInfo.dtBloodOutDate = ReadDateTime(clsRow, "blood_out_date");
+                return clsBloodRecInfo;
             });
         }
     }

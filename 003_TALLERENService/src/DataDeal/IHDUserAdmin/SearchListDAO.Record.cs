@@ -11,11 +11,11 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetUserInfoByDBUser(string strDBUser, ref IHDUserInfo clsUserInfo)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT user_id, user_name FROM users WHERE db_user = :db_user ORDER BY user_id").P("db_user", strDBUser));
+            IList<IDictionary> listRow = Select(Sql("SELECT user_id, user_name FROM users WHERE db_user = :db_user ORDER BY user_id").SetParam("db_user", strDBUser));
             if (listRow.Count > 0)
             {
-                clsUserInfo.strUserID = S(listRow[0], "user_id");
-                clsUserInfo.strUserName = S(listRow[0], "user_name");
+                clsUserInfo.strUserID = ReadString(listRow[0], "user_id");
+                clsUserInfo.strUserName = ReadString(listRow[0], "user_name");
                 IHDRoleOfUserInfo clsRole = clsUserInfo.clsRoleOfUserInfo;
                 GetPrimaryRole(clsUserInfo.strUserID, ref clsRole);
                 clsUserInfo.clsRoleOfUserInfo = clsRole;

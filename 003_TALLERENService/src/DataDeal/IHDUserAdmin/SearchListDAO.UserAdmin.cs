@@ -16,7 +16,7 @@ namespace DataDeal.IHDUserAdmin
         {
             List<IHDEnumAppGranted?> list = new List<IHDEnumAppGranted?>();
             int nCount = Fill(list, Sql("SELECT grants FROM user_app_grants WHERE user_id = :user_id AND app_name = :app_name")
-                .P("user_id", strUserID).P("app_name", strAppName), r => E<IHDEnumAppGranted>(r, "grants"));
+                .SetParam("user_id", strUserID).SetParam("app_name", strAppName), clsRow => ReadEnum<IHDEnumAppGranted>(clsRow, "grants"));
             eAppGranted = nCount > 0 && list[0] != null ? list[0].Value : IHDEnumAppGranted.NULL;
             return nCount;
         }
@@ -26,11 +26,11 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetUserInfo(string strUserID, ref IHDUserInfo clsUserInfo)
         {
-            IList<IDictionary> listRow = Select(Sql("SELECT user_id, user_name FROM users WHERE user_id = :user_id").P("user_id", strUserID));
+            IList<IDictionary> listRow = Select(Sql("SELECT user_id, user_name FROM users WHERE user_id = :user_id").SetParam("user_id", strUserID));
             if (listRow.Count > 0)
             {
-                clsUserInfo.strUserID = S(listRow[0], "user_id");
-                clsUserInfo.strUserName = S(listRow[0], "user_name");
+                clsUserInfo.strUserID = ReadString(listRow[0], "user_id");
+                clsUserInfo.strUserName = ReadString(listRow[0], "user_name");
             }
             return listRow.Count;
         }
@@ -40,7 +40,7 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetPrimaryRole(string strUserID, ref IHDRoleOfUserInfo clsRoleOfUserInfo)
         {
-            IList<IDictionary> listRow = Select(Sql(ROLE_SELECT + " AND ur.primary_role ORDER BY r.priority, r.role_id LIMIT 1").P("user_id", strUserID));
+            IList<IDictionary> listRow = Select(Sql(ROLE_SELECT + " AND ur.primary_role ORDER BY r.priority, r.role_id LIMIT 1").SetParam("user_id", strUserID));
             if (listRow.Count > 0)
             {
                 clsRoleOfUserInfo = ReadRole(listRow[0]);
@@ -53,7 +53,7 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetRolesOfUser(string strUserID, ref IHDRoleOfUserInfoList clsListRoleOfUser)
         {
-            return Fill(clsListRoleOfUser, Sql(ROLE_SELECT + " ORDER BY r.priority, r.role_id").P("user_id", strUserID), ReadRole);
+            return Fill(clsListRoleOfUser, Sql(ROLE_SELECT + " ORDER BY r.priority, r.role_id").SetParam("user_id", strUserID), ReadRole);
         }
 
         /// <summary>
@@ -61,11 +61,11 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetUserAppGrants(string strUserID, ref IHDGrantsList clsListGrants)
         {
-            return Fill(clsListGrants, Sql("SELECT app_name, grants FROM user_app_grants WHERE user_id = :user_id ORDER BY app_name").P("user_id", strUserID), r =>
+            return Fill(clsListGrants, Sql("SELECT app_name, grants FROM user_app_grants WHERE user_id = :user_id ORDER BY app_name").SetParam("user_id", strUserID), clsRow =>
             {
                 IHDGrants cls = new IHDGrants();
-                cls.strAppName = S(r, "app_name");
-                cls.eGrants = E<IHDEnumAppGranted>(r, "grants");
+                cls.strAppName = ReadString(clsRow, "app_name");
+                cls.eGrants = ReadEnum<IHDEnumAppGranted>(clsRow, "grants");
                 return cls;
             });
         }
@@ -76,12 +76,12 @@ namespace DataDeal.IHDUserAdmin
         public int GetAllRightOfUser(string strUserID, ref IHDRightOfUserInfoList clsListRight)
         {
             return Fill(clsListRight, Sql("SELECT MIN(rr.class_id) AS class_id, rr.right_id, bool_or(COALESCE(rr.enabled, false)) AS enabled FROM role_vs_right rr"
-                + " JOIN user_vs_role ur ON ur.role_id = rr.role_id WHERE ur.user_id = :user_id GROUP BY rr.right_id ORDER BY rr.right_id").P("user_id", strUserID), r =>
+                + " JOIN user_vs_role ur ON ur.role_id = rr.role_id WHERE ur.user_id = :user_id GROUP BY rr.right_id ORDER BY rr.right_id").SetParam("user_id", strUserID), clsRow =>
             {
                 IHDRightOfUserInfo cls = new IHDRightOfUserInfo();
-                cls.eClassID = E<IHDEnumRightClass>(r, "class_id");
-                cls.eRightID = E<IHDEnumRightItem>(r, "right_id");
-                cls.bEnabled = (bool)V(r, "enabled");
+                cls.eClassID = ReadEnum<IHDEnumRightClass>(clsRow, "class_id");
+                cls.eRightID = ReadEnum<IHDEnumRightItem>(clsRow, "right_id");
+                cls.bEnabled = (bool)ReadValue(clsRow, "enabled");
                 return cls;
             });
         }
@@ -93,22 +93,22 @@ namespace DataDeal.IHDUserAdmin
         {
             List<bool> list = new List<bool>();
             int nCount = Fill(list, Sql("SELECT COALESCE(rr.enabled, false) AS enabled FROM role_vs_right rr JOIN user_vs_role ur ON ur.role_id = rr.role_id"
-                + " WHERE ur.user_id = :user_id AND rr.right_id = :right_id").P("user_id", strUserID).P("right_id", eRightID), r => (bool)V(r, "enabled"));
+                + " WHERE ur.user_id = :user_id AND rr.right_id = :right_id").SetParam("user_id", strUserID).SetParam("right_id", eRightID), clsRow => (bool)ReadValue(clsRow, "enabled"));
             bEnabled = list.Contains(true);
             return nCount;
         }
 
-        private static IHDRoleOfUserInfo ReadRole(IDictionary r)
+        private static IHDRoleOfUserInfo ReadRole(IDictionary clsRow)
         {
             IHDRoleOfUserInfo cls = new IHDRoleOfUserInfo();
-            cls.nRoleID = N(r, "role_id");
-            cls.strRoleName = S(r, "role_name");
-            cls.eRoleClassID = E<IHDEnumRoleClass>(r, "role_class_id");
-            cls.strClassName = S(r, "class_name");
-            cls.nGrade = N(r, "grade");
-            cls.nPriority = N(r, "priority");
-            cls.strDeptCode = S(r, "dept_code");
-            cls.strDeptName = S(r, "dept_name");
+            cls.nRoleID = ReadInt(clsRow, "role_id");
+            cls.strRoleName = ReadString(clsRow, "role_name");
+            cls.eRoleClassID = ReadEnum<IHDEnumRoleClass>(clsRow, "role_class_id");
+            cls.strClassName = ReadString(clsRow, "class_name");
+            cls.nGrade = ReadInt(clsRow, "grade");
+            cls.nPriority = ReadInt(clsRow, "priority");
+            cls.strDeptCode = ReadString(clsRow, "dept_code");
+            cls.strDeptName = ReadString(clsRow, "dept_name");
             return cls;
         }
     }

@@ -9,7 +9,7 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetUserDept(string strDBUser, ref string strDeptCode)
         {
-            IList list = Sql("SELECT dept_code FROM users WHERE db_user = :db_user").P("db_user", strDBUser).List();
+            IList list = Sql("SELECT dept_code FROM users WHERE db_user = :db_user").SetParam("db_user", strDBUser).List();
             if (list.Count > 0)
             {
                 strDeptCode = (string)list[0];

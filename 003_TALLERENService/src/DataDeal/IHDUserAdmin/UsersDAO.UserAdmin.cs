@@ -9,7 +9,7 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetUserByDept(string strDeptCode, ref List<string> ListstrName)
         {
-            return Fill(ListstrName, Sql("SELECT user_name FROM users WHERE dept_code = :dept_code ORDER BY user_id").P("dept_code", strDeptCode), r => S(r, "user_name"));
+            return Fill(ListstrName, Sql("SELECT user_name FROM users WHERE dept_code = :dept_code ORDER BY user_id").SetParam("dept_code", strDeptCode), clsRow => ReadString(clsRow, "user_name"));
         }
     }
 }

@@ -14,30 +14,30 @@ namespace DataDeal.IHDWaitQueueAdmin
                 + " LEFT JOIN clinic_index ci ON ci.clinic_label = q.clinic_label"
                 + " LEFT JOIN clinic_master m ON m.visit_date = q.visit_date AND m.visit_no = q.visit_no"
                 + OutpWaitQueueDAO.Where(clsWaitQueueQry) + " ORDER BY q.queue_sequence, q.visit_no";
-            return Fill(clsListWaitQueueInfo, OutpWaitQueueDAO.Bind(Sql(strSql), clsWaitQueueQry), r =>
+            return Fill(clsListWaitQueueInfo, OutpWaitQueueDAO.Bind(Sql(strSql), clsWaitQueueQry), clsRow =>
             {
                 IHDWaitQueueInfo cls = new IHDWaitQueueInfo();
-                cls.strQueueName = S(r, "queue_name");
-                cls.strName = S(r, "name");
-                cls.nVisitNO = N(r, "visit_no");
-                cls.strPatientID = S(r, "patient_id");
-                cls.strClinicType = S(r, "clinic_type");
-                cls.nSerialNO = N(r, "serial_no");
-                cls.strClinicLabel = S(r, "clinic_label");
-                cls.dtVisitDate = DT(r, "visit_date");
-                cls.strRegisterDept = S(r, "register_dept");
-                cls.strDoctor = S(r, "doctor");
-                cls.strClinicName = S(r, "clinic_name");
-                cls.nQueueSequence = N(r, "queue_sequence");
-                cls.strCounselNO = S(r, "counsel_no");
-                cls.dtRegisterDate = DT(r, "register_date");
-                cls.eWorkedIndicator = E<IHDEnumWorkedIndicator>(r, "worked_indicator");
-                cls.eState = E<IHDEnumWaitQueueState>(r, "state");
-                cls.strSex = S(r, "sex");
-                cls.nAge = N(r, "age");
-                cls.strChargeType = S(r, "charge_type");
-                cls.strIdentity = S(r, "identity");
-                cls.strInsuranceType = S(r, "insurance_type");
+                cls.strQueueName = ReadString(clsRow, "queue_name");
+                cls.strName = ReadString(clsRow, "name");
+                cls.nVisitNO = ReadInt(clsRow, "visit_no");
+                cls.strPatientID = ReadString(clsRow, "patient_id");
+                cls.strClinicType = ReadString(clsRow, "clinic_type");
+                cls.nSerialNO = ReadInt(clsRow, "serial_no");
+                cls.strClinicLabel = ReadString(clsRow, "clinic_label");
+                cls.dtVisitDate = ReadDateTime(clsRow, "visit_date");
+                cls.strRegisterDept = ReadString(clsRow, "register_dept");
+                cls.strDoctor = ReadString(clsRow, "doctor");
+                cls.strClinicName = ReadString(clsRow, "clinic_name");
+                cls.nQueueSequence = ReadInt(clsRow, "queue_sequence");
+                cls.strCounselNO = ReadString(clsRow, "counsel_no");
+                cls.dtRegisterDate = ReadDateTime(clsRow, "register_date");
+                cls.eWorkedIndicator = ReadEnum<IHDEnumWorkedIndicator>(clsRow, "worked_indicator");
+                cls.eState = ReadEnum<IHDEnumWaitQueueState>(clsRow, "state");
+                cls.strSex = ReadString(clsRow, "sex");
+                cls.nAge = ReadInt(clsRow, "age");
+                cls.strChargeType = ReadString(clsRow, "charge_type");
+                cls.strIdentity = ReadString(clsRow, "identity");
+                cls.strInsuranceType = ReadString(clsRow, "insurance_type");
                 return cls;
             });
         }

@@ -25,16 +25,16 @@ namespace DataDeal.IHDWaitQueueAdmin
         /// <summary>
         /// 设定 Where 的参数
         /// </summary>
-        internal static ISQLQuery Bind(ISQLQuery q, IHDWaitQueueQry clsQry)
+        internal static ISQLQuery Bind(ISQLQuery clsQuery, IHDWaitQueueQry clsQry)
         {
-            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) q.SetParameterList("clinic_labels", clsQry.strListClinicLabel);
-            if (clsQry.dtVisitDateFrom != null) q.P("visit_date_from", clsQry.dtVisitDateFrom);
-            if (clsQry.dtVisitDateTo != null) q.P("visit_date_to", clsQry.dtVisitDateTo);
-            if (clsQry.strRegisterDept != null) q.P("register_dept", clsQry.strRegisterDept);
-            if (clsQry.strDoctor != null) q.P("doctor", clsQry.strDoctor);
-            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) q.SetParameterList("states", clsQry.eListWaitQueueState.ConvertAll(e => (int)e));
-            if (clsQry.nVisitNO != null) q.P("visit_no", clsQry.nVisitNO);
-            return q;
+            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) clsQuery.SetParameterList("clinic_labels", clsQry.strListClinicLabel);
+            if (clsQry.dtVisitDateFrom != null) clsQuery.SetParam("visit_date_from", clsQry.dtVisitDateFrom);
+            if (clsQry.dtVisitDateTo != null) clsQuery.SetParam("visit_date_to", clsQry.dtVisitDateTo);
+            if (clsQry.strRegisterDept != null) clsQuery.SetParam("register_dept", clsQry.strRegisterDept);
+            if (clsQry.strDoctor != null) clsQuery.SetParam("doctor", clsQry.strDoctor);
+            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) clsQuery.SetParameterList("states", clsQry.eListWaitQueueState.ConvertAll(eValue => (int)eValue));
+            if (clsQry.nVisitNO != null) clsQuery.SetParam("visit_no", clsQry.nVisitNO);
+            return clsQuery;
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace DataDeal.IHDWaitQueueAdmin
         public int UpdateWaitQueueStatusAndDoctor(IHDWaitQueueInfo clsWaitQueueInfo)
         {
             return Execute(Sql("UPDATE outp_wait_queue SET state = :state, doctor = :doctor WHERE visit_date = :visit_date AND visit_no = :visit_no")
-                .P("state", clsWaitQueueInfo.eState).P("doctor", clsWaitQueueInfo.strDoctor)
-                .P("visit_date", clsWaitQueueInfo.dtVisitDate).P("visit_no", clsWaitQueueInfo.nVisitNO));
+                .SetParam("state", clsWaitQueueInfo.eState).SetParam("doctor", clsWaitQueueInfo.strDoctor)
+                .SetParam("visit_date", clsWaitQueueInfo.dtVisitDate).SetParam("visit_no", clsWaitQueueInfo.nVisitNO));
         }
     }
 }
