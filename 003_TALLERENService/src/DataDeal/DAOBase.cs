@@ -168,12 +168,18 @@ namespace DataDeal
             if (clsValueType.IsEnum)
             {
                 clsType = NHibernateUtil.Int32;
-                if (objValue != null) objValue = Convert.ToInt32(objValue);
+                if (objValue != null)
+                {
+                    objValue = Convert.ToInt32(objValue);
+                }
             }
             else if (clsValueType == typeof(char))
             {
                 clsType = NHibernateUtil.String;
-                if (objValue != null) objValue = objValue.ToString();
+                if (objValue != null)
+                {
+                    objValue = objValue.ToString();
+                }
             }
             else if (clsValueType == typeof(DateTime))
             {

@@ -80,11 +80,23 @@ namespace DataDeal
         public int DeleteWaitBedPats(IHDWaitBedPatsDeleteQry clsWaitBedPatsDeleteQry)
         {
             string strSql = "DELETE FROM wait_bed_pats WHERE 1 = 1";
-            if (clsWaitBedPatsDeleteQry.strPatientId != null) strSql += " AND patient_id = :patient_id";
-            if (clsWaitBedPatsDeleteQry.nWaitNo != null) strSql += " AND wait_no = :wait_no";
+            if (clsWaitBedPatsDeleteQry.strPatientId != null)
+            {
+                strSql += " AND patient_id = :patient_id";
+            }
+            if (clsWaitBedPatsDeleteQry.nWaitNo != null)
+            {
+                strSql += " AND wait_no = :wait_no";
+            }
             NHibernate.ISQLQuery clsQuery = Sql(strSql);
-            if (clsWaitBedPatsDeleteQry.strPatientId != null) clsQuery.SetParam("patient_id", clsWaitBedPatsDeleteQry.strPatientId);
-            if (clsWaitBedPatsDeleteQry.nWaitNo != null) clsQuery.SetParam("wait_no", clsWaitBedPatsDeleteQry.nWaitNo);
+            if (clsWaitBedPatsDeleteQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsWaitBedPatsDeleteQry.strPatientId);
+            }
+            if (clsWaitBedPatsDeleteQry.nWaitNo != null)
+            {
+                clsQuery.SetParam("wait_no", clsWaitBedPatsDeleteQry.nWaitNo);
+            }
             return Execute(clsQuery);
         }
     }

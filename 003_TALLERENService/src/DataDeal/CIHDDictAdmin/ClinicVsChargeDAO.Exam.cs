@@ -11,11 +11,23 @@ namespace DataDeal.CIHDDictAdmin
         {
             string strSql = "SELECT chr(clinic_item_class) AS clinic_item_class, clinic_item_code, chr(charge_item_class) AS charge_item_class, charge_item_no,"
                 + " charge_item_code, charge_item_spec, units, amount FROM clinic_vs_charge WHERE 1 = 1";
-            if (chClinicClass != null) strSql += " AND clinic_item_class = ascii(:clinic_item_class)";
-            if (!string.IsNullOrEmpty(strItemCode)) strSql += " AND clinic_item_code = :clinic_item_code";
+            if (chClinicClass != null)
+            {
+                strSql += " AND clinic_item_class = ascii(:clinic_item_class)";
+            }
+            if (!string.IsNullOrEmpty(strItemCode))
+            {
+                strSql += " AND clinic_item_code = :clinic_item_code";
+            }
             NHibernate.ISQLQuery clsQuery = Sql(strSql + " ORDER BY clinic_item_class, clinic_item_code, charge_item_no");
-            if (chClinicClass != null) clsQuery.SetParam("clinic_item_class", chClinicClass);
-            if (!string.IsNullOrEmpty(strItemCode)) clsQuery.SetParam("clinic_item_code", strItemCode);
+            if (chClinicClass != null)
+            {
+                clsQuery.SetParam("clinic_item_class", chClinicClass);
+            }
+            if (!string.IsNullOrEmpty(strItemCode))
+            {
+                clsQuery.SetParam("clinic_item_code", strItemCode);
+            }
             return Fill(clsListClinicCharge, clsQuery, clsRow => new IHDRISClinicVSCharge
             {
                 chClinicClass = ReadChar(clsRow, "clinic_item_class"),

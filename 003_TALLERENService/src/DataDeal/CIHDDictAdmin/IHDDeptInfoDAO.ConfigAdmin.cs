@@ -15,11 +15,23 @@ namespace DataDeal.CIHDDictAdmin
         public int GetExamDeptList(IHDDeptQry clsDeptQry, ref IHDDeptInfoList clsListDeptInfo)
         {
             StringBuilder sb = new StringBuilder("SELECT DISTINCT " + DEPT_COLUMNS + " FROM dept_dict d JOIN exam_class_vs_dept e ON e.dept_code = d.dept_code WHERE 1 = 1");
-            if (clsDeptQry.strExamClass != null) sb.Append(" AND e.exam_class = :exam_class");
-            if (clsDeptQry.strExamSubClass != null) sb.Append(" AND e.exam_sub_class = :exam_sub_class");
+            if (clsDeptQry.strExamClass != null)
+            {
+                sb.Append(" AND e.exam_class = :exam_class");
+            }
+            if (clsDeptQry.strExamSubClass != null)
+            {
+                sb.Append(" AND e.exam_sub_class = :exam_sub_class");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY d.dept_code").ToString());
-            if (clsDeptQry.strExamClass != null) clsQuery.SetParam("exam_class", clsDeptQry.strExamClass);
-            if (clsDeptQry.strExamSubClass != null) clsQuery.SetParam("exam_sub_class", clsDeptQry.strExamSubClass);
+            if (clsDeptQry.strExamClass != null)
+            {
+                clsQuery.SetParam("exam_class", clsDeptQry.strExamClass);
+            }
+            if (clsDeptQry.strExamSubClass != null)
+            {
+                clsQuery.SetParam("exam_sub_class", clsDeptQry.strExamSubClass);
+            }
             return Fill(clsListDeptInfo, clsQuery, ReadDept);
         }
 

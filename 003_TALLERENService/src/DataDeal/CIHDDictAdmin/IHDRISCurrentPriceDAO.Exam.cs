@@ -13,7 +13,10 @@ namespace DataDeal.CIHDDictAdmin
                 + " WHERE start_date <= LOCALTIMESTAMP AND (stop_date IS NULL OR stop_date > LOCALTIMESTAMP)";
             bool bCode = !string.IsNullOrEmpty(strItemCode);
             NHibernate.ISQLQuery clsQuery = Sql(strSql + (bCode ? " AND item_code = :item_code" : "") + " ORDER BY item_class, item_code, item_spec");
-            if (bCode) clsQuery.SetParam("item_code", strItemCode);
+            if (bCode)
+            {
+                clsQuery.SetParam("item_code", strItemCode);
+            }
             return Fill(clsListPrice, clsQuery, clsRow => new IHDRISCurrentPrice
             {
                 eChargeItemClass = ReadChar(clsRow, "item_class").HasValue ? (IHDEnumChargeItemClass?)(int)ReadChar(clsRow, "item_class").Value : null,

@@ -76,21 +76,63 @@ namespace DataDeal.IHDADT
             DateTime? dtStart, DateTime? dtEnd, ref IHDPatAdtLogList clsListPatAdtLog)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM adt_log WHERE 1 = 1");
-            if (strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (strWardCode != null) sb.Append(" AND ward_code = :ward_code");
-            if (strDeptCode != null) sb.Append(" AND dept_code = :dept_code");
-            if (eListAction != null && eListAction.Count > 0) sb.Append(" AND action IN (:actions)");
-            if (dtStart != null) sb.Append(" AND log_date_time >= :dt_start");
-            if (dtEnd != null) sb.Append(" AND log_date_time <= :dt_end");
+            if (strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (strWardCode != null)
+            {
+                sb.Append(" AND ward_code = :ward_code");
+            }
+            if (strDeptCode != null)
+            {
+                sb.Append(" AND dept_code = :dept_code");
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                sb.Append(" AND action IN (:actions)");
+            }
+            if (dtStart != null)
+            {
+                sb.Append(" AND log_date_time >= :dt_start");
+            }
+            if (dtEnd != null)
+            {
+                sb.Append(" AND log_date_time <= :dt_end");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY log_date_time").ToString());
-            if (strPatientID != null) clsQuery.SetParam("patient_id", strPatientID);
-            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
-            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
-            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", Actions(eListAction));
-            if (dtStart != null) clsQuery.SetParam("dt_start", dtStart);
-            if (dtEnd != null) clsQuery.SetParam("dt_end", dtEnd);
+            if (strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", strPatientID);
+            }
+            if (nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitID);
+            }
+            if (strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", strWardCode);
+            }
+            if (strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", strDeptCode);
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                clsQuery.SetParameterList("actions", Actions(eListAction));
+            }
+            if (dtStart != null)
+            {
+                clsQuery.SetParam("dt_start", dtStart);
+            }
+            if (dtEnd != null)
+            {
+                clsQuery.SetParam("dt_end", dtEnd);
+            }
             return Fill(clsListPatAdtLog, clsQuery, clsRow => ReadPatAdtLog(clsRow));
         }
 
@@ -104,14 +146,32 @@ namespace DataDeal.IHDADT
                 + " FROM adt_log l JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = l.patient_id"
                 + " WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
-            if (strWardCode != null) sb.Append(" AND l.ward_code = :ward_code");
-            if (strDeptCode != null) sb.Append(" AND l.dept_code = :dept_code");
-            if (eListAction != null && eListAction.Count > 0) sb.Append(" AND l.action IN (:actions)");
+            if (strWardCode != null)
+            {
+                sb.Append(" AND l.ward_code = :ward_code");
+            }
+            if (strDeptCode != null)
+            {
+                sb.Append(" AND l.dept_code = :dept_code");
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                sb.Append(" AND l.action IN (:actions)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.log_date_time").ToString());
             clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
-            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
-            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", Actions(eListAction));
+            if (strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", strWardCode);
+            }
+            if (strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", strDeptCode);
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                clsQuery.SetParameterList("actions", Actions(eListAction));
+            }
             return Fill(clsListPatAdtLog, clsQuery, clsRow => ReadPatAdtLogDiag(clsRow));
         }
 

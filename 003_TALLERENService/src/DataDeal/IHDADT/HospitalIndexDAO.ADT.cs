@@ -11,7 +11,10 @@ namespace DataDeal.IHDADT
         {
             bool bAll = string.IsNullOrEmpty(strHospitalCode);
             NHibernate.ISQLQuery clsQuery = Sql("SELECT * FROM hospital_index" + (bAll ? "" : " WHERE hospital_code = :hospital_code") + " ORDER BY hospital_code");
-            if (!bAll) clsQuery.SetParam("hospital_code", strHospitalCode);
+            if (!bAll)
+            {
+                clsQuery.SetParam("hospital_code", strHospitalCode);
+            }
             return Fill(clsListHospitalIndex, clsQuery, clsRow => new IHDHospitalIndex
             {
                 strHospital_Code = ReadString(clsRow, "hospital_code"),

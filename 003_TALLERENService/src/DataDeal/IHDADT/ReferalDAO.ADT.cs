@@ -127,17 +127,47 @@ namespace DataDeal.IHDADT
         public int GetReferral(IHDReferralQry clsReferralQry, ref IHDReferralList clsListReferral)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM referral WHERE 1 = 1");
-            if (clsReferralQry.strTRANS_OUT_PID != null) sb.Append(" AND trans_out_pid = :trans_out_pid");
-            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null) sb.Append(" AND trans_out_visit_id = :trans_out_visit_id");
-            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null) sb.Append(" AND trans_out_visit_date = :trans_out_visit_date");
-            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null) sb.Append(" AND trans_out_visit_no = :trans_out_visit_no");
-            if (clsReferralQry.strTRANS_OUT_STATUS != null) sb.Append(" AND trans_out_status = :trans_out_status");
+            if (clsReferralQry.strTRANS_OUT_PID != null)
+            {
+                sb.Append(" AND trans_out_pid = :trans_out_pid");
+            }
+            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null)
+            {
+                sb.Append(" AND trans_out_visit_id = :trans_out_visit_id");
+            }
+            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null)
+            {
+                sb.Append(" AND trans_out_visit_date = :trans_out_visit_date");
+            }
+            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null)
+            {
+                sb.Append(" AND trans_out_visit_no = :trans_out_visit_no");
+            }
+            if (clsReferralQry.strTRANS_OUT_STATUS != null)
+            {
+                sb.Append(" AND trans_out_status = :trans_out_status");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsReferralQry.strTRANS_OUT_PID != null) clsQuery.SetParam("trans_out_pid", clsReferralQry.strTRANS_OUT_PID);
-            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null) clsQuery.SetParam("trans_out_visit_id", clsReferralQry.nTRANS_OUT_VISIT_ID);
-            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null) clsQuery.SetParam("trans_out_visit_date", clsReferralQry.dtTRANS_OUT_VISIT_DATE);
-            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null) clsQuery.SetParam("trans_out_visit_no", clsReferralQry.nTRANS_OUT_VISIT_NO);
-            if (clsReferralQry.strTRANS_OUT_STATUS != null) clsQuery.SetParam("trans_out_status", clsReferralQry.strTRANS_OUT_STATUS);
+            if (clsReferralQry.strTRANS_OUT_PID != null)
+            {
+                clsQuery.SetParam("trans_out_pid", clsReferralQry.strTRANS_OUT_PID);
+            }
+            if (clsReferralQry.nTRANS_OUT_VISIT_ID != null)
+            {
+                clsQuery.SetParam("trans_out_visit_id", clsReferralQry.nTRANS_OUT_VISIT_ID);
+            }
+            if (clsReferralQry.dtTRANS_OUT_VISIT_DATE != null)
+            {
+                clsQuery.SetParam("trans_out_visit_date", clsReferralQry.dtTRANS_OUT_VISIT_DATE);
+            }
+            if (clsReferralQry.nTRANS_OUT_VISIT_NO != null)
+            {
+                clsQuery.SetParam("trans_out_visit_no", clsReferralQry.nTRANS_OUT_VISIT_NO);
+            }
+            if (clsReferralQry.strTRANS_OUT_STATUS != null)
+            {
+                clsQuery.SetParam("trans_out_status", clsReferralQry.strTRANS_OUT_STATUS);
+            }
             return Fill(clsListReferral, clsQuery, clsRow => ReadReferral(clsRow));
         }
     }

@@ -27,16 +27,28 @@ namespace DataDeal.IHDADT
         private static string Where(IHDPatTransferInfo clsPatTransferInfo)
         {
             StringBuilder sb = new StringBuilder(" WHERE patient_id = :k_patient_id AND visit_id = :k_visit_id");
-            if (clsPatTransferInfo.dtAdmissionDateTime != null) sb.Append(" AND admission_date_time = :k_admission_date_time");
-            if (clsPatTransferInfo.strDeptStayed != null) sb.Append(" AND dept_stayed = :k_dept_stayed");
+            if (clsPatTransferInfo.dtAdmissionDateTime != null)
+            {
+                sb.Append(" AND admission_date_time = :k_admission_date_time");
+            }
+            if (clsPatTransferInfo.strDeptStayed != null)
+            {
+                sb.Append(" AND dept_stayed = :k_dept_stayed");
+            }
             return sb.ToString();
         }
 
         private static ISQLQuery Keys(ISQLQuery clsQuery, IHDPatTransferInfo clsPatTransferInfo)
         {
             clsQuery.SetParam("k_patient_id", clsPatTransferInfo.strPatientID).SetParam("k_visit_id", clsPatTransferInfo.nVisitID);
-            if (clsPatTransferInfo.dtAdmissionDateTime != null) clsQuery.SetParam("k_admission_date_time", clsPatTransferInfo.dtAdmissionDateTime);
-            if (clsPatTransferInfo.strDeptStayed != null) clsQuery.SetParam("k_dept_stayed", clsPatTransferInfo.strDeptStayed);
+            if (clsPatTransferInfo.dtAdmissionDateTime != null)
+            {
+                clsQuery.SetParam("k_admission_date_time", clsPatTransferInfo.dtAdmissionDateTime);
+            }
+            if (clsPatTransferInfo.strDeptStayed != null)
+            {
+                clsQuery.SetParam("k_dept_stayed", clsPatTransferInfo.strDeptStayed);
+            }
             return clsQuery;
         }
 

@@ -117,31 +117,103 @@ namespace DataDeal.IHDBedManager
         {
             StringBuilder sb = new StringBuilder(strSelect + " FROM bed_rec b"
                 + (bPat ? " JOIN pats_in_hospital h ON h.ward_code = b.ward_code AND h.bed_no = b.bed_no" : "") + " WHERE 1 = 1");
-            if (clsBedInfoQry.nBedNo != null) sb.Append(" AND b.bed_no = :bed_no");
-            if (clsBedInfoQry.strRoomNo != null) sb.Append(" AND b.room_no = :room_no");
-            if (clsBedInfoQry.strWardCode != null) sb.Append(" AND b.ward_code = :ward_code");
-            if (clsBedInfoQry.strDeptCode != null) sb.Append(" AND b.dept_code = :dept_code");
-            if (clsBedInfoQry.chBedSexType != null) sb.Append(" AND b.bed_sex_type = :bed_sex_type");
-            if (clsBedInfoQry.strBedClass != null) sb.Append(" AND b.bed_class = :bed_class");
-            if (clsBedInfoQry.chBedStatus != null) sb.Append(" AND b.bed_status = :bed_status");
-            if (clsBedInfoQry.chNotBedStatus != null) sb.Append(" AND b.bed_status <> :not_bed_status");
-            if (clsBedInfoQry.chBedApprovedType != null) sb.Append(" AND b.bed_approved_type = :bed_approved_type");
-            if (clsBedInfoQry.chNotBedApprovedType != null) sb.Append(" AND b.bed_approved_type <> :not_bed_approved_type");
-            if (clsBedInfoQry.strBedLabel != null) sb.Append(" AND b.bed_label = :bed_label");
-            if (bPat && clsBedInfoQry.chPatCondition != null) sb.Append(" AND h.patient_condition = :patient_condition");
+            if (clsBedInfoQry.nBedNo != null)
+            {
+                sb.Append(" AND b.bed_no = :bed_no");
+            }
+            if (clsBedInfoQry.strRoomNo != null)
+            {
+                sb.Append(" AND b.room_no = :room_no");
+            }
+            if (clsBedInfoQry.strWardCode != null)
+            {
+                sb.Append(" AND b.ward_code = :ward_code");
+            }
+            if (clsBedInfoQry.strDeptCode != null)
+            {
+                sb.Append(" AND b.dept_code = :dept_code");
+            }
+            if (clsBedInfoQry.chBedSexType != null)
+            {
+                sb.Append(" AND b.bed_sex_type = :bed_sex_type");
+            }
+            if (clsBedInfoQry.strBedClass != null)
+            {
+                sb.Append(" AND b.bed_class = :bed_class");
+            }
+            if (clsBedInfoQry.chBedStatus != null)
+            {
+                sb.Append(" AND b.bed_status = :bed_status");
+            }
+            if (clsBedInfoQry.chNotBedStatus != null)
+            {
+                sb.Append(" AND b.bed_status <> :not_bed_status");
+            }
+            if (clsBedInfoQry.chBedApprovedType != null)
+            {
+                sb.Append(" AND b.bed_approved_type = :bed_approved_type");
+            }
+            if (clsBedInfoQry.chNotBedApprovedType != null)
+            {
+                sb.Append(" AND b.bed_approved_type <> :not_bed_approved_type");
+            }
+            if (clsBedInfoQry.strBedLabel != null)
+            {
+                sb.Append(" AND b.bed_label = :bed_label");
+            }
+            if (bPat && clsBedInfoQry.chPatCondition != null)
+            {
+                sb.Append(" AND h.patient_condition = :patient_condition");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strSelect.Contains("COUNT") ? "" : " ORDER BY b.ward_code, b.bed_no").ToString());
-            if (clsBedInfoQry.nBedNo != null) clsQuery.SetParam("bed_no", clsBedInfoQry.nBedNo);
-            if (clsBedInfoQry.strRoomNo != null) clsQuery.SetParam("room_no", clsBedInfoQry.strRoomNo);
-            if (clsBedInfoQry.strWardCode != null) clsQuery.SetParam("ward_code", clsBedInfoQry.strWardCode);
-            if (clsBedInfoQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsBedInfoQry.strDeptCode);
-            if (clsBedInfoQry.chBedSexType != null) clsQuery.SetParam("bed_sex_type", clsBedInfoQry.chBedSexType);
-            if (clsBedInfoQry.strBedClass != null) clsQuery.SetParam("bed_class", clsBedInfoQry.strBedClass);
-            if (clsBedInfoQry.chBedStatus != null) clsQuery.SetParam("bed_status", clsBedInfoQry.chBedStatus);
-            if (clsBedInfoQry.chNotBedStatus != null) clsQuery.SetParam("not_bed_status", clsBedInfoQry.chNotBedStatus);
-            if (clsBedInfoQry.chBedApprovedType != null) clsQuery.SetParam("bed_approved_type", clsBedInfoQry.chBedApprovedType);
-            if (clsBedInfoQry.chNotBedApprovedType != null) clsQuery.SetParam("not_bed_approved_type", clsBedInfoQry.chNotBedApprovedType);
-            if (clsBedInfoQry.strBedLabel != null) clsQuery.SetParam("bed_label", clsBedInfoQry.strBedLabel);
-            if (bPat && clsBedInfoQry.chPatCondition != null) clsQuery.SetParam("patient_condition", (int)clsBedInfoQry.chPatCondition.Value);
+            if (clsBedInfoQry.nBedNo != null)
+            {
+                clsQuery.SetParam("bed_no", clsBedInfoQry.nBedNo);
+            }
+            if (clsBedInfoQry.strRoomNo != null)
+            {
+                clsQuery.SetParam("room_no", clsBedInfoQry.strRoomNo);
+            }
+            if (clsBedInfoQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsBedInfoQry.strWardCode);
+            }
+            if (clsBedInfoQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsBedInfoQry.strDeptCode);
+            }
+            if (clsBedInfoQry.chBedSexType != null)
+            {
+                clsQuery.SetParam("bed_sex_type", clsBedInfoQry.chBedSexType);
+            }
+            if (clsBedInfoQry.strBedClass != null)
+            {
+                clsQuery.SetParam("bed_class", clsBedInfoQry.strBedClass);
+            }
+            if (clsBedInfoQry.chBedStatus != null)
+            {
+                clsQuery.SetParam("bed_status", clsBedInfoQry.chBedStatus);
+            }
+            if (clsBedInfoQry.chNotBedStatus != null)
+            {
+                clsQuery.SetParam("not_bed_status", clsBedInfoQry.chNotBedStatus);
+            }
+            if (clsBedInfoQry.chBedApprovedType != null)
+            {
+                clsQuery.SetParam("bed_approved_type", clsBedInfoQry.chBedApprovedType);
+            }
+            if (clsBedInfoQry.chNotBedApprovedType != null)
+            {
+                clsQuery.SetParam("not_bed_approved_type", clsBedInfoQry.chNotBedApprovedType);
+            }
+            if (clsBedInfoQry.strBedLabel != null)
+            {
+                clsQuery.SetParam("bed_label", clsBedInfoQry.strBedLabel);
+            }
+            if (bPat && clsBedInfoQry.chPatCondition != null)
+            {
+                clsQuery.SetParam("patient_condition", (int)clsBedInfoQry.chPatCondition.Value);
+            }
             return clsQuery;
         }
 

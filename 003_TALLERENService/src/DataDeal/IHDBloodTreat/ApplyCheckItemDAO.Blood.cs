@@ -13,11 +13,23 @@ namespace DataDeal.IHDBloodTreat
         {
             StringBuilder sb = new StringBuilder("SELECT d.check_name, t.apply_num, t.patient_id, t.check_result FROM apply_check_item_dict d"
                 + " LEFT JOIN apply_check_item t ON t.check_name = d.check_name");
-            if (clsBloodTestQry.strApplyNum != null) sb.Append(" AND t.apply_num = :apply_num");
-            if (clsBloodTestQry.strPatientID != null) sb.Append(" AND t.patient_id = :patient_id");
+            if (clsBloodTestQry.strApplyNum != null)
+            {
+                sb.Append(" AND t.apply_num = :apply_num");
+            }
+            if (clsBloodTestQry.strPatientID != null)
+            {
+                sb.Append(" AND t.patient_id = :patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY d.serial_no, d.check_name").ToString());
-            if (clsBloodTestQry.strApplyNum != null) clsQuery.SetParam("apply_num", clsBloodTestQry.strApplyNum);
-            if (clsBloodTestQry.strPatientID != null) clsQuery.SetParam("patient_id", clsBloodTestQry.strPatientID);
+            if (clsBloodTestQry.strApplyNum != null)
+            {
+                clsQuery.SetParam("apply_num", clsBloodTestQry.strApplyNum);
+            }
+            if (clsBloodTestQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsBloodTestQry.strPatientID);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDPatBloodTest clsPatBloodTest = new IHDPatBloodTest();

@@ -12,15 +12,39 @@ namespace DataDeal.IHDCareTreat
         public int SearchCareReport(IHDCareReportQry clsQry, IHDCareReportList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM care_report WHERE patient_id = :patient_id");
-            if (clsQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsQry.nItemNo != null) sb.Append(" AND item_no = :item_no");
-            if (clsQry.strDocumentType != null) sb.Append(" AND document_type = :document_type");
-            if (clsQry.strDocumentIdentify != null) sb.Append(" AND document_identify = :document_identify");
+            if (clsQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsQry.nItemNo != null)
+            {
+                sb.Append(" AND item_no = :item_no");
+            }
+            if (clsQry.strDocumentType != null)
+            {
+                sb.Append(" AND document_type = :document_type");
+            }
+            if (clsQry.strDocumentIdentify != null)
+            {
+                sb.Append(" AND document_identify = :document_identify");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, item_no").ToString()).SetParam("patient_id", clsQry.strPatientID);
-            if (clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
-            if (clsQry.nItemNo != null) clsQuery.SetParam("item_no", clsQry.nItemNo);
-            if (clsQry.strDocumentType != null) clsQuery.SetParam("document_type", clsQry.strDocumentType);
-            if (clsQry.strDocumentIdentify != null) clsQuery.SetParam("document_identify", clsQry.strDocumentIdentify);
+            if (clsQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            }
+            if (clsQry.nItemNo != null)
+            {
+                clsQuery.SetParam("item_no", clsQry.nItemNo);
+            }
+            if (clsQry.strDocumentType != null)
+            {
+                clsQuery.SetParam("document_type", clsQry.strDocumentType);
+            }
+            if (clsQry.strDocumentIdentify != null)
+            {
+                clsQuery.SetParam("document_identify", clsQry.strDocumentIdentify);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDCareReport
             {
                 strPatientID = ReadString(clsRow, "patient_id"),

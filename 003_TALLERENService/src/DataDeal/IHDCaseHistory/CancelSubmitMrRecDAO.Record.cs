@@ -36,15 +36,39 @@ namespace DataDeal.IHDCaseHistory
         public int SearchCancelSubmitMrRec(IHDCancelSubmitMrRecQry clsCancelSubmitMrRecQry, ref IHDCancelSubmitMrRecList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM cancel_submit_mr_rec WHERE 1 = 1");
-            if (clsCancelSubmitMrRecQry.strSubmitDeptCode != null) sb.Append(" AND submit_dept_code = :dept");
-            if (clsCancelSubmitMrRecQry.strSubmitDoctorId != null) sb.Append(" AND submit_doctor_id = :doctor");
-            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom != null) sb.Append(" AND cancel_submit_date >= :date_from");
-            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateTo != null) sb.Append(" AND cancel_submit_date <= :date_to");
+            if (clsCancelSubmitMrRecQry.strSubmitDeptCode != null)
+            {
+                sb.Append(" AND submit_dept_code = :dept");
+            }
+            if (clsCancelSubmitMrRecQry.strSubmitDoctorId != null)
+            {
+                sb.Append(" AND submit_doctor_id = :doctor");
+            }
+            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom != null)
+            {
+                sb.Append(" AND cancel_submit_date >= :date_from");
+            }
+            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateTo != null)
+            {
+                sb.Append(" AND cancel_submit_date <= :date_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsCancelSubmitMrRecQry.strSubmitDeptCode != null) clsQuery.SetParam("dept", clsCancelSubmitMrRecQry.strSubmitDeptCode);
-            if (clsCancelSubmitMrRecQry.strSubmitDoctorId != null) clsQuery.SetParam("doctor", clsCancelSubmitMrRecQry.strSubmitDoctorId);
-            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom != null) clsQuery.SetParam("date_from", clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom);
-            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateTo != null) clsQuery.SetParam("date_to", clsCancelSubmitMrRecQry.dtCancelSubmitDateTo);
+            if (clsCancelSubmitMrRecQry.strSubmitDeptCode != null)
+            {
+                clsQuery.SetParam("dept", clsCancelSubmitMrRecQry.strSubmitDeptCode);
+            }
+            if (clsCancelSubmitMrRecQry.strSubmitDoctorId != null)
+            {
+                clsQuery.SetParam("doctor", clsCancelSubmitMrRecQry.strSubmitDoctorId);
+            }
+            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom != null)
+            {
+                clsQuery.SetParam("date_from", clsCancelSubmitMrRecQry.dtCancelSubmitDateFrom);
+            }
+            if (clsCancelSubmitMrRecQry.dtCancelSubmitDateTo != null)
+            {
+                clsQuery.SetParam("date_to", clsCancelSubmitMrRecQry.dtCancelSubmitDateTo);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDCancelSubmitMrRec clsCancelSubmitMrRec = new IHDCancelSubmitMrRec();

@@ -17,11 +17,23 @@ namespace DataDeal.IHDCaseHistory
                 + " m.name, m.sex, m.name_phonetic, m.date_of_birth, m.inp_no, m.charge_type, d.dept_name, o.mr_online_status, o.request_doctor_id, o.request_date_time"
                 + " FROM pat_visit v JOIN pat_master_index m ON m.patient_id = v.patient_id LEFT JOIN dept_dict d ON d.dept_code = v.dept_discharge_from"
                 + " LEFT JOIN mr_on_line o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id WHERE v.discharge_date_time IS NOT NULL");
-            if (bDepts) sb.Append(" AND v.dept_discharge_from IN (:depts)");
-            if (strDoctor != null) sb.Append(" AND v.doctor_in_charge = :doctor");
+            if (bDepts)
+            {
+                sb.Append(" AND v.dept_discharge_from IN (:depts)");
+            }
+            if (strDoctor != null)
+            {
+                sb.Append(" AND v.doctor_in_charge = :doctor");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString());
-            if (bDepts) clsQuery.SetParameterList("depts", strListDeptCode);
-            if (strDoctor != null) clsQuery.SetParam("doctor", strDoctor);
+            if (bDepts)
+            {
+                clsQuery.SetParameterList("depts", strListDeptCode);
+            }
+            if (strDoctor != null)
+            {
+                clsQuery.SetParam("doctor", strDoctor);
+            }
             return Fill(clsList, clsQuery, clsRow => InHospitalPatMRListDAO.ReadBasicMRInfo(clsRow, new IHDBasicMRInfo()));
         }
     }

@@ -13,15 +13,39 @@ namespace DataDeal.IHDCaseHistory
         {
             StringBuilder sb = new StringBuilder("SELECT b.*, m.inp_no, m.name, m.date_of_birth, u.user_name FROM inp_bill_detail b"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = b.patient_id LEFT JOIN users u ON u.user_id = b.operator_no WHERE 1 = 1");
-            if (clsDeptCostsQry.dtBillingDateTimeFrom != null) sb.Append(" AND b.billing_date_time >= :from");
-            if (clsDeptCostsQry.dtBillingDateTimeTo != null) sb.Append(" AND b.billing_date_time <= :to");
-            if (clsDeptCostsQry.strOrderedBy != null) sb.Append(" AND b.ordered_by = :ordered_by");
-            if (clsDeptCostsQry.strPerformedBy != null) sb.Append(" AND b.performed_by = :performed_by");
+            if (clsDeptCostsQry.dtBillingDateTimeFrom != null)
+            {
+                sb.Append(" AND b.billing_date_time >= :from");
+            }
+            if (clsDeptCostsQry.dtBillingDateTimeTo != null)
+            {
+                sb.Append(" AND b.billing_date_time <= :to");
+            }
+            if (clsDeptCostsQry.strOrderedBy != null)
+            {
+                sb.Append(" AND b.ordered_by = :ordered_by");
+            }
+            if (clsDeptCostsQry.strPerformedBy != null)
+            {
+                sb.Append(" AND b.performed_by = :performed_by");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY b.billing_date_time, b.patient_id, b.item_no").ToString());
-            if (clsDeptCostsQry.dtBillingDateTimeFrom != null) clsQuery.SetParam("from", clsDeptCostsQry.dtBillingDateTimeFrom);
-            if (clsDeptCostsQry.dtBillingDateTimeTo != null) clsQuery.SetParam("to", clsDeptCostsQry.dtBillingDateTimeTo);
-            if (clsDeptCostsQry.strOrderedBy != null) clsQuery.SetParam("ordered_by", clsDeptCostsQry.strOrderedBy);
-            if (clsDeptCostsQry.strPerformedBy != null) clsQuery.SetParam("performed_by", clsDeptCostsQry.strPerformedBy);
+            if (clsDeptCostsQry.dtBillingDateTimeFrom != null)
+            {
+                clsQuery.SetParam("from", clsDeptCostsQry.dtBillingDateTimeFrom);
+            }
+            if (clsDeptCostsQry.dtBillingDateTimeTo != null)
+            {
+                clsQuery.SetParam("to", clsDeptCostsQry.dtBillingDateTimeTo);
+            }
+            if (clsDeptCostsQry.strOrderedBy != null)
+            {
+                clsQuery.SetParam("ordered_by", clsDeptCostsQry.strOrderedBy);
+            }
+            if (clsDeptCostsQry.strPerformedBy != null)
+            {
+                clsQuery.SetParam("performed_by", clsDeptCostsQry.strPerformedBy);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDDeptCosts clsDeptCosts = new IHDDeptCosts();

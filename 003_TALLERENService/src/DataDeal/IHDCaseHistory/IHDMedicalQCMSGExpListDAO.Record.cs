@@ -16,7 +16,10 @@ namespace DataDeal.IHDCaseHistory
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
                 + " WHERE q.patient_id = :patient_id" + (clsPatientQry.nVisitID != null ? " AND q.visit_id = :visit_id" : "")
                 + " ORDER BY q.issued_date_time, q.qc_msg_code").SetParam("patient_id", clsPatientQry.strPatientID);
-            if (clsPatientQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatientQry.nVisitID);
+            if (clsPatientQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsPatientQry.nVisitID);
+            }
             return Append(clsList, clsQuery, clsRow =>
             {
                 IHDMedicalQCMSGExp clsMedicalQCMSGExp = new IHDMedicalQCMSGExp();

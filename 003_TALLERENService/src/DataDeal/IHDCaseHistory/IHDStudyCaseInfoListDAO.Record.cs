@@ -15,7 +15,10 @@ namespace DataDeal.IHDCaseHistory
                 + " (SELECT g.diag_desc FROM diagnosis g WHERE g.patient_id = o.patient_id AND g.visit_id = o.visit_id ORDER BY g.diagnosis_type, g.diag_no LIMIT 1) AS diagnosis_desc"
                 + " FROM mr_on_line o JOIN pat_master_index m ON m.patient_id = o.patient_id WHERE o.request_doctor_id = :doctor"
                 + (bStatus ? " AND o.mr_online_status = :status" : "") + " ORDER BY o.request_date_time, o.patient_id").SetParam("doctor", strDoctorID);
-            if (bStatus) clsQuery.SetParam("status", (int)strStatus[0]);
+            if (bStatus)
+            {
+                clsQuery.SetParam("status", (int)strStatus[0]);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDStudyCaseInfo clsStudyCaseInfo = new IHDStudyCaseInfo();

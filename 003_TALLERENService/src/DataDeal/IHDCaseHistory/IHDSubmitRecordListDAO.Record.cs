@@ -15,17 +15,47 @@ namespace DataDeal.IHDCaseHistory
             StringBuilder sb = new StringBuilder(strSelect + " FROM mr_index i JOIN pat_master_index m ON m.patient_id = i.patient_id"
                 + " LEFT JOIN pat_visit v ON v.patient_id = i.patient_id AND v.visit_id = i.visti_id"
                 + " LEFT JOIN users u ON u.db_user = i.submit_doctor_id WHERE i.mr_status = :status");
-            if (clsSubmitRecordQry.strInPNo != null) sb.Append(" AND m.inp_no = :inp_no");
-            if (clsSubmitRecordQry.strPatientId != null) sb.Append(" AND i.patient_id = :patient_id");
-            if (clsSubmitRecordQry.nVisitId != null) sb.Append(" AND i.visti_id = :visit_id");
-            if (clsSubmitRecordQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :dis_from");
-            if (clsSubmitRecordQry.dtDischargeDateTimeto != null) sb.Append(" AND v.discharge_date_time <= :dis_to");
+            if (clsSubmitRecordQry.strInPNo != null)
+            {
+                sb.Append(" AND m.inp_no = :inp_no");
+            }
+            if (clsSubmitRecordQry.strPatientId != null)
+            {
+                sb.Append(" AND i.patient_id = :patient_id");
+            }
+            if (clsSubmitRecordQry.nVisitId != null)
+            {
+                sb.Append(" AND i.visti_id = :visit_id");
+            }
+            if (clsSubmitRecordQry.dtDischargeDateTimeFrom != null)
+            {
+                sb.Append(" AND v.discharge_date_time >= :dis_from");
+            }
+            if (clsSubmitRecordQry.dtDischargeDateTimeto != null)
+            {
+                sb.Append(" AND v.discharge_date_time <= :dis_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString()).SetParam("status", IHDEnumMRIndexStatus.Index_Submited);
-            if (clsSubmitRecordQry.strInPNo != null) clsQuery.SetParam("inp_no", clsSubmitRecordQry.strInPNo);
-            if (clsSubmitRecordQry.strPatientId != null) clsQuery.SetParam("patient_id", clsSubmitRecordQry.strPatientId);
-            if (clsSubmitRecordQry.nVisitId != null) clsQuery.SetParam("visit_id", clsSubmitRecordQry.nVisitId);
-            if (clsSubmitRecordQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("dis_from", clsSubmitRecordQry.dtDischargeDateTimeFrom);
-            if (clsSubmitRecordQry.dtDischargeDateTimeto != null) clsQuery.SetParam("dis_to", clsSubmitRecordQry.dtDischargeDateTimeto);
+            if (clsSubmitRecordQry.strInPNo != null)
+            {
+                clsQuery.SetParam("inp_no", clsSubmitRecordQry.strInPNo);
+            }
+            if (clsSubmitRecordQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsSubmitRecordQry.strPatientId);
+            }
+            if (clsSubmitRecordQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsSubmitRecordQry.nVisitId);
+            }
+            if (clsSubmitRecordQry.dtDischargeDateTimeFrom != null)
+            {
+                clsQuery.SetParam("dis_from", clsSubmitRecordQry.dtDischargeDateTimeFrom);
+            }
+            if (clsSubmitRecordQry.dtDischargeDateTimeto != null)
+            {
+                clsQuery.SetParam("dis_to", clsSubmitRecordQry.dtDischargeDateTimeto);
+            }
             return clsQuery;
         }
 

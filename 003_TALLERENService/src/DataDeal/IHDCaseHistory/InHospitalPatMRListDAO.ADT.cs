@@ -74,11 +74,23 @@ namespace DataDeal.IHDCaseHistory
         public int GetInHospitalPatMR(IHDInHospitalMRQry clsInHospitalMRQry, ref IHDMRInfoList clsListMRInfo)
         {
             StringBuilder sb = new StringBuilder(IN_HOSPITAL_SELECT + " WHERE 1 = 1");
-            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0) sb.Append(" AND h.dept_code IN (:depts)");
-            if (clsInHospitalMRQry.strRequestDoctorID != null) sb.Append(" AND h.doctor_in_charge = :doctor");
+            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0)
+            {
+                sb.Append(" AND h.dept_code IN (:depts)");
+            }
+            if (clsInHospitalMRQry.strRequestDoctorID != null)
+            {
+                sb.Append(" AND h.doctor_in_charge = :doctor");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no").ToString());
-            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsInHospitalMRQry.strListDeptCode);
-            if (clsInHospitalMRQry.strRequestDoctorID != null) clsQuery.SetParam("doctor", clsInHospitalMRQry.strRequestDoctorID);
+            if (clsInHospitalMRQry.strListDeptCode != null && clsInHospitalMRQry.strListDeptCode.Count > 0)
+            {
+                clsQuery.SetParameterList("depts", clsInHospitalMRQry.strListDeptCode);
+            }
+            if (clsInHospitalMRQry.strRequestDoctorID != null)
+            {
+                clsQuery.SetParam("doctor", clsInHospitalMRQry.strRequestDoctorID);
+            }
             return Fill(clsListMRInfo, clsQuery, clsRow => ReadMRInfo(clsRow, new IHDMRInfo()));
         }
     }

@@ -12,11 +12,23 @@ namespace DataDeal.IHDCaseHistory
         public int GetMrFileIndexInfo(IHDMrFileIndexQry clsMrFileIndexQry, ref IHDDBMrFileIndexList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM mr_file_index WHERE patient_id = :patient_id");
-            if (clsMrFileIndexQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsMrFileIndexQry.nFileNo != null) sb.Append(" AND file_no = :file_no");
+            if (clsMrFileIndexQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsMrFileIndexQry.nFileNo != null)
+            {
+                sb.Append(" AND file_no = :file_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, file_no").ToString()).SetParam("patient_id", clsMrFileIndexQry.strPatientId);
-            if (clsMrFileIndexQry.nVisitId != null) clsQuery.SetParam("visit_id", clsMrFileIndexQry.nVisitId);
-            if (clsMrFileIndexQry.nFileNo != null) clsQuery.SetParam("file_no", clsMrFileIndexQry.nFileNo);
+            if (clsMrFileIndexQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsMrFileIndexQry.nVisitId);
+            }
+            if (clsMrFileIndexQry.nFileNo != null)
+            {
+                clsQuery.SetParam("file_no", clsMrFileIndexQry.nFileNo);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDDBMrFileIndex clsDBMrFileIndex = new IHDDBMrFileIndex();

@@ -36,7 +36,10 @@ namespace DataDeal.IHDCaseHistory
             bool bDoctor = !string.IsNullOrEmpty(strRequestDoctorId);
             ISQLQuery clsQuery = Sql("DELETE FROM mr_on_line WHERE patient_id = :patient_id AND visit_id = :visit_id" + (bDoctor ? " AND request_doctor_id = :doctor" : ""))
                 .SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId);
-            if (bDoctor) clsQuery.SetParam("doctor", strRequestDoctorId);
+            if (bDoctor)
+            {
+                clsQuery.SetParam("doctor", strRequestDoctorId);
+            }
             return Execute(clsQuery);
         }
 
@@ -46,13 +49,31 @@ namespace DataDeal.IHDCaseHistory
         public int GetMROnLineStatus(IHDMROnLineQry clsMROnLineQry, ref IHDMROnLineList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM mr_on_line WHERE 1 = 1");
-            if (clsMROnLineQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsMROnLineQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsMROnLineQry.strRequestDoctorId != null) sb.Append(" AND request_doctor_id = :doctor");
+            if (clsMROnLineQry.strPatientId != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsMROnLineQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsMROnLineQry.strRequestDoctorId != null)
+            {
+                sb.Append(" AND request_doctor_id = :doctor");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id, visit_id, request_date_time").ToString());
-            if (clsMROnLineQry.strPatientId != null) clsQuery.SetParam("patient_id", clsMROnLineQry.strPatientId);
-            if (clsMROnLineQry.nVisitId != null) clsQuery.SetParam("visit_id", clsMROnLineQry.nVisitId);
-            if (clsMROnLineQry.strRequestDoctorId != null) clsQuery.SetParam("doctor", clsMROnLineQry.strRequestDoctorId);
+            if (clsMROnLineQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsMROnLineQry.strPatientId);
+            }
+            if (clsMROnLineQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsMROnLineQry.nVisitId);
+            }
+            if (clsMROnLineQry.strRequestDoctorId != null)
+            {
+                clsQuery.SetParam("doctor", clsMROnLineQry.strRequestDoctorId);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDMROnLine clsMROnLine = new IHDMROnLine();

@@ -19,11 +19,23 @@ namespace DataDeal.IHDCaseHistory
                 + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = h.dept_code LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no"
                 + " WHERE h.admission_date_time >= CURRENT_DATE AND h.admission_date_time < CURRENT_DATE + 1");
-            if (bDepts) sb.Append(" AND h.dept_code IN (:depts)");
-            if (clsNewInPatsQry.strPatientId != null) sb.Append(" AND h.patient_id = :patient_id");
+            if (bDepts)
+            {
+                sb.Append(" AND h.dept_code IN (:depts)");
+            }
+            if (clsNewInPatsQry.strPatientId != null)
+            {
+                sb.Append(" AND h.patient_id = :patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.admission_date_time, h.patient_id").ToString());
-            if (bDepts) clsQuery.SetParameterList("depts", clsNewInPatsQry.strListDeptCode);
-            if (clsNewInPatsQry.strPatientId != null) clsQuery.SetParam("patient_id", clsNewInPatsQry.strPatientId);
+            if (bDepts)
+            {
+                clsQuery.SetParameterList("depts", clsNewInPatsQry.strListDeptCode);
+            }
+            if (clsNewInPatsQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsNewInPatsQry.strPatientId);
+            }
             return Fill(clsList, clsQuery, clsRow => PatMasterIndexDAO.ReadInPatBasicInfo(clsRow));
         }
     }

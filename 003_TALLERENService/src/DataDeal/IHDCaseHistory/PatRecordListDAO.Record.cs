@@ -22,33 +22,111 @@ namespace DataDeal.IHDCaseHistory
             bool bSex = clsPatRecordQry.strListSex != null && clsPatRecordQry.strListSex.Count > 0;
             StringBuilder sb = new StringBuilder(strSelect + " FROM pat_visit v JOIN pat_master_index m ON m.patient_id = v.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_discharge_from WHERE v.discharge_date_time IS NOT NULL");
-            if (clsPatRecordQry.strPatientID != null) sb.Append(" AND v.patient_id = :patient_id");
-            if (clsPatRecordQry.strInpNo != null) sb.Append(" AND m.inp_no = :inp_no");
-            if (bDiag) sb.Append(" AND EXISTS (SELECT 1 FROM diagnostic_category c WHERE c.patient_id = v.patient_id AND c.visit_id = v.visit_id AND c.diagnosis_code IN (:diag_codes))");
-            if (clsPatRecordQry.strOperationCode != null) sb.Append(" AND EXISTS (SELECT 1 FROM operation o WHERE o.patient_id = v.patient_id AND o.visit_id = v.visit_id AND o.operation_code = :operation_code)");
-            if (clsPatRecordQry.strDoctorInCharge != null) sb.Append(" AND v.doctor_in_charge = :doctor");
-            if (clsPatRecordQry.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
-            if (bSex) sb.Append(" AND m.sex IN (:sexes)");
-            if (clsPatRecordQry.nDischargeAgeStart != null) sb.Append(" AND date_part('year', age(v.discharge_date_time, m.date_of_birth)) >= :age_from");
-            if (clsPatRecordQry.nDischargeAgeEnd != null) sb.Append(" AND date_part('year', age(v.discharge_date_time, m.date_of_birth)) <= :age_to");
-            if (clsPatRecordQry.dtAdmissionDateTimeFrom != null) sb.Append(" AND v.admission_date_time >= :adm_from");
-            if (clsPatRecordQry.dtAdmissionDateTimeTo != null) sb.Append(" AND v.admission_date_time <= :adm_to");
-            if (clsPatRecordQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :dis_from");
-            if (clsPatRecordQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :dis_to");
+            if (clsPatRecordQry.strPatientID != null)
+            {
+                sb.Append(" AND v.patient_id = :patient_id");
+            }
+            if (clsPatRecordQry.strInpNo != null)
+            {
+                sb.Append(" AND m.inp_no = :inp_no");
+            }
+            if (bDiag)
+            {
+                sb.Append(" AND EXISTS (SELECT 1 FROM diagnostic_category c WHERE c.patient_id = v.patient_id AND c.visit_id = v.visit_id AND c.diagnosis_code IN (:diag_codes))");
+            }
+            if (clsPatRecordQry.strOperationCode != null)
+            {
+                sb.Append(" AND EXISTS (SELECT 1 FROM operation o WHERE o.patient_id = v.patient_id AND o.visit_id = v.visit_id AND o.operation_code = :operation_code)");
+            }
+            if (clsPatRecordQry.strDoctorInCharge != null)
+            {
+                sb.Append(" AND v.doctor_in_charge = :doctor");
+            }
+            if (clsPatRecordQry.strDeptDischargeFrom != null)
+            {
+                sb.Append(" AND v.dept_discharge_from = :dept");
+            }
+            if (bSex)
+            {
+                sb.Append(" AND m.sex IN (:sexes)");
+            }
+            if (clsPatRecordQry.nDischargeAgeStart != null)
+            {
+                sb.Append(" AND date_part('year', age(v.discharge_date_time, m.date_of_birth)) >= :age_from");
+            }
+            if (clsPatRecordQry.nDischargeAgeEnd != null)
+            {
+                sb.Append(" AND date_part('year', age(v.discharge_date_time, m.date_of_birth)) <= :age_to");
+            }
+            if (clsPatRecordQry.dtAdmissionDateTimeFrom != null)
+            {
+                sb.Append(" AND v.admission_date_time >= :adm_from");
+            }
+            if (clsPatRecordQry.dtAdmissionDateTimeTo != null)
+            {
+                sb.Append(" AND v.admission_date_time <= :adm_to");
+            }
+            if (clsPatRecordQry.dtDischargeDateTimeFrom != null)
+            {
+                sb.Append(" AND v.discharge_date_time >= :dis_from");
+            }
+            if (clsPatRecordQry.dtDischargeDateTimeTo != null)
+            {
+                sb.Append(" AND v.discharge_date_time <= :dis_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsPatRecordQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatRecordQry.strPatientID);
-            if (clsPatRecordQry.strInpNo != null) clsQuery.SetParam("inp_no", clsPatRecordQry.strInpNo);
-            if (bDiag) clsQuery.SetParameterList("diag_codes", clsPatRecordQry.strListDiagnosisCode);
-            if (clsPatRecordQry.strOperationCode != null) clsQuery.SetParam("operation_code", clsPatRecordQry.strOperationCode);
-            if (clsPatRecordQry.strDoctorInCharge != null) clsQuery.SetParam("doctor", clsPatRecordQry.strDoctorInCharge);
-            if (clsPatRecordQry.strDeptDischargeFrom != null) clsQuery.SetParam("dept", clsPatRecordQry.strDeptDischargeFrom);
-            if (bSex) clsQuery.SetParameterList("sexes", clsPatRecordQry.strListSex);
-            if (clsPatRecordQry.nDischargeAgeStart != null) clsQuery.SetParam("age_from", clsPatRecordQry.nDischargeAgeStart);
-            if (clsPatRecordQry.nDischargeAgeEnd != null) clsQuery.SetParam("age_to", clsPatRecordQry.nDischargeAgeEnd);
-            if (clsPatRecordQry.dtAdmissionDateTimeFrom != null) clsQuery.SetParam("adm_from", clsPatRecordQry.dtAdmissionDateTimeFrom);
-            if (clsPatRecordQry.dtAdmissionDateTimeTo != null) clsQuery.SetParam("adm_to", clsPatRecordQry.dtAdmissionDateTimeTo);
-            if (clsPatRecordQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("dis_from", clsPatRecordQry.dtDischargeDateTimeFrom);
-            if (clsPatRecordQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("dis_to", clsPatRecordQry.dtDischargeDateTimeTo);
+            if (clsPatRecordQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatRecordQry.strPatientID);
+            }
+            if (clsPatRecordQry.strInpNo != null)
+            {
+                clsQuery.SetParam("inp_no", clsPatRecordQry.strInpNo);
+            }
+            if (bDiag)
+            {
+                clsQuery.SetParameterList("diag_codes", clsPatRecordQry.strListDiagnosisCode);
+            }
+            if (clsPatRecordQry.strOperationCode != null)
+            {
+                clsQuery.SetParam("operation_code", clsPatRecordQry.strOperationCode);
+            }
+            if (clsPatRecordQry.strDoctorInCharge != null)
+            {
+                clsQuery.SetParam("doctor", clsPatRecordQry.strDoctorInCharge);
+            }
+            if (clsPatRecordQry.strDeptDischargeFrom != null)
+            {
+                clsQuery.SetParam("dept", clsPatRecordQry.strDeptDischargeFrom);
+            }
+            if (bSex)
+            {
+                clsQuery.SetParameterList("sexes", clsPatRecordQry.strListSex);
+            }
+            if (clsPatRecordQry.nDischargeAgeStart != null)
+            {
+                clsQuery.SetParam("age_from", clsPatRecordQry.nDischargeAgeStart);
+            }
+            if (clsPatRecordQry.nDischargeAgeEnd != null)
+            {
+                clsQuery.SetParam("age_to", clsPatRecordQry.nDischargeAgeEnd);
+            }
+            if (clsPatRecordQry.dtAdmissionDateTimeFrom != null)
+            {
+                clsQuery.SetParam("adm_from", clsPatRecordQry.dtAdmissionDateTimeFrom);
+            }
+            if (clsPatRecordQry.dtAdmissionDateTimeTo != null)
+            {
+                clsQuery.SetParam("adm_to", clsPatRecordQry.dtAdmissionDateTimeTo);
+            }
+            if (clsPatRecordQry.dtDischargeDateTimeFrom != null)
+            {
+                clsQuery.SetParam("dis_from", clsPatRecordQry.dtDischargeDateTimeFrom);
+            }
+            if (clsPatRecordQry.dtDischargeDateTimeTo != null)
+            {
+                clsQuery.SetParam("dis_to", clsPatRecordQry.dtDischargeDateTimeTo);
+            }
             return clsQuery;
         }
 

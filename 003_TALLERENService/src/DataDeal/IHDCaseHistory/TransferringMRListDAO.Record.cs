@@ -19,11 +19,23 @@ namespace DataDeal.IHDCaseHistory
                 + " JOIN mr_on_line o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = v.dept_discharge_from"
                 + " WHERE v.discharge_date_time IS NOT NULL AND o.mr_online_status = :status");
-            if (bDepts) sb.Append(" AND v.dept_discharge_from IN (:depts)");
-            if (clsTransferringMRQry.strPatientId != null) sb.Append(" AND v.patient_id = :patient_id");
+            if (bDepts)
+            {
+                sb.Append(" AND v.dept_discharge_from IN (:depts)");
+            }
+            if (clsTransferringMRQry.strPatientId != null)
+            {
+                sb.Append(" AND v.patient_id = :patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString()).SetParam("status", IHDEnumMROnLineStatus.TRANSFERRING);
-            if (bDepts) clsQuery.SetParameterList("depts", clsTransferringMRQry.strListDeptCode);
-            if (clsTransferringMRQry.strPatientId != null) clsQuery.SetParam("patient_id", clsTransferringMRQry.strPatientId);
+            if (bDepts)
+            {
+                clsQuery.SetParameterList("depts", clsTransferringMRQry.strListDeptCode);
+            }
+            if (clsTransferringMRQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsTransferringMRQry.strPatientId);
+            }
             return Fill(clsList, clsQuery, clsRow => InHospitalPatMRListDAO.ReadMRInfo(clsRow, new IHDMRInfo()));
         }
     }

@@ -56,15 +56,39 @@ namespace DataDeal.IHDChargeInfo
             StringBuilder sb = new StringBuilder("SELECT b.item_class, b.item_name, b.item_spec, b.units, b.class_on_reckoning, o.dept_name,"
                 + " p.dept_name AS dept_name_perform, b.amount, b.charges FROM inp_bill_detail b LEFT JOIN dept_dict o ON o.dept_code = b.ordered_by"
                 + " LEFT JOIN dept_dict p ON p.dept_code = b.performed_by WHERE 1 = 1");
-            if (clsPatChargeInfoForCalculateQry.strPatientID != null) sb.Append(" AND b.patient_id = :patient_id");
-            if (clsPatChargeInfoForCalculateQry.nVisitNo != null) sb.Append(" AND b.visit_id = :visit_id");
-            if (clsPatChargeInfoForCalculateQry.dtStart != null) sb.Append(" AND b.billing_date_time >= :start");
-            if (clsPatChargeInfoForCalculateQry.dtEnd != null) sb.Append(" AND b.billing_date_time <= :end");
+            if (clsPatChargeInfoForCalculateQry.strPatientID != null)
+            {
+                sb.Append(" AND b.patient_id = :patient_id");
+            }
+            if (clsPatChargeInfoForCalculateQry.nVisitNo != null)
+            {
+                sb.Append(" AND b.visit_id = :visit_id");
+            }
+            if (clsPatChargeInfoForCalculateQry.dtStart != null)
+            {
+                sb.Append(" AND b.billing_date_time >= :start");
+            }
+            if (clsPatChargeInfoForCalculateQry.dtEnd != null)
+            {
+                sb.Append(" AND b.billing_date_time <= :end");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY b.patient_id, b.visit_id, b.item_no").ToString());
-            if (clsPatChargeInfoForCalculateQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatChargeInfoForCalculateQry.strPatientID);
-            if (clsPatChargeInfoForCalculateQry.nVisitNo != null) clsQuery.SetParam("visit_id", clsPatChargeInfoForCalculateQry.nVisitNo);
-            if (clsPatChargeInfoForCalculateQry.dtStart != null) clsQuery.SetParam("start", clsPatChargeInfoForCalculateQry.dtStart);
-            if (clsPatChargeInfoForCalculateQry.dtEnd != null) clsQuery.SetParam("end", clsPatChargeInfoForCalculateQry.dtEnd);
+            if (clsPatChargeInfoForCalculateQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatChargeInfoForCalculateQry.strPatientID);
+            }
+            if (clsPatChargeInfoForCalculateQry.nVisitNo != null)
+            {
+                clsQuery.SetParam("visit_id", clsPatChargeInfoForCalculateQry.nVisitNo);
+            }
+            if (clsPatChargeInfoForCalculateQry.dtStart != null)
+            {
+                clsQuery.SetParam("start", clsPatChargeInfoForCalculateQry.dtStart);
+            }
+            if (clsPatChargeInfoForCalculateQry.dtEnd != null)
+            {
+                clsQuery.SetParam("end", clsPatChargeInfoForCalculateQry.dtEnd);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDPatChargeInfoForCalculate
             {
                 strChargeItemClass = ReadString(clsRow, "item_class"), strItemName = ReadString(clsRow, "item_name"), strItemSpec = ReadString(clsRow, "item_spec"), strUnits = ReadString(clsRow, "units"),
@@ -120,13 +144,31 @@ namespace DataDeal.IHDChargeInfo
             foreach (IHDCurPrice clsCurPrice in clsListCurPrice)
             {
                 StringBuilder sb = new StringBuilder(SELECT_PRICE + " AND p.item_name = :item_name");
-                if (clsCurPrice.eChargeItemClass != null) sb.Append(" AND p.item_class = :item_class");
-                if (clsCurPrice.strItemSpec != null) sb.Append(" AND p.item_spec = :item_spec");
-                if (clsCurPrice.strUnits != null) sb.Append(" AND p.units = :units");
+                if (clsCurPrice.eChargeItemClass != null)
+                {
+                    sb.Append(" AND p.item_class = :item_class");
+                }
+                if (clsCurPrice.strItemSpec != null)
+                {
+                    sb.Append(" AND p.item_spec = :item_spec");
+                }
+                if (clsCurPrice.strUnits != null)
+                {
+                    sb.Append(" AND p.units = :units");
+                }
                 ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY p.item_code, p.item_spec LIMIT 1").ToString()).SetParam("item_name", clsCurPrice.strItemName);
-                if (clsCurPrice.eChargeItemClass != null) clsQuery.SetParam("item_class", ItemClass(clsCurPrice.eChargeItemClass));
-                if (clsCurPrice.strItemSpec != null) clsQuery.SetParam("item_spec", clsCurPrice.strItemSpec);
-                if (clsCurPrice.strUnits != null) clsQuery.SetParam("units", clsCurPrice.strUnits);
+                if (clsCurPrice.eChargeItemClass != null)
+                {
+                    clsQuery.SetParam("item_class", ItemClass(clsCurPrice.eChargeItemClass));
+                }
+                if (clsCurPrice.strItemSpec != null)
+                {
+                    clsQuery.SetParam("item_spec", clsCurPrice.strItemSpec);
+                }
+                if (clsCurPrice.strUnits != null)
+                {
+                    clsQuery.SetParam("units", clsCurPrice.strUnits);
+                }
                 IList list = Select(clsQuery) as IList;
                 if (list.Count > 0)
                 {
@@ -161,13 +203,31 @@ namespace DataDeal.IHDChargeInfo
         private ISQLQuery SettleQuery(string strSelect, IHDDeptDischargeCostsQry clsDeptDischargeCostsQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect);
-            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
-            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null) sb.Append(" AND s.settling_date >= :date_from");
-            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null) sb.Append(" AND s.settling_date <= :date_to");
+            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null)
+            {
+                sb.Append(" AND v.dept_discharge_from = :dept");
+            }
+            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null)
+            {
+                sb.Append(" AND s.settling_date >= :date_from");
+            }
+            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null)
+            {
+                sb.Append(" AND s.settling_date <= :date_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null) clsQuery.SetParam("dept", clsDeptDischargeCostsQry.strDeptDischargeFrom);
-            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null) clsQuery.SetParam("date_from", clsDeptDischargeCostsQry.dtSettlingDateFrom);
-            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null) clsQuery.SetParam("date_to", clsDeptDischargeCostsQry.dtSettlingDateTo);
+            if (clsDeptDischargeCostsQry.strDeptDischargeFrom != null)
+            {
+                clsQuery.SetParam("dept", clsDeptDischargeCostsQry.strDeptDischargeFrom);
+            }
+            if (clsDeptDischargeCostsQry.dtSettlingDateFrom != null)
+            {
+                clsQuery.SetParam("date_from", clsDeptDischargeCostsQry.dtSettlingDateFrom);
+            }
+            if (clsDeptDischargeCostsQry.dtSettlingDateTo != null)
+            {
+                clsQuery.SetParam("date_to", clsDeptDischargeCostsQry.dtSettlingDateTo);
+            }
             return clsQuery;
         }
 
@@ -242,11 +302,23 @@ namespace DataDeal.IHDChargeInfo
         public int GetInpBillZFBL(IHDInpBillZfblQuyL clsInpBillZfblQuyL, string strChargeType, ref IHDInpBillZFBLLList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT CAST(zfbl AS numeric) AS zfbl, sfyb FROM bzdm_vs_ybdm WHERE charge_type = :charge_type AND dm = :dm");
-            if (clsInpBillZfblQuyL.strItemSpec != null) sb.Append(" AND gg = :gg");
-            if (clsInpBillZfblQuyL.strUnits != null) sb.Append(" AND dw = :dw");
+            if (clsInpBillZfblQuyL.strItemSpec != null)
+            {
+                sb.Append(" AND gg = :gg");
+            }
+            if (clsInpBillZfblQuyL.strUnits != null)
+            {
+                sb.Append(" AND dw = :dw");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("charge_type", strChargeType).SetParam("dm", clsInpBillZfblQuyL.strItemCode);
-            if (clsInpBillZfblQuyL.strItemSpec != null) clsQuery.SetParam("gg", clsInpBillZfblQuyL.strItemSpec);
-            if (clsInpBillZfblQuyL.strUnits != null) clsQuery.SetParam("dw", clsInpBillZfblQuyL.strUnits);
+            if (clsInpBillZfblQuyL.strItemSpec != null)
+            {
+                clsQuery.SetParam("gg", clsInpBillZfblQuyL.strItemSpec);
+            }
+            if (clsInpBillZfblQuyL.strUnits != null)
+            {
+                clsQuery.SetParam("dw", clsInpBillZfblQuyL.strUnits);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDInpBillZFBLL { dZFBL = ReadDouble(clsRow, "zfbl"), strSFYB = ReadString(clsRow, "sfyb") });
         }
 
@@ -261,9 +333,15 @@ namespace DataDeal.IHDChargeInfo
                 + " (SELECT COALESCE(SUM(b.charges * COALESCE((SELECT CAST(z.zfbl AS numeric) FROM bzdm_vs_ybdm z WHERE z.charge_type = :charge_type"
                 + " AND z.dm = b.item_code AND z.gg = b.item_spec AND z.dw = b.units LIMIT 1), 100) / 100), 0) FROM inp_bill_detail b WHERE b.patient_id = h.patient_id AND b.visit_id = h.visit_id)"
                 + " AS self_charges FROM pats_in_hospital h WHERE h.patient_id = :patient_id");
-            if (nVisitID != null) sb.Append(" AND h.visit_id = :visit_id");
+            if (nVisitID != null)
+            {
+                sb.Append(" AND h.visit_id = :visit_id");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("charge_type", strChargeType).SetParam("patient_id", strPatientID);
-            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            if (nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitID);
+            }
             IList list = Select(clsQuery) as IList;
             if (list.Count > 0)
             {

@@ -49,21 +49,63 @@ namespace DataDeal.IHDChargeInfo
         public int SearchInpBillDetailList(IHDInpBillDetailQry clsInpBillDetailQry, ref IHDInpBillDetailList clsList)
         {
             StringBuilder sb = new StringBuilder(SELECT_BILL + " WHERE 1 = 1");
-            if (clsInpBillDetailQry.chItemClass != null) sb.Append(" AND b.item_class = :item_class");
-            if (clsInpBillDetailQry.strItemCode != null) sb.Append(" AND b.item_code = :item_code");
-            if (clsInpBillDetailQry.strItemSpec != null) sb.Append(" AND b.item_spec = :item_spec");
-            if (clsInpBillDetailQry.strUnits != null) sb.Append(" AND b.units = :units");
-            if (clsInpBillDetailQry.strOperatorNo != null) sb.Append(" AND b.operator_no = :operator_no");
-            if (clsInpBillDetailQry.dtStartDateTimeFrom != null) sb.Append(" AND b.billing_date_time >= :date_from");
-            if (clsInpBillDetailQry.dtStartDateTimeTo != null) sb.Append(" AND b.billing_date_time <= :date_to");
+            if (clsInpBillDetailQry.chItemClass != null)
+            {
+                sb.Append(" AND b.item_class = :item_class");
+            }
+            if (clsInpBillDetailQry.strItemCode != null)
+            {
+                sb.Append(" AND b.item_code = :item_code");
+            }
+            if (clsInpBillDetailQry.strItemSpec != null)
+            {
+                sb.Append(" AND b.item_spec = :item_spec");
+            }
+            if (clsInpBillDetailQry.strUnits != null)
+            {
+                sb.Append(" AND b.units = :units");
+            }
+            if (clsInpBillDetailQry.strOperatorNo != null)
+            {
+                sb.Append(" AND b.operator_no = :operator_no");
+            }
+            if (clsInpBillDetailQry.dtStartDateTimeFrom != null)
+            {
+                sb.Append(" AND b.billing_date_time >= :date_from");
+            }
+            if (clsInpBillDetailQry.dtStartDateTimeTo != null)
+            {
+                sb.Append(" AND b.billing_date_time <= :date_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY b.patient_id, b.visit_id, b.item_no").ToString());
-            if (clsInpBillDetailQry.chItemClass != null) clsQuery.SetParam("item_class", clsInpBillDetailQry.chItemClass);
-            if (clsInpBillDetailQry.strItemCode != null) clsQuery.SetParam("item_code", clsInpBillDetailQry.strItemCode);
-            if (clsInpBillDetailQry.strItemSpec != null) clsQuery.SetParam("item_spec", clsInpBillDetailQry.strItemSpec);
-            if (clsInpBillDetailQry.strUnits != null) clsQuery.SetParam("units", clsInpBillDetailQry.strUnits);
-            if (clsInpBillDetailQry.strOperatorNo != null) clsQuery.SetParam("operator_no", clsInpBillDetailQry.strOperatorNo);
-            if (clsInpBillDetailQry.dtStartDateTimeFrom != null) clsQuery.SetParam("date_from", clsInpBillDetailQry.dtStartDateTimeFrom);
-            if (clsInpBillDetailQry.dtStartDateTimeTo != null) clsQuery.SetParam("date_to", clsInpBillDetailQry.dtStartDateTimeTo);
+            if (clsInpBillDetailQry.chItemClass != null)
+            {
+                clsQuery.SetParam("item_class", clsInpBillDetailQry.chItemClass);
+            }
+            if (clsInpBillDetailQry.strItemCode != null)
+            {
+                clsQuery.SetParam("item_code", clsInpBillDetailQry.strItemCode);
+            }
+            if (clsInpBillDetailQry.strItemSpec != null)
+            {
+                clsQuery.SetParam("item_spec", clsInpBillDetailQry.strItemSpec);
+            }
+            if (clsInpBillDetailQry.strUnits != null)
+            {
+                clsQuery.SetParam("units", clsInpBillDetailQry.strUnits);
+            }
+            if (clsInpBillDetailQry.strOperatorNo != null)
+            {
+                clsQuery.SetParam("operator_no", clsInpBillDetailQry.strOperatorNo);
+            }
+            if (clsInpBillDetailQry.dtStartDateTimeFrom != null)
+            {
+                clsQuery.SetParam("date_from", clsInpBillDetailQry.dtStartDateTimeFrom);
+            }
+            if (clsInpBillDetailQry.dtStartDateTimeTo != null)
+            {
+                clsQuery.SetParam("date_to", clsInpBillDetailQry.dtStartDateTimeTo);
+            }
             return Fill(clsList, clsQuery, clsRow => ReadInpBillDetail(clsRow));
         }
 

@@ -16,22 +16,49 @@ namespace DataDeal.IHDCheckDeal
             if (bIn)
             {
                 sb.Append(" JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id WHERE l.result_status = :result_status");
-                if (clsRemindCaptionQry.strDeptCode != null) sb.Append(" AND (h.ward_code = :dept_code OR h.dept_code = :dept_code)");
+                if (clsRemindCaptionQry.strDeptCode != null)
+                {
+                    sb.Append(" AND (h.ward_code = :dept_code OR h.dept_code = :dept_code)");
+                }
             }
             else
             {
                 sb.Append(" WHERE l.result_status = :result_status AND NOT EXISTS (SELECT 1 FROM pats_in_hospital h WHERE h.patient_id = l.patient_id AND h.visit_id = l.visit_id)");
-                if (clsRemindCaptionQry.strDBUser != null) sb.Append(" AND l.ordering_provider = :db_user");
-                if (clsRemindCaptionQry.strDeptCode != null) sb.Append(" AND l.ordering_dept = :dept_code");
+                if (clsRemindCaptionQry.strDBUser != null)
+                {
+                    sb.Append(" AND l.ordering_provider = :db_user");
+                }
+                if (clsRemindCaptionQry.strDeptCode != null)
+                {
+                    sb.Append(" AND l.ordering_dept = :dept_code");
+                }
             }
-            if (clsRemindCaptionQry.strPatientID != null) sb.Append(" AND l.patient_id = :patient_id");
-            if (clsRemindCaptionQry.nVisitID != null) sb.Append(" AND l.visit_id = :visit_id");
+            if (clsRemindCaptionQry.strPatientID != null)
+            {
+                sb.Append(" AND l.patient_id = :patient_id");
+            }
+            if (clsRemindCaptionQry.nVisitID != null)
+            {
+                sb.Append(" AND l.visit_id = :visit_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.patient_id, l.test_no").ToString());
             clsQuery.SetParam("result_status", IHDEnumResultStatus.VALIDATE_REPORT);
-            if (clsRemindCaptionQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsRemindCaptionQry.strDeptCode);
-            if (!bIn && clsRemindCaptionQry.strDBUser != null) clsQuery.SetParam("db_user", clsRemindCaptionQry.strDBUser);
-            if (clsRemindCaptionQry.strPatientID != null) clsQuery.SetParam("patient_id", clsRemindCaptionQry.strPatientID);
-            if (clsRemindCaptionQry.nVisitID != null) clsQuery.SetParam("visit_id", clsRemindCaptionQry.nVisitID);
+            if (clsRemindCaptionQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsRemindCaptionQry.strDeptCode);
+            }
+            if (!bIn && clsRemindCaptionQry.strDBUser != null)
+            {
+                clsQuery.SetParam("db_user", clsRemindCaptionQry.strDBUser);
+            }
+            if (clsRemindCaptionQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsRemindCaptionQry.strPatientID);
+            }
+            if (clsRemindCaptionQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsRemindCaptionQry.nVisitID);
+            }
             return Fill(clsListRemindCaption, clsQuery, clsRow => new IHDRemindCaption
             {
                 strPatientID = ReadString(clsRow, "patient_id"),

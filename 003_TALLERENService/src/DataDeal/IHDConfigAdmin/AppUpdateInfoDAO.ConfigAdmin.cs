@@ -12,11 +12,23 @@ namespace DataDeal.IHDConfigAdmin
         public int GetUpdateInfo(IHDAppUpdateInfoQry clsAppUpdateInfoQry, ref IHDAppUpdateInfoList clsListAppUpdateInfo)
         {
             StringBuilder sb = new StringBuilder("SELECT app_name, role_class, update_info FROM app_update_info WHERE 1 = 1");
-            if (clsAppUpdateInfoQry.strAppName != null) sb.Append(" AND app_name = :app_name");
-            if (clsAppUpdateInfoQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
+            if (clsAppUpdateInfoQry.strAppName != null)
+            {
+                sb.Append(" AND app_name = :app_name");
+            }
+            if (clsAppUpdateInfoQry.eRoleClass != null)
+            {
+                sb.Append(" AND role_class = :role_class");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY app_name, role_class").ToString());
-            if (clsAppUpdateInfoQry.strAppName != null) clsQuery.SetParam("app_name", clsAppUpdateInfoQry.strAppName);
-            if (clsAppUpdateInfoQry.eRoleClass != null) clsQuery.SetParam("role_class", clsAppUpdateInfoQry.eRoleClass);
+            if (clsAppUpdateInfoQry.strAppName != null)
+            {
+                clsQuery.SetParam("app_name", clsAppUpdateInfoQry.strAppName);
+            }
+            if (clsAppUpdateInfoQry.eRoleClass != null)
+            {
+                clsQuery.SetParam("role_class", clsAppUpdateInfoQry.eRoleClass);
+            }
             return Fill(clsListAppUpdateInfo, clsQuery, clsRow =>
             {
                 IHDAppUpdateInfo cls = new IHDAppUpdateInfo();

@@ -14,17 +14,47 @@ namespace DataDeal.IHDConfigAdmin
         {
             bool bClass = clsClinicItemQry.eListClinicItemClass != null && clsClinicItemQry.eListClinicItemClass.Count > 0;
             StringBuilder sb = new StringBuilder("SELECT clinic_item_class, item_name, item_code, input_code, std_indicator FROM clinic_item_name_dict WHERE 1 = 1");
-            if (bClass) sb.Append(" AND clinic_item_class IN (:classes)");
-            if (clsClinicItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
-            if (clsClinicItemQry.strItemName != null) sb.Append(" AND item_name LIKE :item_name");
-            if (clsClinicItemQry.strInputCode != null) sb.Append(" AND input_code LIKE :input_code");
-            if (clsClinicItemQry.eStdIndicator != null) sb.Append(" AND std_indicator = :std_indicator");
+            if (bClass)
+            {
+                sb.Append(" AND clinic_item_class IN (:classes)");
+            }
+            if (clsClinicItemQry.strItemCode != null)
+            {
+                sb.Append(" AND item_code = :item_code");
+            }
+            if (clsClinicItemQry.strItemName != null)
+            {
+                sb.Append(" AND item_name LIKE :item_name");
+            }
+            if (clsClinicItemQry.strInputCode != null)
+            {
+                sb.Append(" AND input_code LIKE :input_code");
+            }
+            if (clsClinicItemQry.eStdIndicator != null)
+            {
+                sb.Append(" AND std_indicator = :std_indicator");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY clinic_item_class, item_code, item_name").ToString());
-            if (bClass) clsQuery.SetParameterList("classes", clsClinicItemQry.eListClinicItemClass.ConvertAll(eValue => (int)eValue));
-            if (clsClinicItemQry.strItemCode != null) clsQuery.SetParam("item_code", clsClinicItemQry.strItemCode);
-            if (clsClinicItemQry.strItemName != null) clsQuery.SetParam("item_name", clsClinicItemQry.strItemName + "%");
-            if (clsClinicItemQry.strInputCode != null) clsQuery.SetParam("input_code", clsClinicItemQry.strInputCode + "%");
-            if (clsClinicItemQry.eStdIndicator != null) clsQuery.SetParam("std_indicator", clsClinicItemQry.eStdIndicator);
+            if (bClass)
+            {
+                clsQuery.SetParameterList("classes", clsClinicItemQry.eListClinicItemClass.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsClinicItemQry.strItemCode != null)
+            {
+                clsQuery.SetParam("item_code", clsClinicItemQry.strItemCode);
+            }
+            if (clsClinicItemQry.strItemName != null)
+            {
+                clsQuery.SetParam("item_name", clsClinicItemQry.strItemName + "%");
+            }
+            if (clsClinicItemQry.strInputCode != null)
+            {
+                clsQuery.SetParam("input_code", clsClinicItemQry.strInputCode + "%");
+            }
+            if (clsClinicItemQry.eStdIndicator != null)
+            {
+                clsQuery.SetParam("std_indicator", clsClinicItemQry.eStdIndicator);
+            }
             return Fill(clsListClinicItem, clsQuery, ReadClinicItem);
         }
     }

@@ -44,15 +44,39 @@ namespace DataDeal.IHDConfigAdmin
         public int GetPriceItemListBySpec(IHDPriceItemQry clsPriceItemQry, ref IHDPriceItemList clsListPriceItem)
         {
             StringBuilder sb = new StringBuilder("SELECT item_class, item_code, item_spec, units, price, prefer_price, foreigner_price, performed_by, fee_type_mask FROM price_list WHERE 1 = 1" + CURRENT);
-            if (clsPriceItemQry.eChargeItemClass != null) sb.Append(" AND item_class = :item_class");
-            if (clsPriceItemQry.strItemCode != null) sb.Append(" AND item_code = :item_code");
-            if (clsPriceItemQry.strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
-            if (clsPriceItemQry.strItemUnits != null) sb.Append(" AND units = :units");
+            if (clsPriceItemQry.eChargeItemClass != null)
+            {
+                sb.Append(" AND item_class = :item_class");
+            }
+            if (clsPriceItemQry.strItemCode != null)
+            {
+                sb.Append(" AND item_code = :item_code");
+            }
+            if (clsPriceItemQry.strItemSpec != null)
+            {
+                sb.Append(" AND item_spec = :item_spec");
+            }
+            if (clsPriceItemQry.strItemUnits != null)
+            {
+                sb.Append(" AND units = :units");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY item_class, item_code, item_spec, units").ToString());
-            if (clsPriceItemQry.eChargeItemClass != null) clsQuery.SetParam("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
-            if (clsPriceItemQry.strItemCode != null) clsQuery.SetParam("item_code", clsPriceItemQry.strItemCode);
-            if (clsPriceItemQry.strItemSpec != null) clsQuery.SetParam("item_spec", clsPriceItemQry.strItemSpec);
-            if (clsPriceItemQry.strItemUnits != null) clsQuery.SetParam("units", clsPriceItemQry.strItemUnits);
+            if (clsPriceItemQry.eChargeItemClass != null)
+            {
+                clsQuery.SetParam("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
+            }
+            if (clsPriceItemQry.strItemCode != null)
+            {
+                clsQuery.SetParam("item_code", clsPriceItemQry.strItemCode);
+            }
+            if (clsPriceItemQry.strItemSpec != null)
+            {
+                clsQuery.SetParam("item_spec", clsPriceItemQry.strItemSpec);
+            }
+            if (clsPriceItemQry.strItemUnits != null)
+            {
+                clsQuery.SetParam("units", clsPriceItemQry.strItemUnits);
+            }
             return Fill(clsListPriceItem, clsQuery, clsRow => ReadPriceItem(clsRow, new IHDPriceItem()));
         }
 

@@ -14,9 +14,15 @@ namespace DataDeal.IHDConfigAdmin
         public int GetExamItemList(string strExamClass, string strExamSubClass, ref IHDExamItemList clsListExamItem)
         {
             StringBuilder sb = new StringBuilder("SELECT exam_class, exam_sub_class, desc_item, desc_name, description, descrtption_code, input_code FROM exam_rpt_pattern WHERE exam_class = :exam_class");
-            if (strExamSubClass != null) sb.Append(" AND exam_sub_class = :exam_sub_class");
+            if (strExamSubClass != null)
+            {
+                sb.Append(" AND exam_sub_class = :exam_sub_class");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY exam_sub_class, descrtption_code").ToString()).SetParam("exam_class", strExamClass);
-            if (strExamSubClass != null) clsQuery.SetParam("exam_sub_class", strExamSubClass);
+            if (strExamSubClass != null)
+            {
+                clsQuery.SetParam("exam_sub_class", strExamSubClass);
+            }
             return Fill(clsListExamItem, clsQuery, clsRow =>
             {
                 LANNEVELExamItem cls = new LANNEVELExamItem();

@@ -12,11 +12,23 @@ namespace DataDeal.IHDConfigAdmin
         public int GetInformation(IHDInformationQry clsInformationQry, ref IHDInformationList clsListInformation)
         {
             StringBuilder sb = new StringBuilder("SELECT app_name, role_class, title, content, content_type FROM information WHERE 1 = 1");
-            if (clsInformationQry.strAppName != null) sb.Append(" AND app_name = :app_name");
-            if (clsInformationQry.eRoleClass != null) sb.Append(" AND role_class = :role_class");
+            if (clsInformationQry.strAppName != null)
+            {
+                sb.Append(" AND app_name = :app_name");
+            }
+            if (clsInformationQry.eRoleClass != null)
+            {
+                sb.Append(" AND role_class = :role_class");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY app_name, role_class, title").ToString());
-            if (clsInformationQry.strAppName != null) clsQuery.SetParam("app_name", clsInformationQry.strAppName);
-            if (clsInformationQry.eRoleClass != null) clsQuery.SetParam("role_class", clsInformationQry.eRoleClass);
+            if (clsInformationQry.strAppName != null)
+            {
+                clsQuery.SetParam("app_name", clsInformationQry.strAppName);
+            }
+            if (clsInformationQry.eRoleClass != null)
+            {
+                clsQuery.SetParam("role_class", clsInformationQry.eRoleClass);
+            }
             return Fill(clsListInformation, clsQuery, clsRow =>
             {
                 IHDInformation cls = new IHDInformation();

@@ -12,9 +12,15 @@ namespace DataDeal.IHDConfigAdmin
         public int GetSpecimanList(IHDSpecimanQry clsSpecimanQry, ref IHDSpecimanList clsListSpeciman)
         {
             StringBuilder sb = new StringBuilder("SELECT serial_no, speciman_code, speciman_name, input_code, dept_code FROM speciman_dict WHERE 1 = 1");
-            if (clsSpecimanQry.strDeptCode != null) sb.Append(" AND dept_code = :dept_code");
+            if (clsSpecimanQry.strDeptCode != null)
+            {
+                sb.Append(" AND dept_code = :dept_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no, speciman_code").ToString());
-            if (clsSpecimanQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsSpecimanQry.strDeptCode);
+            if (clsSpecimanQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsSpecimanQry.strDeptCode);
+            }
             return Fill(clsListSpeciman, clsQuery, clsRow =>
             {
                 LANNEVELSpeciman cls = new LANNEVELSpeciman();

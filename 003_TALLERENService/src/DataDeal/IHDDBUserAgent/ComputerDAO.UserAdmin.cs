@@ -20,15 +20,39 @@ namespace DataDeal.IHDDBUserAgent
                 return 0;
             }
             StringBuilder sb = new StringBuilder("SELECT " + COMPUTER_COLUMNS + " FROM computer WHERE valid");
-            if (clsComputerInfoQry.strComputerName != null) sb.Append(" AND computer_name = :computer_name");
-            if (clsComputerInfoQry.strIPAddress != null) sb.Append(" AND ip_address = :ip_address");
-            if (clsComputerInfoQry.strMacAddress != null) sb.Append(" AND mac_address = :mac_address");
-            if (clsComputerInfoQry.strHDID != null) sb.Append(" AND hd_id = :hd_id");
+            if (clsComputerInfoQry.strComputerName != null)
+            {
+                sb.Append(" AND computer_name = :computer_name");
+            }
+            if (clsComputerInfoQry.strIPAddress != null)
+            {
+                sb.Append(" AND ip_address = :ip_address");
+            }
+            if (clsComputerInfoQry.strMacAddress != null)
+            {
+                sb.Append(" AND mac_address = :mac_address");
+            }
+            if (clsComputerInfoQry.strHDID != null)
+            {
+                sb.Append(" AND hd_id = :hd_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY computer_id").ToString());
-            if (clsComputerInfoQry.strComputerName != null) clsQuery.SetParam("computer_name", clsComputerInfoQry.strComputerName);
-            if (clsComputerInfoQry.strIPAddress != null) clsQuery.SetParam("ip_address", clsComputerInfoQry.strIPAddress);
-            if (clsComputerInfoQry.strMacAddress != null) clsQuery.SetParam("mac_address", clsComputerInfoQry.strMacAddress);
-            if (clsComputerInfoQry.strHDID != null) clsQuery.SetParam("hd_id", clsComputerInfoQry.strHDID);
+            if (clsComputerInfoQry.strComputerName != null)
+            {
+                clsQuery.SetParam("computer_name", clsComputerInfoQry.strComputerName);
+            }
+            if (clsComputerInfoQry.strIPAddress != null)
+            {
+                clsQuery.SetParam("ip_address", clsComputerInfoQry.strIPAddress);
+            }
+            if (clsComputerInfoQry.strMacAddress != null)
+            {
+                clsQuery.SetParam("mac_address", clsComputerInfoQry.strMacAddress);
+            }
+            if (clsComputerInfoQry.strHDID != null)
+            {
+                clsQuery.SetParam("hd_id", clsComputerInfoQry.strHDID);
+            }
             System.Collections.Generic.IList<IDictionary> listRow = Select(clsQuery);
             if (listRow.Count > 0)
             {

@@ -12,11 +12,23 @@ namespace DataDeal.IHDDataView
         public int GetExamMasterItemDataList(IHDExamMasterItemDataQry clsQry, IHDExamMasterItemDataList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM exam_master_item_data WHERE 1 = 1");
-            if (clsQry.strExamNo != null) sb.Append(" AND exam_no = :exam_no");
-            if (clsQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
+            if (clsQry.strExamNo != null)
+            {
+                sb.Append(" AND exam_no = :exam_no");
+            }
+            if (clsQry.strPatientLocalID != null)
+            {
+                sb.Append(" AND patient_local_id = :patient_local_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strExamNo != null) clsQuery.SetParam("exam_no", clsQry.strExamNo);
-            if (clsQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
+            if (clsQry.strExamNo != null)
+            {
+                clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            }
+            if (clsQry.strPatientLocalID != null)
+            {
+                clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
+            }
             return Fill(clsList, clsQuery, Read);
         }
 

@@ -12,11 +12,23 @@ namespace DataDeal.IHDDataView
         public int GetExamMasterItemReportList(IHDExamMasterItemReportQry clsQry, string strReportFlagValue, IHDExamMasterItemReportList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM exam_master_item_report WHERE exam_no = :exam_no");
-            if (clsQry.lReportNo != null) sb.Append(" AND report_no = :report_no");
-            if (!string.IsNullOrEmpty(strReportFlagValue)) sb.Append(" AND data_type = :data_type");
+            if (clsQry.lReportNo != null)
+            {
+                sb.Append(" AND report_no = :report_no");
+            }
+            if (!string.IsNullOrEmpty(strReportFlagValue))
+            {
+                sb.Append(" AND data_type = :data_type");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY report_no").ToString()).SetParam("exam_no", clsQry.strExamNo);
-            if (clsQry.lReportNo != null) clsQuery.SetParam("report_no", clsQry.lReportNo);
-            if (!string.IsNullOrEmpty(strReportFlagValue)) clsQuery.SetParam("data_type", strReportFlagValue);
+            if (clsQry.lReportNo != null)
+            {
+                clsQuery.SetParam("report_no", clsQry.lReportNo);
+            }
+            if (!string.IsNullOrEmpty(strReportFlagValue))
+            {
+                clsQuery.SetParam("data_type", strReportFlagValue);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDExamMasterItemReport
             {
                 lReportNo = ReadLong(clsRow, "report_no"),

@@ -13,13 +13,31 @@ namespace DataDeal.IHDDataView
         {
             StringBuilder sb = new StringBuilder("SELECT serial_no, exam_no, exam_sub_class, exam_item, exam_item_code, patient_local_id, dicom_modality, device, scheduled_date,"
                 + " notice, exam_date_time, report_date_time, technician, reporter, verifier, report_no, result_status, costs, item_id FROM exam_master_items WHERE 1 = 1");
-            if (clsQry.strExamNo != null) sb.Append(" AND exam_no = :exam_no");
-            if (clsQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
-            if (clsQry.strItemID != null) sb.Append(" AND item_id = :item_id");
+            if (clsQry.strExamNo != null)
+            {
+                sb.Append(" AND exam_no = :exam_no");
+            }
+            if (clsQry.strPatientLocalID != null)
+            {
+                sb.Append(" AND patient_local_id = :patient_local_id");
+            }
+            if (clsQry.strItemID != null)
+            {
+                sb.Append(" AND item_id = :item_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strExamNo != null) clsQuery.SetParam("exam_no", clsQry.strExamNo);
-            if (clsQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
-            if (clsQry.strItemID != null) clsQuery.SetParam("item_id", clsQry.strItemID);
+            if (clsQry.strExamNo != null)
+            {
+                clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            }
+            if (clsQry.strPatientLocalID != null)
+            {
+                clsQuery.SetParam("patient_local_id", clsQry.strPatientLocalID);
+            }
+            if (clsQry.strItemID != null)
+            {
+                clsQuery.SetParam("item_id", clsQry.strItemID);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDExamMasterItems
             {
                 lSerialNo = ReadLong(clsRow, "serial_no"),

@@ -37,11 +37,23 @@ namespace DataDeal.IHDDiagInfo
         public int DeletePatDiagnosis(IHDPatDiagnosis clsPatDiagnosis)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM diagnosis WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (clsPatDiagnosis.eDiagnosisType != null) sb.Append(" AND diagnosis_type = :diagnosis_type");
-            if (clsPatDiagnosis.nDiagNo != null) sb.Append(" AND diag_no = :diag_no");
+            if (clsPatDiagnosis.eDiagnosisType != null)
+            {
+                sb.Append(" AND diagnosis_type = :diagnosis_type");
+            }
+            if (clsPatDiagnosis.nDiagNo != null)
+            {
+                sb.Append(" AND diag_no = :diag_no");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsPatDiagnosis.strPatientID).SetParam("visit_id", clsPatDiagnosis.nVisitID);
-            if (clsPatDiagnosis.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsPatDiagnosis.eDiagnosisType);
-            if (clsPatDiagnosis.nDiagNo != null) clsQuery.SetParam("diag_no", clsPatDiagnosis.nDiagNo);
+            if (clsPatDiagnosis.eDiagnosisType != null)
+            {
+                clsQuery.SetParam("diagnosis_type", clsPatDiagnosis.eDiagnosisType);
+            }
+            if (clsPatDiagnosis.nDiagNo != null)
+            {
+                clsQuery.SetParam("diag_no", clsPatDiagnosis.nDiagNo);
+            }
             return Execute(clsQuery);
         }
     }

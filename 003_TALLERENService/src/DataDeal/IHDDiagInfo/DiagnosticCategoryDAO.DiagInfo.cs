@@ -23,13 +23,31 @@ namespace DataDeal.IHDDiagInfo
         public int DeleteDiagnosisCategory(IHDDiagnosisCategory clsDiagnosisCategory)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM diagnostic_category WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (clsDiagnosisCategory.eDiagnosisType != null) sb.Append(" AND diagnosis_type = :diagnosis_type");
-            if (clsDiagnosisCategory.nDiagnosisNo != null) sb.Append(" AND diagnosis_no = :diagnosis_no");
-            if (clsDiagnosisCategory.strDiagnosisCode != null) sb.Append(" AND diagnosis_code = :diagnosis_code");
+            if (clsDiagnosisCategory.eDiagnosisType != null)
+            {
+                sb.Append(" AND diagnosis_type = :diagnosis_type");
+            }
+            if (clsDiagnosisCategory.nDiagnosisNo != null)
+            {
+                sb.Append(" AND diagnosis_no = :diagnosis_no");
+            }
+            if (clsDiagnosisCategory.strDiagnosisCode != null)
+            {
+                sb.Append(" AND diagnosis_code = :diagnosis_code");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsDiagnosisCategory.strPatientID).SetParam("visit_id", clsDiagnosisCategory.nVisitID);
-            if (clsDiagnosisCategory.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsDiagnosisCategory.eDiagnosisType);
-            if (clsDiagnosisCategory.nDiagnosisNo != null) clsQuery.SetParam("diagnosis_no", clsDiagnosisCategory.nDiagnosisNo);
-            if (clsDiagnosisCategory.strDiagnosisCode != null) clsQuery.SetParam("diagnosis_code", clsDiagnosisCategory.strDiagnosisCode);
+            if (clsDiagnosisCategory.eDiagnosisType != null)
+            {
+                clsQuery.SetParam("diagnosis_type", clsDiagnosisCategory.eDiagnosisType);
+            }
+            if (clsDiagnosisCategory.nDiagnosisNo != null)
+            {
+                clsQuery.SetParam("diagnosis_no", clsDiagnosisCategory.nDiagnosisNo);
+            }
+            if (clsDiagnosisCategory.strDiagnosisCode != null)
+            {
+                clsQuery.SetParam("diagnosis_code", clsDiagnosisCategory.strDiagnosisCode);
+            }
             return Execute(clsQuery);
         }
 

@@ -35,27 +35,69 @@ namespace DataDeal.IHDDiagInfo
             if (bIn)
             {
                 sb.Append("SELECT g.*, h.admission_date_time FROM diagnosis g JOIN pats_in_hospital h ON h.patient_id = g.patient_id AND h.visit_id = g.visit_id WHERE 1 = 1");
-                if (clsPatDiagnosisQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-                if (clsPatDiagnosisQry.strDeptCode != null) sb.Append(" AND h.dept_code = :dept_code");
+                if (clsPatDiagnosisQry.strWardCode != null)
+                {
+                    sb.Append(" AND h.ward_code = :ward_code");
+                }
+                if (clsPatDiagnosisQry.strDeptCode != null)
+                {
+                    sb.Append(" AND h.dept_code = :dept_code");
+                }
             }
             else
             {
                 sb.Append("SELECT g.*, v.admission_date_time FROM diagnosis g JOIN mr_on_line o ON o.patient_id = g.patient_id AND o.visit_id = g.visit_id"
                     + " LEFT JOIN pat_visit v ON v.patient_id = g.patient_id AND v.visit_id = g.visit_id WHERE 1 = 1");
-                if (clsPatDiagnosisQry.strRequestDoctorId != null) sb.Append(" AND o.request_doctor_id = :doctor");
+                if (clsPatDiagnosisQry.strRequestDoctorId != null)
+                {
+                    sb.Append(" AND o.request_doctor_id = :doctor");
+                }
             }
-            if (clsPatDiagnosisQry.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
-            if (clsPatDiagnosisQry.strPatientID != null) sb.Append(" AND g.patient_id = :patient_id");
-            if (clsPatDiagnosisQry.nVisitID != null) sb.Append(" AND g.visit_id = :visit_id");
-            if (clsPatDiagnosisQry.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
+            if (clsPatDiagnosisQry.eDiagnosisType != null)
+            {
+                sb.Append(" AND g.diagnosis_type = :diagnosis_type");
+            }
+            if (clsPatDiagnosisQry.strPatientID != null)
+            {
+                sb.Append(" AND g.patient_id = :patient_id");
+            }
+            if (clsPatDiagnosisQry.nVisitID != null)
+            {
+                sb.Append(" AND g.visit_id = :visit_id");
+            }
+            if (clsPatDiagnosisQry.nDiagnosisNo != null)
+            {
+                sb.Append(" AND g.diag_no = :diag_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY g.patient_id, g.visit_id, g.diagnosis_type, g.diag_no").ToString());
-            if (bIn && clsPatDiagnosisQry.strWardCode != null) clsQuery.SetParam("ward_code", clsPatDiagnosisQry.strWardCode);
-            if (bIn && clsPatDiagnosisQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsPatDiagnosisQry.strDeptCode);
-            if (!bIn && clsPatDiagnosisQry.strRequestDoctorId != null) clsQuery.SetParam("doctor", clsPatDiagnosisQry.strRequestDoctorId);
-            if (clsPatDiagnosisQry.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsPatDiagnosisQry.eDiagnosisType);
-            if (clsPatDiagnosisQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatDiagnosisQry.strPatientID);
-            if (clsPatDiagnosisQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatDiagnosisQry.nVisitID);
-            if (clsPatDiagnosisQry.nDiagnosisNo != null) clsQuery.SetParam("diag_no", clsPatDiagnosisQry.nDiagnosisNo);
+            if (bIn && clsPatDiagnosisQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsPatDiagnosisQry.strWardCode);
+            }
+            if (bIn && clsPatDiagnosisQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsPatDiagnosisQry.strDeptCode);
+            }
+            if (!bIn && clsPatDiagnosisQry.strRequestDoctorId != null)
+            {
+                clsQuery.SetParam("doctor", clsPatDiagnosisQry.strRequestDoctorId);
+            }
+            if (clsPatDiagnosisQry.eDiagnosisType != null)
+            {
+                clsQuery.SetParam("diagnosis_type", clsPatDiagnosisQry.eDiagnosisType);
+            }
+            if (clsPatDiagnosisQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatDiagnosisQry.strPatientID);
+            }
+            if (clsPatDiagnosisQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsPatDiagnosisQry.nVisitID);
+            }
+            if (clsPatDiagnosisQry.nDiagnosisNo != null)
+            {
+                clsQuery.SetParam("diag_no", clsPatDiagnosisQry.nDiagnosisNo);
+            }
             return Fill(clsListPatDiagnosis, clsQuery, clsRow => ReadPatDiagnosis(clsRow));
         }
     }

@@ -13,13 +13,31 @@ namespace DataDeal.IHDDiagTreatAdmin
         internal ISQLQuery PlanQuery(IHDFollowupVisitPlanQry clsFollowupVisitPlanQry)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM followup_visit_plan WHERE 1 = 1");
-            if (clsFollowupVisitPlanQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsFollowupVisitPlanQry.strPlanNo != null) sb.Append(" AND plan_no = :plan_no");
-            if (clsFollowupVisitPlanQry.strDeptCode != null) sb.Append(" AND dept_code = :dept_code");
+            if (clsFollowupVisitPlanQry.strPatientId != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsFollowupVisitPlanQry.strPlanNo != null)
+            {
+                sb.Append(" AND plan_no = :plan_no");
+            }
+            if (clsFollowupVisitPlanQry.strDeptCode != null)
+            {
+                sb.Append(" AND dept_code = :dept_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY plan_no").ToString());
-            if (clsFollowupVisitPlanQry.strPatientId != null) clsQuery.SetParam("patient_id", clsFollowupVisitPlanQry.strPatientId);
-            if (clsFollowupVisitPlanQry.strPlanNo != null) clsQuery.SetParam("plan_no", clsFollowupVisitPlanQry.strPlanNo);
-            if (clsFollowupVisitPlanQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsFollowupVisitPlanQry.strDeptCode);
+            if (clsFollowupVisitPlanQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsFollowupVisitPlanQry.strPatientId);
+            }
+            if (clsFollowupVisitPlanQry.strPlanNo != null)
+            {
+                clsQuery.SetParam("plan_no", clsFollowupVisitPlanQry.strPlanNo);
+            }
+            if (clsFollowupVisitPlanQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsFollowupVisitPlanQry.strDeptCode);
+            }
             return clsQuery;
         }
 

@@ -60,19 +60,40 @@ namespace DataDeal.IHDDiagTreatAdmin
         public int UpdateFollowupVisitPlanItem(IHDFollowupVisitPlanItem clsFollowupVisitPlanItem)
         {
             List<string> listSet = new List<string>();
-            if (clsFollowupVisitPlanItem.eFollowupVisitStatus != null) listSet.Add("followup_visit_status = :followup_visit_status");
-            if (clsFollowupVisitPlanItem.nVisitNo != null) listSet.Add("visit_no = :visit_no");
-            if (clsFollowupVisitPlanItem.dtVisitDateTime != null) listSet.Add("visit_date_time = :visit_date_time");
+            if (clsFollowupVisitPlanItem.eFollowupVisitStatus != null)
+            {
+                listSet.Add("followup_visit_status = :followup_visit_status");
+            }
+            if (clsFollowupVisitPlanItem.nVisitNo != null)
+            {
+                listSet.Add("visit_no = :visit_no");
+            }
+            if (clsFollowupVisitPlanItem.dtVisitDateTime != null)
+            {
+                listSet.Add("visit_date_time = :visit_date_time");
+            }
             if (listSet.Count == 0)
             {
                 return 0;
             }
             ISQLQuery clsQuery = Sql("UPDATE followup_visit_plan_item SET " + string.Join(", ", listSet) + " WHERE plan_no = :plan_no"
                 + (clsFollowupVisitPlanItem.nPlanItemNo != null ? " AND plan_item_no = :plan_item_no" : "")).SetParam("plan_no", clsFollowupVisitPlanItem.strPlanNo);
-            if (clsFollowupVisitPlanItem.eFollowupVisitStatus != null) clsQuery.SetParam("followup_visit_status", clsFollowupVisitPlanItem.eFollowupVisitStatus);
-            if (clsFollowupVisitPlanItem.nVisitNo != null) clsQuery.SetParam("visit_no", clsFollowupVisitPlanItem.nVisitNo);
-            if (clsFollowupVisitPlanItem.dtVisitDateTime != null) clsQuery.SetParam("visit_date_time", clsFollowupVisitPlanItem.dtVisitDateTime);
-            if (clsFollowupVisitPlanItem.nPlanItemNo != null) clsQuery.SetParam("plan_item_no", clsFollowupVisitPlanItem.nPlanItemNo);
+            if (clsFollowupVisitPlanItem.eFollowupVisitStatus != null)
+            {
+                clsQuery.SetParam("followup_visit_status", clsFollowupVisitPlanItem.eFollowupVisitStatus);
+            }
+            if (clsFollowupVisitPlanItem.nVisitNo != null)
+            {
+                clsQuery.SetParam("visit_no", clsFollowupVisitPlanItem.nVisitNo);
+            }
+            if (clsFollowupVisitPlanItem.dtVisitDateTime != null)
+            {
+                clsQuery.SetParam("visit_date_time", clsFollowupVisitPlanItem.dtVisitDateTime);
+            }
+            if (clsFollowupVisitPlanItem.nPlanItemNo != null)
+            {
+                clsQuery.SetParam("plan_item_no", clsFollowupVisitPlanItem.nPlanItemNo);
+            }
             return Execute(clsQuery);
         }
     }

@@ -14,15 +14,39 @@ namespace DataDeal.IHDDiagTreatAdmin
         public int GetOutpMRs(IHDOutpMRQry clsOutpMRQry, ref IHDOutpMRList clsListOutpMR)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM outp_mr WHERE 1 = 1");
-            if (clsOutpMRQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsOutpMRQry.nVisitNO != null) sb.Append(" AND visit_no = :visit_no");
-            if (clsOutpMRQry.dtVisitDate != null) sb.Append(" AND visit_date = :visit_date");
-            if (clsOutpMRQry.strDoctor != null) sb.Append(" AND doctor = :doctor");
+            if (clsOutpMRQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsOutpMRQry.nVisitNO != null)
+            {
+                sb.Append(" AND visit_no = :visit_no");
+            }
+            if (clsOutpMRQry.dtVisitDate != null)
+            {
+                sb.Append(" AND visit_date = :visit_date");
+            }
+            if (clsOutpMRQry.strDoctor != null)
+            {
+                sb.Append(" AND doctor = :doctor");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_date, visit_no, ordinal").ToString());
-            if (clsOutpMRQry.strPatientID != null) clsQuery.SetParam("patient_id", clsOutpMRQry.strPatientID);
-            if (clsOutpMRQry.nVisitNO != null) clsQuery.SetParam("visit_no", clsOutpMRQry.nVisitNO);
-            if (clsOutpMRQry.dtVisitDate != null) clsQuery.SetParam("visit_date", clsOutpMRQry.dtVisitDate);
-            if (clsOutpMRQry.strDoctor != null) clsQuery.SetParam("doctor", clsOutpMRQry.strDoctor);
+            if (clsOutpMRQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsOutpMRQry.strPatientID);
+            }
+            if (clsOutpMRQry.nVisitNO != null)
+            {
+                clsQuery.SetParam("visit_no", clsOutpMRQry.nVisitNO);
+            }
+            if (clsOutpMRQry.dtVisitDate != null)
+            {
+                clsQuery.SetParam("visit_date", clsOutpMRQry.dtVisitDate);
+            }
+            if (clsOutpMRQry.strDoctor != null)
+            {
+                clsQuery.SetParam("doctor", clsOutpMRQry.strDoctor);
+            }
             return Fill(clsListOutpMR, clsQuery, clsRow =>
             {
                 IHDOutpMR clsOutpMR = new IHDOutpMR();

@@ -14,13 +14,31 @@ namespace DataDeal.IHDDoctorAdmin
         {
             StringBuilder sb = new StringBuilder("SELECT s.emp_no, s.name, s.title, s.job, s.input_code, s.user_name, g.group_code"
                 + " FROM staff_dict s LEFT JOIN staff_vs_group g ON g.emp_no = s.emp_no WHERE 1 = 1");
-            if (clsStaffQryInfo.strGroupClass != null) sb.Append(" AND g.group_class = :group_class");
-            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0) sb.Append(" AND g.group_code IN (:group_codes)");
-            if (clsStaffQryInfo.strTitle != null) sb.Append(" AND s.title = :title");
+            if (clsStaffQryInfo.strGroupClass != null)
+            {
+                sb.Append(" AND g.group_class = :group_class");
+            }
+            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0)
+            {
+                sb.Append(" AND g.group_code IN (:group_codes)");
+            }
+            if (clsStaffQryInfo.strTitle != null)
+            {
+                sb.Append(" AND s.title = :title");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY s.emp_no, g.group_code").ToString());
-            if (clsStaffQryInfo.strGroupClass != null) clsQuery.SetParam("group_class", clsStaffQryInfo.strGroupClass);
-            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0) clsQuery.SetParameterList("group_codes", clsStaffQryInfo.strListGroupCode);
-            if (clsStaffQryInfo.strTitle != null) clsQuery.SetParam("title", clsStaffQryInfo.strTitle);
+            if (clsStaffQryInfo.strGroupClass != null)
+            {
+                clsQuery.SetParam("group_class", clsStaffQryInfo.strGroupClass);
+            }
+            if (clsStaffQryInfo.strListGroupCode != null && clsStaffQryInfo.strListGroupCode.Count > 0)
+            {
+                clsQuery.SetParameterList("group_codes", clsStaffQryInfo.strListGroupCode);
+            }
+            if (clsStaffQryInfo.strTitle != null)
+            {
+                clsQuery.SetParam("title", clsStaffQryInfo.strTitle);
+            }
             return Fill(clsListStaff, clsQuery, clsRow =>
             {
                 LANNEVELStaff cls = ReadStaff(clsRow);
@@ -57,14 +75,32 @@ namespace DataDeal.IHDDoctorAdmin
                 + (bDoctor ? "b.doctor" : "NULL") + " AS doctor,"
                 + " SUM(CASE WHEN b.item_class IN ('A', 'B') THEN b.costs ELSE 0 END) AS drug_cost, SUM(b.costs) AS total_cost"
                 + " FROM " + strTable + " b LEFT JOIN dept_dict d ON d.dept_code = b.ordered_by WHERE 1 = 1");
-            if (clsSearDrugScale.strDeptCode != null) sb.Append(" AND b.ordered_by = :dept_code");
-            if (clsSearDrugScale.dtStartDate != null) sb.Append(" AND " + strDate + " >= :start_date");
-            if (clsSearDrugScale.dtEndDate != null) sb.Append(" AND " + strDate + " <= :end_date");
+            if (clsSearDrugScale.strDeptCode != null)
+            {
+                sb.Append(" AND b.ordered_by = :dept_code");
+            }
+            if (clsSearDrugScale.dtStartDate != null)
+            {
+                sb.Append(" AND " + strDate + " >= :start_date");
+            }
+            if (clsSearDrugScale.dtEndDate != null)
+            {
+                sb.Append(" AND " + strDate + " <= :end_date");
+            }
             sb.Append(" GROUP BY b.ordered_by, d.dept_name, d.dept_group" + (bDoctor ? ", b.doctor" : "") + " ORDER BY 1, 4");
             ISQLQuery clsQuery = Sql(sb.ToString());
-            if (clsSearDrugScale.strDeptCode != null) clsQuery.SetParam("dept_code", clsSearDrugScale.strDeptCode);
-            if (clsSearDrugScale.dtStartDate != null) clsQuery.SetParam("start_date", clsSearDrugScale.dtStartDate);
-            if (clsSearDrugScale.dtEndDate != null) clsQuery.SetParam("end_date", clsSearDrugScale.dtEndDate);
+            if (clsSearDrugScale.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsSearDrugScale.strDeptCode);
+            }
+            if (clsSearDrugScale.dtStartDate != null)
+            {
+                clsQuery.SetParam("start_date", clsSearDrugScale.dtStartDate);
+            }
+            if (clsSearDrugScale.dtEndDate != null)
+            {
+                clsQuery.SetParam("end_date", clsSearDrugScale.dtEndDate);
+            }
             return Fill(clsListDrugScale, clsQuery, clsRow =>
             {
                 IHDDrugScale cls = new IHDDrugScale();

@@ -34,15 +34,39 @@ namespace DataDeal.IHDDoctorOrderPrice
         public int DeleteOrderCost(IHDOrderCost clsOrderCost)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM orders_costs WHERE patient_id = :patient_id");
-            if (clsOrderCost.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsOrderCost.nOrderNo != null) sb.Append(" AND order_no = :order_no");
-            if (clsOrderCost.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
-            if (clsOrderCost.nItemNo != null) sb.Append(" AND item_no = :item_no");
+            if (clsOrderCost.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsOrderCost.nOrderNo != null)
+            {
+                sb.Append(" AND order_no = :order_no");
+            }
+            if (clsOrderCost.nOrderSubNo != null)
+            {
+                sb.Append(" AND order_sub_no = :order_sub_no");
+            }
+            if (clsOrderCost.nItemNo != null)
+            {
+                sb.Append(" AND item_no = :item_no");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsOrderCost.strPatientID);
-            if (clsOrderCost.nVisitID != null) clsQuery.SetParam("visit_id", clsOrderCost.nVisitID);
-            if (clsOrderCost.nOrderNo != null) clsQuery.SetParam("order_no", clsOrderCost.nOrderNo);
-            if (clsOrderCost.nOrderSubNo != null) clsQuery.SetParam("order_sub_no", clsOrderCost.nOrderSubNo);
-            if (clsOrderCost.nItemNo != null) clsQuery.SetParam("item_no", clsOrderCost.nItemNo);
+            if (clsOrderCost.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsOrderCost.nVisitID);
+            }
+            if (clsOrderCost.nOrderNo != null)
+            {
+                clsQuery.SetParam("order_no", clsOrderCost.nOrderNo);
+            }
+            if (clsOrderCost.nOrderSubNo != null)
+            {
+                clsQuery.SetParam("order_sub_no", clsOrderCost.nOrderSubNo);
+            }
+            if (clsOrderCost.nItemNo != null)
+            {
+                clsQuery.SetParam("item_no", clsOrderCost.nItemNo);
+            }
             return Execute(clsQuery);
         }
 
@@ -74,15 +98,39 @@ namespace DataDeal.IHDDoctorOrderPrice
         public int SearchOrderCostList(IHDOrderCostQry clsOrderCostQry, ref IHDOrderCostList list)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM orders_costs WHERE patient_id = :patient_id");
-            if (clsOrderCostQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsOrderCostQry.nOrderNo != null) sb.Append(" AND order_no = :order_no");
-            if (clsOrderCostQry.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
-            if (clsOrderCostQry.nItemNo != null) sb.Append(" AND item_no = :item_no");
+            if (clsOrderCostQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsOrderCostQry.nOrderNo != null)
+            {
+                sb.Append(" AND order_no = :order_no");
+            }
+            if (clsOrderCostQry.nOrderSubNo != null)
+            {
+                sb.Append(" AND order_sub_no = :order_sub_no");
+            }
+            if (clsOrderCostQry.nItemNo != null)
+            {
+                sb.Append(" AND item_no = :item_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, order_no, order_sub_no, item_no").ToString()).SetParam("patient_id", clsOrderCostQry.strPatientID);
-            if (clsOrderCostQry.nVisitID != null) clsQuery.SetParam("visit_id", clsOrderCostQry.nVisitID);
-            if (clsOrderCostQry.nOrderNo != null) clsQuery.SetParam("order_no", clsOrderCostQry.nOrderNo);
-            if (clsOrderCostQry.nOrderSubNo != null) clsQuery.SetParam("order_sub_no", clsOrderCostQry.nOrderSubNo);
-            if (clsOrderCostQry.nItemNo != null) clsQuery.SetParam("item_no", clsOrderCostQry.nItemNo);
+            if (clsOrderCostQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsOrderCostQry.nVisitID);
+            }
+            if (clsOrderCostQry.nOrderNo != null)
+            {
+                clsQuery.SetParam("order_no", clsOrderCostQry.nOrderNo);
+            }
+            if (clsOrderCostQry.nOrderSubNo != null)
+            {
+                clsQuery.SetParam("order_sub_no", clsOrderCostQry.nOrderSubNo);
+            }
+            if (clsOrderCostQry.nItemNo != null)
+            {
+                clsQuery.SetParam("item_no", clsOrderCostQry.nItemNo);
+            }
             return Fill(list, clsQuery, clsRow => ReadOrderCost(clsRow));
         }
     }

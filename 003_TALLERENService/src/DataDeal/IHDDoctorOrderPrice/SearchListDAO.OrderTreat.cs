@@ -76,7 +76,10 @@ namespace DataDeal.IHDDoctorOrderPrice
             ISQLQuery clsQuery = Sql("SELECT d.drug_name, s.drug_spec, s.firm_id, s.units, s.quantity FROM drug_stock s JOIN drug_dict d ON d.drug_code = s.drug_code"
                 + " AND d.drug_spec = s.drug_spec WHERE d.drug_name LIKE :item_name" + (strStorage != null ? " AND s.storage = :storage" : "")
                 + " ORDER BY d.drug_name, s.drug_spec, s.firm_id").SetParam("item_name", strItemName + "%");
-            if (strStorage != null) clsQuery.SetParam("storage", strStorage);
+            if (strStorage != null)
+            {
+                clsQuery.SetParam("storage", strStorage);
+            }
             return Fill(list, clsQuery, clsRow => new IHDMedicineCost
             {
                 eClinicItemClass = eClass, strPriceItemName = ReadString(clsRow, "drug_name"), strDrugSpec = ReadString(clsRow, "drug_spec"), strFirmID = ReadString(clsRow, "firm_id"),

@@ -43,7 +43,10 @@ namespace DataDeal.IHDDoctorOrderPrice
         {
             m_clsValidate.CheckRequired(list, "clsListOrderCost");
             int nCount = 0;
-            foreach (IHDOrderCost clsOrderCost in list) nCount += InsertOrderCosts(clsOrderCost);
+            foreach (IHDOrderCost clsOrderCost in list)
+            {
+                nCount += InsertOrderCosts(clsOrderCost);
+            }
             return nCount;
         }
 

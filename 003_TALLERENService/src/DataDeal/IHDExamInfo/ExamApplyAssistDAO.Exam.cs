@@ -13,7 +13,10 @@ namespace DataDeal.IHDExamInfo
         {
             NHibernate.ISQLQuery clsQuery = Sql("SELECT * FROM exam_apply_assist WHERE exam_class = :exam_class"
                 + (clsQry.strExamSubClass != null ? " AND exam_sub_class = :exam_sub_class" : "") + " ORDER BY serial_no").SetParam("exam_class", clsQry.strExamClass);
-            if (clsQry.strExamSubClass != null) clsQuery.SetParam("exam_sub_class", clsQry.strExamSubClass);
+            if (clsQry.strExamSubClass != null)
+            {
+                clsQuery.SetParam("exam_sub_class", clsQry.strExamSubClass);
+            }
             IList<IDictionary> listRow = Select(clsQuery);
             if (listRow.Count > 0)
             {

@@ -102,7 +102,10 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamAppointStatusList(IHDExamNoList clsListExamNo, IHDExamResultStatusInfoList clsList)
         {
-            if (clsListExamNo.Count == 0) return 0;
+            if (clsListExamNo.Count == 0)
+            {
+                return 0;
+            }
             ISQLQuery clsQuery = Sql("SELECT exam_no, result_status FROM exam_appoints WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
             clsQuery.SetParameterList("exam_nos", clsListExamNo);
             return Fill(clsList, clsQuery, clsRow => new IHDExamResultStatusInfo { strExamNo = ReadString(clsRow, "exam_no"), eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status") });
@@ -115,17 +118,47 @@ namespace DataDeal.IHDExamInfo
         {
             StringBuilder sb = new StringBuilder("SELECT m.exam_no, m.patient_id, m.name, m.exam_class, m.exam_sub_class, chr(m.result_status) AS status, m.scheduled_date"
                 + " FROM exam_master m LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id WHERE 1 = 1");
-            if (clsQry.strWardCode != null) sb.Append(" AND p.ward_code = :ward_code");
-            if (clsQry.strstrDoctorName != null) sb.Append(" AND m.req_physician = :doctor");
-            if (clsQry.dtStartDate != null) sb.Append(" AND m.scheduled_date >= :start_date");
-            if (clsQry.dtEndDate != null) sb.Append(" AND m.scheduled_date <= :end_date");
-            if (!string.IsNullOrEmpty(clsQry.strPatientSource)) sb.Append(" AND m.patient_source = ascii(:patient_source)");
+            if (clsQry.strWardCode != null)
+            {
+                sb.Append(" AND p.ward_code = :ward_code");
+            }
+            if (clsQry.strstrDoctorName != null)
+            {
+                sb.Append(" AND m.req_physician = :doctor");
+            }
+            if (clsQry.dtStartDate != null)
+            {
+                sb.Append(" AND m.scheduled_date >= :start_date");
+            }
+            if (clsQry.dtEndDate != null)
+            {
+                sb.Append(" AND m.scheduled_date <= :end_date");
+            }
+            if (!string.IsNullOrEmpty(clsQry.strPatientSource))
+            {
+                sb.Append(" AND m.patient_source = ascii(:patient_source)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.scheduled_date, m.exam_no").ToString());
-            if (clsQry.strWardCode != null) clsQuery.SetParam("ward_code", clsQry.strWardCode);
-            if (clsQry.strstrDoctorName != null) clsQuery.SetParam("doctor", clsQry.strstrDoctorName);
-            if (clsQry.dtStartDate != null) clsQuery.SetParam("start_date", clsQry.dtStartDate);
-            if (clsQry.dtEndDate != null) clsQuery.SetParam("end_date", clsQry.dtEndDate);
-            if (!string.IsNullOrEmpty(clsQry.strPatientSource)) clsQuery.SetParam("patient_source", clsQry.strPatientSource);
+            if (clsQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsQry.strWardCode);
+            }
+            if (clsQry.strstrDoctorName != null)
+            {
+                clsQuery.SetParam("doctor", clsQry.strstrDoctorName);
+            }
+            if (clsQry.dtStartDate != null)
+            {
+                clsQuery.SetParam("start_date", clsQry.dtStartDate);
+            }
+            if (clsQry.dtEndDate != null)
+            {
+                clsQuery.SetParam("end_date", clsQry.dtEndDate);
+            }
+            if (!string.IsNullOrEmpty(clsQry.strPatientSource))
+            {
+                clsQuery.SetParam("patient_source", clsQry.strPatientSource);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDMessageInfo
             {
                 strExamNo = ReadString(clsRow, "exam_no"),

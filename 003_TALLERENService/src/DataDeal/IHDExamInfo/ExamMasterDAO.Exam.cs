@@ -118,7 +118,10 @@ namespace DataDeal.IHDExamInfo
             List<string> listSet = new List<string>();
             foreach (string strColumn in COLUMNS.Split(','))
             {
-                if (strColumn.Trim() != "exam_no") listSet.Add(strColumn.Trim() + " = :" + strColumn.Trim());
+                if (strColumn.Trim() != "exam_no")
+                {
+                    listSet.Add(strColumn.Trim() + " = :" + strColumn.Trim());
+                }
             }
             return Execute(Bind(Sql("UPDATE exam_master SET " + string.Join(", ", listSet) + " WHERE exam_no = :exam_no"), clsPatExamMaster));
         }
@@ -137,7 +140,10 @@ namespace DataDeal.IHDExamInfo
         /// </summary>
         public int GetExamResultStatusList(IHDExamNoList clsListExamNo, IHDExamResultStatusInfoList clsListExamResultStatusInfo)
         {
-            if (clsListExamNo.Count == 0) return 0;
+            if (clsListExamNo.Count == 0)
+            {
+                return 0;
+            }
             ISQLQuery clsQuery = Sql("SELECT exam_no, result_status FROM exam_master WHERE exam_no IN (:exam_nos) ORDER BY exam_no");
             clsQuery.SetParameterList("exam_nos", clsListExamNo);
             return Fill(clsListExamResultStatusInfo, clsQuery, clsRow => new IHDExamResultStatusInfo { strExamNo = ReadString(clsRow, "exam_no"), eResultStatus = ReadEnum<IHDEnumResultStatus>(clsRow, "result_status") });

@@ -48,11 +48,23 @@ namespace DataDeal.IHDExamInfo
         public int DeletePatExamMasterItems(IHDExamMasterItemQry clsItemQry)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM exam_master_items WHERE exam_no = :exam_no");
-            if (clsItemQry.strItemID != null) sb.Append(" AND item_id = :item_id");
-            if (clsItemQry.strPatientLocalID != null) sb.Append(" AND patient_local_id = :patient_local_id");
+            if (clsItemQry.strItemID != null)
+            {
+                sb.Append(" AND item_id = :item_id");
+            }
+            if (clsItemQry.strPatientLocalID != null)
+            {
+                sb.Append(" AND patient_local_id = :patient_local_id");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("exam_no", clsItemQry.strExamNo);
-            if (clsItemQry.strItemID != null) clsQuery.SetParam("item_id", clsItemQry.strItemID);
-            if (clsItemQry.strPatientLocalID != null) clsQuery.SetParam("patient_local_id", clsItemQry.strPatientLocalID);
+            if (clsItemQry.strItemID != null)
+            {
+                clsQuery.SetParam("item_id", clsItemQry.strItemID);
+            }
+            if (clsItemQry.strPatientLocalID != null)
+            {
+                clsQuery.SetParam("patient_local_id", clsItemQry.strPatientLocalID);
+            }
             return Execute(clsQuery);
         }
     }

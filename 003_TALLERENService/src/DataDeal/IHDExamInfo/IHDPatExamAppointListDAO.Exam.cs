@@ -43,23 +43,71 @@ namespace DataDeal.IHDExamInfo
             bool bStatus = !bAppoints && clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0;
             StringBuilder sb = new StringBuilder("SELECT " + strSelect + " FROM " + (bAppoints ? "exam_appoints" : "exam_master") + " m"
                 + " LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id LEFT JOIN dept_dict d ON d.dept_code = p.dept_code WHERE 1 = 1");
-            if (clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
-            if (clsQry.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0) sb.Append(" AND m.req_dept IN (:req_depts)");
-            if (clsQry.dtScheduledDateTimeFrom != null) sb.Append(" AND m.scheduled_date >= :scheduled_from");
-            if (clsQry.dtScheduledDateTimeTo != null) sb.Append(" AND m.scheduled_date <= :scheduled_to");
-            if (bStatus) sb.Append(" AND m.result_status IN (:states)");
-            if (clsQry.strWardCode != null) sb.Append(" AND p.ward_code = :ward_code");
-            if (clsQry.strDeptCode != null) sb.Append(" AND p.dept_code = :dept_code");
+            if (clsQry.nVisitID != null)
+            {
+                sb.Append(" AND m.visit_id = :visit_id");
+            }
+            if (clsQry.strPatientID != null)
+            {
+                sb.Append(" AND m.patient_id = :patient_id");
+            }
+            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0)
+            {
+                sb.Append(" AND m.req_dept IN (:req_depts)");
+            }
+            if (clsQry.dtScheduledDateTimeFrom != null)
+            {
+                sb.Append(" AND m.scheduled_date >= :scheduled_from");
+            }
+            if (clsQry.dtScheduledDateTimeTo != null)
+            {
+                sb.Append(" AND m.scheduled_date <= :scheduled_to");
+            }
+            if (bStatus)
+            {
+                sb.Append(" AND m.result_status IN (:states)");
+            }
+            if (clsQry.strWardCode != null)
+            {
+                sb.Append(" AND p.ward_code = :ward_code");
+            }
+            if (clsQry.strDeptCode != null)
+            {
+                sb.Append(" AND p.dept_code = :dept_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
-            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
-            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0) clsQuery.SetParameterList("req_depts", clsQry.strListReqDept);
-            if (clsQry.dtScheduledDateTimeFrom != null) clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
-            if (clsQry.dtScheduledDateTimeTo != null) clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
-            if (bStatus) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
-            if (clsQry.strWardCode != null) clsQuery.SetParam("ward_code", clsQry.strWardCode);
-            if (clsQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsQry.strDeptCode);
+            if (clsQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            }
+            if (clsQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            }
+            if (clsQry.strListReqDept != null && clsQry.strListReqDept.Count > 0)
+            {
+                clsQuery.SetParameterList("req_depts", clsQry.strListReqDept);
+            }
+            if (clsQry.dtScheduledDateTimeFrom != null)
+            {
+                clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
+            }
+            if (clsQry.dtScheduledDateTimeTo != null)
+            {
+                clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
+            }
+            if (bStatus)
+            {
+                clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsQry.strWardCode);
+            }
+            if (clsQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsQry.strDeptCode);
+            }
             return clsQuery;
         }
 

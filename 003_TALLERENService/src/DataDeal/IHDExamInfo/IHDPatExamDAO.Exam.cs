@@ -34,25 +34,79 @@ namespace DataDeal.IHDExamInfo
             StringBuilder sb = new StringBuilder("SELECT m.*, d.dept_name, p.bed_no, r.dept_name AS req_dept_dict_name FROM exam_master m"
                 + " LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id LEFT JOIN dept_dict d ON d.dept_code = p.dept_code"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept WHERE 1 = 1");
-            if (clsQry.strPerformedBy != null) sb.Append(" AND m.performed_by = :performed_by");
-            if (clsQry.dtReqDateTimeFrom != null) sb.Append(" AND m.req_date_time >= :req_from");
-            if (clsQry.dtReqDateTimeTo != null) sb.Append(" AND m.req_date_time <= :req_to");
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) sb.Append(" AND m.result_status IN (:states)");
-            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0) sb.Append(" AND m.charge_indicator IN (:charge_indicators)");
-            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0) sb.Append(" AND m.patient_source IN (:sources)");
-            if (clsQry.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (clsQry.strExamNO != null) sb.Append(" AND m.exam_no = :exam_no");
-            if (clsQry.strName != null) sb.Append(" AND m.name = :name");
+            if (clsQry.strPerformedBy != null)
+            {
+                sb.Append(" AND m.performed_by = :performed_by");
+            }
+            if (clsQry.dtReqDateTimeFrom != null)
+            {
+                sb.Append(" AND m.req_date_time >= :req_from");
+            }
+            if (clsQry.dtReqDateTimeTo != null)
+            {
+                sb.Append(" AND m.req_date_time <= :req_to");
+            }
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0)
+            {
+                sb.Append(" AND m.result_status IN (:states)");
+            }
+            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0)
+            {
+                sb.Append(" AND m.charge_indicator IN (:charge_indicators)");
+            }
+            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0)
+            {
+                sb.Append(" AND m.patient_source IN (:sources)");
+            }
+            if (clsQry.strPatientID != null)
+            {
+                sb.Append(" AND m.patient_id = :patient_id");
+            }
+            if (clsQry.strExamNO != null)
+            {
+                sb.Append(" AND m.exam_no = :exam_no");
+            }
+            if (clsQry.strName != null)
+            {
+                sb.Append(" AND m.name = :name");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.exam_no").ToString());
-            if (clsQry.strPerformedBy != null) clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
-            if (clsQry.dtReqDateTimeFrom != null) clsQuery.SetParam("req_from", clsQry.dtReqDateTimeFrom);
-            if (clsQry.dtReqDateTimeTo != null) clsQuery.SetParam("req_to", clsQry.dtReqDateTimeTo);
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
-            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0) clsQuery.SetParameterList("charge_indicators", clsQry.eListChargeIndicator.ConvertAll(eValue => (int)eValue));
-            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0) clsQuery.SetParameterList("sources", clsQry.eListPatientSource.ConvertAll(eValue => (int)eValue));
-            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
-            if (clsQry.strExamNO != null) clsQuery.SetParam("exam_no", clsQry.strExamNO);
-            if (clsQry.strName != null) clsQuery.SetParam("name", clsQry.strName);
+            if (clsQry.strPerformedBy != null)
+            {
+                clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
+            }
+            if (clsQry.dtReqDateTimeFrom != null)
+            {
+                clsQuery.SetParam("req_from", clsQry.dtReqDateTimeFrom);
+            }
+            if (clsQry.dtReqDateTimeTo != null)
+            {
+                clsQuery.SetParam("req_to", clsQry.dtReqDateTimeTo);
+            }
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.eListChargeIndicator != null && clsQry.eListChargeIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("charge_indicators", clsQry.eListChargeIndicator.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.eListPatientSource != null && clsQry.eListPatientSource.Count > 0)
+            {
+                clsQuery.SetParameterList("sources", clsQry.eListPatientSource.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            }
+            if (clsQry.strExamNO != null)
+            {
+                clsQuery.SetParam("exam_no", clsQry.strExamNO);
+            }
+            if (clsQry.strName != null)
+            {
+                clsQuery.SetParam("name", clsQry.strName);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDExamOrder
             {
                 strPatientID = ReadString(clsRow, "patient_id"),
@@ -99,27 +153,87 @@ namespace DataDeal.IHDExamInfo
                 + " FROM exam_master m JOIN exam_master_items i ON i.exam_no = m.exam_no"
                 + " LEFT JOIN pats_in_hospital p ON p.patient_id = m.patient_id AND p.visit_id = m.visit_id LEFT JOIN dept_dict d ON d.dept_code = p.dept_code"
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept WHERE 1 = 1");
-            if (clsQry.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (clsQry.strExamNO != null) sb.Append(" AND m.exam_no = :exam_no");
-            if (clsQry.strName != null) sb.Append(" AND m.name = :name");
-            if (clsQry.strPerformedBy != null) sb.Append(" AND m.performed_by = :performed_by");
-            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0) sb.Append(" AND m.exam_class IN (:exam_classes)");
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) sb.Append(" AND i.result_status IN (:states)");
-            if (clsQry.dtScheduledDateTimeFrom != null) sb.Append(" AND i.scheduled_date >= :scheduled_from");
-            if (clsQry.dtScheduledDateTimeTo != null) sb.Append(" AND i.scheduled_date <= :scheduled_to");
-            if (clsQry.dtExamDateTimeFrom != null) sb.Append(" AND i.exam_date_time >= :exam_from");
-            if (clsQry.dtExamDateTimeTo != null) sb.Append(" AND i.exam_date_time <= :exam_to");
+            if (clsQry.strPatientID != null)
+            {
+                sb.Append(" AND m.patient_id = :patient_id");
+            }
+            if (clsQry.strExamNO != null)
+            {
+                sb.Append(" AND m.exam_no = :exam_no");
+            }
+            if (clsQry.strName != null)
+            {
+                sb.Append(" AND m.name = :name");
+            }
+            if (clsQry.strPerformedBy != null)
+            {
+                sb.Append(" AND m.performed_by = :performed_by");
+            }
+            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0)
+            {
+                sb.Append(" AND m.exam_class IN (:exam_classes)");
+            }
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0)
+            {
+                sb.Append(" AND i.result_status IN (:states)");
+            }
+            if (clsQry.dtScheduledDateTimeFrom != null)
+            {
+                sb.Append(" AND i.scheduled_date >= :scheduled_from");
+            }
+            if (clsQry.dtScheduledDateTimeTo != null)
+            {
+                sb.Append(" AND i.scheduled_date <= :scheduled_to");
+            }
+            if (clsQry.dtExamDateTimeFrom != null)
+            {
+                sb.Append(" AND i.exam_date_time >= :exam_from");
+            }
+            if (clsQry.dtExamDateTimeTo != null)
+            {
+                sb.Append(" AND i.exam_date_time <= :exam_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.exam_no, i.serial_no").ToString());
-            if (clsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsQry.strPatientID);
-            if (clsQry.strExamNO != null) clsQuery.SetParam("exam_no", clsQry.strExamNO);
-            if (clsQry.strName != null) clsQuery.SetParam("name", clsQry.strName);
-            if (clsQry.strPerformedBy != null) clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
-            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0) clsQuery.SetParameterList("exam_classes", clsQry.strListExamClass);
-            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0) clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
-            if (clsQry.dtScheduledDateTimeFrom != null) clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
-            if (clsQry.dtScheduledDateTimeTo != null) clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
-            if (clsQry.dtExamDateTimeFrom != null) clsQuery.SetParam("exam_from", clsQry.dtExamDateTimeFrom);
-            if (clsQry.dtExamDateTimeTo != null) clsQuery.SetParam("exam_to", clsQry.dtExamDateTimeTo);
+            if (clsQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsQry.strPatientID);
+            }
+            if (clsQry.strExamNO != null)
+            {
+                clsQuery.SetParam("exam_no", clsQry.strExamNO);
+            }
+            if (clsQry.strName != null)
+            {
+                clsQuery.SetParam("name", clsQry.strName);
+            }
+            if (clsQry.strPerformedBy != null)
+            {
+                clsQuery.SetParam("performed_by", clsQry.strPerformedBy);
+            }
+            if (clsQry.strListExamClass != null && clsQry.strListExamClass.Count > 0)
+            {
+                clsQuery.SetParameterList("exam_classes", clsQry.strListExamClass);
+            }
+            if (clsQry.eListResultStatus != null && clsQry.eListResultStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("states", clsQry.eListResultStatus.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.dtScheduledDateTimeFrom != null)
+            {
+                clsQuery.SetParam("scheduled_from", clsQry.dtScheduledDateTimeFrom);
+            }
+            if (clsQry.dtScheduledDateTimeTo != null)
+            {
+                clsQuery.SetParam("scheduled_to", clsQry.dtScheduledDateTimeTo);
+            }
+            if (clsQry.dtExamDateTimeFrom != null)
+            {
+                clsQuery.SetParam("exam_from", clsQry.dtExamDateTimeFrom);
+            }
+            if (clsQry.dtExamDateTimeTo != null)
+            {
+                clsQuery.SetParam("exam_to", clsQry.dtExamDateTimeTo);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDExamAppoint
             {
                 strPatientID = ReadString(clsRow, "patient_id"),
@@ -178,15 +292,39 @@ namespace DataDeal.IHDExamInfo
                 + " LEFT JOIN dept_dict r ON r.dept_code = m.req_dept LEFT JOIN dept_dict p ON p.dept_code = m.performed_by WHERE m.patient_id = :patient_id");
             bool bOut = clsQry.eQryType == IHDEnumQryType.OUT_PATIENT;
             bool bIn = clsQry.eQryType == IHDEnumQryType.IN_PATIENT;
-            if (bOut && clsQry.dtVisitDate != null) sb.Append(" AND CAST(m.visit_date AS date) = CAST(:visit_date AS date)");
-            if (bOut && clsQry.nVisitNo != null) sb.Append(" AND m.visit_no = :visit_no");
-            if (bIn && clsQry.nVisitID != null) sb.Append(" AND m.visit_id = :visit_id");
-            if (!string.IsNullOrEmpty(clsQry.strExamNo)) sb.Append(" AND m.exam_no = :exam_no");
+            if (bOut && clsQry.dtVisitDate != null)
+            {
+                sb.Append(" AND CAST(m.visit_date AS date) = CAST(:visit_date AS date)");
+            }
+            if (bOut && clsQry.nVisitNo != null)
+            {
+                sb.Append(" AND m.visit_no = :visit_no");
+            }
+            if (bIn && clsQry.nVisitID != null)
+            {
+                sb.Append(" AND m.visit_id = :visit_id");
+            }
+            if (!string.IsNullOrEmpty(clsQry.strExamNo))
+            {
+                sb.Append(" AND m.exam_no = :exam_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.req_date_time, m.exam_no").ToString()).SetParam("patient_id", clsQry.strPatID);
-            if (bOut && clsQry.dtVisitDate != null) clsQuery.SetParam("visit_date", clsQry.dtVisitDate);
-            if (bOut && clsQry.nVisitNo != null) clsQuery.SetParam("visit_no", clsQry.nVisitNo);
-            if (bIn && clsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsQry.nVisitID);
-            if (!string.IsNullOrEmpty(clsQry.strExamNo)) clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            if (bOut && clsQry.dtVisitDate != null)
+            {
+                clsQuery.SetParam("visit_date", clsQry.dtVisitDate);
+            }
+            if (bOut && clsQry.nVisitNo != null)
+            {
+                clsQuery.SetParam("visit_no", clsQry.nVisitNo);
+            }
+            if (bIn && clsQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsQry.nVisitID);
+            }
+            if (!string.IsNullOrEmpty(clsQry.strExamNo))
+            {
+                clsQuery.SetParam("exam_no", clsQry.strExamNo);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDPatExam
             {
                 strName = ReadString(clsRow, "name"),
@@ -246,7 +384,10 @@ namespace DataDeal.IHDExamInfo
             bool bFlag = !string.IsNullOrEmpty(strReportFlagValue);
             ISQLQuery clsQuery = Sql("SELECT * FROM exam_master_item_data WHERE exam_no = :exam_no"
                 + (bFlag ? " AND (data_type IS NULL OR data_type <> :data_type)" : "") + " ORDER BY serial_no").SetParam("exam_no", strExamNo);
-            if (bFlag) clsQuery.SetParam("data_type", strReportFlagValue);
+            if (bFlag)
+            {
+                clsQuery.SetParam("data_type", strReportFlagValue);
+            }
             return Fill(clsList, clsQuery, DataDeal.IHDDataView.ExamMasterItemDataDAO.Read);
         }
 

@@ -14,9 +14,15 @@ namespace DataDeal.IHDInHosPrescInfo
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM doct_drug_presc_master WHERE patient_id = :patient_id");
             bool bVisit = nListVisitId != null && nListVisitId.Count > 0;
-            if (bVisit) sb.Append(" AND visit_id IN (:visit_ids)");
+            if (bVisit)
+            {
+                sb.Append(" AND visit_id IN (:visit_ids)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY presc_date, presc_no").ToString()).SetParam("patient_id", strPatientId);
-            if (bVisit) clsQuery.SetParameterList("visit_ids", nListVisitId);
+            if (bVisit)
+            {
+                clsQuery.SetParameterList("visit_ids", nListVisitId);
+            }
             clsList.Clear();
             IHDInHosPrescList listPresc = new IHDInHosPrescList();
             int nCount = Fill(listPresc, clsQuery, clsRow => new IHDInHosPresc

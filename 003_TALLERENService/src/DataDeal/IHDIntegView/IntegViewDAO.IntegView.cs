@@ -17,7 +17,10 @@ namespace DataDeal.IHDIntegView
             bool bVisit = !string.IsNullOrEmpty(visitID);
             ISQLQuery clsQuery = Sql("SELECT * FROM exam_master WHERE patient_id = :patient_id" + (bVisit ? " AND visit_id = :visit_id" : "")
                 + " ORDER BY exam_date_time, exam_no").SetParam("patient_id", strPatientID);
-            if (bVisit) clsQuery.SetParam("visit_id", Convert.ToInt32(visitID));
+            if (bVisit)
+            {
+                clsQuery.SetParam("visit_id", Convert.ToInt32(visitID));
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 ExamInfo clsExamInfo = new ExamInfo();
@@ -46,7 +49,10 @@ namespace DataDeal.IHDIntegView
             bool bVisit = !string.IsNullOrEmpty(visitID);
             ISQLQuery clsQuery = Sql("SELECT * FROM lab_test_master WHERE patient_id = :patient_id" + (bVisit ? " AND visit_id = :visit_id" : "")
                 + " ORDER BY requested_date_time, test_no").SetParam("patient_id", strPatientID);
-            if (bVisit) clsQuery.SetParam("visit_id", Convert.ToInt32(visitID));
+            if (bVisit)
+            {
+                clsQuery.SetParam("visit_id", Convert.ToInt32(visitID));
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 LabTestInfo clsLabTestInfo = new LabTestInfo();
@@ -68,25 +74,79 @@ namespace DataDeal.IHDIntegView
         {
             bool bCodes = clsActIndexQry.ActCodes != null && clsActIndexQry.ActCodes.Length > 0;
             StringBuilder sb = new StringBuilder("SELECT * FROM act_index WHERE 1 = 1");
-            if (bCodes) sb.Append(" AND act_code IN (:act_codes)");
-            if (clsActIndexQry.ActTime != null) sb.Append(" AND act_time >= :act_time");
-            if (clsActIndexQry.ActEndTime != null) sb.Append(" AND act_time <= :act_end_time");
-            if (clsActIndexQry.HospitalCode != null) sb.Append(" AND hospital_code = :hospital_code");
-            if (clsActIndexQry.HospitalCodeNotInclude != null) sb.Append(" AND hospital_code <> :hospital_code_not_include");
-            if (clsActIndexQry.PatLocalID != null) sb.Append(" AND pat_local_id = :pat_local_id");
-            if (clsActIndexQry.PatID != null) sb.Append(" AND pat_id = :pat_id");
-            if (clsActIndexQry.VisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsActIndexQry.VisitDate != null) sb.Append(" AND visit_date_time = :visit_date");
+            if (bCodes)
+            {
+                sb.Append(" AND act_code IN (:act_codes)");
+            }
+            if (clsActIndexQry.ActTime != null)
+            {
+                sb.Append(" AND act_time >= :act_time");
+            }
+            if (clsActIndexQry.ActEndTime != null)
+            {
+                sb.Append(" AND act_time <= :act_end_time");
+            }
+            if (clsActIndexQry.HospitalCode != null)
+            {
+                sb.Append(" AND hospital_code = :hospital_code");
+            }
+            if (clsActIndexQry.HospitalCodeNotInclude != null)
+            {
+                sb.Append(" AND hospital_code <> :hospital_code_not_include");
+            }
+            if (clsActIndexQry.PatLocalID != null)
+            {
+                sb.Append(" AND pat_local_id = :pat_local_id");
+            }
+            if (clsActIndexQry.PatID != null)
+            {
+                sb.Append(" AND pat_id = :pat_id");
+            }
+            if (clsActIndexQry.VisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsActIndexQry.VisitDate != null)
+            {
+                sb.Append(" AND visit_date_time = :visit_date");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY act_time, serial_no").ToString());
-            if (bCodes) clsQuery.SetParameterList("act_codes", clsActIndexQry.ActCodes);
-            if (clsActIndexQry.ActTime != null) clsQuery.SetParam("act_time", clsActIndexQry.ActTime);
-            if (clsActIndexQry.ActEndTime != null) clsQuery.SetParam("act_end_time", clsActIndexQry.ActEndTime);
-            if (clsActIndexQry.HospitalCode != null) clsQuery.SetParam("hospital_code", clsActIndexQry.HospitalCode);
-            if (clsActIndexQry.HospitalCodeNotInclude != null) clsQuery.SetParam("hospital_code_not_include", clsActIndexQry.HospitalCodeNotInclude);
-            if (clsActIndexQry.PatLocalID != null) clsQuery.SetParam("pat_local_id", clsActIndexQry.PatLocalID);
-            if (clsActIndexQry.PatID != null) clsQuery.SetParam("pat_id", clsActIndexQry.PatID);
-            if (clsActIndexQry.VisitID != null) clsQuery.SetParam("visit_id", clsActIndexQry.VisitID);
-            if (clsActIndexQry.VisitDate != null) clsQuery.SetParam("visit_date", clsActIndexQry.VisitDate);
+            if (bCodes)
+            {
+                clsQuery.SetParameterList("act_codes", clsActIndexQry.ActCodes);
+            }
+            if (clsActIndexQry.ActTime != null)
+            {
+                clsQuery.SetParam("act_time", clsActIndexQry.ActTime);
+            }
+            if (clsActIndexQry.ActEndTime != null)
+            {
+                clsQuery.SetParam("act_end_time", clsActIndexQry.ActEndTime);
+            }
+            if (clsActIndexQry.HospitalCode != null)
+            {
+                clsQuery.SetParam("hospital_code", clsActIndexQry.HospitalCode);
+            }
+            if (clsActIndexQry.HospitalCodeNotInclude != null)
+            {
+                clsQuery.SetParam("hospital_code_not_include", clsActIndexQry.HospitalCodeNotInclude);
+            }
+            if (clsActIndexQry.PatLocalID != null)
+            {
+                clsQuery.SetParam("pat_local_id", clsActIndexQry.PatLocalID);
+            }
+            if (clsActIndexQry.PatID != null)
+            {
+                clsQuery.SetParam("pat_id", clsActIndexQry.PatID);
+            }
+            if (clsActIndexQry.VisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsActIndexQry.VisitID);
+            }
+            if (clsActIndexQry.VisitDate != null)
+            {
+                clsQuery.SetParam("visit_date", clsActIndexQry.VisitDate);
+            }
             ActIndexList clsFound = new ActIndexList();
             int nCount = Fill(clsFound, clsQuery, clsRow =>
             {
@@ -131,13 +191,31 @@ namespace DataDeal.IHDIntegView
         {
             bool bCodes = clsADTLogQry.ActionCodes != null && clsADTLogQry.ActionCodes.Length > 0;
             StringBuilder sb = new StringBuilder("SELECT visit_id, log_date_time, chr(action) AS action_code FROM adt_log WHERE 1 = 1");
-            if (clsADTLogQry.PatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsADTLogQry.VisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (bCodes) sb.Append(" AND chr(action) IN (:action_codes)");
+            if (clsADTLogQry.PatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsADTLogQry.VisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (bCodes)
+            {
+                sb.Append(" AND chr(action) IN (:action_codes)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY log_date_time").ToString());
-            if (clsADTLogQry.PatientID != null) clsQuery.SetParam("patient_id", clsADTLogQry.PatientID);
-            if (clsADTLogQry.VisitID != null) clsQuery.SetParam("visit_id", clsADTLogQry.VisitID);
-            if (bCodes) clsQuery.SetParameterList("action_codes", clsADTLogQry.ActionCodes);
+            if (clsADTLogQry.PatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsADTLogQry.PatientID);
+            }
+            if (clsADTLogQry.VisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsADTLogQry.VisitID);
+            }
+            if (bCodes)
+            {
+                clsQuery.SetParameterList("action_codes", clsADTLogQry.ActionCodes);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 ADTLog clsADTLog = new ADTLog();

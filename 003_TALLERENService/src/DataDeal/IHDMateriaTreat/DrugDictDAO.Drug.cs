@@ -14,15 +14,39 @@ namespace DataDeal.IHDMateriaTreat
         public int GetDrugDict(IHDDrugDictQry clsDrugDictQry, ref IHDDrugDictList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_dict WHERE 1 = 1");
-            if (clsDrugDictQry.strDrugCode != null) sb.Append(" AND drug_code = :drug_code");
-            if (clsDrugDictQry.strDrugSpec != null) sb.Append(" AND drug_spec = :drug_spec");
-            if (clsDrugDictQry.nDrugIndicator != null) sb.Append(" AND drug_indicator = :drug_indicator");
-            if (clsDrugDictQry.strDrugName != null) sb.Append(" AND drug_name LIKE '%' || :drug_name || '%'");
+            if (clsDrugDictQry.strDrugCode != null)
+            {
+                sb.Append(" AND drug_code = :drug_code");
+            }
+            if (clsDrugDictQry.strDrugSpec != null)
+            {
+                sb.Append(" AND drug_spec = :drug_spec");
+            }
+            if (clsDrugDictQry.nDrugIndicator != null)
+            {
+                sb.Append(" AND drug_indicator = :drug_indicator");
+            }
+            if (clsDrugDictQry.strDrugName != null)
+            {
+                sb.Append(" AND drug_name LIKE '%' || :drug_name || '%'");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY drug_code, drug_spec").ToString());
-            if (clsDrugDictQry.strDrugCode != null) clsQuery.SetParam("drug_code", clsDrugDictQry.strDrugCode);
-            if (clsDrugDictQry.strDrugSpec != null) clsQuery.SetParam("drug_spec", clsDrugDictQry.strDrugSpec);
-            if (clsDrugDictQry.nDrugIndicator != null) clsQuery.SetParam("drug_indicator", clsDrugDictQry.nDrugIndicator);
-            if (clsDrugDictQry.strDrugName != null) clsQuery.SetParam("drug_name", clsDrugDictQry.strDrugName);
+            if (clsDrugDictQry.strDrugCode != null)
+            {
+                clsQuery.SetParam("drug_code", clsDrugDictQry.strDrugCode);
+            }
+            if (clsDrugDictQry.strDrugSpec != null)
+            {
+                clsQuery.SetParam("drug_spec", clsDrugDictQry.strDrugSpec);
+            }
+            if (clsDrugDictQry.nDrugIndicator != null)
+            {
+                clsQuery.SetParam("drug_indicator", clsDrugDictQry.nDrugIndicator);
+            }
+            if (clsDrugDictQry.strDrugName != null)
+            {
+                clsQuery.SetParam("drug_name", clsDrugDictQry.strDrugName);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDDrugDict
             {
                 strDrugCode = ReadString(clsRow, "drug_code"), strDrugName = ReadString(clsRow, "drug_name"), strDrugSpec = ReadString(clsRow, "drug_spec"), strUnits = ReadString(clsRow, "units"),

@@ -43,19 +43,55 @@ namespace DataDeal.IHDMateriaTreat
         private ISQLQuery StockQuery(string strSelect, IHDDrugStockQry clsDrugStockQry, bool bStorageList, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + " FROM drug_stock s LEFT JOIN drug_dict d ON d.drug_code = s.drug_code AND d.drug_spec = s.drug_spec WHERE 1 = 1");
-            if (clsDrugStockQry.strStorage != null) sb.Append(" AND s.storage = :storage");
-            if (bStorageList && clsDrugStockQry.strListStorage != null && clsDrugStockQry.strListStorage.Count > 0) sb.Append(" AND s.storage IN (:storages)");
-            if (clsDrugStockQry.strDrugCode != null) sb.Append(" AND s.drug_code = :drug_code");
-            if (clsDrugStockQry.nSupplyIndicator != null) sb.Append(" AND s.supply_indicator = :supply_indicator");
-            if (clsDrugStockQry.strDrugSpecAndFirmID != null) sb.Append(" AND s.drug_spec || s.firm_id = :spec_firm");
-            if (clsDrugStockQry.strListDrugCode != null && clsDrugStockQry.strListDrugCode.Count > 0) sb.Append(" AND s.drug_code IN (:drug_codes)");
+            if (clsDrugStockQry.strStorage != null)
+            {
+                sb.Append(" AND s.storage = :storage");
+            }
+            if (bStorageList && clsDrugStockQry.strListStorage != null && clsDrugStockQry.strListStorage.Count > 0)
+            {
+                sb.Append(" AND s.storage IN (:storages)");
+            }
+            if (clsDrugStockQry.strDrugCode != null)
+            {
+                sb.Append(" AND s.drug_code = :drug_code");
+            }
+            if (clsDrugStockQry.nSupplyIndicator != null)
+            {
+                sb.Append(" AND s.supply_indicator = :supply_indicator");
+            }
+            if (clsDrugStockQry.strDrugSpecAndFirmID != null)
+            {
+                sb.Append(" AND s.drug_spec || s.firm_id = :spec_firm");
+            }
+            if (clsDrugStockQry.strListDrugCode != null && clsDrugStockQry.strListDrugCode.Count > 0)
+            {
+                sb.Append(" AND s.drug_code IN (:drug_codes)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsDrugStockQry.strStorage != null) clsQuery.SetParam("storage", clsDrugStockQry.strStorage);
-            if (bStorageList && clsDrugStockQry.strListStorage != null && clsDrugStockQry.strListStorage.Count > 0) clsQuery.SetParameterList("storages", clsDrugStockQry.strListStorage);
-            if (clsDrugStockQry.strDrugCode != null) clsQuery.SetParam("drug_code", clsDrugStockQry.strDrugCode);
-            if (clsDrugStockQry.nSupplyIndicator != null) clsQuery.SetParam("supply_indicator", clsDrugStockQry.nSupplyIndicator);
-            if (clsDrugStockQry.strDrugSpecAndFirmID != null) clsQuery.SetParam("spec_firm", clsDrugStockQry.strDrugSpecAndFirmID);
-            if (clsDrugStockQry.strListDrugCode != null && clsDrugStockQry.strListDrugCode.Count > 0) clsQuery.SetParameterList("drug_codes", clsDrugStockQry.strListDrugCode);
+            if (clsDrugStockQry.strStorage != null)
+            {
+                clsQuery.SetParam("storage", clsDrugStockQry.strStorage);
+            }
+            if (bStorageList && clsDrugStockQry.strListStorage != null && clsDrugStockQry.strListStorage.Count > 0)
+            {
+                clsQuery.SetParameterList("storages", clsDrugStockQry.strListStorage);
+            }
+            if (clsDrugStockQry.strDrugCode != null)
+            {
+                clsQuery.SetParam("drug_code", clsDrugStockQry.strDrugCode);
+            }
+            if (clsDrugStockQry.nSupplyIndicator != null)
+            {
+                clsQuery.SetParam("supply_indicator", clsDrugStockQry.nSupplyIndicator);
+            }
+            if (clsDrugStockQry.strDrugSpecAndFirmID != null)
+            {
+                clsQuery.SetParam("spec_firm", clsDrugStockQry.strDrugSpecAndFirmID);
+            }
+            if (clsDrugStockQry.strListDrugCode != null && clsDrugStockQry.strListDrugCode.Count > 0)
+            {
+                clsQuery.SetParameterList("drug_codes", clsDrugStockQry.strListDrugCode);
+            }
             return clsQuery;
         }
 

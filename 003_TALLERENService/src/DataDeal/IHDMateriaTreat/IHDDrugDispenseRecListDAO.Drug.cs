@@ -13,14 +13,35 @@ namespace DataDeal.IHDMateriaTreat
         public int SearchDrugDispenseRec(IHDDrugDispenseQry clsDrugDispenseQry, ref IHDDrugDispenseRecList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_dispense_rec WHERE 1 = 1");
-            if (clsDrugDispenseQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsDrugDispenseQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsDrugDispenseQry.nOrderNo != null) sb.Append(" AND order_no = :order_no");
-            if (clsDrugDispenseQry.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
-            if (clsDrugDispenseQry.dtDispenseDateStart != null) sb.Append(" AND dispensary_datetime >= :start");
-            if (clsDrugDispenseQry.dtDispenseDateStop != null) sb.Append(" AND dispensary_datetime <= :stop");
+            if (clsDrugDispenseQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsDrugDispenseQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsDrugDispenseQry.nOrderNo != null)
+            {
+                sb.Append(" AND order_no = :order_no");
+            }
+            if (clsDrugDispenseQry.nOrderSubNo != null)
+            {
+                sb.Append(" AND order_sub_no = :order_sub_no");
+            }
+            if (clsDrugDispenseQry.dtDispenseDateStart != null)
+            {
+                sb.Append(" AND dispensary_datetime >= :start");
+            }
+            if (clsDrugDispenseQry.dtDispenseDateStop != null)
+            {
+                sb.Append(" AND dispensary_datetime <= :stop");
+            }
             List<string> listPIDVID = new List<string>();
-            if (clsDrugDispenseQry.strListPIDVID != null) listPIDVID.AddRange(clsDrugDispenseQry.strListPIDVID);
+            if (clsDrugDispenseQry.strListPIDVID != null)
+            {
+                listPIDVID.AddRange(clsDrugDispenseQry.strListPIDVID);
+            }
             if (clsDrugDispenseQry.clsListPIDVID != null)
             {
                 foreach (IHDPIDVID clsPIDVID in clsDrugDispenseQry.clsListPIDVID)
@@ -28,15 +49,39 @@ namespace DataDeal.IHDMateriaTreat
                     listPIDVID.Add(clsPIDVID.strPatientID + "|" + clsPIDVID.nVisitID);
                 }
             }
-            if (listPIDVID.Count > 0) sb.Append(" AND patient_id || '|' || visit_id IN (:pidvid)");
+            if (listPIDVID.Count > 0)
+            {
+                sb.Append(" AND patient_id || '|' || visit_id IN (:pidvid)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY dispensary_datetime, patient_id, visit_id, order_no, order_sub_no").ToString());
-            if (clsDrugDispenseQry.strPatientID != null) clsQuery.SetParam("patient_id", clsDrugDispenseQry.strPatientID);
-            if (clsDrugDispenseQry.nVisitID != null) clsQuery.SetParam("visit_id", clsDrugDispenseQry.nVisitID);
-            if (clsDrugDispenseQry.nOrderNo != null) clsQuery.SetParam("order_no", clsDrugDispenseQry.nOrderNo);
-            if (clsDrugDispenseQry.nOrderSubNo != null) clsQuery.SetParam("order_sub_no", clsDrugDispenseQry.nOrderSubNo);
-            if (clsDrugDispenseQry.dtDispenseDateStart != null) clsQuery.SetParam("start", clsDrugDispenseQry.dtDispenseDateStart);
-            if (clsDrugDispenseQry.dtDispenseDateStop != null) clsQuery.SetParam("stop", clsDrugDispenseQry.dtDispenseDateStop);
-            if (listPIDVID.Count > 0) clsQuery.SetParameterList("pidvid", listPIDVID);
+            if (clsDrugDispenseQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsDrugDispenseQry.strPatientID);
+            }
+            if (clsDrugDispenseQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsDrugDispenseQry.nVisitID);
+            }
+            if (clsDrugDispenseQry.nOrderNo != null)
+            {
+                clsQuery.SetParam("order_no", clsDrugDispenseQry.nOrderNo);
+            }
+            if (clsDrugDispenseQry.nOrderSubNo != null)
+            {
+                clsQuery.SetParam("order_sub_no", clsDrugDispenseQry.nOrderSubNo);
+            }
+            if (clsDrugDispenseQry.dtDispenseDateStart != null)
+            {
+                clsQuery.SetParam("start", clsDrugDispenseQry.dtDispenseDateStart);
+            }
+            if (clsDrugDispenseQry.dtDispenseDateStop != null)
+            {
+                clsQuery.SetParam("stop", clsDrugDispenseQry.dtDispenseDateStop);
+            }
+            if (listPIDVID.Count > 0)
+            {
+                clsQuery.SetParameterList("pidvid", listPIDVID);
+            }
             return Fill(clsList, clsQuery, clsRow => DrugDispenseRecDAO.ReadDispenseRec(clsRow));
         }
     }

@@ -17,10 +17,16 @@ namespace DataDeal.IHDMateriaTreat
                 + " LEFT JOIN price_list p ON p.item_class = 'A' AND p.item_code = s.drug_code AND p.item_spec = s.package_spec || s.firm_id"
                 + " AND p.units = s.package_units AND p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)"
                 + " WHERE s.drug_code = :drug_code");
-            if (clsDrugInfoQry.strStorage != null) sb.Append(" AND s.storage = :storage");
+            if (clsDrugInfoQry.strStorage != null)
+            {
+                sb.Append(" AND s.storage = :storage");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" GROUP BY s.drug_spec, s.firm_id, s.units, s.package_spec, s.package_units, s.package_amount, dp.dept_name,"
                 + " p.item_spec, p.price, d.drug_spec, d.units ORDER BY s.package_spec, s.firm_id").ToString()).SetParam("drug_code", clsDrugInfoQry.strDrugCode);
-            if (clsDrugInfoQry.strStorage != null) clsQuery.SetParam("storage", clsDrugInfoQry.strStorage);
+            if (clsDrugInfoQry.strStorage != null)
+            {
+                clsQuery.SetParam("storage", clsDrugInfoQry.strStorage);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDDrugMixedInfo
             {
                 strPriceDrugSpec = ReadString(clsRow, "price_spec"), strFirmID = ReadString(clsRow, "firm_id"), strUnits = ReadString(clsRow, "units"), dRetailPrice = ReadDouble(clsRow, "price"),

@@ -13,11 +13,23 @@ namespace DataDeal.IHDMateriaTreat
         {
             StringBuilder sb = new StringBuilder("SELECT s.*, " + DrugStockDAO.DICT_COLUMNS + " FROM drug_stock s"
                 + " LEFT JOIN drug_dict d ON d.drug_code = s.drug_code AND d.drug_spec = s.drug_spec WHERE s.expire_date IS NOT NULL");
-            if (clsDrugStockExpQry.strStorage != null) sb.Append(" AND s.storage = :storage");
-            if (clsDrugStockExpQry.strDrugCode != null) sb.Append(" AND s.drug_code = :drug_code");
+            if (clsDrugStockExpQry.strStorage != null)
+            {
+                sb.Append(" AND s.storage = :storage");
+            }
+            if (clsDrugStockExpQry.strDrugCode != null)
+            {
+                sb.Append(" AND s.drug_code = :drug_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY s.expire_date, s.drug_code").ToString());
-            if (clsDrugStockExpQry.strStorage != null) clsQuery.SetParam("storage", clsDrugStockExpQry.strStorage);
-            if (clsDrugStockExpQry.strDrugCode != null) clsQuery.SetParam("drug_code", clsDrugStockExpQry.strDrugCode);
+            if (clsDrugStockExpQry.strStorage != null)
+            {
+                clsQuery.SetParam("storage", clsDrugStockExpQry.strStorage);
+            }
+            if (clsDrugStockExpQry.strDrugCode != null)
+            {
+                clsQuery.SetParam("drug_code", clsDrugStockExpQry.strDrugCode);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 LANNEVELDrugStockExpInfo clsDrugStockExpInfo = DrugStockDAO.ReadStock(clsRow, new LANNEVELDrugStockExpInfo());

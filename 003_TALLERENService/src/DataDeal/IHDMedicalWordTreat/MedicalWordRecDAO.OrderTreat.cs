@@ -79,15 +79,39 @@ namespace DataDeal.IHDMedicalWordTreat
         public int GetMedicalWordRecList(IHDMedicalWordRecQry clsMedicalWordRecQry, ref IHDMedicalWordRecList list)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM medical_word_rec WHERE patient_id = :patient_id");
-            if (clsMedicalWordRecQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsMedicalWordRecQry.strTitle != null) sb.Append(" AND medical_title = :medical_title");
-            if (clsMedicalWordRecQry.nRecNo != null) sb.Append(" AND rec_no = :rec_no");
-            if (clsMedicalWordRecQry.dtRec != null) sb.Append(" AND CAST(rec_date AS date) = CAST(:rec_date AS date)");
+            if (clsMedicalWordRecQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsMedicalWordRecQry.strTitle != null)
+            {
+                sb.Append(" AND medical_title = :medical_title");
+            }
+            if (clsMedicalWordRecQry.nRecNo != null)
+            {
+                sb.Append(" AND rec_no = :rec_no");
+            }
+            if (clsMedicalWordRecQry.dtRec != null)
+            {
+                sb.Append(" AND CAST(rec_date AS date) = CAST(:rec_date AS date)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY visit_id, rec_no").ToString()).SetParam("patient_id", clsMedicalWordRecQry.strPatientID);
-            if (clsMedicalWordRecQry.nVisitID != null) clsQuery.SetParam("visit_id", clsMedicalWordRecQry.nVisitID);
-            if (clsMedicalWordRecQry.strTitle != null) clsQuery.SetParam("medical_title", clsMedicalWordRecQry.strTitle);
-            if (clsMedicalWordRecQry.nRecNo != null) clsQuery.SetParam("rec_no", clsMedicalWordRecQry.nRecNo);
-            if (clsMedicalWordRecQry.dtRec != null) clsQuery.SetParam("rec_date", clsMedicalWordRecQry.dtRec);
+            if (clsMedicalWordRecQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsMedicalWordRecQry.nVisitID);
+            }
+            if (clsMedicalWordRecQry.strTitle != null)
+            {
+                clsQuery.SetParam("medical_title", clsMedicalWordRecQry.strTitle);
+            }
+            if (clsMedicalWordRecQry.nRecNo != null)
+            {
+                clsQuery.SetParam("rec_no", clsMedicalWordRecQry.nRecNo);
+            }
+            if (clsMedicalWordRecQry.dtRec != null)
+            {
+                clsQuery.SetParam("rec_date", clsMedicalWordRecQry.dtRec);
+            }
             return Fill(list, clsQuery, clsRow => ReadMedicalWordRec(clsRow));
         }
 

@@ -104,15 +104,39 @@ namespace DataDeal.IHDNurseTreat
         public int SearchCriticalNurseRecordSheet(IHDCriticalNurseRecordSheetQry clsCriticalNurseRecordSheetQry, ref IHDCriticalNurseRecordSheetList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM critical_nurserecord_sheet WHERE 1 = 1");
-            if (clsCriticalNurseRecordSheetQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsCriticalNurseRecordSheetQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsCriticalNurseRecordSheetQry.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
-            if (clsCriticalNurseRecordSheetQry.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
+            if (clsCriticalNurseRecordSheetQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsCriticalNurseRecordSheetQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsCriticalNurseRecordSheetQry.dtStartTime != null)
+            {
+                sb.Append(" AND record_time >= :dt_start");
+            }
+            if (clsCriticalNurseRecordSheetQry.dtEndTime != null)
+            {
+                sb.Append(" AND record_time <= :dt_end");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
-            if (clsCriticalNurseRecordSheetQry.strPatientID != null) clsQuery.SetParam("patient_id", clsCriticalNurseRecordSheetQry.strPatientID);
-            if (clsCriticalNurseRecordSheetQry.nVisitID != null) clsQuery.SetParam("visit_id", clsCriticalNurseRecordSheetQry.nVisitID);
-            if (clsCriticalNurseRecordSheetQry.dtStartTime != null) clsQuery.SetParam("dt_start", clsCriticalNurseRecordSheetQry.dtStartTime);
-            if (clsCriticalNurseRecordSheetQry.dtEndTime != null) clsQuery.SetParam("dt_end", clsCriticalNurseRecordSheetQry.dtEndTime);
+            if (clsCriticalNurseRecordSheetQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsCriticalNurseRecordSheetQry.strPatientID);
+            }
+            if (clsCriticalNurseRecordSheetQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsCriticalNurseRecordSheetQry.nVisitID);
+            }
+            if (clsCriticalNurseRecordSheetQry.dtStartTime != null)
+            {
+                clsQuery.SetParam("dt_start", clsCriticalNurseRecordSheetQry.dtStartTime);
+            }
+            if (clsCriticalNurseRecordSheetQry.dtEndTime != null)
+            {
+                clsQuery.SetParam("dt_end", clsCriticalNurseRecordSheetQry.dtEndTime);
+            }
             return Fill(clsList, clsQuery, ReadCriticalNurseRecord);
         }
     }

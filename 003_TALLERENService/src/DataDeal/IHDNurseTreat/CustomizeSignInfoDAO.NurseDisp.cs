@@ -15,13 +15,25 @@ namespace DataDeal.IHDNurseTreat
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM customize_sign_info WHERE patient_id = :patient_id"
                 + " AND recoding_date >= :dt_from AND recoding_date <= :dt_to");
-            if (nVisitId != null) sb.Append(" AND visit_id = :visit_id");
+            if (nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
             bool bItems = listItemName != null && listItemName.Count > 0;
-            if (bItems) sb.Append(" AND vital_signs IN (:items)");
+            if (bItems)
+            {
+                sb.Append(" AND vital_signs IN (:items)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString())
                 .SetParam("patient_id", strPatientId).SetParam("dt_from", dtFrom).SetParam("dt_to", dtTo);
-            if (nVisitId != null) clsQuery.SetParam("visit_id", nVisitId);
-            if (bItems) clsQuery.SetParameterList("items", listItemName);
+            if (nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitId);
+            }
+            if (bItems)
+            {
+                clsQuery.SetParameterList("items", listItemName);
+            }
             return Fill(clsList, clsQuery, VitalSignsRecDAO.ReadVitalSignsRec);
         }
     }

@@ -79,15 +79,39 @@ namespace DataDeal.IHDNurseTreat
         public int SearchIllPatientNurseRecordPlan(IHDIllPatientNurseRecordPlanQry clsIllPatientNurseRecordPlanQry, ref IHDIllPatientNurseRecordPlanList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM illpatient_nurserecord_plan WHERE 1 = 1");
-            if (clsIllPatientNurseRecordPlanQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsIllPatientNurseRecordPlanQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsIllPatientNurseRecordPlanQry.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
-            if (clsIllPatientNurseRecordPlanQry.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
+            if (clsIllPatientNurseRecordPlanQry.strPatientId != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsIllPatientNurseRecordPlanQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsIllPatientNurseRecordPlanQry.dtStartTime != null)
+            {
+                sb.Append(" AND record_time >= :dt_start");
+            }
+            if (clsIllPatientNurseRecordPlanQry.dtEndTime != null)
+            {
+                sb.Append(" AND record_time <= :dt_end");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
-            if (clsIllPatientNurseRecordPlanQry.strPatientId != null) clsQuery.SetParam("patient_id", clsIllPatientNurseRecordPlanQry.strPatientId);
-            if (clsIllPatientNurseRecordPlanQry.nVisitId != null) clsQuery.SetParam("visit_id", clsIllPatientNurseRecordPlanQry.nVisitId);
-            if (clsIllPatientNurseRecordPlanQry.dtStartTime != null) clsQuery.SetParam("dt_start", clsIllPatientNurseRecordPlanQry.dtStartTime);
-            if (clsIllPatientNurseRecordPlanQry.dtEndTime != null) clsQuery.SetParam("dt_end", clsIllPatientNurseRecordPlanQry.dtEndTime);
+            if (clsIllPatientNurseRecordPlanQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsIllPatientNurseRecordPlanQry.strPatientId);
+            }
+            if (clsIllPatientNurseRecordPlanQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsIllPatientNurseRecordPlanQry.nVisitId);
+            }
+            if (clsIllPatientNurseRecordPlanQry.dtStartTime != null)
+            {
+                clsQuery.SetParam("dt_start", clsIllPatientNurseRecordPlanQry.dtStartTime);
+            }
+            if (clsIllPatientNurseRecordPlanQry.dtEndTime != null)
+            {
+                clsQuery.SetParam("dt_end", clsIllPatientNurseRecordPlanQry.dtEndTime);
+            }
             return Fill(clsList, clsQuery, ReadIllPatientNurseRecordPlan);
         }
 

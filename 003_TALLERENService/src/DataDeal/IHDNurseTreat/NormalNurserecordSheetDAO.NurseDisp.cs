@@ -84,18 +84,51 @@ namespace DataDeal.IHDNurseTreat
         public int SearchNormalNurseRecordSheet(IHDNormalNurseRecordSheetQry clsNormalNurseRecordSheetQry, ref IHDNormalNurseRecordSheetList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM normal_nurserecord_sheet WHERE 1 = 1");
-            if (clsNormalNurseRecordSheetQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsNormalNurseRecordSheetQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsNormalNurseRecordSheetQry.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
-            if (clsNormalNurseRecordSheetQry.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
-            if (clsNormalNurseRecordSheetQry.nPrintIndicator != null) sb.Append(" AND print_indicator = :print_indicator");
-            if (clsNormalNurseRecordSheetQry.bContinue == true) sb.Append(" AND (print_indicator IS NULL OR print_indicator = 0)");
+            if (clsNormalNurseRecordSheetQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsNormalNurseRecordSheetQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsNormalNurseRecordSheetQry.dtStartTime != null)
+            {
+                sb.Append(" AND record_time >= :dt_start");
+            }
+            if (clsNormalNurseRecordSheetQry.dtEndTime != null)
+            {
+                sb.Append(" AND record_time <= :dt_end");
+            }
+            if (clsNormalNurseRecordSheetQry.nPrintIndicator != null)
+            {
+                sb.Append(" AND print_indicator = :print_indicator");
+            }
+            if (clsNormalNurseRecordSheetQry.bContinue == true)
+            {
+                sb.Append(" AND (print_indicator IS NULL OR print_indicator = 0)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
-            if (clsNormalNurseRecordSheetQry.strPatientID != null) clsQuery.SetParam("patient_id", clsNormalNurseRecordSheetQry.strPatientID);
-            if (clsNormalNurseRecordSheetQry.nVisitId != null) clsQuery.SetParam("visit_id", clsNormalNurseRecordSheetQry.nVisitId);
-            if (clsNormalNurseRecordSheetQry.dtStartTime != null) clsQuery.SetParam("dt_start", clsNormalNurseRecordSheetQry.dtStartTime);
-            if (clsNormalNurseRecordSheetQry.dtEndTime != null) clsQuery.SetParam("dt_end", clsNormalNurseRecordSheetQry.dtEndTime);
-            if (clsNormalNurseRecordSheetQry.nPrintIndicator != null) clsQuery.SetParam("print_indicator", clsNormalNurseRecordSheetQry.nPrintIndicator);
+            if (clsNormalNurseRecordSheetQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsNormalNurseRecordSheetQry.strPatientID);
+            }
+            if (clsNormalNurseRecordSheetQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsNormalNurseRecordSheetQry.nVisitId);
+            }
+            if (clsNormalNurseRecordSheetQry.dtStartTime != null)
+            {
+                clsQuery.SetParam("dt_start", clsNormalNurseRecordSheetQry.dtStartTime);
+            }
+            if (clsNormalNurseRecordSheetQry.dtEndTime != null)
+            {
+                clsQuery.SetParam("dt_end", clsNormalNurseRecordSheetQry.dtEndTime);
+            }
+            if (clsNormalNurseRecordSheetQry.nPrintIndicator != null)
+            {
+                clsQuery.SetParam("print_indicator", clsNormalNurseRecordSheetQry.nPrintIndicator);
+            }
             return Fill(clsList, clsQuery, ReadNormalNurseRecordSheet);
         }
     }

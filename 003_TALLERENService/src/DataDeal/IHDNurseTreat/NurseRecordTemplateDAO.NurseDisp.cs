@@ -66,9 +66,15 @@ namespace DataDeal.IHDNurseTreat
         public int GetNurseRecordTemplateList(string strDeptCode, int nShareLevel, ref IHDNurseRecordTemplateList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM nurse_record_template WHERE share_lever = :share_lever");
-            if (strDeptCode != null) sb.Append(" AND create_dept = :create_dept");
+            if (strDeptCode != null)
+            {
+                sb.Append(" AND create_dept = :create_dept");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY template_name, seiral_no").ToString()).SetParam("share_lever", nShareLevel);
-            if (strDeptCode != null) clsQuery.SetParam("create_dept", strDeptCode);
+            if (strDeptCode != null)
+            {
+                clsQuery.SetParam("create_dept", strDeptCode);
+            }
             return Fill(clsList, clsQuery, ReadNurseRecordTemplate);
         }
     }

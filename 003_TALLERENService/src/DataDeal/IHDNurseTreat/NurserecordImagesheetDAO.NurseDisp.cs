@@ -46,12 +46,30 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         internal static void AppendConditions(StringBuilder sb, IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry)
         {
-            if (clsNurseRecordImageSheetQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsNurseRecordImageSheetQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsNurseRecordImageSheetQry.eNurseRecordType != null) sb.Append(" AND nurse_record_type = :nurse_record_type");
-            if (clsNurseRecordImageSheetQry.nStartPageNo != null) sb.Append(" AND start_page_no = :start_page_no");
-            if (clsNurseRecordImageSheetQry.dtDate != null) sb.Append(" AND date = :date");
-            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0) sb.Append(" AND page_no IN (:page_nos)");
+            if (clsNurseRecordImageSheetQry.strPatientId != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsNurseRecordImageSheetQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsNurseRecordImageSheetQry.eNurseRecordType != null)
+            {
+                sb.Append(" AND nurse_record_type = :nurse_record_type");
+            }
+            if (clsNurseRecordImageSheetQry.nStartPageNo != null)
+            {
+                sb.Append(" AND start_page_no = :start_page_no");
+            }
+            if (clsNurseRecordImageSheetQry.dtDate != null)
+            {
+                sb.Append(" AND date = :date");
+            }
+            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0)
+            {
+                sb.Append(" AND page_no IN (:page_nos)");
+            }
         }
 
         /// <summary>
@@ -59,12 +77,30 @@ namespace DataDeal.IHDNurseTreat
         /// </summary>
         internal static void SetConditions(ISQLQuery clsQuery, IHDNurseRecordImageSheetQry clsNurseRecordImageSheetQry)
         {
-            if (clsNurseRecordImageSheetQry.strPatientId != null) clsQuery.SetParam("patient_id", clsNurseRecordImageSheetQry.strPatientId);
-            if (clsNurseRecordImageSheetQry.nVisitId != null) clsQuery.SetParam("visit_id", clsNurseRecordImageSheetQry.nVisitId);
-            if (clsNurseRecordImageSheetQry.eNurseRecordType != null) clsQuery.SetParam("nurse_record_type", clsNurseRecordImageSheetQry.eNurseRecordType);
-            if (clsNurseRecordImageSheetQry.nStartPageNo != null) clsQuery.SetParam("start_page_no", clsNurseRecordImageSheetQry.nStartPageNo);
-            if (clsNurseRecordImageSheetQry.dtDate != null) clsQuery.SetParam("date", clsNurseRecordImageSheetQry.dtDate);
-            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0) clsQuery.SetParameterList("page_nos", clsNurseRecordImageSheetQry.lstPageNo);
+            if (clsNurseRecordImageSheetQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsNurseRecordImageSheetQry.strPatientId);
+            }
+            if (clsNurseRecordImageSheetQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsNurseRecordImageSheetQry.nVisitId);
+            }
+            if (clsNurseRecordImageSheetQry.eNurseRecordType != null)
+            {
+                clsQuery.SetParam("nurse_record_type", clsNurseRecordImageSheetQry.eNurseRecordType);
+            }
+            if (clsNurseRecordImageSheetQry.nStartPageNo != null)
+            {
+                clsQuery.SetParam("start_page_no", clsNurseRecordImageSheetQry.nStartPageNo);
+            }
+            if (clsNurseRecordImageSheetQry.dtDate != null)
+            {
+                clsQuery.SetParam("date", clsNurseRecordImageSheetQry.dtDate);
+            }
+            if (clsNurseRecordImageSheetQry.lstPageNo != null && clsNurseRecordImageSheetQry.lstPageNo.Count > 0)
+            {
+                clsQuery.SetParameterList("page_nos", clsNurseRecordImageSheetQry.lstPageNo);
+            }
         }
 
         /// <summary>

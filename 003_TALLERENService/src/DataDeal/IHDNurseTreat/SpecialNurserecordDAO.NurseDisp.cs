@@ -97,15 +97,39 @@ namespace DataDeal.IHDNurseTreat
         public int SearchSpecialNurseRecord(IHDSpecialNurseRecordQry clsSpecialNurseRecordQry, ref IHDSpecialNurseRecordList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM special_nurserecord WHERE 1 = 1");
-            if (clsSpecialNurseRecordQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsSpecialNurseRecordQry.nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsSpecialNurseRecordQry.dtStartTime != null) sb.Append(" AND record_time >= :dt_start");
-            if (clsSpecialNurseRecordQry.dtEndTime != null) sb.Append(" AND record_time <= :dt_end");
+            if (clsSpecialNurseRecordQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsSpecialNurseRecordQry.nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsSpecialNurseRecordQry.dtStartTime != null)
+            {
+                sb.Append(" AND record_time >= :dt_start");
+            }
+            if (clsSpecialNurseRecordQry.dtEndTime != null)
+            {
+                sb.Append(" AND record_time <= :dt_end");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY record_time, serial_no").ToString());
-            if (clsSpecialNurseRecordQry.strPatientID != null) clsQuery.SetParam("patient_id", clsSpecialNurseRecordQry.strPatientID);
-            if (clsSpecialNurseRecordQry.nVisitId != null) clsQuery.SetParam("visit_id", clsSpecialNurseRecordQry.nVisitId);
-            if (clsSpecialNurseRecordQry.dtStartTime != null) clsQuery.SetParam("dt_start", clsSpecialNurseRecordQry.dtStartTime);
-            if (clsSpecialNurseRecordQry.dtEndTime != null) clsQuery.SetParam("dt_end", clsSpecialNurseRecordQry.dtEndTime);
+            if (clsSpecialNurseRecordQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsSpecialNurseRecordQry.strPatientID);
+            }
+            if (clsSpecialNurseRecordQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsSpecialNurseRecordQry.nVisitId);
+            }
+            if (clsSpecialNurseRecordQry.dtStartTime != null)
+            {
+                clsQuery.SetParam("dt_start", clsSpecialNurseRecordQry.dtStartTime);
+            }
+            if (clsSpecialNurseRecordQry.dtEndTime != null)
+            {
+                clsQuery.SetParam("dt_end", clsSpecialNurseRecordQry.dtEndTime);
+            }
             return Fill(clsList, clsQuery, ReadSpecialNurseRecord);
         }
 

@@ -12,17 +12,47 @@ namespace DataDeal.IHDNurseTreat
         public int GetPatVitalSignsRecList(IHDVitalSignsQry clsVitalSignsQry, ref IHDVitalSignsRecList clsListVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM vital_signs_rec WHERE 1 = 1");
-            if (clsVitalSignsQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsVitalSignsQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsVitalSignsQry.dtRecodingDate != null) sb.Append(" AND recoding_date = :recoding_date");
-            if (clsVitalSignsQry.dtTimePoint != null) sb.Append(" AND time_point = :time_point");
-            if (clsVitalSignsQry.strVitalSigns != null) sb.Append(" AND vital_signs = :vital_signs");
+            if (clsVitalSignsQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsVitalSignsQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsVitalSignsQry.dtRecodingDate != null)
+            {
+                sb.Append(" AND recoding_date = :recoding_date");
+            }
+            if (clsVitalSignsQry.dtTimePoint != null)
+            {
+                sb.Append(" AND time_point = :time_point");
+            }
+            if (clsVitalSignsQry.strVitalSigns != null)
+            {
+                sb.Append(" AND vital_signs = :vital_signs");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY time_point").ToString());
-            if (clsVitalSignsQry.strPatientID != null) clsQuery.SetParam("patient_id", clsVitalSignsQry.strPatientID);
-            if (clsVitalSignsQry.nVisitID != null) clsQuery.SetParam("visit_id", clsVitalSignsQry.nVisitID);
-            if (clsVitalSignsQry.dtRecodingDate != null) clsQuery.SetParam("recoding_date", clsVitalSignsQry.dtRecodingDate);
-            if (clsVitalSignsQry.dtTimePoint != null) clsQuery.SetParam("time_point", clsVitalSignsQry.dtTimePoint);
-            if (clsVitalSignsQry.strVitalSigns != null) clsQuery.SetParam("vital_signs", clsVitalSignsQry.strVitalSigns);
+            if (clsVitalSignsQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsVitalSignsQry.strPatientID);
+            }
+            if (clsVitalSignsQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsVitalSignsQry.nVisitID);
+            }
+            if (clsVitalSignsQry.dtRecodingDate != null)
+            {
+                clsQuery.SetParam("recoding_date", clsVitalSignsQry.dtRecodingDate);
+            }
+            if (clsVitalSignsQry.dtTimePoint != null)
+            {
+                clsQuery.SetParam("time_point", clsVitalSignsQry.dtTimePoint);
+            }
+            if (clsVitalSignsQry.strVitalSigns != null)
+            {
+                clsQuery.SetParam("vital_signs", clsVitalSignsQry.strVitalSigns);
+            }
             return Fill(clsListVitalSignsRec, clsQuery, ReadVitalSignsRec);
         }
 

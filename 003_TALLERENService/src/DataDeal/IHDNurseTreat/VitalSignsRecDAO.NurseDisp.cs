@@ -31,15 +31,39 @@ namespace DataDeal.IHDNurseTreat
         public int DeletePatVitalSignsRec(IHDVitalSignsRec clsVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM vital_signs_rec WHERE patient_id = :patient_id");
-            if (clsVitalSignsRec.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsVitalSignsRec.dtRecodingDate != null) sb.Append(" AND recoding_date = :recoding_date");
-            if (clsVitalSignsRec.dtTimePoint != null) sb.Append(" AND time_point = :time_point");
-            if (clsVitalSignsRec.strVitalSigns != null) sb.Append(" AND vital_signs = :vital_signs");
+            if (clsVitalSignsRec.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsVitalSignsRec.dtRecodingDate != null)
+            {
+                sb.Append(" AND recoding_date = :recoding_date");
+            }
+            if (clsVitalSignsRec.dtTimePoint != null)
+            {
+                sb.Append(" AND time_point = :time_point");
+            }
+            if (clsVitalSignsRec.strVitalSigns != null)
+            {
+                sb.Append(" AND vital_signs = :vital_signs");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsVitalSignsRec.strPatientID);
-            if (clsVitalSignsRec.nVisitID != null) clsQuery.SetParam("visit_id", clsVitalSignsRec.nVisitID);
-            if (clsVitalSignsRec.dtRecodingDate != null) clsQuery.SetParam("recoding_date", clsVitalSignsRec.dtRecodingDate);
-            if (clsVitalSignsRec.dtTimePoint != null) clsQuery.SetParam("time_point", clsVitalSignsRec.dtTimePoint);
-            if (clsVitalSignsRec.strVitalSigns != null) clsQuery.SetParam("vital_signs", clsVitalSignsRec.strVitalSigns);
+            if (clsVitalSignsRec.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsVitalSignsRec.nVisitID);
+            }
+            if (clsVitalSignsRec.dtRecodingDate != null)
+            {
+                clsQuery.SetParam("recoding_date", clsVitalSignsRec.dtRecodingDate);
+            }
+            if (clsVitalSignsRec.dtTimePoint != null)
+            {
+                clsQuery.SetParam("time_point", clsVitalSignsRec.dtTimePoint);
+            }
+            if (clsVitalSignsRec.strVitalSigns != null)
+            {
+                clsQuery.SetParam("vital_signs", clsVitalSignsRec.strVitalSigns);
+            }
             return Execute(clsQuery);
         }
 
@@ -79,16 +103,28 @@ namespace DataDeal.IHDNurseTreat
                 }
                 sb.Append(" AND (" + string.Join(" OR ", listCond) + ")");
             }
-            if (clsVitalSignQry.dtRecodingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
+            if (clsVitalSignQry.dtRecodingDate != null)
+            {
+                sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
+            }
             bool bItems = clsVitalSignQry.strListVitalSigns != null && clsVitalSignQry.strListVitalSigns.Count > 0;
-            if (bItems) sb.Append(" AND vital_signs IN (:items)");
+            if (bItems)
+            {
+                sb.Append(" AND vital_signs IN (:items)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id, visit_id, recoding_date, time_point, vital_signs").ToString());
             for (int i = 0; i < nPats; i++)
             {
                 clsQuery.SetParam("patient_id" + i, clsVitalSignQry.clsListPatientAndVisitId[i].strPatientId).SetParam("visit_id" + i, clsVitalSignQry.clsListPatientAndVisitId[i].nVisitId);
             }
-            if (clsVitalSignQry.dtRecodingDate != null) clsQuery.SetParam("day", clsVitalSignQry.dtRecodingDate.Value.Date).SetParam("next_day", clsVitalSignQry.dtRecodingDate.Value.Date.AddDays(1));
-            if (bItems) clsQuery.SetParameterList("items", clsVitalSignQry.strListVitalSigns);
+            if (clsVitalSignQry.dtRecodingDate != null)
+            {
+                clsQuery.SetParam("day", clsVitalSignQry.dtRecodingDate.Value.Date).SetParam("next_day", clsVitalSignQry.dtRecodingDate.Value.Date.AddDays(1));
+            }
+            if (bItems)
+            {
+                clsQuery.SetParameterList("items", clsVitalSignQry.strListVitalSigns);
+            }
             return Fill(clsListVitalSignsRec, clsQuery, ReadVitalSignsRec);
         }
 
@@ -98,13 +134,31 @@ namespace DataDeal.IHDNurseTreat
         public int GetPatVitalSignsRecList(IHDVitalSignsRecQry clsVitalSignsRecQry, ref IHDVitalSignsRecList clsListVitalSignsRec)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM vital_signs_rec WHERE patient_id = :patient_id");
-            if (clsVitalSignsRecQry.dtRecordingDate != null) sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
-            if (clsVitalSignsRecQry.dtRecordingDateFrom != null) sb.Append(" AND recoding_date >= :dt_from");
-            if (clsVitalSignsRecQry.dtRecordingDateTo != null) sb.Append(" AND recoding_date <= :dt_to");
+            if (clsVitalSignsRecQry.dtRecordingDate != null)
+            {
+                sb.Append(" AND recoding_date >= :day AND recoding_date < :next_day");
+            }
+            if (clsVitalSignsRecQry.dtRecordingDateFrom != null)
+            {
+                sb.Append(" AND recoding_date >= :dt_from");
+            }
+            if (clsVitalSignsRecQry.dtRecordingDateTo != null)
+            {
+                sb.Append(" AND recoding_date <= :dt_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY recoding_date, time_point, vital_signs").ToString()).SetParam("patient_id", clsVitalSignsRecQry.strPatientId);
-            if (clsVitalSignsRecQry.dtRecordingDate != null) clsQuery.SetParam("day", clsVitalSignsRecQry.dtRecordingDate.Value.Date).SetParam("next_day", clsVitalSignsRecQry.dtRecordingDate.Value.Date.AddDays(1));
-            if (clsVitalSignsRecQry.dtRecordingDateFrom != null) clsQuery.SetParam("dt_from", clsVitalSignsRecQry.dtRecordingDateFrom);
-            if (clsVitalSignsRecQry.dtRecordingDateTo != null) clsQuery.SetParam("dt_to", clsVitalSignsRecQry.dtRecordingDateTo);
+            if (clsVitalSignsRecQry.dtRecordingDate != null)
+            {
+                clsQuery.SetParam("day", clsVitalSignsRecQry.dtRecordingDate.Value.Date).SetParam("next_day", clsVitalSignsRecQry.dtRecordingDate.Value.Date.AddDays(1));
+            }
+            if (clsVitalSignsRecQry.dtRecordingDateFrom != null)
+            {
+                clsQuery.SetParam("dt_from", clsVitalSignsRecQry.dtRecordingDateFrom);
+            }
+            if (clsVitalSignsRecQry.dtRecordingDateTo != null)
+            {
+                clsQuery.SetParam("dt_to", clsVitalSignsRecQry.dtRecordingDateTo);
+            }
             return Fill(clsListVitalSignsRec, clsQuery, ReadVitalSignsRec);
         }
 

@@ -67,31 +67,91 @@ namespace DataDeal.IHDOperationTreat
 
         private static StringBuilder AppendQry(StringBuilder sb, IHDPatOperationQry clsPatOperationQry)
         {
-            if (clsPatOperationQry.strPatientID != null) sb.Append(" AND t.patient_id = :patient_id");
-            if (clsPatOperationQry.nVisitID != null) sb.Append(" AND t.visit_id = :visit_id");
-            if (clsPatOperationQry.nOperID != null) sb.Append(" AND t.oper_id = :oper_id");
-            if (clsPatOperationQry.dtScheduledDateTimeFrom != null) sb.Append(" AND t.schedule_date_time >= :date_from");
-            if (clsPatOperationQry.dtScheduledDateTimeTo != null) sb.Append(" AND t.schedule_date_time <= :date_to");
-            if (clsPatOperationQry.strOperatingRoom != null) sb.Append(" AND t.operating_room = :operating_room");
-            if (clsPatOperationQry.strSurgeon != null) sb.Append(" AND t.surgeon = :surgeon");
-            if (clsPatOperationQry.strDeptCode != null) sb.Append(" AND t.dept_stayed = :dept_code");
-            if (clsPatOperationQry.strListDeptStayed != null && clsPatOperationQry.strListDeptStayed.Count > 0) sb.Append(" AND t.dept_stayed IN (:depts)");
-            if (clsPatOperationQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            if (clsPatOperationQry.strPatientID != null)
+            {
+                sb.Append(" AND t.patient_id = :patient_id");
+            }
+            if (clsPatOperationQry.nVisitID != null)
+            {
+                sb.Append(" AND t.visit_id = :visit_id");
+            }
+            if (clsPatOperationQry.nOperID != null)
+            {
+                sb.Append(" AND t.oper_id = :oper_id");
+            }
+            if (clsPatOperationQry.dtScheduledDateTimeFrom != null)
+            {
+                sb.Append(" AND t.schedule_date_time >= :date_from");
+            }
+            if (clsPatOperationQry.dtScheduledDateTimeTo != null)
+            {
+                sb.Append(" AND t.schedule_date_time <= :date_to");
+            }
+            if (clsPatOperationQry.strOperatingRoom != null)
+            {
+                sb.Append(" AND t.operating_room = :operating_room");
+            }
+            if (clsPatOperationQry.strSurgeon != null)
+            {
+                sb.Append(" AND t.surgeon = :surgeon");
+            }
+            if (clsPatOperationQry.strDeptCode != null)
+            {
+                sb.Append(" AND t.dept_stayed = :dept_code");
+            }
+            if (clsPatOperationQry.strListDeptStayed != null && clsPatOperationQry.strListDeptStayed.Count > 0)
+            {
+                sb.Append(" AND t.dept_stayed IN (:depts)");
+            }
+            if (clsPatOperationQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
             return sb;
         }
 
         private static ISQLQuery BindQry(ISQLQuery clsQuery, IHDPatOperationQry clsPatOperationQry)
         {
-            if (clsPatOperationQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatOperationQry.strPatientID);
-            if (clsPatOperationQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatOperationQry.nVisitID);
-            if (clsPatOperationQry.nOperID != null) clsQuery.SetParam("oper_id", clsPatOperationQry.nOperID);
-            if (clsPatOperationQry.dtScheduledDateTimeFrom != null) clsQuery.SetParam("date_from", clsPatOperationQry.dtScheduledDateTimeFrom);
-            if (clsPatOperationQry.dtScheduledDateTimeTo != null) clsQuery.SetParam("date_to", clsPatOperationQry.dtScheduledDateTimeTo);
-            if (clsPatOperationQry.strOperatingRoom != null) clsQuery.SetParam("operating_room", clsPatOperationQry.strOperatingRoom);
-            if (clsPatOperationQry.strSurgeon != null) clsQuery.SetParam("surgeon", clsPatOperationQry.strSurgeon);
-            if (clsPatOperationQry.strDeptCode != null) clsQuery.SetParam("dept_code", clsPatOperationQry.strDeptCode);
-            if (clsPatOperationQry.strListDeptStayed != null && clsPatOperationQry.strListDeptStayed.Count > 0) clsQuery.SetParameterList("depts", clsPatOperationQry.strListDeptStayed);
-            if (clsPatOperationQry.strWardCode != null) clsQuery.SetParam("ward_code", clsPatOperationQry.strWardCode);
+            if (clsPatOperationQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatOperationQry.strPatientID);
+            }
+            if (clsPatOperationQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsPatOperationQry.nVisitID);
+            }
+            if (clsPatOperationQry.nOperID != null)
+            {
+                clsQuery.SetParam("oper_id", clsPatOperationQry.nOperID);
+            }
+            if (clsPatOperationQry.dtScheduledDateTimeFrom != null)
+            {
+                clsQuery.SetParam("date_from", clsPatOperationQry.dtScheduledDateTimeFrom);
+            }
+            if (clsPatOperationQry.dtScheduledDateTimeTo != null)
+            {
+                clsQuery.SetParam("date_to", clsPatOperationQry.dtScheduledDateTimeTo);
+            }
+            if (clsPatOperationQry.strOperatingRoom != null)
+            {
+                clsQuery.SetParam("operating_room", clsPatOperationQry.strOperatingRoom);
+            }
+            if (clsPatOperationQry.strSurgeon != null)
+            {
+                clsQuery.SetParam("surgeon", clsPatOperationQry.strSurgeon);
+            }
+            if (clsPatOperationQry.strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", clsPatOperationQry.strDeptCode);
+            }
+            if (clsPatOperationQry.strListDeptStayed != null && clsPatOperationQry.strListDeptStayed.Count > 0)
+            {
+                clsQuery.SetParameterList("depts", clsPatOperationQry.strListDeptStayed);
+            }
+            if (clsPatOperationQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsPatOperationQry.strWardCode);
+            }
             return clsQuery;
         }
 

@@ -13,11 +13,23 @@ namespace DataDeal.IHDOperationTreat
         {
             StringBuilder sb = new StringBuilder("SELECT h.patient_id, h.visit_id, h.bed_no, h.diagnosis, h.ward_code, h.total_costs, m.name, m.sex,"
                 + " m.date_of_birth, m.charge_type, m.inp_no FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id WHERE 1 = 1");
-            if (strDeptCode != null) sb.Append(" AND h.dept_code = :dept_code");
-            if (strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            if (strDeptCode != null)
+            {
+                sb.Append(" AND h.dept_code = :dept_code");
+            }
+            if (strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, h.patient_id").ToString());
-            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
-            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
+            if (strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", strDeptCode);
+            }
+            if (strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", strWardCode);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDPatOperApply clsPatOperApply = new IHDPatOperApply();

@@ -12,9 +12,15 @@ namespace DataDeal.IHDOperationTreat
         public int DeletePatOperInfo(IHDPatOperationInfo clsPatOperationInfo)
         {
             StringBuilder sb = new StringBuilder("DELETE FROM operation WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (clsPatOperationInfo.nOperationNo != null) sb.Append(" AND operation_no = :operation_no");
+            if (clsPatOperationInfo.nOperationNo != null)
+            {
+                sb.Append(" AND operation_no = :operation_no");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsPatOperationInfo.strPatientID).SetParam("visit_id", clsPatOperationInfo.nVisitID);
-            if (clsPatOperationInfo.nOperationNo != null) clsQuery.SetParam("operation_no", clsPatOperationInfo.nOperationNo);
+            if (clsPatOperationInfo.nOperationNo != null)
+            {
+                clsQuery.SetParam("operation_no", clsPatOperationInfo.nOperationNo);
+            }
             return Execute(clsQuery);
         }
 

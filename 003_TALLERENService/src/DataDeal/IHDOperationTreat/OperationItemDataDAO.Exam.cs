@@ -12,15 +12,39 @@ namespace DataDeal.IHDOperationTreat
         public int GetOperationItemData(IHDOperationItemDataQry clsQry, IHDOperationItemDataList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM operation_item_data WHERE 1 = 1");
-            if (clsQry.strFirstPath != null) sb.Append(" AND first_path = :first_path");
-            if (clsQry.strDicomMoDality != null) sb.Append(" AND dicom_modality = :dicom_modality");
-            if (clsQry.strFilterScheduleId != null) sb.Append(" AND filter_schedule_id = :filter_schedule_id");
-            if (clsQry.strRefSerialNo != null) sb.Append(" AND ref_serial_no = :ref_serial_no");
+            if (clsQry.strFirstPath != null)
+            {
+                sb.Append(" AND first_path = :first_path");
+            }
+            if (clsQry.strDicomMoDality != null)
+            {
+                sb.Append(" AND dicom_modality = :dicom_modality");
+            }
+            if (clsQry.strFilterScheduleId != null)
+            {
+                sb.Append(" AND filter_schedule_id = :filter_schedule_id");
+            }
+            if (clsQry.strRefSerialNo != null)
+            {
+                sb.Append(" AND ref_serial_no = :ref_serial_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsQry.strFirstPath != null) clsQuery.SetParam("first_path", clsQry.strFirstPath);
-            if (clsQry.strDicomMoDality != null) clsQuery.SetParam("dicom_modality", clsQry.strDicomMoDality);
-            if (clsQry.strFilterScheduleId != null) clsQuery.SetParam("filter_schedule_id", clsQry.strFilterScheduleId);
-            if (clsQry.strRefSerialNo != null) clsQuery.SetParam("ref_serial_no", clsQry.strRefSerialNo);
+            if (clsQry.strFirstPath != null)
+            {
+                clsQuery.SetParam("first_path", clsQry.strFirstPath);
+            }
+            if (clsQry.strDicomMoDality != null)
+            {
+                clsQuery.SetParam("dicom_modality", clsQry.strDicomMoDality);
+            }
+            if (clsQry.strFilterScheduleId != null)
+            {
+                clsQuery.SetParam("filter_schedule_id", clsQry.strFilterScheduleId);
+            }
+            if (clsQry.strRefSerialNo != null)
+            {
+                clsQuery.SetParam("ref_serial_no", clsQry.strRefSerialNo);
+            }
             return Fill(clsList, clsQuery, clsRow => new IHDOperationItemData
             {
                 lSerialNo = ReadLong(clsRow, "serial_no"),

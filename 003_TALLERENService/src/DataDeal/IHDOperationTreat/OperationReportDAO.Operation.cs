@@ -12,15 +12,39 @@ namespace DataDeal.IHDOperationTreat
         public int SearchOperationReport(IHDOperationReportQry clsOperationReportQry, ref IHDOperationReportList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM operation_report WHERE 1 = 1");
-            if (clsOperationReportQry.strOperationNo != null) sb.Append(" AND operation_no = :operation_no");
-            if (clsOperationReportQry.nItemNo != null) sb.Append(" AND item_no = :item_no");
-            if (clsOperationReportQry.strDocumentType != null) sb.Append(" AND document_type = :document_type");
-            if (clsOperationReportQry.strFilterScheduleId != null) sb.Append(" AND filter_schedule_id = :filter_schedule_id");
+            if (clsOperationReportQry.strOperationNo != null)
+            {
+                sb.Append(" AND operation_no = :operation_no");
+            }
+            if (clsOperationReportQry.nItemNo != null)
+            {
+                sb.Append(" AND item_no = :item_no");
+            }
+            if (clsOperationReportQry.strDocumentType != null)
+            {
+                sb.Append(" AND document_type = :document_type");
+            }
+            if (clsOperationReportQry.strFilterScheduleId != null)
+            {
+                sb.Append(" AND filter_schedule_id = :filter_schedule_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY operation_no, item_no").ToString());
-            if (clsOperationReportQry.strOperationNo != null) clsQuery.SetParam("operation_no", clsOperationReportQry.strOperationNo);
-            if (clsOperationReportQry.nItemNo != null) clsQuery.SetParam("item_no", clsOperationReportQry.nItemNo);
-            if (clsOperationReportQry.strDocumentType != null) clsQuery.SetParam("document_type", clsOperationReportQry.strDocumentType);
-            if (clsOperationReportQry.strFilterScheduleId != null) clsQuery.SetParam("filter_schedule_id", clsOperationReportQry.strFilterScheduleId);
+            if (clsOperationReportQry.strOperationNo != null)
+            {
+                clsQuery.SetParam("operation_no", clsOperationReportQry.strOperationNo);
+            }
+            if (clsOperationReportQry.nItemNo != null)
+            {
+                clsQuery.SetParam("item_no", clsOperationReportQry.nItemNo);
+            }
+            if (clsOperationReportQry.strDocumentType != null)
+            {
+                clsQuery.SetParam("document_type", clsOperationReportQry.strDocumentType);
+            }
+            if (clsOperationReportQry.strFilterScheduleId != null)
+            {
+                clsQuery.SetParam("filter_schedule_id", clsOperationReportQry.strFilterScheduleId);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDOperationReport clsOperationReport = new IHDOperationReport();

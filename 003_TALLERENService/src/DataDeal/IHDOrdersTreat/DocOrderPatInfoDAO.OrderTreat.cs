@@ -18,25 +18,79 @@ namespace DataDeal.IHDOrdersTreat
                 + " FROM doctor_orders o JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (clsInHospitalDocOrderQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsInHospitalDocOrderQry.strPatientID != null) sb.Append(" AND o.patient_id = :patient_id");
-            if (clsInHospitalDocOrderQry.nVisitID != null) sb.Append(" AND o.visit_id = :visit_id");
-            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
-            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0) sb.Append(" AND o.order_class IN (:classes)");
-            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0) sb.Append(" AND o.order_status IN (:statuses)");
-            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null) sb.Append(" AND o.start_date_time >= :start_from");
-            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null) sb.Append(" AND o.start_date_time <= :start_to");
-            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0) sb.Append(" AND h.bed_no IN (:beds)");
+            if (clsInHospitalDocOrderQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsInHospitalDocOrderQry.strPatientID != null)
+            {
+                sb.Append(" AND o.patient_id = :patient_id");
+            }
+            if (clsInHospitalDocOrderQry.nVisitID != null)
+            {
+                sb.Append(" AND o.visit_id = :visit_id");
+            }
+            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            }
+            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0)
+            {
+                sb.Append(" AND o.order_class IN (:classes)");
+            }
+            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0)
+            {
+                sb.Append(" AND o.order_status IN (:statuses)");
+            }
+            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null)
+            {
+                sb.Append(" AND o.start_date_time >= :start_from");
+            }
+            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null)
+            {
+                sb.Append(" AND o.start_date_time <= :start_to");
+            }
+            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0)
+            {
+                sb.Append(" AND h.bed_no IN (:beds)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
-            if (clsInHospitalDocOrderQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInHospitalDocOrderQry.strWardCode);
-            if (clsInHospitalDocOrderQry.strPatientID != null) clsQuery.SetParam("patient_id", clsInHospitalDocOrderQry.strPatientID);
-            if (clsInHospitalDocOrderQry.nVisitID != null) clsQuery.SetParam("visit_id", clsInHospitalDocOrderQry.nVisitID);
-            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsInHospitalDocOrderQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0) clsQuery.SetParameterList("classes", clsInHospitalDocOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0) clsQuery.SetParameterList("statuses", clsInHospitalDocOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null) clsQuery.SetParam("start_from", clsInHospitalDocOrderQry.dtStartDateTimeFrom);
-            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null) clsQuery.SetParam("start_to", clsInHospitalDocOrderQry.dtStartDateTimeTo);
-            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0) clsQuery.SetParameterList("beds", clsInHospitalDocOrderQry.clsListBedNo.ToList());
+            if (clsInHospitalDocOrderQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsInHospitalDocOrderQry.strWardCode);
+            }
+            if (clsInHospitalDocOrderQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsInHospitalDocOrderQry.strPatientID);
+            }
+            if (clsInHospitalDocOrderQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsInHospitalDocOrderQry.nVisitID);
+            }
+            if (clsInHospitalDocOrderQry.clsRepeatIndicator != null && clsInHospitalDocOrderQry.clsRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsInHospitalDocOrderQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalDocOrderQry.clsListOrderClass != null && clsInHospitalDocOrderQry.clsListOrderClass.Count > 0)
+            {
+                clsQuery.SetParameterList("classes", clsInHospitalDocOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalDocOrderQry.clsListOrderStatus != null && clsInHospitalDocOrderQry.clsListOrderStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", clsInHospitalDocOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalDocOrderQry.dtStartDateTimeFrom != null)
+            {
+                clsQuery.SetParam("start_from", clsInHospitalDocOrderQry.dtStartDateTimeFrom);
+            }
+            if (clsInHospitalDocOrderQry.dtStartDateTimeTo != null)
+            {
+                clsQuery.SetParam("start_to", clsInHospitalDocOrderQry.dtStartDateTimeTo);
+            }
+            if (clsInHospitalDocOrderQry.clsListBedNo != null && clsInHospitalDocOrderQry.clsListBedNo.Count > 0)
+            {
+                clsQuery.SetParameterList("beds", clsInHospitalDocOrderQry.clsListBedNo.ToList());
+            }
             return Fill(list, clsQuery, clsRow => new IHDDocOrderPatInfo
             {
                 clsDocOrder = DoctorOrderDAO.ReadDocOrder(clsRow),

@@ -62,7 +62,10 @@ namespace DataDeal.IHDOrdersTreat
             ISQLQuery clsQuery = Sql("DELETE FROM doctor_orders WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no"
                 + (clsDocOrder.nOrderSubNo != null ? " AND order_sub_no = :order_sub_no" : ""))
                 .SetParam("patient_id", clsDocOrder.strPatientID).SetParam("visit_id", clsDocOrder.nVisitID).SetParam("order_no", clsDocOrder.nOrderNo);
-            if (clsDocOrder.nOrderSubNo != null) clsQuery.SetParam("order_sub_no", clsDocOrder.nOrderSubNo);
+            if (clsDocOrder.nOrderSubNo != null)
+            {
+                clsQuery.SetParam("order_sub_no", clsDocOrder.nOrderSubNo);
+            }
             return Execute(clsQuery);
         }
 
@@ -136,11 +139,23 @@ namespace DataDeal.IHDOrdersTreat
         public int GetHuanyaoCount(string strPatientId, int? nVisitId, int? nRepeatIndicator, string strOrderCode, ref int nOrderCount)
         {
             StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM doctor_orders WHERE patient_id = :patient_id AND order_code = :order_code");
-            if (nVisitId != null) sb.Append(" AND visit_id = :visit_id");
-            if (nRepeatIndicator != null) sb.Append(" AND repeat_indicator = :repeat_indicator");
+            if (nVisitId != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (nRepeatIndicator != null)
+            {
+                sb.Append(" AND repeat_indicator = :repeat_indicator");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", strPatientId).SetParam("order_code", strOrderCode);
-            if (nVisitId != null) clsQuery.SetParam("visit_id", nVisitId);
-            if (nRepeatIndicator != null) clsQuery.SetParam("repeat_indicator", nRepeatIndicator);
+            if (nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitId);
+            }
+            if (nRepeatIndicator != null)
+            {
+                clsQuery.SetParam("repeat_indicator", nRepeatIndicator);
+            }
             nOrderCount = System.Convert.ToInt32(Scalar(clsQuery));
             return nOrderCount;
         }
@@ -177,17 +192,47 @@ namespace DataDeal.IHDOrdersTreat
             StringBuilder sb = new StringBuilder("SELECT o.*, m.name, h.bed_no, h.diagnosis, h.nursing_class, d.dept_name"
                 + " FROM doctor_orders o JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id LEFT JOIN dept_dict d ON d.dept_code = h.dept_code WHERE 1 = 1");
-            if (clsOrderLabelQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
-            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0) sb.Append(" AND o.administration IN (:admins)");
-            if (clsOrderLabelQry.dtStartDate != null) sb.Append(" AND o.start_date_time >= :start_date");
-            if (clsOrderLabelQry.dtEndDate != null) sb.Append(" AND o.start_date_time <= :end_date");
+            if (clsOrderLabelQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            }
+            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0)
+            {
+                sb.Append(" AND o.administration IN (:admins)");
+            }
+            if (clsOrderLabelQry.dtStartDate != null)
+            {
+                sb.Append(" AND o.start_date_time >= :start_date");
+            }
+            if (clsOrderLabelQry.dtEndDate != null)
+            {
+                sb.Append(" AND o.start_date_time <= :end_date");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
-            if (clsOrderLabelQry.strWardCode != null) clsQuery.SetParam("ward_code", clsOrderLabelQry.strWardCode);
-            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsOrderLabelQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0) clsQuery.SetParameterList("admins", clsOrderLabelQry.listAdministration);
-            if (clsOrderLabelQry.dtStartDate != null) clsQuery.SetParam("start_date", clsOrderLabelQry.dtStartDate);
-            if (clsOrderLabelQry.dtEndDate != null) clsQuery.SetParam("end_date", clsOrderLabelQry.dtEndDate);
+            if (clsOrderLabelQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsOrderLabelQry.strWardCode);
+            }
+            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsOrderLabelQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0)
+            {
+                clsQuery.SetParameterList("admins", clsOrderLabelQry.listAdministration);
+            }
+            if (clsOrderLabelQry.dtStartDate != null)
+            {
+                clsQuery.SetParam("start_date", clsOrderLabelQry.dtStartDate);
+            }
+            if (clsOrderLabelQry.dtEndDate != null)
+            {
+                clsQuery.SetParam("end_date", clsOrderLabelQry.dtEndDate);
+            }
             return Fill(list, clsQuery, clsRow => new IHDOrderLabelInfo
             {
                 strPatientID = ReadString(clsRow, "patient_id"), nVisitID = ReadInt(clsRow, "visit_id"), nOrderNo = ReadInt(clsRow, "order_no"), nOrderSubNo = ReadInt(clsRow, "order_sub_no"),
@@ -206,11 +251,23 @@ namespace DataDeal.IHDOrdersTreat
         public int SearchInsuranceInfo(IHDInsuranceQuery clsInsuranceQuery, ref IHDInsuranceResult clsInsuranceResult)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM insurance_vs_item WHERE item_class = :item_class AND item_code = :item_code");
-            if (clsInsuranceQuery.strChargeType != null) sb.Append(" AND charge_type = :charge_type");
-            if (clsInsuranceQuery.strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
+            if (clsInsuranceQuery.strChargeType != null)
+            {
+                sb.Append(" AND charge_type = :charge_type");
+            }
+            if (clsInsuranceQuery.strItemSpec != null)
+            {
+                sb.Append(" AND item_spec = :item_spec");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("item_class", clsInsuranceQuery.strItemClass).SetParam("item_code", clsInsuranceQuery.strItemCode);
-            if (clsInsuranceQuery.strChargeType != null) clsQuery.SetParam("charge_type", clsInsuranceQuery.strChargeType);
-            if (clsInsuranceQuery.strItemSpec != null) clsQuery.SetParam("item_spec", clsInsuranceQuery.strItemSpec);
+            if (clsInsuranceQuery.strChargeType != null)
+            {
+                clsQuery.SetParam("charge_type", clsInsuranceQuery.strChargeType);
+            }
+            if (clsInsuranceQuery.strItemSpec != null)
+            {
+                clsQuery.SetParam("item_spec", clsInsuranceQuery.strItemSpec);
+            }
             IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {

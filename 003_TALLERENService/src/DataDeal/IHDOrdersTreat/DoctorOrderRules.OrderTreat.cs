@@ -56,7 +56,10 @@ namespace DataDeal.IHDOrdersTreat
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
             int nCount = 0;
-            foreach (IHDDocOrder clsDocOrder in list) nCount += DeleteDoctorOrder(clsDocOrder);
+            foreach (IHDDocOrder clsDocOrder in list)
+            {
+                nCount += DeleteDoctorOrder(clsDocOrder);
+            }
             return nCount;
         }
 
@@ -67,7 +70,10 @@ namespace DataDeal.IHDOrdersTreat
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
             int nCount = 0;
-            foreach (IHDDocOrder clsDocOrder in list) nCount += InsertDoctorOrder(clsDocOrder);
+            foreach (IHDDocOrder clsDocOrder in list)
+            {
+                nCount += InsertDoctorOrder(clsDocOrder);
+            }
             return nCount;
         }
 
@@ -78,7 +84,10 @@ namespace DataDeal.IHDOrdersTreat
         {
             m_clsValidate.CheckRequired(list, "clsListDocOrder");
             int nCount = 0;
-            foreach (IHDDocOrder clsDocOrder in list) nCount += UpdateDoctorOrder(clsDocOrder);
+            foreach (IHDDocOrder clsDocOrder in list)
+            {
+                nCount += UpdateDoctorOrder(clsDocOrder);
+            }
             return nCount;
         }
 
@@ -148,7 +157,10 @@ namespace DataDeal.IHDOrdersTreat
             m_clsValidate.CheckRequired(clsInsuranceQuery, "ihdparamIn");
             m_clsValidate.CheckRequired(clsInsuranceQuery.strItemClass, "strItemClass");
             m_clsValidate.CheckRequired(clsInsuranceQuery.strItemCode, "strItemCode");
-            if (clsInsuranceResult == null) clsInsuranceResult = new IHDInsuranceResult();
+            if (clsInsuranceResult == null)
+            {
+                clsInsuranceResult = new IHDInsuranceResult();
+            }
             return m_clsDAO.SearchInsuranceInfo(clsInsuranceQuery, ref clsInsuranceResult);
         }
     }

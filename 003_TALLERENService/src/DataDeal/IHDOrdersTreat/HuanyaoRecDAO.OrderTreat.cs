@@ -54,9 +54,18 @@ namespace DataDeal.IHDOrdersTreat
         private static ISQLQuery SetWhere(ISQLQuery clsQuery, IHDHuanyaoRecQry clsHuanyaoRecQry)
         {
             clsQuery.SetParam("patient_id", clsHuanyaoRecQry.strPatientId);
-            if (clsHuanyaoRecQry.nVisitId != null) clsQuery.SetParam("visit_id", clsHuanyaoRecQry.nVisitId);
-            if (clsHuanyaoRecQry.dtHuanyaoDateStart != null) clsQuery.SetParam("date_start", clsHuanyaoRecQry.dtHuanyaoDateStart);
-            if (clsHuanyaoRecQry.dtHuanyaoDateEnd != null) clsQuery.SetParam("date_end", clsHuanyaoRecQry.dtHuanyaoDateEnd);
+            if (clsHuanyaoRecQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsHuanyaoRecQry.nVisitId);
+            }
+            if (clsHuanyaoRecQry.dtHuanyaoDateStart != null)
+            {
+                clsQuery.SetParam("date_start", clsHuanyaoRecQry.dtHuanyaoDateStart);
+            }
+            if (clsHuanyaoRecQry.dtHuanyaoDateEnd != null)
+            {
+                clsQuery.SetParam("date_end", clsHuanyaoRecQry.dtHuanyaoDateEnd);
+            }
             return clsQuery;
         }
 

@@ -63,38 +63,128 @@ namespace DataDeal.IHDOrdersTreat
                 + " JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (clsInHospitalOrderQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsInHospitalOrderQry.strPatientId != null) sb.Append(" AND o.patient_id = :patient_id");
-            if (clsInHospitalOrderQry.nVisitId != null) sb.Append(" AND o.visit_id = :visit_id");
-            if (clsInHospitalOrderQry.clsListOrderStatus != null && clsInHospitalOrderQry.clsListOrderStatus.Count > 0) sb.Append(" AND o.order_status IN (:statuses)");
-            if (clsInHospitalOrderQry.dtStartDateTimeFrom != null) sb.Append(" AND o.start_date_time >= :start_from");
-            if (clsInHospitalOrderQry.dtStartDateTimeTo != null) sb.Append(" AND o.start_date_time <= :start_to");
-            if (clsInHospitalOrderQry.dtStartDateTime != null) sb.Append(" AND o.start_date_time <= :start_at");
-            if (clsInHospitalOrderQry.dtStopDateTimeFrom != null) sb.Append(" AND o.stop_date_time >= :stop_from");
-            if (clsInHospitalOrderQry.dtStopDateTimeTo != null) sb.Append(" AND o.stop_date_time <= :stop_to");
-            if (clsInHospitalOrderQry.dtStopDateTime != null) sb.Append(" AND (o.stop_date_time IS NULL OR o.stop_date_time >= :stop_at)");
-            if (clsInHospitalOrderQry.clsListBedNo != null && clsInHospitalOrderQry.clsListBedNo.Count > 0) sb.Append(" AND h.bed_no IN (:beds)");
-            if (clsInHospitalOrderQry.clsListOrderClass != null && clsInHospitalOrderQry.clsListOrderClass.Count > 0) sb.Append(" AND o.order_class IN (:classes)");
-            if (clsInHospitalOrderQry.eListRepeatIndicator != null && clsInHospitalOrderQry.eListRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
-            if (clsInHospitalOrderQry.strListPIDVID != null && clsInHospitalOrderQry.strListPIDVID.Count > 0) sb.Append(" AND o.patient_id || '|' || o.visit_id IN (:pidvids)");
+            if (clsInHospitalOrderQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsInHospitalOrderQry.strPatientId != null)
+            {
+                sb.Append(" AND o.patient_id = :patient_id");
+            }
+            if (clsInHospitalOrderQry.nVisitId != null)
+            {
+                sb.Append(" AND o.visit_id = :visit_id");
+            }
+            if (clsInHospitalOrderQry.clsListOrderStatus != null && clsInHospitalOrderQry.clsListOrderStatus.Count > 0)
+            {
+                sb.Append(" AND o.order_status IN (:statuses)");
+            }
+            if (clsInHospitalOrderQry.dtStartDateTimeFrom != null)
+            {
+                sb.Append(" AND o.start_date_time >= :start_from");
+            }
+            if (clsInHospitalOrderQry.dtStartDateTimeTo != null)
+            {
+                sb.Append(" AND o.start_date_time <= :start_to");
+            }
+            if (clsInHospitalOrderQry.dtStartDateTime != null)
+            {
+                sb.Append(" AND o.start_date_time <= :start_at");
+            }
+            if (clsInHospitalOrderQry.dtStopDateTimeFrom != null)
+            {
+                sb.Append(" AND o.stop_date_time >= :stop_from");
+            }
+            if (clsInHospitalOrderQry.dtStopDateTimeTo != null)
+            {
+                sb.Append(" AND o.stop_date_time <= :stop_to");
+            }
+            if (clsInHospitalOrderQry.dtStopDateTime != null)
+            {
+                sb.Append(" AND (o.stop_date_time IS NULL OR o.stop_date_time >= :stop_at)");
+            }
+            if (clsInHospitalOrderQry.clsListBedNo != null && clsInHospitalOrderQry.clsListBedNo.Count > 0)
+            {
+                sb.Append(" AND h.bed_no IN (:beds)");
+            }
+            if (clsInHospitalOrderQry.clsListOrderClass != null && clsInHospitalOrderQry.clsListOrderClass.Count > 0)
+            {
+                sb.Append(" AND o.order_class IN (:classes)");
+            }
+            if (clsInHospitalOrderQry.eListRepeatIndicator != null && clsInHospitalOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            }
+            if (clsInHospitalOrderQry.strListPIDVID != null && clsInHospitalOrderQry.strListPIDVID.Count > 0)
+            {
+                sb.Append(" AND o.patient_id || '|' || o.visit_id IN (:pidvids)");
+            }
             sb.Append(" ORDER BY h.bed_no");
-            if (clsInHospitalOrderQry.bOrderByDrugBillingAttr == true) sb.Append(", o.drug_billing_attr");
-            if (clsInHospitalOrderQry.bOrderByIndicator == true) sb.Append(", o.repeat_indicator");
+            if (clsInHospitalOrderQry.bOrderByDrugBillingAttr == true)
+            {
+                sb.Append(", o.drug_billing_attr");
+            }
+            if (clsInHospitalOrderQry.bOrderByIndicator == true)
+            {
+                sb.Append(", o.repeat_indicator");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(", o.order_no, o.order_sub_no").ToString());
-            if (clsInHospitalOrderQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInHospitalOrderQry.strWardCode);
-            if (clsInHospitalOrderQry.strPatientId != null) clsQuery.SetParam("patient_id", clsInHospitalOrderQry.strPatientId);
-            if (clsInHospitalOrderQry.nVisitId != null) clsQuery.SetParam("visit_id", clsInHospitalOrderQry.nVisitId);
-            if (clsInHospitalOrderQry.clsListOrderStatus != null && clsInHospitalOrderQry.clsListOrderStatus.Count > 0) clsQuery.SetParameterList("statuses", clsInHospitalOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalOrderQry.dtStartDateTimeFrom != null) clsQuery.SetParam("start_from", clsInHospitalOrderQry.dtStartDateTimeFrom);
-            if (clsInHospitalOrderQry.dtStartDateTimeTo != null) clsQuery.SetParam("start_to", clsInHospitalOrderQry.dtStartDateTimeTo);
-            if (clsInHospitalOrderQry.dtStartDateTime != null) clsQuery.SetParam("start_at", clsInHospitalOrderQry.dtStartDateTime);
-            if (clsInHospitalOrderQry.dtStopDateTimeFrom != null) clsQuery.SetParam("stop_from", clsInHospitalOrderQry.dtStopDateTimeFrom);
-            if (clsInHospitalOrderQry.dtStopDateTimeTo != null) clsQuery.SetParam("stop_to", clsInHospitalOrderQry.dtStopDateTimeTo);
-            if (clsInHospitalOrderQry.dtStopDateTime != null) clsQuery.SetParam("stop_at", clsInHospitalOrderQry.dtStopDateTime);
-            if (clsInHospitalOrderQry.clsListBedNo != null && clsInHospitalOrderQry.clsListBedNo.Count > 0) clsQuery.SetParameterList("beds", clsInHospitalOrderQry.clsListBedNo.ToList());
-            if (clsInHospitalOrderQry.clsListOrderClass != null && clsInHospitalOrderQry.clsListOrderClass.Count > 0) clsQuery.SetParameterList("classes", clsInHospitalOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalOrderQry.eListRepeatIndicator != null && clsInHospitalOrderQry.eListRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsInHospitalOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsInHospitalOrderQry.strListPIDVID != null && clsInHospitalOrderQry.strListPIDVID.Count > 0) clsQuery.SetParameterList("pidvids", clsInHospitalOrderQry.strListPIDVID);
+            if (clsInHospitalOrderQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsInHospitalOrderQry.strWardCode);
+            }
+            if (clsInHospitalOrderQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsInHospitalOrderQry.strPatientId);
+            }
+            if (clsInHospitalOrderQry.nVisitId != null)
+            {
+                clsQuery.SetParam("visit_id", clsInHospitalOrderQry.nVisitId);
+            }
+            if (clsInHospitalOrderQry.clsListOrderStatus != null && clsInHospitalOrderQry.clsListOrderStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", clsInHospitalOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalOrderQry.dtStartDateTimeFrom != null)
+            {
+                clsQuery.SetParam("start_from", clsInHospitalOrderQry.dtStartDateTimeFrom);
+            }
+            if (clsInHospitalOrderQry.dtStartDateTimeTo != null)
+            {
+                clsQuery.SetParam("start_to", clsInHospitalOrderQry.dtStartDateTimeTo);
+            }
+            if (clsInHospitalOrderQry.dtStartDateTime != null)
+            {
+                clsQuery.SetParam("start_at", clsInHospitalOrderQry.dtStartDateTime);
+            }
+            if (clsInHospitalOrderQry.dtStopDateTimeFrom != null)
+            {
+                clsQuery.SetParam("stop_from", clsInHospitalOrderQry.dtStopDateTimeFrom);
+            }
+            if (clsInHospitalOrderQry.dtStopDateTimeTo != null)
+            {
+                clsQuery.SetParam("stop_to", clsInHospitalOrderQry.dtStopDateTimeTo);
+            }
+            if (clsInHospitalOrderQry.dtStopDateTime != null)
+            {
+                clsQuery.SetParam("stop_at", clsInHospitalOrderQry.dtStopDateTime);
+            }
+            if (clsInHospitalOrderQry.clsListBedNo != null && clsInHospitalOrderQry.clsListBedNo.Count > 0)
+            {
+                clsQuery.SetParameterList("beds", clsInHospitalOrderQry.clsListBedNo.ToList());
+            }
+            if (clsInHospitalOrderQry.clsListOrderClass != null && clsInHospitalOrderQry.clsListOrderClass.Count > 0)
+            {
+                clsQuery.SetParameterList("classes", clsInHospitalOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalOrderQry.eListRepeatIndicator != null && clsInHospitalOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsInHospitalOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsInHospitalOrderQry.strListPIDVID != null && clsInHospitalOrderQry.strListPIDVID.Count > 0)
+            {
+                clsQuery.SetParameterList("pidvids", clsInHospitalOrderQry.strListPIDVID);
+            }
             return Fill(list, clsQuery, clsRow => ReadInHospitalOrder(clsRow));
         }
     }

@@ -35,10 +35,22 @@ namespace DataDeal.IHDOrdersTreat
         private static ISQLQuery SetWhere(ISQLQuery clsQuery, IHDOrderSheetImageQry clsOrderSheetImageQry)
         {
             clsQuery.SetParam("patient_id", clsOrderSheetImageQry.strPatientId);
-            if (clsOrderSheetImageQry.nVisitID != null) clsQuery.SetParam("visit_id", clsOrderSheetImageQry.nVisitID);
-            if (clsOrderSheetImageQry.eOrderSheetType != null) clsQuery.SetParam("order_sheet_type", clsOrderSheetImageQry.eOrderSheetType);
-            if (clsOrderSheetImageQry.nPageNo != null) clsQuery.SetParam("page_no", clsOrderSheetImageQry.nPageNo);
-            if (clsOrderSheetImageQry.nLineNo != null) clsQuery.SetParam("line_no", clsOrderSheetImageQry.nLineNo);
+            if (clsOrderSheetImageQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsOrderSheetImageQry.nVisitID);
+            }
+            if (clsOrderSheetImageQry.eOrderSheetType != null)
+            {
+                clsQuery.SetParam("order_sheet_type", clsOrderSheetImageQry.eOrderSheetType);
+            }
+            if (clsOrderSheetImageQry.nPageNo != null)
+            {
+                clsQuery.SetParam("page_no", clsOrderSheetImageQry.nPageNo);
+            }
+            if (clsOrderSheetImageQry.nLineNo != null)
+            {
+                clsQuery.SetParam("line_no", clsOrderSheetImageQry.nLineNo);
+            }
             return clsQuery;
         }
 
@@ -83,13 +95,31 @@ namespace DataDeal.IHDOrdersTreat
         public int SearchOrderSheetImageData(IHDOrderSheetImageDataQry clsOrderSheetImageDataQry, ref IHDOrderSheetImageDataList list)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM order_sheet_image WHERE patient_id = :patient_id");
-            if (clsOrderSheetImageDataQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsOrderSheetImageDataQry.eOrderSheetType != null) sb.Append(" AND order_sheet_type = :order_sheet_type");
-            if (clsOrderSheetImageDataQry.nListPageNo != null && clsOrderSheetImageDataQry.nListPageNo.Count > 0) sb.Append(" AND page_no IN (:pages)");
+            if (clsOrderSheetImageDataQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsOrderSheetImageDataQry.eOrderSheetType != null)
+            {
+                sb.Append(" AND order_sheet_type = :order_sheet_type");
+            }
+            if (clsOrderSheetImageDataQry.nListPageNo != null && clsOrderSheetImageDataQry.nListPageNo.Count > 0)
+            {
+                sb.Append(" AND page_no IN (:pages)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY page_no, line_no").ToString()).SetParam("patient_id", clsOrderSheetImageDataQry.strPatientId);
-            if (clsOrderSheetImageDataQry.nVisitID != null) clsQuery.SetParam("visit_id", clsOrderSheetImageDataQry.nVisitID);
-            if (clsOrderSheetImageDataQry.eOrderSheetType != null) clsQuery.SetParam("order_sheet_type", clsOrderSheetImageDataQry.eOrderSheetType);
-            if (clsOrderSheetImageDataQry.nListPageNo != null && clsOrderSheetImageDataQry.nListPageNo.Count > 0) clsQuery.SetParameterList("pages", clsOrderSheetImageDataQry.nListPageNo);
+            if (clsOrderSheetImageDataQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsOrderSheetImageDataQry.nVisitID);
+            }
+            if (clsOrderSheetImageDataQry.eOrderSheetType != null)
+            {
+                clsQuery.SetParam("order_sheet_type", clsOrderSheetImageDataQry.eOrderSheetType);
+            }
+            if (clsOrderSheetImageDataQry.nListPageNo != null && clsOrderSheetImageDataQry.nListPageNo.Count > 0)
+            {
+                clsQuery.SetParameterList("pages", clsOrderSheetImageDataQry.nListPageNo);
+            }
             return Fill(list, clsQuery, clsRow =>
             {
                 IHDOrderSheetImageData clsOrderSheetImageData = new IHDOrderSheetImageData();

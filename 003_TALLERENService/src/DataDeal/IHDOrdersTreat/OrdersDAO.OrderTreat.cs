@@ -62,10 +62,22 @@ namespace DataDeal.IHDOrdersTreat
             for (int i = 0; i < list.Count; i++)
             {
                 List<string> listAnd = new List<string>();
-                if (list[i].strPatientId != null) listAnd.Add(strAlias + "patient_id = :np" + i);
-                if (list[i].nVisitId != null) listAnd.Add(strAlias + "visit_id = :nv" + i);
-                if (list[i].nOrderNo != null) listAnd.Add(strAlias + "order_no = :no" + i);
-                if (list[i].nOrderSubNo != null) listAnd.Add(strAlias + "order_sub_no = :ns" + i);
+                if (list[i].strPatientId != null)
+                {
+                    listAnd.Add(strAlias + "patient_id = :np" + i);
+                }
+                if (list[i].nVisitId != null)
+                {
+                    listAnd.Add(strAlias + "visit_id = :nv" + i);
+                }
+                if (list[i].nOrderNo != null)
+                {
+                    listAnd.Add(strAlias + "order_no = :no" + i);
+                }
+                if (list[i].nOrderSubNo != null)
+                {
+                    listAnd.Add(strAlias + "order_sub_no = :ns" + i);
+                }
                 listOr.Add(listAnd.Count == 0 ? "1 = 1" : "(" + string.Join(" AND ", listAnd) + ")");
             }
             sb.Append(" AND (" + string.Join(" OR ", listOr) + ")");
@@ -75,10 +87,22 @@ namespace DataDeal.IHDOrdersTreat
         {
             for (int i = 0; i < list.Count; i++)
             {
-                if (list[i].strPatientId != null) clsQuery.SetParam("np" + i, list[i].strPatientId);
-                if (list[i].nVisitId != null) clsQuery.SetParam("nv" + i, list[i].nVisitId);
-                if (list[i].nOrderNo != null) clsQuery.SetParam("no" + i, list[i].nOrderNo);
-                if (list[i].nOrderSubNo != null) clsQuery.SetParam("ns" + i, list[i].nOrderSubNo);
+                if (list[i].strPatientId != null)
+                {
+                    clsQuery.SetParam("np" + i, list[i].strPatientId);
+                }
+                if (list[i].nVisitId != null)
+                {
+                    clsQuery.SetParam("nv" + i, list[i].nVisitId);
+                }
+                if (list[i].nOrderNo != null)
+                {
+                    clsQuery.SetParam("no" + i, list[i].nOrderNo);
+                }
+                if (list[i].nOrderSubNo != null)
+                {
+                    clsQuery.SetParam("ns" + i, list[i].nOrderSubNo);
+                }
             }
         }
 
@@ -96,11 +120,23 @@ namespace DataDeal.IHDOrdersTreat
         internal int ExistOrder(string strTable, IHDExistOrderQry clsExistOrderQry, ref bool bExists)
         {
             StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM " + strTable + " WHERE patient_id = :patient_id AND visit_id = :visit_id AND order_no = :order_no");
-            if (clsExistOrderQry.nOrderSubNo != null) sb.Append(" AND order_sub_no = :order_sub_no");
-            if (clsExistOrderQry.eOrderStatus != null) sb.Append(" AND order_status = :order_status");
+            if (clsExistOrderQry.nOrderSubNo != null)
+            {
+                sb.Append(" AND order_sub_no = :order_sub_no");
+            }
+            if (clsExistOrderQry.eOrderStatus != null)
+            {
+                sb.Append(" AND order_status = :order_status");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsExistOrderQry.strPatientID).SetParam("visit_id", clsExistOrderQry.nVisitID).SetParam("order_no", clsExistOrderQry.nOrderNo);
-            if (clsExistOrderQry.nOrderSubNo != null) clsQuery.SetParam("order_sub_no", clsExistOrderQry.nOrderSubNo);
-            if (clsExistOrderQry.eOrderStatus != null) clsQuery.SetParam("order_status", clsExistOrderQry.eOrderStatus);
+            if (clsExistOrderQry.nOrderSubNo != null)
+            {
+                clsQuery.SetParam("order_sub_no", clsExistOrderQry.nOrderSubNo);
+            }
+            if (clsExistOrderQry.eOrderStatus != null)
+            {
+                clsQuery.SetParam("order_status", clsExistOrderQry.eOrderStatus);
+            }
             int nCount = System.Convert.ToInt32(Scalar(clsQuery));
             bExists = nCount > 0;
             return nCount;
@@ -131,7 +167,10 @@ namespace DataDeal.IHDOrdersTreat
             ISQLQuery clsQuery = Sql("SELECT defaut_schedule FROM perform_default_schedule WHERE freq_desc = :freq_desc"
                 + (strAdministration != null ? " AND administration = :administration" : "") + " ORDER BY serial_no")
                 .SetParam("freq_desc", strFreqDesc);
-            if (strAdministration != null) clsQuery.SetParam("administration", strAdministration);
+            if (strAdministration != null)
+            {
+                clsQuery.SetParam("administration", strAdministration);
+            }
             IList list = clsQuery.List();
             if (list.Count > 0)
             {
@@ -168,11 +207,23 @@ namespace DataDeal.IHDOrdersTreat
         public int GetPatOrderCount(string strPatID, int nVisitID, IHDOrderStatusList listStatus, IHDOrderRepeatIndicatorList listRepeat, ref int nCount)
         {
             StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM orders WHERE patient_id = :patient_id AND visit_id = :visit_id");
-            if (listStatus != null && listStatus.Count > 0) sb.Append(" AND order_status IN (:statuses)");
-            if (listRepeat != null && listRepeat.Count > 0) sb.Append(" AND repeat_indicator IN (:repeats)");
+            if (listStatus != null && listStatus.Count > 0)
+            {
+                sb.Append(" AND order_status IN (:statuses)");
+            }
+            if (listRepeat != null && listRepeat.Count > 0)
+            {
+                sb.Append(" AND repeat_indicator IN (:repeats)");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", strPatID).SetParam("visit_id", nVisitID);
-            if (listStatus != null && listStatus.Count > 0) clsQuery.SetParameterList("statuses", listStatus.Select(eValue => (int)eValue).ToList());
-            if (listRepeat != null && listRepeat.Count > 0) clsQuery.SetParameterList("repeats", listRepeat.Select(eValue => (int)eValue).ToList());
+            if (listStatus != null && listStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", listStatus.Select(eValue => (int)eValue).ToList());
+            }
+            if (listRepeat != null && listRepeat.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", listRepeat.Select(eValue => (int)eValue).ToList());
+            }
             nCount = System.Convert.ToInt32(Scalar(clsQuery));
             return nCount;
         }
@@ -264,15 +315,42 @@ namespace DataDeal.IHDOrdersTreat
         public int SearchDoctorOrderList(IHDDocOrderQry clsDocOrderQry, ref IHDDocOrderList list)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM doctor_orders WHERE 1 = 1");
-            if (clsDocOrderQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsDocOrderQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsDocOrderQry.clsListRepeatIndicator != null && clsDocOrderQry.clsListRepeatIndicator.Count > 0) sb.Append(" AND repeat_indicator IN (:repeats)");
-            if (clsDocOrderQry.clsListOrderClass != null && clsDocOrderQry.clsListOrderClass.Count > 0) sb.Append(" AND order_class IN (:classes)");
-            if (clsDocOrderQry.clsListOrderStatus != null && clsDocOrderQry.clsListOrderStatus.Count > 0) sb.Append(" AND order_status IN (:statuses)");
-            if (clsDocOrderQry.nStartStopIndicator != null) sb.Append(" AND start_stop_indicator = :start_stop_indicator");
-            if (clsDocOrderQry.lSerialNo != null) sb.Append(" AND serial_no = :serial_no");
-            if (clsDocOrderQry.lRelatedOrderSerialNo != null) sb.Append(" AND related_order_serial_no = :related_order_serial_no");
-            if (clsDocOrderQry.clsListOrderNoAndOrderSubNo != null && clsDocOrderQry.clsListOrderNoAndOrderSubNo.Count > 0) AppendOrderNos(sb, clsDocOrderQry.clsListOrderNoAndOrderSubNo, "");
+            if (clsDocOrderQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsDocOrderQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsDocOrderQry.clsListRepeatIndicator != null && clsDocOrderQry.clsListRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND repeat_indicator IN (:repeats)");
+            }
+            if (clsDocOrderQry.clsListOrderClass != null && clsDocOrderQry.clsListOrderClass.Count > 0)
+            {
+                sb.Append(" AND order_class IN (:classes)");
+            }
+            if (clsDocOrderQry.clsListOrderStatus != null && clsDocOrderQry.clsListOrderStatus.Count > 0)
+            {
+                sb.Append(" AND order_status IN (:statuses)");
+            }
+            if (clsDocOrderQry.nStartStopIndicator != null)
+            {
+                sb.Append(" AND start_stop_indicator = :start_stop_indicator");
+            }
+            if (clsDocOrderQry.lSerialNo != null)
+            {
+                sb.Append(" AND serial_no = :serial_no");
+            }
+            if (clsDocOrderQry.lRelatedOrderSerialNo != null)
+            {
+                sb.Append(" AND related_order_serial_no = :related_order_serial_no");
+            }
+            if (clsDocOrderQry.clsListOrderNoAndOrderSubNo != null && clsDocOrderQry.clsListOrderNoAndOrderSubNo.Count > 0)
+            {
+                AppendOrderNos(sb, clsDocOrderQry.clsListOrderNoAndOrderSubNo, "");
+            }
             if (clsDocOrderQry.clsListRelatedOrderNoAndOrderSubNo != null && clsDocOrderQry.clsListRelatedOrderNoAndOrderSubNo.Count > 0)
             {
                 List<string> listOr = new List<string>();
@@ -283,15 +361,42 @@ namespace DataDeal.IHDOrdersTreat
                 sb.Append(" AND (" + string.Join(" OR ", listOr) + ")");
             }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id, visit_id, order_no, order_sub_no").ToString());
-            if (clsDocOrderQry.strPatientID != null) clsQuery.SetParam("patient_id", clsDocOrderQry.strPatientID);
-            if (clsDocOrderQry.nVisitID != null) clsQuery.SetParam("visit_id", clsDocOrderQry.nVisitID);
-            if (clsDocOrderQry.clsListRepeatIndicator != null && clsDocOrderQry.clsListRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsDocOrderQry.clsListRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsDocOrderQry.clsListOrderClass != null && clsDocOrderQry.clsListOrderClass.Count > 0) clsQuery.SetParameterList("classes", clsDocOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
-            if (clsDocOrderQry.clsListOrderStatus != null && clsDocOrderQry.clsListOrderStatus.Count > 0) clsQuery.SetParameterList("statuses", clsDocOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
-            if (clsDocOrderQry.nStartStopIndicator != null) clsQuery.SetParam("start_stop_indicator", clsDocOrderQry.nStartStopIndicator);
-            if (clsDocOrderQry.lSerialNo != null) clsQuery.SetParam("serial_no", clsDocOrderQry.lSerialNo);
-            if (clsDocOrderQry.lRelatedOrderSerialNo != null) clsQuery.SetParam("related_order_serial_no", clsDocOrderQry.lRelatedOrderSerialNo);
-            if (clsDocOrderQry.clsListOrderNoAndOrderSubNo != null && clsDocOrderQry.clsListOrderNoAndOrderSubNo.Count > 0) SetOrderNos(clsQuery, clsDocOrderQry.clsListOrderNoAndOrderSubNo);
+            if (clsDocOrderQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsDocOrderQry.strPatientID);
+            }
+            if (clsDocOrderQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsDocOrderQry.nVisitID);
+            }
+            if (clsDocOrderQry.clsListRepeatIndicator != null && clsDocOrderQry.clsListRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsDocOrderQry.clsListRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsDocOrderQry.clsListOrderClass != null && clsDocOrderQry.clsListOrderClass.Count > 0)
+            {
+                clsQuery.SetParameterList("classes", clsDocOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsDocOrderQry.clsListOrderStatus != null && clsDocOrderQry.clsListOrderStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", clsDocOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsDocOrderQry.nStartStopIndicator != null)
+            {
+                clsQuery.SetParam("start_stop_indicator", clsDocOrderQry.nStartStopIndicator);
+            }
+            if (clsDocOrderQry.lSerialNo != null)
+            {
+                clsQuery.SetParam("serial_no", clsDocOrderQry.lSerialNo);
+            }
+            if (clsDocOrderQry.lRelatedOrderSerialNo != null)
+            {
+                clsQuery.SetParam("related_order_serial_no", clsDocOrderQry.lRelatedOrderSerialNo);
+            }
+            if (clsDocOrderQry.clsListOrderNoAndOrderSubNo != null && clsDocOrderQry.clsListOrderNoAndOrderSubNo.Count > 0)
+            {
+                SetOrderNos(clsQuery, clsDocOrderQry.clsListOrderNoAndOrderSubNo);
+            }
             if (clsDocOrderQry.clsListRelatedOrderNoAndOrderSubNo != null)
             {
                 for (int i = 0; i < clsDocOrderQry.clsListRelatedOrderNoAndOrderSubNo.Count; i++)
@@ -312,9 +417,18 @@ namespace DataDeal.IHDOrdersTreat
                 + " JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id"
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (clsExecuteOrderQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsExecuteOrderQry.strBedLabel != null) sb.Append(" AND b.bed_label = :bed_label");
-            if (clsExecuteOrderQry.eListRepeatIndicator != null && clsExecuteOrderQry.eListRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            if (clsExecuteOrderQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsExecuteOrderQry.strBedLabel != null)
+            {
+                sb.Append(" AND b.bed_label = :bed_label");
+            }
+            if (clsExecuteOrderQry.eListRepeatIndicator != null && clsExecuteOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            }
             List<int> listStatus = new List<int>();
             if (clsExecuteOrderQry.eLIstExecuteOrderType != null)
             {
@@ -323,12 +437,27 @@ namespace DataDeal.IHDOrdersTreat
                     listStatus.Add((int)(clsEnumExecuteOrderType == IHDEnumExecuteOrderType.NEW_STOP ? IHDEnumOrderStatus.STOP : IHDEnumOrderStatus.NEW));
                 }
             }
-            if (listStatus.Count > 0) sb.Append(" AND o.order_status IN (:statuses)");
+            if (listStatus.Count > 0)
+            {
+                sb.Append(" AND o.order_status IN (:statuses)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
-            if (clsExecuteOrderQry.strWardCode != null) clsQuery.SetParam("ward_code", clsExecuteOrderQry.strWardCode);
-            if (clsExecuteOrderQry.strBedLabel != null) clsQuery.SetParam("bed_label", clsExecuteOrderQry.strBedLabel);
-            if (clsExecuteOrderQry.eListRepeatIndicator != null && clsExecuteOrderQry.eListRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsExecuteOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (listStatus.Count > 0) clsQuery.SetParameterList("statuses", listStatus);
+            if (clsExecuteOrderQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsExecuteOrderQry.strWardCode);
+            }
+            if (clsExecuteOrderQry.strBedLabel != null)
+            {
+                clsQuery.SetParam("bed_label", clsExecuteOrderQry.strBedLabel);
+            }
+            if (clsExecuteOrderQry.eListRepeatIndicator != null && clsExecuteOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsExecuteOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (listStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", listStatus);
+            }
             return Fill(list, clsQuery, clsRow =>
             {
                 IHDExecuteOrder clsExecuteOrder = (IHDExecuteOrder)FillOrder(clsRow, new IHDExecuteOrder());
@@ -347,18 +476,51 @@ namespace DataDeal.IHDOrdersTreat
             StringBuilder sb = new StringBuilder("SELECT o.*, m.name, h.bed_no, h.diagnosis, h.nursing_class, d.dept_name FROM orders o"
                 + " JOIN pats_in_hospital h ON h.patient_id = o.patient_id AND h.visit_id = o.visit_id"
                 + " LEFT JOIN pat_master_index m ON m.patient_id = o.patient_id LEFT JOIN dept_dict d ON d.dept_code = h.dept_code WHERE 1 = 1");
-            if (clsOrderLabelQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0) sb.Append(" AND o.repeat_indicator IN (:repeats)");
-            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0) sb.Append(" AND o.administration IN (:admins)");
-            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtStartDate != null) sb.Append(" AND o.start_date_time >= :start_date");
-            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtEndDate != null) sb.Append(" AND o.start_date_time <= :end_date");
-            if (clsOrderLabelQry.bSearchByPrintFlag1) sb.Append(" AND o.print_flag1 IS NULL");
+            if (clsOrderLabelQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND o.repeat_indicator IN (:repeats)");
+            }
+            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0)
+            {
+                sb.Append(" AND o.administration IN (:admins)");
+            }
+            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtStartDate != null)
+            {
+                sb.Append(" AND o.start_date_time >= :start_date");
+            }
+            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtEndDate != null)
+            {
+                sb.Append(" AND o.start_date_time <= :end_date");
+            }
+            if (clsOrderLabelQry.bSearchByPrintFlag1)
+            {
+                sb.Append(" AND o.print_flag1 IS NULL");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.bed_no, o.order_no, o.order_sub_no").ToString());
-            if (clsOrderLabelQry.strWardCode != null) clsQuery.SetParam("ward_code", clsOrderLabelQry.strWardCode);
-            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsOrderLabelQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0) clsQuery.SetParameterList("admins", clsOrderLabelQry.listAdministration);
-            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtStartDate != null) clsQuery.SetParam("start_date", clsOrderLabelQry.dtStartDate);
-            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtEndDate != null) clsQuery.SetParam("end_date", clsOrderLabelQry.dtEndDate);
+            if (clsOrderLabelQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsOrderLabelQry.strWardCode);
+            }
+            if (clsOrderLabelQry.clsRepeatIndicator != null && clsOrderLabelQry.clsRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsOrderLabelQry.clsRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderLabelQry.listAdministration != null && clsOrderLabelQry.listAdministration.Count > 0)
+            {
+                clsQuery.SetParameterList("admins", clsOrderLabelQry.listAdministration);
+            }
+            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtStartDate != null)
+            {
+                clsQuery.SetParam("start_date", clsOrderLabelQry.dtStartDate);
+            }
+            if (clsOrderLabelQry.bSearchByDate && clsOrderLabelQry.dtEndDate != null)
+            {
+                clsQuery.SetParam("end_date", clsOrderLabelQry.dtEndDate);
+            }
             return Fill(list, clsQuery, clsRow => new IHDOrderLabelInfo
             {
                 strPatientID = ReadString(clsRow, "patient_id"), nVisitID = ReadInt(clsRow, "visit_id"), nOrderNo = ReadInt(clsRow, "order_no"), nOrderSubNo = ReadInt(clsRow, "order_sub_no"),
@@ -378,24 +540,75 @@ namespace DataDeal.IHDOrdersTreat
         public int SearchOrderList(IHDOrderQry clsOrderQry, ref IHDOrderList list)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM orders WHERE 1 = 1");
-            if (clsOrderQry.clsListOrderStatus != null && clsOrderQry.clsListOrderStatus.Count > 0) sb.Append(" AND order_status IN (:statuses)");
-            if (clsOrderQry.clsListOrderClass != null && clsOrderQry.clsListOrderClass.Count > 0) sb.Append(" AND order_class IN (:classes)");
-            if (clsOrderQry.eListRepeatIndicator != null && clsOrderQry.eListRepeatIndicator.Count > 0) sb.Append(" AND repeat_indicator IN (:repeats)");
-            if (clsOrderQry.strOrderText != null) sb.Append(" AND order_text = :order_text");
-            if (clsOrderQry.dtStartDateTimeFrom != null) sb.Append(" AND start_date_time >= :start_from");
-            if (clsOrderQry.dtStartDateTimeTo != null) sb.Append(" AND start_date_time <= :start_to");
-            if (clsOrderQry.clsListBillingAttr != null && clsOrderQry.clsListBillingAttr.Count > 0) sb.Append(" AND billing_attr IN (:billing_attrs)");
-            if (clsOrderQry.bHasLastPerformDateTime != null) sb.Append(clsOrderQry.bHasLastPerformDateTime.Value ? " AND last_perform_date_time IS NOT NULL" : " AND last_perform_date_time IS NULL");
-            if (clsOrderQry.clsListOrderNoAndOrderSubNo != null && clsOrderQry.clsListOrderNoAndOrderSubNo.Count > 0) AppendOrderNos(sb, clsOrderQry.clsListOrderNoAndOrderSubNo, "");
+            if (clsOrderQry.clsListOrderStatus != null && clsOrderQry.clsListOrderStatus.Count > 0)
+            {
+                sb.Append(" AND order_status IN (:statuses)");
+            }
+            if (clsOrderQry.clsListOrderClass != null && clsOrderQry.clsListOrderClass.Count > 0)
+            {
+                sb.Append(" AND order_class IN (:classes)");
+            }
+            if (clsOrderQry.eListRepeatIndicator != null && clsOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                sb.Append(" AND repeat_indicator IN (:repeats)");
+            }
+            if (clsOrderQry.strOrderText != null)
+            {
+                sb.Append(" AND order_text = :order_text");
+            }
+            if (clsOrderQry.dtStartDateTimeFrom != null)
+            {
+                sb.Append(" AND start_date_time >= :start_from");
+            }
+            if (clsOrderQry.dtStartDateTimeTo != null)
+            {
+                sb.Append(" AND start_date_time <= :start_to");
+            }
+            if (clsOrderQry.clsListBillingAttr != null && clsOrderQry.clsListBillingAttr.Count > 0)
+            {
+                sb.Append(" AND billing_attr IN (:billing_attrs)");
+            }
+            if (clsOrderQry.bHasLastPerformDateTime != null)
+            {
+                sb.Append(clsOrderQry.bHasLastPerformDateTime.Value ? " AND last_perform_date_time IS NOT NULL" : " AND last_perform_date_time IS NULL");
+            }
+            if (clsOrderQry.clsListOrderNoAndOrderSubNo != null && clsOrderQry.clsListOrderNoAndOrderSubNo.Count > 0)
+            {
+                AppendOrderNos(sb, clsOrderQry.clsListOrderNoAndOrderSubNo, "");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id, visit_id, order_no, order_sub_no").ToString());
-            if (clsOrderQry.clsListOrderStatus != null && clsOrderQry.clsListOrderStatus.Count > 0) clsQuery.SetParameterList("statuses", clsOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
-            if (clsOrderQry.clsListOrderClass != null && clsOrderQry.clsListOrderClass.Count > 0) clsQuery.SetParameterList("classes", clsOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
-            if (clsOrderQry.eListRepeatIndicator != null && clsOrderQry.eListRepeatIndicator.Count > 0) clsQuery.SetParameterList("repeats", clsOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
-            if (clsOrderQry.strOrderText != null) clsQuery.SetParam("order_text", clsOrderQry.strOrderText);
-            if (clsOrderQry.dtStartDateTimeFrom != null) clsQuery.SetParam("start_from", clsOrderQry.dtStartDateTimeFrom);
-            if (clsOrderQry.dtStartDateTimeTo != null) clsQuery.SetParam("start_to", clsOrderQry.dtStartDateTimeTo);
-            if (clsOrderQry.clsListBillingAttr != null && clsOrderQry.clsListBillingAttr.Count > 0) clsQuery.SetParameterList("billing_attrs", clsOrderQry.clsListBillingAttr.Select(eValue => (int)eValue).ToList());
-            if (clsOrderQry.clsListOrderNoAndOrderSubNo != null && clsOrderQry.clsListOrderNoAndOrderSubNo.Count > 0) SetOrderNos(clsQuery, clsOrderQry.clsListOrderNoAndOrderSubNo);
+            if (clsOrderQry.clsListOrderStatus != null && clsOrderQry.clsListOrderStatus.Count > 0)
+            {
+                clsQuery.SetParameterList("statuses", clsOrderQry.clsListOrderStatus.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderQry.clsListOrderClass != null && clsOrderQry.clsListOrderClass.Count > 0)
+            {
+                clsQuery.SetParameterList("classes", clsOrderQry.clsListOrderClass.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderQry.eListRepeatIndicator != null && clsOrderQry.eListRepeatIndicator.Count > 0)
+            {
+                clsQuery.SetParameterList("repeats", clsOrderQry.eListRepeatIndicator.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderQry.strOrderText != null)
+            {
+                clsQuery.SetParam("order_text", clsOrderQry.strOrderText);
+            }
+            if (clsOrderQry.dtStartDateTimeFrom != null)
+            {
+                clsQuery.SetParam("start_from", clsOrderQry.dtStartDateTimeFrom);
+            }
+            if (clsOrderQry.dtStartDateTimeTo != null)
+            {
+                clsQuery.SetParam("start_to", clsOrderQry.dtStartDateTimeTo);
+            }
+            if (clsOrderQry.clsListBillingAttr != null && clsOrderQry.clsListBillingAttr.Count > 0)
+            {
+                clsQuery.SetParameterList("billing_attrs", clsOrderQry.clsListBillingAttr.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsOrderQry.clsListOrderNoAndOrderSubNo != null && clsOrderQry.clsListOrderNoAndOrderSubNo.Count > 0)
+            {
+                SetOrderNos(clsQuery, clsOrderQry.clsListOrderNoAndOrderSubNo);
+            }
             return Fill(list, clsQuery, clsRow => FillOrder(clsRow, new IHDOrder()));
         }
     }

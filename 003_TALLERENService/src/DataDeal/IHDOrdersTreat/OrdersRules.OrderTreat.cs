@@ -10,7 +10,10 @@ namespace DataDeal.IHDOrdersTreat
             m_clsValidate.CheckRequired(clsOrder.strPatientID, "strPatientID");
             m_clsValidate.CheckRequired(clsOrder.nVisitID, "nVisitID");
             m_clsValidate.CheckRequired(clsOrder.nOrderNo, "nOrderNo");
-            if (bSubNo) m_clsValidate.CheckRequired(clsOrder.nOrderSubNo, "nOrderSubNo");
+            if (bSubNo)
+            {
+                m_clsValidate.CheckRequired(clsOrder.nOrderSubNo, "nOrderSubNo");
+            }
         }
 
         /// <summary>
@@ -86,7 +89,10 @@ namespace DataDeal.IHDOrdersTreat
         {
             m_clsValidate.CheckRequired(list, "clsListOrder");
             int nCount = 0;
-            foreach (IHDOrder clsOrder in list) nCount += InsertOrder(clsOrder);
+            foreach (IHDOrder clsOrder in list)
+            {
+                nCount += InsertOrder(clsOrder);
+            }
             return nCount;
         }
 

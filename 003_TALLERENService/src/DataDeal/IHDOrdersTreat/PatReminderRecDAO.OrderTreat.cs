@@ -15,7 +15,10 @@ namespace DataDeal.IHDOrdersTreat
         public int DeleteReminderRec(string strPatientID, int? nVisitID)
         {
             ISQLQuery clsQuery = Sql("DELETE FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "")).SetParam("patient_id", strPatientID);
-            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            if (nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitID);
+            }
             return Execute(clsQuery);
         }
 
@@ -42,7 +45,10 @@ namespace DataDeal.IHDOrdersTreat
         {
             ISQLQuery clsQuery = Sql("SELECT * FROM pat_reminder_rec WHERE patient_id = :patient_id" + (nVisitID != null ? " AND visit_id = :visit_id" : "") + " ORDER BY visit_id, item_no")
                 .SetParam("patient_id", strPatientID);
-            if (nVisitID != null) clsQuery.SetParam("visit_id", nVisitID);
+            if (nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", nVisitID);
+            }
             return Fill(list, clsQuery, clsRow => ReadReminderRec(clsRow));
         }
 

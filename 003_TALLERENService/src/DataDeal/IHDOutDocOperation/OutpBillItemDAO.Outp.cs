@@ -130,7 +130,10 @@ namespace DataDeal.IHDOutDocOperation
                 + " AND m.charge_flag = :charge_flag" + (strPerformedBy != null ? " AND EXISTS (SELECT 1 FROM outp_bill_items b WHERE b.visit_date = m.visit_date"
                 + " AND b.visit_no = m.visit_no AND b.performed_by = :performed_by)" : "") + " ORDER BY m.visit_date DESC, m.visit_no DESC")
                 .SetParam("patient_id", strPatCode).SetParam("outp_id", nOutpCode).SetParam("charge_flag", nChargeFlag);
-            if (strPerformedBy != null) clsQuery.SetParam("performed_by", strPerformedBy);
+            if (strPerformedBy != null)
+            {
+                clsQuery.SetParam("performed_by", strPerformedBy);
+            }
             IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {

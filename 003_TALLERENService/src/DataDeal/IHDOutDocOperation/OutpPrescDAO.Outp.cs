@@ -57,11 +57,23 @@ namespace DataDeal.IHDOutDocOperation
         {
             StringBuilder sb = new StringBuilder("SELECT i.* FROM outp_doctor_order_items i JOIN outp_doctor_presc_master m"
                 + " ON m.visit_date = i.visit_date AND m.visit_no = i.visit_no WHERE m.patient_id = :patient_id");
-            if (strPhamCode != null) sb.Append(" AND i.pham_code = :pham_code");
-            if (strPhamSpec != null) sb.Append(" AND i.pham_spec = :pham_spec");
+            if (strPhamCode != null)
+            {
+                sb.Append(" AND i.pham_code = :pham_code");
+            }
+            if (strPhamSpec != null)
+            {
+                sb.Append(" AND i.pham_spec = :pham_spec");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY i.visit_date, i.visit_no, i.order_no, i.item_no, i.item_sub_no").ToString()).SetParam("patient_id", strPatientID);
-            if (strPhamCode != null) clsQuery.SetParam("pham_code", strPhamCode);
-            if (strPhamSpec != null) clsQuery.SetParam("pham_spec", strPhamSpec);
+            if (strPhamCode != null)
+            {
+                clsQuery.SetParam("pham_code", strPhamCode);
+            }
+            if (strPhamSpec != null)
+            {
+                clsQuery.SetParam("pham_spec", strPhamSpec);
+            }
             return Fill(clsOutpDoctorOrderItemsList, clsQuery, ReadOrderItem);
         }
 
@@ -72,7 +84,10 @@ namespace DataDeal.IHDOutDocOperation
         {
             ISQLQuery clsQuery = Sql("SELECT constrained_level FROM drug_constrained_level WHERE charge_type = :charge_type AND item_code = :item_code"
                 + (strItemSpec != null ? " AND item_spec = :item_spec" : "")).SetParam("charge_type", strChargeType).SetParam("item_code", strItemCode);
-            if (strItemSpec != null) clsQuery.SetParam("item_spec", strItemSpec);
+            if (strItemSpec != null)
+            {
+                clsQuery.SetParam("item_spec", strItemSpec);
+            }
             IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
@@ -223,11 +238,23 @@ namespace DataDeal.IHDOutDocOperation
         public int GetDrugStandard(int nSupplyIndicator, string strStorageType, string strStorage, string strDrugCode, ref DrugStock clsDrugStock)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_stock WHERE drug_code = :drug_code AND supply_indicator = :supply_indicator");
-            if (strStorage != null) sb.Append(" AND storage = :storage");
-            else if (strStorageType != null) sb.Append(" AND storage IN (SELECT storage_code FROM drug_storage_dept WHERE storage_type = :storage_type)");
+            if (strStorage != null)
+            {
+                sb.Append(" AND storage = :storage");
+            }
+            else if (strStorageType != null)
+            {
+                sb.Append(" AND storage IN (SELECT storage_code FROM drug_storage_dept WHERE storage_type = :storage_type)");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY storage, drug_spec").ToString()).SetParam("drug_code", strDrugCode).SetParam("supply_indicator", nSupplyIndicator);
-            if (strStorage != null) clsQuery.SetParam("storage", strStorage);
-            else if (strStorageType != null) clsQuery.SetParam("storage_type", strStorageType);
+            if (strStorage != null)
+            {
+                clsQuery.SetParam("storage", strStorage);
+            }
+            else if (strStorageType != null)
+            {
+                clsQuery.SetParam("storage_type", strStorageType);
+            }
             IDictionary clsRow = First(clsQuery);
             if (clsRow == null)
             {
@@ -268,11 +295,23 @@ namespace DataDeal.IHDOutDocOperation
         public int GetSpecialDiseaseEntity(string strItemCode, string strItemSpec, string strUnit, ref string strSm)
         {
             StringBuilder sb = new StringBuilder("SELECT sm FROM special_disease_item WHERE item_code = :item_code");
-            if (strItemSpec != null) sb.Append(" AND item_spec = :item_spec");
-            if (strUnit != null) sb.Append(" AND units = :units");
+            if (strItemSpec != null)
+            {
+                sb.Append(" AND item_spec = :item_spec");
+            }
+            if (strUnit != null)
+            {
+                sb.Append(" AND units = :units");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("item_code", strItemCode);
-            if (strItemSpec != null) clsQuery.SetParam("item_spec", strItemSpec);
-            if (strUnit != null) clsQuery.SetParam("units", strUnit);
+            if (strItemSpec != null)
+            {
+                clsQuery.SetParam("item_spec", strItemSpec);
+            }
+            if (strUnit != null)
+            {
+                clsQuery.SetParam("units", strUnit);
+            }
             IDictionary clsRow = First(clsQuery);
             if (clsRow == null)
             {
@@ -306,11 +345,23 @@ namespace DataDeal.IHDOutDocOperation
         public int GetOutpOrderDict(string strInputCode, char chUserFlag, string strChargeType, string strDrugCode, char chItemClass, ref DrugNameDict clsDrugNameDict)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM drug_name_dict WHERE item_class = :item_class AND user_flag = :user_flag");
-            if (strInputCode != null) sb.Append(" AND input_code LIKE :input_code");
-            if (strDrugCode != null) sb.Append(" AND drug_code = :drug_code");
+            if (strInputCode != null)
+            {
+                sb.Append(" AND input_code LIKE :input_code");
+            }
+            if (strDrugCode != null)
+            {
+                sb.Append(" AND drug_code = :drug_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY std_indicator DESC, drug_code, drug_name").ToString()).SetParam("item_class", chItemClass).SetParam("user_flag", chUserFlag);
-            if (strInputCode != null) clsQuery.SetParam("input_code", strInputCode + "%");
-            if (strDrugCode != null) clsQuery.SetParam("drug_code", strDrugCode);
+            if (strInputCode != null)
+            {
+                clsQuery.SetParam("input_code", strInputCode + "%");
+            }
+            if (strDrugCode != null)
+            {
+                clsQuery.SetParam("drug_code", strDrugCode);
+            }
             IDictionary clsRow = First(clsQuery);
             if (clsRow == null)
             {

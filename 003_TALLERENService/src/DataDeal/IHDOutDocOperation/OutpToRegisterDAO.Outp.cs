@@ -223,15 +223,39 @@ namespace DataDeal.IHDOutDocOperation
         {
             StringBuilder sb = new StringBuilder("SELECT m.*, p.name_phonetic AS pat_name_phonetic, p.birth_place, p.date_of_birth, p.mailing_address, p.zip_code,"
                 + " p.phone_number_home, p.inp_no FROM clinic_master m JOIN pat_master_index p ON p.patient_id = m.patient_id WHERE 1 = 1");
-            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null) sb.Append(" AND m.visit_date = :visit_date");
-            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null) sb.Append(" AND m.visit_no = :visit_no");
-            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null) sb.Append(" AND p.patient_id = :pmi_patient_id");
+            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null)
+            {
+                sb.Append(" AND m.visit_date = :visit_date");
+            }
+            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null)
+            {
+                sb.Append(" AND m.visit_no = :visit_no");
+            }
+            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null)
+            {
+                sb.Append(" AND m.patient_id = :patient_id");
+            }
+            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null)
+            {
+                sb.Append(" AND p.patient_id = :pmi_patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.visit_date DESC, m.visit_no DESC").ToString());
-            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null) clsQuery.SetParam("visit_date", clsClinicMaster.dtVisitDate);
-            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null) clsQuery.SetParam("visit_no", clsClinicMaster.nVisitNO);
-            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null) clsQuery.SetParam("patient_id", clsClinicMaster.strPatientID);
-            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null) clsQuery.SetParam("pmi_patient_id", clsPatMasterIndex.strPatientID);
+            if (clsClinicMaster != null && clsClinicMaster.dtVisitDate != null)
+            {
+                clsQuery.SetParam("visit_date", clsClinicMaster.dtVisitDate);
+            }
+            if (clsClinicMaster != null && clsClinicMaster.nVisitNO != null)
+            {
+                clsQuery.SetParam("visit_no", clsClinicMaster.nVisitNO);
+            }
+            if (clsClinicMaster != null && clsClinicMaster.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsClinicMaster.strPatientID);
+            }
+            if (clsPatMasterIndex != null && clsPatMasterIndex.strPatientID != null)
+            {
+                clsQuery.SetParam("pmi_patient_id", clsPatMasterIndex.strPatientID);
+            }
             IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {

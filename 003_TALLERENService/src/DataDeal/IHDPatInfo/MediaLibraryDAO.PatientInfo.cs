@@ -63,23 +63,71 @@ namespace DataDeal.IHDPatInfo
         public int SearchMediaLibrary(IHDMediaLibraryQry clsMediaLibraryQry, ref IHDMediaLibraryInfoList clsList)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM media_library WHERE 1 = 1");
-            if (clsMediaLibraryQry.strPatientID != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsMediaLibraryQry.nVisitID != null) sb.Append(" AND visit_id = :visit_id");
-            if (clsMediaLibraryQry.nMediaType != null) sb.Append(" AND media_type = :media_type");
-            if (clsMediaLibraryQry.strClassType != null) sb.Append(" AND class_type = :class_type");
-            if (clsMediaLibraryQry.strApplySheetNO != null) sb.Append(" AND apply_sheet_no = :apply_sheet_no");
-            if (clsMediaLibraryQry.strKeyWord != null) sb.Append(" AND key_word LIKE '%' || :key_word || '%'");
-            if (clsMediaLibraryQry.strTitle != null) sb.Append(" AND title LIKE '%' || :title || '%'");
-            if (clsMediaLibraryQry.strMemo != null) sb.Append(" AND memo LIKE '%' || :memo || '%'");
+            if (clsMediaLibraryQry.strPatientID != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsMediaLibraryQry.nVisitID != null)
+            {
+                sb.Append(" AND visit_id = :visit_id");
+            }
+            if (clsMediaLibraryQry.nMediaType != null)
+            {
+                sb.Append(" AND media_type = :media_type");
+            }
+            if (clsMediaLibraryQry.strClassType != null)
+            {
+                sb.Append(" AND class_type = :class_type");
+            }
+            if (clsMediaLibraryQry.strApplySheetNO != null)
+            {
+                sb.Append(" AND apply_sheet_no = :apply_sheet_no");
+            }
+            if (clsMediaLibraryQry.strKeyWord != null)
+            {
+                sb.Append(" AND key_word LIKE '%' || :key_word || '%'");
+            }
+            if (clsMediaLibraryQry.strTitle != null)
+            {
+                sb.Append(" AND title LIKE '%' || :title || '%'");
+            }
+            if (clsMediaLibraryQry.strMemo != null)
+            {
+                sb.Append(" AND memo LIKE '%' || :memo || '%'");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY serial_no").ToString());
-            if (clsMediaLibraryQry.strPatientID != null) clsQuery.SetParam("patient_id", clsMediaLibraryQry.strPatientID);
-            if (clsMediaLibraryQry.nVisitID != null) clsQuery.SetParam("visit_id", clsMediaLibraryQry.nVisitID);
-            if (clsMediaLibraryQry.nMediaType != null) clsQuery.SetParam("media_type", clsMediaLibraryQry.nMediaType);
-            if (clsMediaLibraryQry.strClassType != null) clsQuery.SetParam("class_type", clsMediaLibraryQry.strClassType);
-            if (clsMediaLibraryQry.strApplySheetNO != null) clsQuery.SetParam("apply_sheet_no", clsMediaLibraryQry.strApplySheetNO);
-            if (clsMediaLibraryQry.strKeyWord != null) clsQuery.SetParam("key_word", clsMediaLibraryQry.strKeyWord);
-            if (clsMediaLibraryQry.strTitle != null) clsQuery.SetParam("title", clsMediaLibraryQry.strTitle);
-            if (clsMediaLibraryQry.strMemo != null) clsQuery.SetParam("memo", clsMediaLibraryQry.strMemo);
+            if (clsMediaLibraryQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsMediaLibraryQry.strPatientID);
+            }
+            if (clsMediaLibraryQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsMediaLibraryQry.nVisitID);
+            }
+            if (clsMediaLibraryQry.nMediaType != null)
+            {
+                clsQuery.SetParam("media_type", clsMediaLibraryQry.nMediaType);
+            }
+            if (clsMediaLibraryQry.strClassType != null)
+            {
+                clsQuery.SetParam("class_type", clsMediaLibraryQry.strClassType);
+            }
+            if (clsMediaLibraryQry.strApplySheetNO != null)
+            {
+                clsQuery.SetParam("apply_sheet_no", clsMediaLibraryQry.strApplySheetNO);
+            }
+            if (clsMediaLibraryQry.strKeyWord != null)
+            {
+                clsQuery.SetParam("key_word", clsMediaLibraryQry.strKeyWord);
+            }
+            if (clsMediaLibraryQry.strTitle != null)
+            {
+                clsQuery.SetParam("title", clsMediaLibraryQry.strTitle);
+            }
+            if (clsMediaLibraryQry.strMemo != null)
+            {
+                clsQuery.SetParam("memo", clsMediaLibraryQry.strMemo);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDMediaLibraryInfo clsMediaLibraryInfo = new IHDMediaLibraryInfo();

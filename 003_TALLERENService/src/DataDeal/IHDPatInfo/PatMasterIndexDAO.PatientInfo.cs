@@ -181,19 +181,55 @@ namespace DataDeal.IHDPatInfo
         private ISQLQuery PatBasicQuery(string strSelect, IHDPatBasicQry clsPatBasicQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + " WHERE 1 = 1");
-            if (clsPatBasicQry.strInpNo != null) sb.Append(" AND m.inp_no = :inp_no");
-            if (clsPatBasicQry.strPatientId != null) sb.Append(" AND m.patient_id = :patient_id");
-            if (clsPatBasicQry.strName != null) sb.Append(" AND m.name = :name");
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) sb.Append(" AND m.sex IN (:sexes)");
-            if (clsPatBasicQry.dtDateofBirthFrom != null) sb.Append(" AND m.date_of_birth >= :birth_from");
-            if (clsPatBasicQry.dtDateofBirthTo != null) sb.Append(" AND m.date_of_birth <= :birth_to");
+            if (clsPatBasicQry.strInpNo != null)
+            {
+                sb.Append(" AND m.inp_no = :inp_no");
+            }
+            if (clsPatBasicQry.strPatientId != null)
+            {
+                sb.Append(" AND m.patient_id = :patient_id");
+            }
+            if (clsPatBasicQry.strName != null)
+            {
+                sb.Append(" AND m.name = :name");
+            }
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
+            {
+                sb.Append(" AND m.sex IN (:sexes)");
+            }
+            if (clsPatBasicQry.dtDateofBirthFrom != null)
+            {
+                sb.Append(" AND m.date_of_birth >= :birth_from");
+            }
+            if (clsPatBasicQry.dtDateofBirthTo != null)
+            {
+                sb.Append(" AND m.date_of_birth <= :birth_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsPatBasicQry.strInpNo != null) clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
-            if (clsPatBasicQry.strPatientId != null) clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
-            if (clsPatBasicQry.strName != null) clsQuery.SetParam("name", clsPatBasicQry.strName);
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
-            if (clsPatBasicQry.dtDateofBirthFrom != null) clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
-            if (clsPatBasicQry.dtDateofBirthTo != null) clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
+            if (clsPatBasicQry.strInpNo != null)
+            {
+                clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
+            }
+            if (clsPatBasicQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
+            }
+            if (clsPatBasicQry.strName != null)
+            {
+                clsQuery.SetParam("name", clsPatBasicQry.strName);
+            }
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
+            {
+                clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
+            }
+            if (clsPatBasicQry.dtDateofBirthFrom != null)
+            {
+                clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
+            }
+            if (clsPatBasicQry.dtDateofBirthTo != null)
+            {
+                clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
+            }
             return clsQuery;
         }
 
@@ -203,17 +239,47 @@ namespace DataDeal.IHDPatInfo
         private ISQLQuery OutPatQuery(string strSelect, IHDOutPatInfoQry clsOutPatInfoQry, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + OUT_PAT_FROM);
-            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0) sb.Append(" AND v.dept_discharge_from IN (:depts)");
-            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
-            if (clsOutPatInfoQry.strName != null) sb.Append(" AND m.name = :name");
-            if (clsOutPatInfoQry.strPatientId != null) sb.Append(" AND v.patient_id = :patient_id");
+            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0)
+            {
+                sb.Append(" AND v.dept_discharge_from IN (:depts)");
+            }
+            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null)
+            {
+                sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            }
+            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null)
+            {
+                sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            }
+            if (clsOutPatInfoQry.strName != null)
+            {
+                sb.Append(" AND m.name = :name");
+            }
+            if (clsOutPatInfoQry.strPatientId != null)
+            {
+                sb.Append(" AND v.patient_id = :patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
-            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsOutPatInfoQry.strListDeptCode);
-            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsOutPatInfoQry.dtDischargeDateTimeFrom);
-            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsOutPatInfoQry.dtDischargeDateTimeTo);
-            if (clsOutPatInfoQry.strName != null) clsQuery.SetParam("name", clsOutPatInfoQry.strName);
-            if (clsOutPatInfoQry.strPatientId != null) clsQuery.SetParam("patient_id", clsOutPatInfoQry.strPatientId);
+            if (clsOutPatInfoQry.strListDeptCode != null && clsOutPatInfoQry.strListDeptCode.Count > 0)
+            {
+                clsQuery.SetParameterList("depts", clsOutPatInfoQry.strListDeptCode);
+            }
+            if (clsOutPatInfoQry.dtDischargeDateTimeFrom != null)
+            {
+                clsQuery.SetParam("discharge_from", clsOutPatInfoQry.dtDischargeDateTimeFrom);
+            }
+            if (clsOutPatInfoQry.dtDischargeDateTimeTo != null)
+            {
+                clsQuery.SetParam("discharge_to", clsOutPatInfoQry.dtDischargeDateTimeTo);
+            }
+            if (clsOutPatInfoQry.strName != null)
+            {
+                clsQuery.SetParam("name", clsOutPatInfoQry.strName);
+            }
+            if (clsOutPatInfoQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsOutPatInfoQry.strPatientId);
+            }
             return clsQuery;
         }
 
@@ -285,13 +351,31 @@ namespace DataDeal.IHDPatInfo
         public int GetInPatBasicInfoList(IHDInPatQry clsInPatQry, ref IHDInPatBasicInfoList clsList)
         {
             StringBuilder sb = new StringBuilder(IN_PAT_SELECT + " WHERE 1 = 1");
-            if (clsInPatQry.strPatientID != null) sb.Append(" AND h.patient_id = :patient_id");
-            if (clsInPatQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsInPatQry.nBedNo != null) sb.Append(" AND h.bed_no = :bed_no");
+            if (clsInPatQry.strPatientID != null)
+            {
+                sb.Append(" AND h.patient_id = :patient_id");
+            }
+            if (clsInPatQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsInPatQry.nBedNo != null)
+            {
+                sb.Append(" AND h.bed_no = :bed_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY h.ward_code, h.bed_no, h.patient_id").ToString());
-            if (clsInPatQry.strPatientID != null) clsQuery.SetParam("patient_id", clsInPatQry.strPatientID);
-            if (clsInPatQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInPatQry.strWardCode);
-            if (clsInPatQry.nBedNo != null) clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
+            if (clsInPatQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsInPatQry.strPatientID);
+            }
+            if (clsInPatQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsInPatQry.strWardCode);
+            }
+            if (clsInPatQry.nBedNo != null)
+            {
+                clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
+            }
             return Fill(clsList, clsQuery, clsRow => ReadInPatBasicInfo(clsRow));
         }
 
@@ -375,15 +459,39 @@ namespace DataDeal.IHDPatInfo
         public int GetPatVisitInfo(IHDPatVisitQry clsPatVisitQry, ref IHDPatVisitInfoList clsList)
         {
             StringBuilder sb = new StringBuilder(PAT_VISIT_SELECT + " WHERE 1 = 1");
-            if (clsPatVisitQry.strPatientID != null) sb.Append(" AND v.patient_id = :patient_id");
-            if (clsPatVisitQry.nVisitID != null) sb.Append(" AND v.visit_id = :visit_id");
-            if (clsPatVisitQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (clsPatVisitQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            if (clsPatVisitQry.strPatientID != null)
+            {
+                sb.Append(" AND v.patient_id = :patient_id");
+            }
+            if (clsPatVisitQry.nVisitID != null)
+            {
+                sb.Append(" AND v.visit_id = :visit_id");
+            }
+            if (clsPatVisitQry.dtDischargeDateTimeFrom != null)
+            {
+                sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            }
+            if (clsPatVisitQry.dtDischargeDateTimeTo != null)
+            {
+                sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.patient_id, v.visit_id").ToString());
-            if (clsPatVisitQry.strPatientID != null) clsQuery.SetParam("patient_id", clsPatVisitQry.strPatientID);
-            if (clsPatVisitQry.nVisitID != null) clsQuery.SetParam("visit_id", clsPatVisitQry.nVisitID);
-            if (clsPatVisitQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsPatVisitQry.dtDischargeDateTimeFrom);
-            if (clsPatVisitQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsPatVisitQry.dtDischargeDateTimeTo);
+            if (clsPatVisitQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatVisitQry.strPatientID);
+            }
+            if (clsPatVisitQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsPatVisitQry.nVisitID);
+            }
+            if (clsPatVisitQry.dtDischargeDateTimeFrom != null)
+            {
+                clsQuery.SetParam("discharge_from", clsPatVisitQry.dtDischargeDateTimeFrom);
+            }
+            if (clsPatVisitQry.dtDischargeDateTimeTo != null)
+            {
+                clsQuery.SetParam("discharge_to", clsPatVisitQry.dtDischargeDateTimeTo);
+            }
             return Fill(clsList, clsQuery, clsRow => ReadPatVisitInfo(clsRow));
         }
 
@@ -606,15 +714,39 @@ namespace DataDeal.IHDPatInfo
         {
             StringBuilder sb = new StringBuilder(strSelect + " LEFT JOIN dept_dict d ON d.dept_code = " + strDeptColumn
                 + " LEFT JOIN bed_rec b ON b.ward_code = h.ward_code AND b.bed_no = h.bed_no WHERE 1 = 1");
-            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0) sb.Append(" AND " + strDeptColumn + " IN (:depts)");
-            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null) sb.Append(" AND " + strAlias + ".admission_date_time >= :adm_from");
-            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null) sb.Append(" AND " + strAlias + ".admission_date_time <= :adm_to");
-            if (clsInPatInfoQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
+            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0)
+            {
+                sb.Append(" AND " + strDeptColumn + " IN (:depts)");
+            }
+            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null)
+            {
+                sb.Append(" AND " + strAlias + ".admission_date_time >= :adm_from");
+            }
+            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null)
+            {
+                sb.Append(" AND " + strAlias + ".admission_date_time <= :adm_to");
+            }
+            if (clsInPatInfoQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY " + strAlias + ".patient_id, " + strAlias + ".visit_id").ToString());
-            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsInPatInfoQry.strListDeptCode);
-            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null) clsQuery.SetParam("adm_from", clsInPatInfoQry.dtAdmissionDateTimeFrom);
-            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null) clsQuery.SetParam("adm_to", clsInPatInfoQry.dtAdmissionDateTimeTo);
-            if (clsInPatInfoQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInPatInfoQry.strWardCode);
+            if (clsInPatInfoQry.strListDeptCode != null && clsInPatInfoQry.strListDeptCode.Count > 0)
+            {
+                clsQuery.SetParameterList("depts", clsInPatInfoQry.strListDeptCode);
+            }
+            if (clsInPatInfoQry.dtAdmissionDateTimeFrom != null)
+            {
+                clsQuery.SetParam("adm_from", clsInPatInfoQry.dtAdmissionDateTimeFrom);
+            }
+            if (clsInPatInfoQry.dtAdmissionDateTimeTo != null)
+            {
+                clsQuery.SetParam("adm_to", clsInPatInfoQry.dtAdmissionDateTimeTo);
+            }
+            if (clsInPatInfoQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsInPatInfoQry.strWardCode);
+            }
             return Fill(clsList, clsQuery, clsRow => ReadSyntheticInfo(clsRow));
         }
 
@@ -628,19 +760,40 @@ namespace DataDeal.IHDPatInfo
                 + OUT_PAT_FROM.Replace(" WHERE", " LEFT JOIN diagnosis a ON a.patient_id = v.patient_id AND a.visit_id = v.visit_id"
                 + " AND a.diagnosis_type = :adm_type AND a.diag_no = 1 LEFT JOIN diagnosis o ON o.patient_id = v.patient_id AND o.visit_id = v.visit_id"
                 + " AND o.diagnosis_type = :dis_type AND o.diag_no = 1 WHERE"));
-            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null) sb.Append(" AND v.dept_discharge_from = :dept");
-            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null) sb.Append(" AND v.discharge_date_time >= :discharge_from");
-            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null) sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null)
+            {
+                sb.Append(" AND v.dept_discharge_from = :dept");
+            }
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null)
+            {
+                sb.Append(" AND v.discharge_date_time >= :discharge_from");
+            }
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null)
+            {
+                sb.Append(" AND v.discharge_date_time <= :discharge_to");
+            }
             if (clsCommunicableDiseaseQry.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease)
             {
                 sb.Append(" AND EXISTS (SELECT 1 FROM diagnosis i WHERE i.patient_id = v.patient_id AND i.visit_id = v.visit_id AND i.diagnosis_type = :infect_type)");
             }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY v.discharge_date_time, v.patient_id").ToString())
                 .SetParam("adm_type", IHDEnumDiagnosisType.ADMISSION_DIAGNOSIS).SetParam("dis_type", IHDEnumDiagnosisType.DISCHARGE_DIAGNOSIS);
-            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null) clsQuery.SetParam("dept", clsCommunicableDiseaseQry.strDeptDischargeFrom);
-            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null) clsQuery.SetParam("discharge_from", clsCommunicableDiseaseQry.dtDischargeDateTimeFrom);
-            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null) clsQuery.SetParam("discharge_to", clsCommunicableDiseaseQry.dtDischargeDateTimeTo);
-            if (clsCommunicableDiseaseQry.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease) clsQuery.SetParam("infect_type", IHDEnumDiagnosisType.INFECTION_DIAGNOSIS);
+            if (clsCommunicableDiseaseQry.strDeptDischargeFrom != null)
+            {
+                clsQuery.SetParam("dept", clsCommunicableDiseaseQry.strDeptDischargeFrom);
+            }
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeFrom != null)
+            {
+                clsQuery.SetParam("discharge_from", clsCommunicableDiseaseQry.dtDischargeDateTimeFrom);
+            }
+            if (clsCommunicableDiseaseQry.dtDischargeDateTimeTo != null)
+            {
+                clsQuery.SetParam("discharge_to", clsCommunicableDiseaseQry.dtDischargeDateTimeTo);
+            }
+            if (clsCommunicableDiseaseQry.eCommunicableDiseaseQryType == IHDEnumCommunicableDiseaseQryType.CommunicableDisease)
+            {
+                clsQuery.SetParam("infect_type", IHDEnumDiagnosisType.INFECTION_DIAGNOSIS);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDCommunicableDiseaseInfo clsCommunicableDiseaseInfo = new IHDCommunicableDiseaseInfo();

@@ -45,19 +45,55 @@ namespace DataDeal.IHDPatInfo
         public int GetPatBasicInfo(IHDPatBasicQry clsPatBasicQry, ref IHDPatBasicInfoList clsListPatBasicInfo)
         {
             StringBuilder sb = new StringBuilder("SELECT * FROM pat_master_index WHERE 1 = 1");
-            if (clsPatBasicQry.strInpNo != null) sb.Append(" AND inp_no = :inp_no");
-            if (clsPatBasicQry.strPatientId != null) sb.Append(" AND patient_id = :patient_id");
-            if (clsPatBasicQry.strName != null) sb.Append(" AND name = :name");
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) sb.Append(" AND sex IN (:sexes)");
-            if (clsPatBasicQry.dtDateofBirthFrom != null) sb.Append(" AND date_of_birth >= :birth_from");
-            if (clsPatBasicQry.dtDateofBirthTo != null) sb.Append(" AND date_of_birth <= :birth_to");
+            if (clsPatBasicQry.strInpNo != null)
+            {
+                sb.Append(" AND inp_no = :inp_no");
+            }
+            if (clsPatBasicQry.strPatientId != null)
+            {
+                sb.Append(" AND patient_id = :patient_id");
+            }
+            if (clsPatBasicQry.strName != null)
+            {
+                sb.Append(" AND name = :name");
+            }
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
+            {
+                sb.Append(" AND sex IN (:sexes)");
+            }
+            if (clsPatBasicQry.dtDateofBirthFrom != null)
+            {
+                sb.Append(" AND date_of_birth >= :birth_from");
+            }
+            if (clsPatBasicQry.dtDateofBirthTo != null)
+            {
+                sb.Append(" AND date_of_birth <= :birth_to");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id").ToString());
-            if (clsPatBasicQry.strInpNo != null) clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
-            if (clsPatBasicQry.strPatientId != null) clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
-            if (clsPatBasicQry.strName != null) clsQuery.SetParam("name", clsPatBasicQry.strName);
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0) clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
-            if (clsPatBasicQry.dtDateofBirthFrom != null) clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
-            if (clsPatBasicQry.dtDateofBirthTo != null) clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
+            if (clsPatBasicQry.strInpNo != null)
+            {
+                clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
+            }
+            if (clsPatBasicQry.strPatientId != null)
+            {
+                clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
+            }
+            if (clsPatBasicQry.strName != null)
+            {
+                clsQuery.SetParam("name", clsPatBasicQry.strName);
+            }
+            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
+            {
+                clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
+            }
+            if (clsPatBasicQry.dtDateofBirthFrom != null)
+            {
+                clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
+            }
+            if (clsPatBasicQry.dtDateofBirthTo != null)
+            {
+                clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
+            }
             return Fill(clsListPatBasicInfo, clsQuery, clsRow => ReadPatBasicInfo(clsRow));
         }
 
@@ -84,13 +120,31 @@ namespace DataDeal.IHDPatInfo
                 + " CAST(date_part('year', age(m.date_of_birth)) AS integer) AS age, d.dept_name"
                 + " FROM pats_in_hospital h JOIN pat_master_index m ON m.patient_id = h.patient_id"
                 + " LEFT JOIN dept_dict d ON d.dept_code = h.dept_code WHERE 1 = 1");
-            if (clsInPatQry.strPatientID != null) sb.Append(" AND h.patient_id = :patient_id");
-            if (clsInPatQry.strWardCode != null) sb.Append(" AND h.ward_code = :ward_code");
-            if (clsInPatQry.nBedNo != null) sb.Append(" AND h.bed_no = :bed_no");
+            if (clsInPatQry.strPatientID != null)
+            {
+                sb.Append(" AND h.patient_id = :patient_id");
+            }
+            if (clsInPatQry.strWardCode != null)
+            {
+                sb.Append(" AND h.ward_code = :ward_code");
+            }
+            if (clsInPatQry.nBedNo != null)
+            {
+                sb.Append(" AND h.bed_no = :bed_no");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString());
-            if (clsInPatQry.strPatientID != null) clsQuery.SetParam("patient_id", clsInPatQry.strPatientID);
-            if (clsInPatQry.strWardCode != null) clsQuery.SetParam("ward_code", clsInPatQry.strWardCode);
-            if (clsInPatQry.nBedNo != null) clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
+            if (clsInPatQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsInPatQry.strPatientID);
+            }
+            if (clsInPatQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsInPatQry.strWardCode);
+            }
+            if (clsInPatQry.nBedNo != null)
+            {
+                clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
+            }
             IList list = Select(clsQuery) as IList;
             if (list.Count == 0)
             {

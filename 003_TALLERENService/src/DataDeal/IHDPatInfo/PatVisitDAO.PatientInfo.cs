@@ -16,11 +16,23 @@ namespace DataDeal.IHDPatInfo
             StringBuilder sb = new StringBuilder("SELECT v.visit_id, v.admission_date_time, v.discharge_date_time, d.dept_name, g.diag_desc, v.hospital_id, v.hospital_name"
                 + " FROM pat_visit v LEFT JOIN dept_dict d ON d.dept_code = COALESCE(v.dept_discharge_from, v.dept_admission_to)"
                 + " LEFT JOIN diagnosis g ON g.patient_id = v.patient_id AND g.visit_id = v.visit_id");
-            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null) sb.Append(" AND g.diagnosis_type = :diagnosis_type");
-            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null) sb.Append(" AND g.diag_no = :diag_no");
+            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null)
+            {
+                sb.Append(" AND g.diagnosis_type = :diagnosis_type");
+            }
+            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null)
+            {
+                sb.Append(" AND g.diag_no = :diag_no");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" WHERE v.patient_id = :patient_id ORDER BY v.visit_id, g.diag_no").ToString()).SetParam("patient_id", clsVisitAndDiagnoseQuery.strPatientID);
-            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null) clsQuery.SetParam("diagnosis_type", clsVisitAndDiagnoseQuery.eDiagnosisType);
-            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null) clsQuery.SetParam("diag_no", clsVisitAndDiagnoseQuery.nDiagnosisNo);
+            if (clsVisitAndDiagnoseQuery.eDiagnosisType != null)
+            {
+                clsQuery.SetParam("diagnosis_type", clsVisitAndDiagnoseQuery.eDiagnosisType);
+            }
+            if (clsVisitAndDiagnoseQuery.nDiagnosisNo != null)
+            {
+                clsQuery.SetParam("diag_no", clsVisitAndDiagnoseQuery.nDiagnosisNo);
+            }
             return Fill(clsList, clsQuery, clsRow =>
             {
                 IHDVisitInfo clsVisitInfo = new IHDVisitInfo();
@@ -81,7 +93,10 @@ namespace DataDeal.IHDPatInfo
             foreach (string strCode in (strCodes ?? "").Split(','))
             {
                 string strTrim = strCode.Trim().Trim('\'').Trim();
-                if (strTrim.Length > 0) listCode.Add(strTrim);
+                if (strTrim.Length > 0)
+                {
+                    listCode.Add(strTrim);
+                }
             }
             if (listCode.Count == 0)
             {

@@ -32,9 +32,15 @@ namespace DataDeal.IHDPatInfo
         private ISQLQuery DeptQuery(string strSelect, string strDoctor, string strDeptCode, string strTail)
         {
             StringBuilder sb = new StringBuilder(strSelect + " WHERE h.dept_code = :dept_code");
-            if (strDoctor != null) sb.Append(" AND h.doctor_in_charge = :doctor");
+            if (strDoctor != null)
+            {
+                sb.Append(" AND h.doctor_in_charge = :doctor");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString()).SetParam("dept_code", strDeptCode);
-            if (strDoctor != null) clsQuery.SetParam("doctor", strDoctor);
+            if (strDoctor != null)
+            {
+                clsQuery.SetParam("doctor", strDoctor);
+            }
             return clsQuery;
         }
 

@@ -23,18 +23,45 @@ namespace DataDeal.IHDRank
         public int GetDeliverRankInfo(IHDRankQry clsRankQry, ref IHDDeliverRankList clsList)
         {
             StringBuilder sbItem = new StringBuilder();
-            if (clsRankQry.strPatientID != null) sbItem.Append(" AND i.patient_id = :patient_id");
-            if (clsRankQry.nVisitID != null) sbItem.Append(" AND i.visit_id = :visit_id");
+            if (clsRankQry.strPatientID != null)
+            {
+                sbItem.Append(" AND i.patient_id = :patient_id");
+            }
+            if (clsRankQry.nVisitID != null)
+            {
+                sbItem.Append(" AND i.visit_id = :visit_id");
+            }
             StringBuilder sb = new StringBuilder("SELECT * FROM deliver_rank_master m WHERE 1 = 1");
             bool bRanks = clsRankQry.strListRankCode != null && clsRankQry.strListRankCode.Count > 0;
-            if (bRanks) sb.Append(" AND m.rank_code IN (:ranks)");
-            if (clsRankQry.dtDeliverDate != null) sb.Append(" AND m.deliver_date >= :day AND m.deliver_date < :next_day");
-            if (clsRankQry.strWardCode != null) sb.Append(" AND m.ward_code = :ward_code");
-            if (sbItem.Length > 0) sb.Append(" AND EXISTS (SELECT 1 FROM deliver_rank_items i WHERE i.related_serial_no = m.serial_no" + sbItem + ")");
+            if (bRanks)
+            {
+                sb.Append(" AND m.rank_code IN (:ranks)");
+            }
+            if (clsRankQry.dtDeliverDate != null)
+            {
+                sb.Append(" AND m.deliver_date >= :day AND m.deliver_date < :next_day");
+            }
+            if (clsRankQry.strWardCode != null)
+            {
+                sb.Append(" AND m.ward_code = :ward_code");
+            }
+            if (sbItem.Length > 0)
+            {
+                sb.Append(" AND EXISTS (SELECT 1 FROM deliver_rank_items i WHERE i.related_serial_no = m.serial_no" + sbItem + ")");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY m.deliver_date, m.serial_no").ToString());
-            if (bRanks) clsQuery.SetParameterList("ranks", clsRankQry.strListRankCode);
-            if (clsRankQry.dtDeliverDate != null) clsQuery.SetParam("day", clsRankQry.dtDeliverDate.Value.Date).SetParam("next_day", clsRankQry.dtDeliverDate.Value.Date.AddDays(1));
-            if (clsRankQry.strWardCode != null) clsQuery.SetParam("ward_code", clsRankQry.strWardCode);
+            if (bRanks)
+            {
+                clsQuery.SetParameterList("ranks", clsRankQry.strListRankCode);
+            }
+            if (clsRankQry.dtDeliverDate != null)
+            {
+                clsQuery.SetParam("day", clsRankQry.dtDeliverDate.Value.Date).SetParam("next_day", clsRankQry.dtDeliverDate.Value.Date.AddDays(1));
+            }
+            if (clsRankQry.strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", clsRankQry.strWardCode);
+            }
             SetItemConditions(clsQuery, clsRankQry);
             return Fill(clsList, clsQuery, clsRow =>
             {
@@ -54,8 +81,14 @@ namespace DataDeal.IHDRank
         /// </summary>
         private static void SetItemConditions(ISQLQuery clsQuery, IHDRankQry clsRankQry)
         {
-            if (clsRankQry.strPatientID != null) clsQuery.SetParam("patient_id", clsRankQry.strPatientID);
-            if (clsRankQry.nVisitID != null) clsQuery.SetParam("visit_id", clsRankQry.nVisitID);
+            if (clsRankQry.strPatientID != null)
+            {
+                clsQuery.SetParam("patient_id", clsRankQry.strPatientID);
+            }
+            if (clsRankQry.nVisitID != null)
+            {
+                clsQuery.SetParam("visit_id", clsRankQry.nVisitID);
+            }
         }
     }
 }

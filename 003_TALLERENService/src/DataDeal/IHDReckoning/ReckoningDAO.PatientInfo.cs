@@ -15,9 +15,15 @@ namespace DataDeal.IHDReckoning
         {
             StringBuilder sb = new StringBuilder("SELECT g.*, mb.emp_no FROM reckoning_group_member mb JOIN reckoning_group g ON g.group_code = mb.group_code"
                 + " LEFT JOIN staff_dict s ON s.emp_no = mb.emp_no WHERE mb.emp_no = :emp_no");
-            if (strUserName != null) sb.Append(" AND s.user_name = :user_name");
+            if (strUserName != null)
+            {
+                sb.Append(" AND s.user_name = :user_name");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY g.group_code").ToString()).SetParam("emp_no", strEmpNo);
-            if (strUserName != null) clsQuery.SetParam("user_name", strUserName);
+            if (strUserName != null)
+            {
+                clsQuery.SetParam("user_name", strUserName);
+            }
             IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {

@@ -33,17 +33,47 @@ namespace DataDeal.IHDRemindInfo
             bool bVisit = clsDeleteRemind.nListVisitID != null && clsDeleteRemind.nListVisitID.Count > 0;
             bool bType = clsDeleteRemind.eListRemindType != null && clsDeleteRemind.eListRemindType.Count > 0;
             StringBuilder sb = new StringBuilder("DELETE FROM remind WHERE patient_id = :patient_id");
-            if (bVisit) sb.Append(" AND visit_id IN (:visit_ids)");
-            if (bType) sb.Append(" AND remind_type IN (:remind_types)");
-            if (clsDeleteRemind.strRemindIndex != null) sb.Append(" AND remind_index = :remind_index");
-            if (clsDeleteRemind.dtStartDateTime != null) sb.Append(" AND start_date_time = :start_date_time");
-            if (clsDeleteRemind.lRemindID != null) sb.Append(" AND remind_id = :remind_id");
+            if (bVisit)
+            {
+                sb.Append(" AND visit_id IN (:visit_ids)");
+            }
+            if (bType)
+            {
+                sb.Append(" AND remind_type IN (:remind_types)");
+            }
+            if (clsDeleteRemind.strRemindIndex != null)
+            {
+                sb.Append(" AND remind_index = :remind_index");
+            }
+            if (clsDeleteRemind.dtStartDateTime != null)
+            {
+                sb.Append(" AND start_date_time = :start_date_time");
+            }
+            if (clsDeleteRemind.lRemindID != null)
+            {
+                sb.Append(" AND remind_id = :remind_id");
+            }
             ISQLQuery clsQuery = Sql(sb.ToString()).SetParam("patient_id", clsDeleteRemind.strPatientID);
-            if (bVisit) clsQuery.SetParameterList("visit_ids", clsDeleteRemind.nListVisitID);
-            if (bType) clsQuery.SetParameterList("remind_types", clsDeleteRemind.eListRemindType.Select(eValue => (int)eValue).ToList());
-            if (clsDeleteRemind.strRemindIndex != null) clsQuery.SetParam("remind_index", clsDeleteRemind.strRemindIndex);
-            if (clsDeleteRemind.dtStartDateTime != null) clsQuery.SetParam("start_date_time", clsDeleteRemind.dtStartDateTime);
-            if (clsDeleteRemind.lRemindID != null) clsQuery.SetParam("remind_id", clsDeleteRemind.lRemindID);
+            if (bVisit)
+            {
+                clsQuery.SetParameterList("visit_ids", clsDeleteRemind.nListVisitID);
+            }
+            if (bType)
+            {
+                clsQuery.SetParameterList("remind_types", clsDeleteRemind.eListRemindType.Select(eValue => (int)eValue).ToList());
+            }
+            if (clsDeleteRemind.strRemindIndex != null)
+            {
+                clsQuery.SetParam("remind_index", clsDeleteRemind.strRemindIndex);
+            }
+            if (clsDeleteRemind.dtStartDateTime != null)
+            {
+                clsQuery.SetParam("start_date_time", clsDeleteRemind.dtStartDateTime);
+            }
+            if (clsDeleteRemind.lRemindID != null)
+            {
+                clsQuery.SetParam("remind_id", clsDeleteRemind.lRemindID);
+            }
             return Execute(clsQuery);
         }
     }

@@ -20,11 +20,23 @@ namespace DataDeal.IHDUserAdmin
                 + " LEFT JOIN pats_in_hospital h ON h.patient_id = t.patient_id"
                 + " LEFT JOIN dept_dict d1 ON d1.dept_code = t.dept_transferred_from LEFT JOIN dept_dict d2 ON d2.dept_code = t.dept_transferred_to"
                 + (bTransfer ? " WHERE t.dept_transferred_from IS NOT NULL" : " WHERE t.dept_transferred_from IS NULL"));
-            if (clsADTPatQry.strListDeptCode != null && clsADTPatQry.strListDeptCode.Count > 0) sb.Append(" AND t.dept_transferred_to IN (:depts)");
-            if (clsADTPatQry.strPatID != null) sb.Append(" AND t.patient_id = :patient_id");
+            if (clsADTPatQry.strListDeptCode != null && clsADTPatQry.strListDeptCode.Count > 0)
+            {
+                sb.Append(" AND t.dept_transferred_to IN (:depts)");
+            }
+            if (clsADTPatQry.strPatID != null)
+            {
+                sb.Append(" AND t.patient_id = :patient_id");
+            }
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY t.transfer_date_time").ToString());
-            if (clsADTPatQry.strListDeptCode != null && clsADTPatQry.strListDeptCode.Count > 0) clsQuery.SetParameterList("depts", clsADTPatQry.strListDeptCode);
-            if (clsADTPatQry.strPatID != null) clsQuery.SetParam("patient_id", clsADTPatQry.strPatID);
+            if (clsADTPatQry.strListDeptCode != null && clsADTPatQry.strListDeptCode.Count > 0)
+            {
+                clsQuery.SetParameterList("depts", clsADTPatQry.strListDeptCode);
+            }
+            if (clsADTPatQry.strPatID != null)
+            {
+                clsQuery.SetParam("patient_id", clsADTPatQry.strPatID);
+            }
             return Fill(clsListADTPat, clsQuery, clsRow => new IHDADTPat
             {
                 strPatientID = ReadString(clsRow, "patient_id"),
@@ -57,18 +69,36 @@ namespace DataDeal.IHDUserAdmin
         private static string AdtWhere(StringBuilder sb, string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction)
         {
             sb.Append(" WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
-            if (strWardCode != null) sb.Append(" AND l.ward_code = :ward_code");
-            if (strDeptCode != null) sb.Append(" AND l.dept_code = :dept_code");
-            if (eListAction != null && eListAction.Count > 0) sb.Append(" AND l.action IN (:actions)");
+            if (strWardCode != null)
+            {
+                sb.Append(" AND l.ward_code = :ward_code");
+            }
+            if (strDeptCode != null)
+            {
+                sb.Append(" AND l.dept_code = :dept_code");
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                sb.Append(" AND l.action IN (:actions)");
+            }
             return sb.ToString();
         }
 
         private static ISQLQuery AdtParams(ISQLQuery clsQuery, string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd)
         {
             clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
-            if (strWardCode != null) clsQuery.SetParam("ward_code", strWardCode);
-            if (strDeptCode != null) clsQuery.SetParam("dept_code", strDeptCode);
-            if (eListAction != null && eListAction.Count > 0) clsQuery.SetParameterList("actions", eListAction.Select(eValue => (int)eValue).ToList());
+            if (strWardCode != null)
+            {
+                clsQuery.SetParam("ward_code", strWardCode);
+            }
+            if (strDeptCode != null)
+            {
+                clsQuery.SetParam("dept_code", strDeptCode);
+            }
+            if (eListAction != null && eListAction.Count > 0)
+            {
+                clsQuery.SetParameterList("actions", eListAction.Select(eValue => (int)eValue).ToList());
+            }
             return clsQuery;
         }
 
@@ -80,7 +110,10 @@ namespace DataDeal.IHDUserAdmin
             StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM adt_log l JOIN pat_master_index m ON m.patient_id = l.patient_id");
             string strSql = AdtWhere(sb, strWardCode, strDeptCode, eListAction) + (strSex != null ? " AND m.sex = :sex" : "");
             ISQLQuery clsQuery = AdtParams(Sql(strSql), strWardCode, strDeptCode, eListAction, dtStart, dtEnd);
-            if (strSex != null) clsQuery.SetParam("sex", strSex);
+            if (strSex != null)
+            {
+                clsQuery.SetParam("sex", strSex);
+            }
             return Convert.ToInt32(Scalar(clsQuery));
         }
 

@@ -12,13 +12,34 @@ namespace DataDeal.IHDWaitQueueAdmin
         internal static string Where(IHDWaitQueueQry clsQry)
         {
             StringBuilder sb = new StringBuilder(" WHERE 1 = 1");
-            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) sb.Append(" AND q.clinic_label IN (:clinic_labels)");
-            if (clsQry.dtVisitDateFrom != null) sb.Append(" AND q.visit_date >= :visit_date_from");
-            if (clsQry.dtVisitDateTo != null) sb.Append(" AND q.visit_date <= :visit_date_to");
-            if (clsQry.strRegisterDept != null) sb.Append(" AND q.register_dept = :register_dept");
-            if (clsQry.strDoctor != null) sb.Append(" AND q.doctor = :doctor");
-            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) sb.Append(" AND q.state IN (:states)");
-            if (clsQry.nVisitNO != null) sb.Append(" AND q.visit_no = :visit_no");
+            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0)
+            {
+                sb.Append(" AND q.clinic_label IN (:clinic_labels)");
+            }
+            if (clsQry.dtVisitDateFrom != null)
+            {
+                sb.Append(" AND q.visit_date >= :visit_date_from");
+            }
+            if (clsQry.dtVisitDateTo != null)
+            {
+                sb.Append(" AND q.visit_date <= :visit_date_to");
+            }
+            if (clsQry.strRegisterDept != null)
+            {
+                sb.Append(" AND q.register_dept = :register_dept");
+            }
+            if (clsQry.strDoctor != null)
+            {
+                sb.Append(" AND q.doctor = :doctor");
+            }
+            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0)
+            {
+                sb.Append(" AND q.state IN (:states)");
+            }
+            if (clsQry.nVisitNO != null)
+            {
+                sb.Append(" AND q.visit_no = :visit_no");
+            }
             return sb.ToString();
         }
 
@@ -27,13 +48,34 @@ namespace DataDeal.IHDWaitQueueAdmin
         /// </summary>
         internal static ISQLQuery Bind(ISQLQuery clsQuery, IHDWaitQueueQry clsQry)
         {
-            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0) clsQuery.SetParameterList("clinic_labels", clsQry.strListClinicLabel);
-            if (clsQry.dtVisitDateFrom != null) clsQuery.SetParam("visit_date_from", clsQry.dtVisitDateFrom);
-            if (clsQry.dtVisitDateTo != null) clsQuery.SetParam("visit_date_to", clsQry.dtVisitDateTo);
-            if (clsQry.strRegisterDept != null) clsQuery.SetParam("register_dept", clsQry.strRegisterDept);
-            if (clsQry.strDoctor != null) clsQuery.SetParam("doctor", clsQry.strDoctor);
-            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0) clsQuery.SetParameterList("states", clsQry.eListWaitQueueState.ConvertAll(eValue => (int)eValue));
-            if (clsQry.nVisitNO != null) clsQuery.SetParam("visit_no", clsQry.nVisitNO);
+            if (clsQry.strListClinicLabel != null && clsQry.strListClinicLabel.Count > 0)
+            {
+                clsQuery.SetParameterList("clinic_labels", clsQry.strListClinicLabel);
+            }
+            if (clsQry.dtVisitDateFrom != null)
+            {
+                clsQuery.SetParam("visit_date_from", clsQry.dtVisitDateFrom);
+            }
+            if (clsQry.dtVisitDateTo != null)
+            {
+                clsQuery.SetParam("visit_date_to", clsQry.dtVisitDateTo);
+            }
+            if (clsQry.strRegisterDept != null)
+            {
+                clsQuery.SetParam("register_dept", clsQry.strRegisterDept);
+            }
+            if (clsQry.strDoctor != null)
+            {
+                clsQuery.SetParam("doctor", clsQry.strDoctor);
+            }
+            if (clsQry.eListWaitQueueState != null && clsQry.eListWaitQueueState.Count > 0)
+            {
+                clsQuery.SetParameterList("states", clsQry.eListWaitQueueState.ConvertAll(eValue => (int)eValue));
+            }
+            if (clsQry.nVisitNO != null)
+            {
+                clsQuery.SetParam("visit_no", clsQry.nVisitNO);
+            }
             return clsQuery;
         }
 
