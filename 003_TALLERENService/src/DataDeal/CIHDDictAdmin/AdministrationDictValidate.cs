@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// AdministrationDictValidate：参数校验
     /// </summary>
-    public partial class AdministrationDictValidate : ValidateBase
+    public class AdministrationDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// AnaesthesiaDictValidate：参数校验
     /// </summary>
-    public partial class AnaesthesiaDictValidate : ValidateBase
+    public class AnaesthesiaDictValidate : ValidateBase
     {
     }
 }

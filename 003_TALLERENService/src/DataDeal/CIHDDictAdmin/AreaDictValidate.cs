@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// AreaDictValidate：参数校验
     /// </summary>
-    public partial class AreaDictValidate : ValidateBase
+    public class AreaDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// BedApprovedTypeDictValidate：参数校验
     /// </summary>
-    public partial class BedApprovedTypeDictValidate : ValidateBase
+    public class BedApprovedTypeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// BedClassDictValidate：参数校验
     /// </summary>
-    public partial class BedClassDictValidate : ValidateBase
+    public class BedClassDictValidate : ValidateBase
     {
     }
 }

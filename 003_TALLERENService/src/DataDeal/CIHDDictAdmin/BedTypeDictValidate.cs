@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// BedTypeDictValidate：参数校验
     /// </summary>
-    public partial class BedTypeDictValidate : ValidateBase
+    public class BedTypeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// BloodComponentValidate：参数校验
     /// </summary>
-    public partial class BloodComponentValidate : ValidateBase
+    public class BloodComponentValidate : ValidateBase
     {
     }
 }

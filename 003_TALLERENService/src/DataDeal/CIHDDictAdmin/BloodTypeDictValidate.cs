@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// BloodTypeDictValidate：参数校验
     /// </summary>
-    public partial class BloodTypeDictValidate : ValidateBase
+    public class BloodTypeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// ChargeTypeDictValidate：参数校验
     /// </summary>
-    public partial class ChargeTypeDictValidate : ValidateBase
+    public class ChargeTypeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// ClinicVsChargeValidate：参数校验
     /// </summary>
-    public partial class ClinicVsChargeValidate : ValidateBase
+    public class ClinicVsChargeValidate : ValidateBase
     {
     }
 }

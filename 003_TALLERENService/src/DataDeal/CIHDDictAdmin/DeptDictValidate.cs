@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DeptDictValidate：参数校验
     /// </summary>
-    public partial class DeptDictValidate : ValidateBase
+    public class DeptDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DiagCompGroupDictValidate：参数校验
     /// </summary>
-    public partial class DiagCompGroupDictValidate : ValidateBase
+    public class DiagCompGroupDictValidate : ValidateBase
     {
     }
 }

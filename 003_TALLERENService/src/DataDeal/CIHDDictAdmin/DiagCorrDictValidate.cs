@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DiagCorrDictValidate：参数校验
     /// </summary>
-    public partial class DiagCorrDictValidate : ValidateBase
+    public class DiagCorrDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DiagnosisCodeCompareValidate：参数校验
     /// </summary>
-    public partial class DiagnosisCodeCompareValidate : ValidateBase
+    public class DiagnosisCodeCompareValidate : ValidateBase
     {
     }
 }

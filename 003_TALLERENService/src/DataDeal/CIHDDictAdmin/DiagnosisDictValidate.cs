@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DiagnosisDictValidate：参数校验
     /// </summary>
-    public partial class DiagnosisDictValidate : ValidateBase
+    public class DiagnosisDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DiagnosisTypeDictValidate：参数校验
     /// </summary>
-    public partial class DiagnosisTypeDictValidate : ValidateBase
+    public class DiagnosisTypeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DischargeDispositionDictValidate：参数校验
     /// </summary>
-    public partial class DischargeDispositionDictValidate : ValidateBase
+    public class DischargeDispositionDictValidate : ValidateBase
     {
     }
 }

@@ -1,12 +1,29 @@
+using System.Collections;
+using System.Collections.Generic;
 using NHibernate;
+using TALLEREN.DataModel;
 
 namespace DataDeal.CIHDDictAdmin
 {
     /// <summary>
     /// DrugNameDictDAO：数据访问
     /// </summary>
-    public partial class DrugNameDictDAO : DAOBase
+    public class DrugNameDictDAO : DAOBase
     {
         public DrugNameDictDAO(ISession session) : base(session) { }
+
+        /// <summary>
+        /// 药品的医保甲乙类标志
+        /// </summary>
+        public int GetYBApply(string strDrugCode, ref char strYBApply)
+        {
+            IList<IDictionary> list = Select(Sql("SELECT yb_apply FROM drug_name_dict WHERE drug_code = :code").SetParam("code", strDrugCode));
+            char? ch = list.Count > 0 ? ReadChar(list[0], "yb_apply") : null;
+            if (ch != null)
+            {
+                strYBApply = ch.Value;
+            }
+            return list.Count;
+        }
     }
 }

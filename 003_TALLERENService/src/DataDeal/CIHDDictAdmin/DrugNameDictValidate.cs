@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DrugNameDictValidate：参数校验
     /// </summary>
-    public partial class DrugNameDictValidate : ValidateBase
+    public class DrugNameDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// DrugStorageDeptValidate：参数校验
     /// </summary>
-    public partial class DrugStorageDeptValidate : ValidateBase
+    public class DrugStorageDeptValidate : ValidateBase
     {
     }
 }

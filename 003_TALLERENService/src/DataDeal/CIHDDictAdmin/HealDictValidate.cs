@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// HealDictValidate：参数校验
     /// </summary>
-    public partial class HealDictValidate : ValidateBase
+    public class HealDictValidate : ValidateBase
     {
     }
 }

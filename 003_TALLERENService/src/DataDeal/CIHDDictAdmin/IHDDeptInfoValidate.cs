@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// IHDDeptInfoValidate：参数校验
     /// </summary>
-    public partial class IHDDeptInfoValidate : ValidateBase
+    public class IHDDeptInfoValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// IHDDictConfigValidate：参数校验
     /// </summary>
-    public partial class IHDDictConfigValidate : ValidateBase
+    public class IHDDictConfigValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// IHDListICDValidate：参数校验
     /// </summary>
-    public partial class IHDListICDValidate : ValidateBase
+    public class IHDListICDValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// IHDRISCurrentPriceValidate：参数校验
     /// </summary>
-    public partial class IHDRISCurrentPriceValidate : ValidateBase
+    public class IHDRISCurrentPriceValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// InsurCodeDictValidate：参数校验
     /// </summary>
-    public partial class InsurCodeDictValidate : ValidateBase
+    public class InsurCodeDictValidate : ValidateBase
     {
     }
 }

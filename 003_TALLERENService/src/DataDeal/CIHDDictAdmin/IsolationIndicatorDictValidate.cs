@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// IsolationIndicatorDictValidate：参数校验
     /// </summary>
-    public partial class IsolationIndicatorDictValidate : ValidateBase
+    public class IsolationIndicatorDictValidate : ValidateBase
     {
     }
 }

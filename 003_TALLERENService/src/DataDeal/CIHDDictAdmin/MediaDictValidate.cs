@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// MediaDictValidate：参数校验
     /// </summary>
-    public partial class MediaDictValidate : ValidateBase
+    public class MediaDictValidate : ValidateBase
     {
     }
 }

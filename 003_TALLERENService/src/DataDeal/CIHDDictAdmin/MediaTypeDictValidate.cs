@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// MediaTypeDictValidate：参数校验
     /// </summary>
-    public partial class MediaTypeDictValidate : ValidateBase
+    public class MediaTypeDictValidate : ValidateBase
     {
     }
 }

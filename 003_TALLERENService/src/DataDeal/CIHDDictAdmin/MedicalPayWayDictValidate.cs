@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// MedicalPayWayDictValidate：参数校验
     /// </summary>
-    public partial class MedicalPayWayDictValidate : ValidateBase
+    public class MedicalPayWayDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// MrQualityDictValidate：参数校验
     /// </summary>
-    public partial class MrQualityDictValidate : ValidateBase
+    public class MrQualityDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// MrValueDictValidate：参数校验
     /// </summary>
-    public partial class MrValueDictValidate : ValidateBase
+    public class MrValueDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// OfficialDrugCatalogValidate：参数校验
     /// </summary>
-    public partial class OfficialDrugCatalogValidate : ValidateBase
+    public class OfficialDrugCatalogValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// OperationDictValidate：参数校验
     /// </summary>
-    public partial class OperationDictValidate : ValidateBase
+    public class OperationDictValidate : ValidateBase
     {
     }
 }

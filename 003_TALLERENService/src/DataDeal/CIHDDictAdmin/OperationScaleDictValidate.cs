@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// OperationScaleDictValidate：参数校验
     /// </summary>
-    public partial class OperationScaleDictValidate : ValidateBase
+    public class OperationScaleDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// PatAdmConditionDictValidate：参数校验
     /// </summary>
-    public partial class PatAdmConditionDictValidate : ValidateBase
+    public class PatAdmConditionDictValidate : ValidateBase
     {
     }
 }

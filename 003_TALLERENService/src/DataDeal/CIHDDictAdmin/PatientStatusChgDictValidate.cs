@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// PatientStatusChgDictValidate：参数校验
     /// </summary>
-    public partial class PatientStatusChgDictValidate : ValidateBase
+    public class PatientStatusChgDictValidate : ValidateBase
     {
     }
 }

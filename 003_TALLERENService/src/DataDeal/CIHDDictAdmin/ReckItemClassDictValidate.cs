@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// ReckItemClassDictValidate：参数校验
     /// </summary>
-    public partial class ReckItemClassDictValidate : ValidateBase
+    public class ReckItemClassDictValidate : ValidateBase
     {
     }
 }

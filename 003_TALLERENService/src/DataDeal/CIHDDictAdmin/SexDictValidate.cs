@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// SexDictValidate：参数校验
     /// </summary>
-    public partial class SexDictValidate : ValidateBase
+    public class SexDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// TreatingResultDictValidate：参数校验
     /// </summary>
-    public partial class TreatingResultDictValidate : ValidateBase
+    public class TreatingResultDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.CIHDDictAdmin
     /// <summary>
     /// WoundGradeDictValidate：参数校验
     /// </summary>
-    public partial class WoundGradeDictValidate : ValidateBase
+    public class WoundGradeDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// AdtLogValidate：参数校验
     /// </summary>
-    public partial class AdtLogValidate : ValidateBase
+    public class AdtLogValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// HospitalIndexValidate：参数校验
     /// </summary>
-    public partial class HospitalIndexValidate : ValidateBase
+    public class HospitalIndexValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// IHDInPatBasicInfoListValidate：参数校验
     /// </summary>
-    public partial class IHDInPatBasicInfoListValidate : ValidateBase
+    public class IHDInPatBasicInfoListValidate : ValidateBase
     {
     }
 }

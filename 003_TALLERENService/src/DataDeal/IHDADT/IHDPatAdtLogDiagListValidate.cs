@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// IHDPatAdtLogDiagListValidate：参数校验
     /// </summary>
-    public partial class IHDPatAdtLogDiagListValidate : ValidateBase
+    public class IHDPatAdtLogDiagListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// IHDPreDischargePatListValidate：参数校验
     /// </summary>
-    public partial class IHDPreDischargePatListValidate : ValidateBase
+    public class IHDPreDischargePatListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// IHDWaitBedPatsListValidate：参数校验
     /// </summary>
-    public partial class IHDWaitBedPatsListValidate : ValidateBase
+    public class IHDWaitBedPatsListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// PatsInTransferringValidate：参数校验
     /// </summary>
-    public partial class PatsInTransferringValidate : ValidateBase
+    public class PatsInTransferringValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// PreDischgedPatsValidate：参数校验
     /// </summary>
-    public partial class PreDischgedPatsValidate : ValidateBase
+    public class PreDischgedPatsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// ReferalValidate：参数校验
     /// </summary>
-    public partial class ReferalValidate : ValidateBase
+    public class ReferalValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDADT
     /// <summary>
     /// TransferValidate：参数校验
     /// </summary>
-    public partial class TransferValidate : ValidateBase
+    public class TransferValidate : ValidateBase
     {
     }
 }

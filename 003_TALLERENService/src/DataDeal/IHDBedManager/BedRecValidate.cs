@@ -3,7 +3,7 @@ namespace DataDeal.IHDBedManager
     /// <summary>
     /// BedRecValidate：参数校验
     /// </summary>
-    public partial class BedRecValidate : ValidateBase
+    public class BedRecValidate : ValidateBase
     {
     }
 }

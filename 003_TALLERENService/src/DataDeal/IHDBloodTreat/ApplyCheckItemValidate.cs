@@ -3,7 +3,7 @@ namespace DataDeal.IHDBloodTreat
     /// <summary>
     /// ApplyCheckItemValidate：参数校验
     /// </summary>
-    public partial class ApplyCheckItemValidate : ValidateBase
+    public class ApplyCheckItemValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDBloodTreat
     /// <summary>
     /// BloodApplyValidate：参数校验
     /// </summary>
-    public partial class BloodApplyValidate : ValidateBase
+    public class BloodApplyValidate : ValidateBase
     {
     }
 }

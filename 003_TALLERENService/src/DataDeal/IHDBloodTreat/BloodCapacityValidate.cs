@@ -3,7 +3,7 @@ namespace DataDeal.IHDBloodTreat
     /// <summary>
     /// BloodCapacityValidate：参数校验
     /// </summary>
-    public partial class BloodCapacityValidate : ValidateBase
+    public class BloodCapacityValidate : ValidateBase
     {
     }
 }

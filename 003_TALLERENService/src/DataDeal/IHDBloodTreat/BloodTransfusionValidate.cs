@@ -3,7 +3,7 @@ namespace DataDeal.IHDBloodTreat
     /// <summary>
     /// BloodTransfusionValidate：参数校验
     /// </summary>
-    public partial class BloodTransfusionValidate : ValidateBase
+    public class BloodTransfusionValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// CancelSubmitMrRecValidate：参数校验
     /// </summary>
-    public partial class CancelSubmitMrRecValidate : ValidateBase
+    public class CancelSubmitMrRecValidate : ValidateBase
     {
     }
 }

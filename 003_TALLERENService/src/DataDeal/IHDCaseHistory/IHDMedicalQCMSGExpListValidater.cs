@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// IHDMedicalQCMSGExpListValidater：参数校验
     /// </summary>
-    public partial class IHDMedicalQCMSGExpListValidater : ValidateBase
+    public class IHDMedicalQCMSGExpListValidater : ValidateBase
     {
     }
 }

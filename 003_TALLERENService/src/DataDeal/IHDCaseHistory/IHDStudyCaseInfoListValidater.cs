@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// IHDStudyCaseInfoListValidater：参数校验
     /// </summary>
-    public partial class IHDStudyCaseInfoListValidater : ValidateBase
+    public class IHDStudyCaseInfoListValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// IHDSubmitRecordListValidater：参数校验
     /// </summary>
-    public partial class IHDSubmitRecordListValidater : ValidateBase
+    public class IHDSubmitRecordListValidater : ValidateBase
     {
     }
 }

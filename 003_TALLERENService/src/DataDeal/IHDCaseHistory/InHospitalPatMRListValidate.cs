@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// InHospitalPatMRListValidate：参数校验
     /// </summary>
-    public partial class InHospitalPatMRListValidate : ValidateBase
+    public class InHospitalPatMRListValidate : ValidateBase
     {
     }
 }

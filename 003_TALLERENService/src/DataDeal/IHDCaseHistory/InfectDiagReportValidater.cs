@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// InfectDiagReportValidater：参数校验
     /// </summary>
-    public partial class InfectDiagReportValidater : ValidateBase
+    public class InfectDiagReportValidater : ValidateBase
     {
     }
 }

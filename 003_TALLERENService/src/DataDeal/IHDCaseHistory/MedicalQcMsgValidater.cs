@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// MedicalQcMsgValidater：参数校验
     /// </summary>
-    public partial class MedicalQcMsgValidater : ValidateBase
+    public class MedicalQcMsgValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// MrFileIndexInfoListValidate：参数校验
     /// </summary>
-    public partial class MrFileIndexInfoListValidate : ValidateBase
+    public class MrFileIndexInfoListValidate : ValidateBase
     {
     }
 }

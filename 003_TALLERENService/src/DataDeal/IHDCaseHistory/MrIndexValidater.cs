@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// MrIndexValidater：参数校验
     /// </summary>
-    public partial class MrIndexValidater : ValidateBase
+    public class MrIndexValidater : ValidateBase
     {
     }
 }

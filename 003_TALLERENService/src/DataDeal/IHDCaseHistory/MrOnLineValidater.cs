@@ -1,9 +1,11 @@
+using TALLEREN.DataModel;
+
 namespace DataDeal.IHDCaseHistory
 {
     /// <summary>
     /// MrOnLineValidater：参数校验
     /// </summary>
-    public partial class MrOnLineValidater : ValidateBase
+    public class MrOnLineValidater : ValidateBase, IMrOnLineValidater
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// NewInPatsListValidate：参数校验
     /// </summary>
-    public partial class NewInPatsListValidate : ValidateBase
+    public class NewInPatsListValidate : ValidateBase
     {
     }
 }

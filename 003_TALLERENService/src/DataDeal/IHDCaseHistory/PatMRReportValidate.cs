@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// PatMRReportValidate：参数校验
     /// </summary>
-    public partial class PatMRReportValidate : ValidateBase
+    public class PatMRReportValidate : ValidateBase
     {
     }
 }

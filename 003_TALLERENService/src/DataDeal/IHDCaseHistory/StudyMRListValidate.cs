@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// StudyMRListValidate：参数校验
     /// </summary>
-    public partial class StudyMRListValidate : ValidateBase
+    public class StudyMRListValidate : ValidateBase
     {
     }
 }

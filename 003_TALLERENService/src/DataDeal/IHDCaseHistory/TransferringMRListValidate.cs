@@ -3,7 +3,7 @@ namespace DataDeal.IHDCaseHistory
     /// <summary>
     /// TransferringMRListValidate：参数校验
     /// </summary>
-    public partial class TransferringMRListValidate : ValidateBase
+    public class TransferringMRListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// IHDChargeInfoValidate：参数校验
     /// </summary>
-    public partial class IHDChargeInfoValidate : ValidateBase
+    public class IHDChargeInfoValidate : ValidateBase
     {
     }
 }

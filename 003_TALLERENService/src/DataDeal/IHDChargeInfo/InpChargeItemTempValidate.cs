@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// InpChargeItemTempValidate：参数校验
     /// </summary>
-    public partial class InpChargeItemTempValidate : ValidateBase
+    public class InpChargeItemTempValidate : ValidateBase
     {
     }
 }

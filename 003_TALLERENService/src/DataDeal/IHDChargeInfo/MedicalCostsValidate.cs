@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// MedicalCostsValidate：参数校验
     /// </summary>
-    public partial class MedicalCostsValidate : ValidateBase
+    public class MedicalCostsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// PrepaymentRcptValidate：参数校验
     /// </summary>
-    public partial class PrepaymentRcptValidate : ValidateBase
+    public class PrepaymentRcptValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// TemplateBillItemsValidate：参数校验
     /// </summary>
-    public partial class TemplateBillItemsValidate : ValidateBase
+    public class TemplateBillItemsValidate : ValidateBase
     {
     }
 }

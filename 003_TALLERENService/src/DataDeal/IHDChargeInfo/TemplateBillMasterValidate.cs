@@ -3,7 +3,7 @@ namespace DataDeal.IHDChargeInfo
     /// <summary>
     /// TemplateBillMasterValidate：参数校验
     /// </summary>
-    public partial class TemplateBillMasterValidate : ValidateBase
+    public class TemplateBillMasterValidate : ValidateBase
     {
     }
 }

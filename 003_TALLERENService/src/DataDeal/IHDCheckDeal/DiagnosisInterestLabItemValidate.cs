@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// DiagnosisInterestLabItemValidate：参数校验
     /// </summary>
-    public partial class DiagnosisInterestLabItemValidate : ValidateBase
+    public class DiagnosisInterestLabItemValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// IHDLabTestTemplateMasterValidate：参数校验
     /// </summary>
-    public partial class IHDLabTestTemplateMasterValidate : ValidateBase
+    public class IHDLabTestTemplateMasterValidate : ValidateBase
     {
     }
 }

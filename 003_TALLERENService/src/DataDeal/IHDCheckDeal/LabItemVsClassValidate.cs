@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabItemVsClassValidate：参数校验
     /// </summary>
-    public partial class LabItemVsClassValidate : ValidateBase
+    public class LabItemVsClassValidate : ValidateBase
     {
     }
 }

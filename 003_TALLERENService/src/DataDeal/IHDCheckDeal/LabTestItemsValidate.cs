@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabTestItemsValidate：参数校验
     /// </summary>
-    public partial class LabTestItemsValidate : ValidateBase
+    public class LabTestItemsValidate : ValidateBase
     {
     }
 }

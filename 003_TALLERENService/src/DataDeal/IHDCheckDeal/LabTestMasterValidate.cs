@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabTestMasterValidate：参数校验
     /// </summary>
-    public partial class LabTestMasterValidate : ValidateBase
+    public class LabTestMasterValidate : ValidateBase
     {
     }
 }

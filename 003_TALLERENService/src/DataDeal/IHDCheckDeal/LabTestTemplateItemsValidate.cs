@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabTestTemplateItemsValidate：参数校验
     /// </summary>
-    public partial class LabTestTemplateItemsValidate : ValidateBase
+    public class LabTestTemplateItemsValidate : ValidateBase
     {
     }
 }

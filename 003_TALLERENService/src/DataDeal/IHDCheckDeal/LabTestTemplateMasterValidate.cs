@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabTestTemplateMasterValidate：参数校验
     /// </summary>
-    public partial class LabTestTemplateMasterValidate : ValidateBase
+    public class LabTestTemplateMasterValidate : ValidateBase
     {
     }
 }

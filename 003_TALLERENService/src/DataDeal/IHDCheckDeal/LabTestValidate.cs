@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// LabTestValidate：参数校验
     /// </summary>
-    public partial class LabTestValidate : ValidateBase
+    public class LabTestValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDCheckDeal
     /// <summary>
     /// PatInterestLabItemValidate：参数校验
     /// </summary>
-    public partial class PatInterestLabItemValidate : ValidateBase
+    public class PatInterestLabItemValidate : ValidateBase
     {
     }
 }

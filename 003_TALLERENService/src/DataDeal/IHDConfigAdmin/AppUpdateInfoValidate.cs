@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// AppUpdateInfoValidate：参数校验
     /// </summary>
-    public partial class AppUpdateInfoValidate : ValidateBase
+    public class AppUpdateInfoValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// AppUpdateValidate：参数校验
     /// </summary>
-    public partial class AppUpdateValidate : ValidateBase
+    public class AppUpdateValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// ChargeTypeVsIdentityValidate：参数校验
     /// </summary>
-    public partial class ChargeTypeVsIdentityValidate : ValidateBase
+    public class ChargeTypeVsIdentityValidate : ValidateBase
     {
     }
 }

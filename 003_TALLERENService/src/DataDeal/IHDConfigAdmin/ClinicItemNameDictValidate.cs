@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// ClinicItemNameDictValidate：参数校验
     /// </summary>
-    public partial class ClinicItemNameDictValidate : ValidateBase
+    public class ClinicItemNameDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// CurrentPriceListValidate：参数校验
     /// </summary>
-    public partial class CurrentPriceListValidate : ValidateBase
+    public class CurrentPriceListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// DeptVsWardValidate：参数校验
     /// </summary>
-    public partial class DeptVsWardValidate : ValidateBase
+    public class DeptVsWardValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// ExamClassDictValidate：参数校验
     /// </summary>
-    public partial class ExamClassDictValidate : ValidateBase
+    public class ExamClassDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// ExamSubclassDictValidate：参数校验
     /// </summary>
-    public partial class ExamSubclassDictValidate : ValidateBase
+    public class ExamSubclassDictValidate : ValidateBase
     {
     }
 }

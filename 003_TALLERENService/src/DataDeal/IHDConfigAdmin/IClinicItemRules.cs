@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// 诊疗项目规则接口
     /// </summary>
-    public partial interface IClinicItemRules
+    public interface IClinicItemRules
     {
         void SetValidate(IHDClinicItemValidate clsValidate);
     }

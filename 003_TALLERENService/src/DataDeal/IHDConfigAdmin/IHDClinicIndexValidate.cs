@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// IHDClinicIndexValidate：参数校验
     /// </summary>
-    public partial class IHDClinicIndexValidate : ValidateBase
+    public class IHDClinicIndexValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// IHDClinicItemValidate：参数校验
     /// </summary>
-    public partial class IHDClinicItemValidate : ValidateBase
+    public class IHDClinicItemValidate : ValidateBase
     {
     }
 }

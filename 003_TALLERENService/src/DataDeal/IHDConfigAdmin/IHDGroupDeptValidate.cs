@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// IHDGroupDeptValidate：参数校验
     /// </summary>
-    public partial class IHDGroupDeptValidate : ValidateBase
+    public class IHDGroupDeptValidate : ValidateBase
     {
     }
 }

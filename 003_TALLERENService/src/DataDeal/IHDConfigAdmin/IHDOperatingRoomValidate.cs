@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// IHDOperatingRoomValidate：参数校验
     /// </summary>
-    public partial class IHDOperatingRoomValidate : ValidateBase
+    public class IHDOperatingRoomValidate : ValidateBase
     {
     }
 }

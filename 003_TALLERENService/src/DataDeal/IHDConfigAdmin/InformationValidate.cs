@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// InformationValidate：参数校验
     /// </summary>
-    public partial class InformationValidate : ValidateBase
+    public class InformationValidate : ValidateBase
     {
     }
 }

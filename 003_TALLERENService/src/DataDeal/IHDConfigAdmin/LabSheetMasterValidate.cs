@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// LabSheetMasterValidate：参数校验
     /// </summary>
-    public partial class LabSheetMasterValidate : ValidateBase
+    public class LabSheetMasterValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// OtherExamClassDictValidate：参数校验
     /// </summary>
-    public partial class OtherExamClassDictValidate : ValidateBase
+    public class OtherExamClassDictValidate : ValidateBase
     {
     }
 }

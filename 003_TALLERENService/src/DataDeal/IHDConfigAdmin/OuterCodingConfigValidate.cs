@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// OuterCodingConfigValidate：参数校验
     /// </summary>
-    public partial class OuterCodingConfigValidate : ValidateBase
+    public class OuterCodingConfigValidate : ValidateBase
     {
     }
 }

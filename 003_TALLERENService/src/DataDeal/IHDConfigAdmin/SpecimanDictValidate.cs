@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// SpecimanDictValidate：参数校验
     /// </summary>
-    public partial class SpecimanDictValidate : ValidateBase
+    public class SpecimanDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDConfigAdmin
     /// <summary>
     /// UpdateHistoryValidate：参数校验
     /// </summary>
-    public partial class UpdateHistoryValidate : ValidateBase
+    public class UpdateHistoryValidate : ValidateBase
     {
     }
 }

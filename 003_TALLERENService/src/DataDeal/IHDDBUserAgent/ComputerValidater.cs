@@ -3,7 +3,7 @@ namespace DataDeal.IHDDBUserAgent
     /// <summary>
     /// ComputerValidater：参数校验
     /// </summary>
-    public partial class ComputerValidater : ValidateBase
+    public class ComputerValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDBUserAgent
     /// <summary>
     /// UserSerialNumberValidater：参数校验
     /// </summary>
-    public partial class UserSerialNumberValidater : ValidateBase
+    public class UserSerialNumberValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDBUserAgent
     /// <summary>
     /// UserSessionValidater：参数校验
     /// </summary>
-    public partial class UserSessionValidater : ValidateBase
+    public class UserSessionValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDBUserAgent
     /// <summary>
     /// UsersPasswordValidater：参数校验
     /// </summary>
-    public partial class UsersPasswordValidater : ValidateBase
+    public class UsersPasswordValidater : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDBUserAgent
     /// <summary>
     /// UsersValidater：参数校验
     /// </summary>
-    public partial class UsersValidater : ValidateBase
+    public class UsersValidater : ValidateBase, IUsersValidater
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDataView
     /// <summary>
     /// DicomSettingInfoValidate：参数校验
     /// </summary>
-    public partial class DicomSettingInfoValidate : ValidateBase
+    public class DicomSettingInfoValidate : ValidateBase
     {
     }
 }

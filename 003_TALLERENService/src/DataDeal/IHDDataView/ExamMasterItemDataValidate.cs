@@ -3,7 +3,7 @@ namespace DataDeal.IHDDataView
     /// <summary>
     /// ExamMasterItemDataValidate：参数校验
     /// </summary>
-    public partial class ExamMasterItemDataValidate : ValidateBase
+    public class ExamMasterItemDataValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagInfo
     /// <summary>
     /// DiagComparingValidate：参数校验
     /// </summary>
-    public partial class DiagComparingValidate : ValidateBase
+    public class DiagComparingValidate : ValidateBase
     {
     }
 }

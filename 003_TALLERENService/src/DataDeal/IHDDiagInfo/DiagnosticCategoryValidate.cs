@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagInfo
     /// <summary>
     /// DiagnosticCategoryValidate：参数校验
     /// </summary>
-    public partial class DiagnosticCategoryValidate : ValidateBase
+    public class DiagnosticCategoryValidate : ValidateBase
     {
     }
 }

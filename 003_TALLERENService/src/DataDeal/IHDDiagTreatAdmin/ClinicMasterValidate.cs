@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// ClinicMasterValidate：参数校验
     /// </summary>
-    public partial class ClinicMasterValidate : ValidateBase
+    public class ClinicMasterValidate : ValidateBase
     {
     }
 }

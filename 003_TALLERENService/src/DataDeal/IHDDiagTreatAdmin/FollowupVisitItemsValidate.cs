@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// FollowupVisitItemsValidate：参数校验
     /// </summary>
-    public partial class FollowupVisitItemsValidate : ValidateBase
+    public class FollowupVisitItemsValidate : ValidateBase
     {
     }
 }

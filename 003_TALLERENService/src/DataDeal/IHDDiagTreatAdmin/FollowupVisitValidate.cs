@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// FollowupVisitValidate：参数校验
     /// </summary>
-    public partial class FollowupVisitValidate : ValidateBase
+    public class FollowupVisitValidate : ValidateBase
     {
     }
 }

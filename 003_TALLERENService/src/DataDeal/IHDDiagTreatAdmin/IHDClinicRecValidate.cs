@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// IHDClinicRecValidate：参数校验
     /// </summary>
-    public partial class IHDClinicRecValidate : ValidateBase
+    public class IHDClinicRecValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// IHDFollowupVisitPlanValidate：参数校验
     /// </summary>
-    public partial class IHDFollowupVisitPlanValidate : ValidateBase
+    public class IHDFollowupVisitPlanValidate : ValidateBase
     {
     }
 }

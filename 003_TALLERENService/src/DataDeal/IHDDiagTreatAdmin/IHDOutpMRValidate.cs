@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// IHDOutpMRValidate：参数校验
     /// </summary>
-    public partial class IHDOutpMRValidate : ValidateBase
+    public class IHDOutpMRValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// IHDOutpPrescValidate：参数校验
     /// </summary>
-    public partial class IHDOutpPrescValidate : ValidateBase
+    public class IHDOutpPrescValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// OutpOrdersValidate：参数校验
     /// </summary>
-    public partial class OutpOrdersValidate : ValidateBase
+    public class OutpOrdersValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// OutpPrescValidate：参数校验
     /// </summary>
-    public partial class OutpPrescValidate : ValidateBase
+    public class OutpPrescValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDDiagTreatAdmin
     /// <summary>
     /// OutpTreatRecValidate：参数校验
     /// </summary>
-    public partial class OutpTreatRecValidate : ValidateBase
+    public class OutpTreatRecValidate : ValidateBase
     {
     }
 }

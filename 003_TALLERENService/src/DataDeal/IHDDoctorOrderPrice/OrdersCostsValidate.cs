@@ -3,7 +3,7 @@ namespace DataDeal.IHDDoctorOrderPrice
     /// <summary>
     /// OrdersCostsValidate：参数校验
     /// </summary>
-    public partial class OrdersCostsValidate : ValidateBase
+    public class OrdersCostsValidate : ValidateBase
     {
     }
 }

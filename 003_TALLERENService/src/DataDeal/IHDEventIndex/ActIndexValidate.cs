@@ -3,7 +3,7 @@ namespace DataDeal.IHDEventIndex
     /// <summary>
     /// ActIndexValidate：参数校验
     /// </summary>
-    public partial class ActIndexValidate : ValidateBase
+    public class ActIndexValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// EcgExamDataValidate：参数校验
     /// </summary>
-    public partial class EcgExamDataValidate : ValidateBase
+    public class EcgExamDataValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamAppointsValidate：参数校验
     /// </summary>
-    public partial class ExamAppointsValidate : ValidateBase
+    public class ExamAppointsValidate : ValidateBase
     {
     }
 }

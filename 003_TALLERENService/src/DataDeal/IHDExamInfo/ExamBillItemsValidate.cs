@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamBillItemsValidate：参数校验
     /// </summary>
-    public partial class ExamBillItemsValidate : ValidateBase
+    public class ExamBillItemsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamItemsValidate：参数校验
     /// </summary>
-    public partial class ExamItemsValidate : ValidateBase
+    public class ExamItemsValidate : ValidateBase
     {
     }
 }

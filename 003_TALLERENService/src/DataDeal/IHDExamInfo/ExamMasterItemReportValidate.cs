@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamMasterItemReportValidate：参数校验
     /// </summary>
-    public partial class ExamMasterItemReportValidate : ValidateBase
+    public class ExamMasterItemReportValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamMasterItemsValidate：参数校验
     /// </summary>
-    public partial class ExamMasterItemsValidate : ValidateBase
+    public class ExamMasterItemsValidate : ValidateBase
     {
     }
 }

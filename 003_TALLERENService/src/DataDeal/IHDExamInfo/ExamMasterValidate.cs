@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamMasterValidate：参数校验
     /// </summary>
-    public partial class ExamMasterValidate : ValidateBase
+    public class ExamMasterValidate : ValidateBase
     {
     }
 }

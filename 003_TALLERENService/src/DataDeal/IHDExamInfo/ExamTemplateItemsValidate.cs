@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamTemplateItemsValidate：参数校验
     /// </summary>
-    public partial class ExamTemplateItemsValidate : ValidateBase
+    public class ExamTemplateItemsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// ExamTemplateMasterValidate：参数校验
     /// </summary>
-    public partial class ExamTemplateMasterValidate : ValidateBase
+    public class ExamTemplateMasterValidate : ValidateBase
     {
     }
 }

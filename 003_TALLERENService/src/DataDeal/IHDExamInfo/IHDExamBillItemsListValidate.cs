@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// IHDExamBillItemsListValidate：参数校验
     /// </summary>
-    public partial class IHDExamBillItemsListValidate : ValidateBase
+    public class IHDExamBillItemsListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// IHDExamTemplateListValidate：参数校验
     /// </summary>
-    public partial class IHDExamTemplateListValidate : ValidateBase
+    public class IHDExamTemplateListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// IHDPatExamAppointListValidate：参数校验
     /// </summary>
-    public partial class IHDPatExamAppointListValidate : ValidateBase
+    public class IHDPatExamAppointListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDExamInfo
     /// <summary>
     /// IHDPatExamValidate：参数校验
     /// </summary>
-    public partial class IHDPatExamValidate : ValidateBase
+    public class IHDPatExamValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDInHosPrescInfo
     /// <summary>
     /// DoctDrugPrescDetailValidate：参数校验
     /// </summary>
-    public partial class DoctDrugPrescDetailValidate : ValidateBase
+    public class DoctDrugPrescDetailValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDInHosPrescInfo
     /// <summary>
     /// DrugPrescDetailTempValidate：参数校验
     /// </summary>
-    public partial class DrugPrescDetailTempValidate : ValidateBase
+    public class DrugPrescDetailTempValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDInHosPrescInfo
     /// <summary>
     /// DrugPrescMasterTempValidate：参数校验
     /// </summary>
-    public partial class DrugPrescMasterTempValidate : ValidateBase
+    public class DrugPrescMasterTempValidate : ValidateBase
     {
     }
 }

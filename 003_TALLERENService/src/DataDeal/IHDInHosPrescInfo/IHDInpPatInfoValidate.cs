@@ -3,7 +3,7 @@ namespace DataDeal.IHDInHosPrescInfo
     /// <summary>
     /// IHDInpPatInfoValidate：参数校验
     /// </summary>
-    public partial class IHDInpPatInfoValidate : ValidateBase
+    public class IHDInpPatInfoValidate : ValidateBase
     {
     }
 }

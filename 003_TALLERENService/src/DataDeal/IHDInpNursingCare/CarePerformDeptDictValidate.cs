@@ -3,7 +3,7 @@ namespace DataDeal.IHDInpNursingCare
     /// <summary>
     /// CarePerformDeptDictValidate：参数校验
     /// </summary>
-    public partial class CarePerformDeptDictValidate : ValidateBase
+    public class CarePerformDeptDictValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// DrugDictValidate：参数校验
     /// </summary>
-    public partial class DrugDictValidate : ValidateBase
+    public class DrugDictValidate : ValidateBase
     {
     }
 }

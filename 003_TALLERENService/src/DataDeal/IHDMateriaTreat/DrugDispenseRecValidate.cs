@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// DrugDispenseRecValidate：参数校验
     /// </summary>
-    public partial class DrugDispenseRecValidate : ValidateBase
+    public class DrugDispenseRecValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// DrugDispenseReqValidate：参数校验
     /// </summary>
-    public partial class DrugDispenseReqValidate : ValidateBase
+    public class DrugDispenseReqValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// DrugInfoValidate：参数校验
     /// </summary>
-    public partial class DrugInfoValidate : ValidateBase
+    public class DrugInfoValidate : ValidateBase
     {
     }
 }

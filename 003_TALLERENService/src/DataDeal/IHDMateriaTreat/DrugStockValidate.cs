@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// DrugStockValidate：参数校验
     /// </summary>
-    public partial class DrugStockValidate : ValidateBase
+    public class DrugStockValidate : ValidateBase
     {
     }
 }

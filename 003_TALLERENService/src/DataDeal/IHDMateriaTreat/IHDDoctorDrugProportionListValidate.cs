@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// IHDDoctorDrugProportionListValidate：参数校验
     /// </summary>
-    public partial class IHDDoctorDrugProportionListValidate : ValidateBase
+    public class IHDDoctorDrugProportionListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// IHDDrugDispenseListValidate：参数校验
     /// </summary>
-    public partial class IHDDrugDispenseListValidate : ValidateBase
+    public class IHDDrugDispenseListValidate : ValidateBase
     {
     }
 }

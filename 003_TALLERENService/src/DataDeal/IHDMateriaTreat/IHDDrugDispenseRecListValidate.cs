@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// IHDDrugDispenseRecListValidate：参数校验
     /// </summary>
-    public partial class IHDDrugDispenseRecListValidate : ValidateBase
+    public class IHDDrugDispenseRecListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// IHDDrugMixedInfoListValidate：参数校验
     /// </summary>
-    public partial class IHDDrugMixedInfoListValidate : ValidateBase
+    public class IHDDrugMixedInfoListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// IHDDrugStockExpInfoListValidate：参数校验
     /// </summary>
-    public partial class IHDDrugStockExpInfoListValidate : ValidateBase
+    public class IHDDrugStockExpInfoListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDMateriaTreat
     /// <summary>
     /// QuDeptDrugValidate：参数校验
     /// </summary>
-    public partial class QuDeptDrugValidate : ValidateBase
+    public class QuDeptDrugValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// CriticalNurserecordSheetValidate：参数校验
     /// </summary>
-    public partial class CriticalNurserecordSheetValidate : ValidateBase
+    public class CriticalNurserecordSheetValidate : ValidateBase
     {
     }
 }

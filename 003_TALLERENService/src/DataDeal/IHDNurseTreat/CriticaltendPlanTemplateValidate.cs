@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// CriticaltendPlanTemplateValidate：参数校验
     /// </summary>
-    public partial class CriticaltendPlanTemplateValidate : ValidateBase
+    public class CriticaltendPlanTemplateValidate : ValidateBase
     {
     }
 }

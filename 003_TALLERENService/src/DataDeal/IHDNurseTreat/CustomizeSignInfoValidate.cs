@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// CustomizeSignInfoValidate：参数校验
     /// </summary>
-    public partial class CustomizeSignInfoValidate : ValidateBase
+    public class CustomizeSignInfoValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// IHDNormalOrSpecialImageSheetListValidate：参数校验
     /// </summary>
-    public partial class IHDNormalOrSpecialImageSheetListValidate : ValidateBase
+    public class IHDNormalOrSpecialImageSheetListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// IHDNurseMealListValidate：参数校验
     /// </summary>
-    public partial class IHDNurseMealListValidate : ValidateBase
+    public class IHDNurseMealListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// IllpatientNurserecordPlanValidate：参数校验
     /// </summary>
-    public partial class IllpatientNurserecordPlanValidate : ValidateBase
+    public class IllpatientNurserecordPlanValidate : ValidateBase
     {
     }
 }

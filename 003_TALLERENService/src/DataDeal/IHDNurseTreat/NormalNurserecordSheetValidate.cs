@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// NormalNurserecordSheetValidate：参数校验
     /// </summary>
-    public partial class NormalNurserecordSheetValidate : ValidateBase
+    public class NormalNurserecordSheetValidate : ValidateBase
     {
     }
 }

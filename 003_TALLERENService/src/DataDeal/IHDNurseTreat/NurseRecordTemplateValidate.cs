@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// NurseRecordTemplateValidate：参数校验
     /// </summary>
-    public partial class NurseRecordTemplateValidate : ValidateBase
+    public class NurseRecordTemplateValidate : ValidateBase
     {
     }
 }

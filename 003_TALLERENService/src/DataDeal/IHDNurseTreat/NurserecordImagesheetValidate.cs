@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// NurserecordImagesheetValidate：参数校验
     /// </summary>
-    public partial class NurserecordImagesheetValidate : ValidateBase
+    public class NurserecordImagesheetValidate : ValidateBase
     {
     }
 }

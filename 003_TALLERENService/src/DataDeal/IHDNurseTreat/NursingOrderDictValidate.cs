@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// NursingOrderDictValidate：参数校验
     /// </summary>
-    public partial class NursingOrderDictValidate : ValidateBase
+    public class NursingOrderDictValidate : ValidateBase
     {
     }
 }

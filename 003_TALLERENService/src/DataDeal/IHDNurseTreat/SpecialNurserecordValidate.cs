@@ -3,7 +3,7 @@ namespace DataDeal.IHDNurseTreat
     /// <summary>
     /// SpecialNurserecordValidate：参数校验
     /// </summary>
-    public partial class SpecialNurserecordValidate : ValidateBase
+    public class SpecialNurserecordValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// IHDFZOperationApplyListValidate：参数校验
     /// </summary>
-    public partial class IHDFZOperationApplyListValidate : ValidateBase
+    public class IHDFZOperationApplyListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// LANNEVELOperationApplyValidate：参数校验
     /// </summary>
-    public partial class LANNEVELOperationApplyValidate : ValidateBase
+    public class LANNEVELOperationApplyValidate : ValidateBase
     {
     }
 }

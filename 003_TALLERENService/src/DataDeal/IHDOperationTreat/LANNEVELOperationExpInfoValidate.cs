@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// LANNEVELOperationExpInfoValidate：参数校验
     /// </summary>
-    public partial class LANNEVELOperationExpInfoValidate : ValidateBase
+    public class LANNEVELOperationExpInfoValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// LANNEVELPatOperApplyListValidate：参数校验
     /// </summary>
-    public partial class LANNEVELPatOperApplyListValidate : ValidateBase
+    public class LANNEVELPatOperApplyListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// LANNEVELPatOperationInfoSummaryListValidate：参数校验
     /// </summary>
-    public partial class LANNEVELPatOperationInfoSummaryListValidate : ValidateBase
+    public class LANNEVELPatOperationInfoSummaryListValidate : ValidateBase
     {
     }
 }

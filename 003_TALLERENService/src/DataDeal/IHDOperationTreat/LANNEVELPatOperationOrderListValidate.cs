@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// LANNEVELPatOperationOrderListValidate：参数校验
     /// </summary>
-    public partial class LANNEVELPatOperationOrderListValidate : ValidateBase
+    public class LANNEVELPatOperationOrderListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// OperationApplyValidate：参数校验
     /// </summary>
-    public partial class OperationApplyValidate : ValidateBase
+    public class OperationApplyValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// OperationItemDataValidate：参数校验
     /// </summary>
-    public partial class OperationItemDataValidate : ValidateBase
+    public class OperationItemDataValidate : ValidateBase
     {
     }
 }

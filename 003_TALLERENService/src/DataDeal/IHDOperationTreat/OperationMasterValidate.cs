@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// OperationMasterValidate：参数校验
     /// </summary>
-    public partial class OperationMasterValidate : ValidateBase
+    public class OperationMasterValidate : ValidateBase
     {
     }
 }

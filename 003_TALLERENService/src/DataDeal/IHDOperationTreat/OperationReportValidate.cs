@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// OperationReportValidate：参数校验
     /// </summary>
-    public partial class OperationReportValidate : ValidateBase
+    public class OperationReportValidate : ValidateBase
     {
     }
 }

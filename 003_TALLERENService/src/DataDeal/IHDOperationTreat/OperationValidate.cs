@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// OperationValidate：参数校验
     /// </summary>
-    public partial class OperationValidate : ValidateBase
+    public class OperationValidate : ValidateBase
     {
     }
 }

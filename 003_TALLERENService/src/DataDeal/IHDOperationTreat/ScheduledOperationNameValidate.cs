@@ -3,7 +3,7 @@ namespace DataDeal.IHDOperationTreat
     /// <summary>
     /// ScheduledOperationNameValidate：参数校验
     /// </summary>
-    public partial class ScheduledOperationNameValidate : ValidateBase
+    public class ScheduledOperationNameValidate : ValidateBase
     {
     }
 }

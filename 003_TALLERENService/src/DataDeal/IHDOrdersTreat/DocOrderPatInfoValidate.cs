@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// DocOrderPatInfoValidate：参数校验
     /// </summary>
-    public partial class DocOrderPatInfoValidate : ValidateBase
+    public class DocOrderPatInfoValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// GroupOrderItemsValidate：参数校验
     /// </summary>
-    public partial class GroupOrderItemsValidate : ValidateBase
+    public class GroupOrderItemsValidate : ValidateBase
     {
     }
 }

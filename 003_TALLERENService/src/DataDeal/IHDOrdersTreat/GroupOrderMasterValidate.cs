@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// GroupOrderMasterValidate：参数校验
     /// </summary>
-    public partial class GroupOrderMasterValidate : ValidateBase
+    public class GroupOrderMasterValidate : ValidateBase
     {
     }
 }

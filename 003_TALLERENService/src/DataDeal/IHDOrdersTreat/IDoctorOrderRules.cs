@@ -5,7 +5,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// 医师医嘱规则接口
     /// </summary>
-    public partial interface IDoctorOrderRules
+    public interface IDoctorOrderRules
     {
         void SetValidate(DoctorOrderValidate clsValidate);
         int DeleteDoctorOrder(IHDDocOrder clsDocOrder);

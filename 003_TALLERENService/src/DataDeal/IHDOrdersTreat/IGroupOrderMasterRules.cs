@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// 医嘱套餐主记录规则接口
     /// </summary>
-    public partial interface IGroupOrderMasterRules
+    public interface IGroupOrderMasterRules
     {
         void SetValidate(GroupOrderMasterValidate clsValidate);
         int AddUserGroupOrder(string strDBUser, string strGroupOrderID);

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// OrderSheetImageValidate：参数校验
     /// </summary>
-    public partial class OrderSheetImageValidate : ValidateBase
+    public class OrderSheetImageValidate : ValidateBase
     {
     }
 }

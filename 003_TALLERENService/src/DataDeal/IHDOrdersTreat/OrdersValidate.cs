@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// OrdersValidate：参数校验
     /// </summary>
-    public partial class OrdersValidate : ValidateBase
+    public class OrdersValidate : ValidateBase
     {
     }
 }

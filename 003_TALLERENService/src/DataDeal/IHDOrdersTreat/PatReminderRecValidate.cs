@@ -3,7 +3,7 @@ namespace DataDeal.IHDOrdersTreat
     /// <summary>
     /// PatReminderRecValidate：参数校验
     /// </summary>
-    public partial class PatReminderRecValidate : ValidateBase
+    public class PatReminderRecValidate : ValidateBase
     {
     }
 }

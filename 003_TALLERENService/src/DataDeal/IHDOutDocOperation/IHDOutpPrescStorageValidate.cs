@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// IHDOutpPrescStorageValidate：参数校验
     /// </summary>
-    public partial class IHDOutpPrescStorageValidate : ValidateBase
+    public class IHDOutpPrescStorageValidate : ValidateBase
     {
     }
 }

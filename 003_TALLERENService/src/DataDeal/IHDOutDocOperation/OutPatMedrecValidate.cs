@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// OutPatMedrecValidate：参数校验
     /// </summary>
-    public partial class OutPatMedrecValidate : ValidateBase
+    public class OutPatMedrecValidate : ValidateBase
     {
     }
 }

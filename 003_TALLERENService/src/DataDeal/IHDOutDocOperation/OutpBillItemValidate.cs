@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// OutpBillItemValidate：参数校验
     /// </summary>
-    public partial class OutpBillItemValidate : ValidateBase
+    public class OutpBillItemValidate : ValidateBase
     {
     }
 }

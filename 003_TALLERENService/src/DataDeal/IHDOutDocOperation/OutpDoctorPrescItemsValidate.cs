@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// OutpDoctorPrescItemsValidate：参数校验
     /// </summary>
-    public partial class OutpDoctorPrescItemsValidate : ValidateBase
+    public class OutpDoctorPrescItemsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// OutpOrderDescValidate：参数校验
     /// </summary>
-    public partial class OutpOrderDescValidate : ValidateBase
+    public class OutpOrderDescValidate : ValidateBase
     {
     }
 }

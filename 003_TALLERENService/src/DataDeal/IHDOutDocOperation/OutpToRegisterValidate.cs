@@ -3,7 +3,7 @@ namespace DataDeal.IHDOutDocOperation
     /// <summary>
     /// OutpToRegisterValidate：参数校验
     /// </summary>
-    public partial class OutpToRegisterValidate : ValidateBase
+    public class OutpToRegisterValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDPatInfo
     /// <summary>
     /// InsuranceAccountsValidate：参数校验
     /// </summary>
-    public partial class InsuranceAccountsValidate : ValidateBase
+    public class InsuranceAccountsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDPatInfo
     /// <summary>
     /// MediaLibraryValidate：参数校验
     /// </summary>
-    public partial class MediaLibraryValidate : ValidateBase
+    public class MediaLibraryValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDPatInfo
     /// <summary>
     /// PatAllergicRecValidate：参数校验
     /// </summary>
-    public partial class PatAllergicRecValidate : ValidateBase
+    public class PatAllergicRecValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDPatInfo
     /// <summary>
     /// PatMasterIndexValidate：参数校验
     /// </summary>
-    public partial class PatMasterIndexValidate : ValidateBase
+    public class PatMasterIndexValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDRank
     /// <summary>
     /// DeliverRankItemsValidate：参数校验
     /// </summary>
-    public partial class DeliverRankItemsValidate : ValidateBase
+    public class DeliverRankItemsValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDRank
     /// <summary>
     /// DeliverRankMasterValidate：参数校验
     /// </summary>
-    public partial class DeliverRankMasterValidate : ValidateBase
+    public class DeliverRankMasterValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDRank
     /// <summary>
     /// IHDRankValidate：参数校验
     /// </summary>
-    public partial class IHDRankValidate : ValidateBase
+    public class IHDRankValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDReckoning
     /// <summary>
     /// ReckoningValidate：参数校验
     /// </summary>
-    public partial class ReckoningValidate : ValidateBase
+    public class ReckoningValidate : ValidateBase
     {
     }
 }

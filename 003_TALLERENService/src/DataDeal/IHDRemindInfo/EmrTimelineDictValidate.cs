@@ -3,7 +3,7 @@ namespace DataDeal.IHDRemindInfo
     /// <summary>
     /// EmrTimelineDictValidate：参数校验
     /// </summary>
-    public partial class EmrTimelineDictValidate : ValidateBase
+    public class EmrTimelineDictValidate : ValidateBase
     {
     }
 }

@@ -5,7 +5,7 @@ namespace DataDeal.IHDRemindInfo
     /// <summary>
     /// 提醒规则接口
     /// </summary>
-    public partial interface IRemindRules
+    public interface IRemindRules
     {
         void SetValidate(RemindValidate clsValidate);
         int DeleteRemindList(IHDRemindList clsListRemind);

@@ -3,7 +3,7 @@ namespace DataDeal.IHDRemindInfo
     /// <summary>
     /// RemindValidate：参数校验
     /// </summary>
-    public partial class RemindValidate : ValidateBase
+    public class RemindValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDRemindInfo
     /// <summary>
     /// TrailItemsValidate：参数校验
     /// </summary>
-    public partial class TrailItemsValidate : ValidateBase
+    public class TrailItemsValidate : ValidateBase
     {
     }
 }

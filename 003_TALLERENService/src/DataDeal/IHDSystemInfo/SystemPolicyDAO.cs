@@ -1,3 +1,4 @@
+using System;
 using NHibernate;
 
 namespace DataDeal.IHDSystemInfo
@@ -5,8 +6,17 @@ namespace DataDeal.IHDSystemInfo
     /// <summary>
     /// SystemPolicyDAO：数据访问
     /// </summary>
-    public partial class SystemPolicyDAO : DAOBase
+    public class SystemPolicyDAO : DAOBase
     {
         public SystemPolicyDAO(ISession session) : base(session) { }
+
+        /// <summary>
+        /// 数据库时间
+        /// </summary>
+        public int GetDBSysDate(ref DateTime dtDBSysDate)
+        {
+            dtDBSysDate = DBSysDate();
+            return 1;
+        }
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDSystemInfo
     /// <summary>
     /// SystemPolicyValidate：参数校验
     /// </summary>
-    public partial class SystemPolicyValidate : ValidateBase
+    public class SystemPolicyValidate : ValidateBase
     {
     }
 }

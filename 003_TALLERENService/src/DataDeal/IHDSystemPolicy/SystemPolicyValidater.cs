@@ -3,7 +3,7 @@ namespace DataDeal.IHDSystemPolicy
     /// <summary>
     /// SystemPolicyValidater：参数校验
     /// </summary>
-    public partial class SystemPolicyValidater : ValidateBase
+    public class SystemPolicyValidater : ValidateBase, ISystemPolicyValidater
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDTemplet
     /// <summary>
     /// OutpPrescClassValidate：参数校验
     /// </summary>
-    public partial class OutpPrescClassValidate : ValidateBase
+    public class OutpPrescClassValidate : ValidateBase
     {
     }
 }

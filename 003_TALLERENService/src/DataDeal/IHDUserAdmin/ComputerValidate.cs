@@ -3,7 +3,7 @@ namespace DataDeal.IHDUserAdmin
     /// <summary>
     /// ComputerValidate：参数校验
     /// </summary>
-    public partial class ComputerValidate : ValidateBase
+    public class ComputerValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDUserAdmin
     /// <summary>
     /// SearchListValidate：参数校验
     /// </summary>
-    public partial class SearchListValidate : ValidateBase
+    public class SearchListValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDUserAdmin
     /// <summary>
     /// UsersValidate：参数校验
     /// </summary>
-    public partial class UsersValidate : ValidateBase
+    public class UsersValidate : ValidateBase
     {
     }
 }

@@ -3,7 +3,7 @@ namespace DataDeal.IHDWaitQueueAdmin
     /// <summary>
     /// IHDWaitQueueInfoValidate：参数校验
     /// </summary>
-    public partial class IHDWaitQueueInfoValidate : ValidateBase
+    public class IHDWaitQueueInfoValidate : ValidateBase
     {
     }
 }

@@ -1,6 +1,0 @@
-namespace DataDeal.IHDSystemPolicy
-{
-    public partial class SystemPolicyValidater : ISystemPolicyValidater
-    {
-    }
-}
