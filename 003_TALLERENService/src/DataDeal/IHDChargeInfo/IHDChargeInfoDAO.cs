@@ -308,15 +308,13 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         public int GetTemplateBillInfoList(string strDeptCode, ref IHDTemplateBillMasterList clsList)
         {
-            clsList.Clear();
-            IHDTemplateBillMasterList listMaster = new IHDTemplateBillMasterList();
-            int nCount = Fill(listMaster, Sql("SELECT * FROM template_bill_master WHERE dept_code = :dept_code ORDER BY template_bill_id")
+            int nCount = Fill(clsList, Sql("SELECT * FROM template_bill_master WHERE dept_code = :dept_code ORDER BY template_bill_id")
                 .SetParam("dept_code", strDeptCode), clsRow => new IHDTemplateBillMaster
                 {
                     strTemplateBillId = ReadString(clsRow, "template_bill_id"), strTemplateTitle = ReadString(clsRow, "template_title"), strDeptCode = ReadString(clsRow, "dept_code"),
                     clsListTemplateBillItems = new IHDTemplateBillItemsList()
                 });
-            foreach (IHDTemplateBillMaster clsTemplateBillMaster in listMaster)
+            foreach (IHDTemplateBillMaster clsTemplateBillMaster in clsList)
             {
                 Fill(clsTemplateBillMaster.clsListTemplateBillItems, Sql("SELECT * FROM template_bill_items WHERE template_bill_id = :id ORDER BY item_no")
                     .SetParam("id", clsTemplateBillMaster.strTemplateBillId), clsRow => new IHDTemplateBillItems
@@ -325,7 +323,6 @@ namespace DataDeal.IHDChargeInfo
                         strItemCode = ReadString(clsRow, "item_code"), strItemName = ReadString(clsRow, "item_name"), strItemSpec = ReadString(clsRow, "item_spec"), strUnits = ReadString(clsRow, "units"),
                         strPerformBy = ReadString(clsRow, "perform_by"), nAmount = ReadDouble(clsRow, "amount")
                     });
-                clsList.Add(clsTemplateBillMaster);
             }
             return nCount;
         }

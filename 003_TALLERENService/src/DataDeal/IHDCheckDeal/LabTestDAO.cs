@@ -259,19 +259,16 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int GetPatLabTestAllList(IHDPatLabTestQry clsPatLabTestQry, ref IHDLabTestApplyList clsList)
         {
-            IHDLabTestApplyList clsFound = new IHDLabTestApplyList();
-            int nCount = Fill(clsFound, LabSqlWhere("SELECT * FROM lab_test_master", "ORDER BY requested_date_time, test_no",
+            int nCount = Fill(clsList, LabSqlWhere("SELECT * FROM lab_test_master", "ORDER BY requested_date_time, test_no",
                 "patient_id = :patient_id", "patient_id", clsPatLabTestQry.strPatID,
                 "visit_id = :visit_id", "visit_id", clsPatLabTestQry.bIsInPat ? clsPatLabTestQry.nVisitID : null,
                 "visit_no = :visit_no", "visit_no", clsPatLabTestQry.bIsInPat ? null : clsPatLabTestQry.nVisitNo,
                 "CAST(visit_date AS date) = CAST(:visit_date AS date)", "visit_date", clsPatLabTestQry.bIsInPat ? null : clsPatLabTestQry.dtVisitDate,
                 "result_status IN (:result_status)", "result_status", clsPatLabTestQry.eListResultStatus), ReadLabTestApply);
-            foreach (IHDLabTestApply clsLabTestApply in clsFound)
+            foreach (IHDLabTestApply clsLabTestApply in clsList)
             {
                 clsLabTestApply.clsListLabTestItem = GetLabTestItems(clsLabTestApply.strTestNo);
             }
-            clsList.Clear();
-            clsList.AddRange(clsFound);
             return nCount;
         }
 
@@ -337,8 +334,7 @@ namespace DataDeal.IHDCheckDeal
         /// </summary>
         public int SearchLabTestMasterAndResult(IHDLabTestResultQry clsLabTestResultQry, ref IHDLabTestApplyList clsList)
         {
-            IHDLabTestApplyList clsFound = new IHDLabTestApplyList();
-            int nCount = Fill(clsFound, LabSqlWhere("SELECT m.* FROM lab_test_master m", "ORDER BY m.requested_date_time, m.test_no",
+            int nCount = Fill(clsList, LabSqlWhere("SELECT m.* FROM lab_test_master m", "ORDER BY m.requested_date_time, m.test_no",
                 "m.patient_id = :patient_id", "patient_id", clsLabTestResultQry.strPatientId,
                 "m.visit_id = :visit_id", "visit_id", clsLabTestResultQry.nVisitId,
                 "m.result_status = :result_status", "result_status", clsLabTestResultQry.eLabResultStatus,
@@ -346,7 +342,7 @@ namespace DataDeal.IHDCheckDeal
                 "m.specimen = :specimen", "specimen", clsLabTestResultQry.strSpecimen,
                 "EXISTS (SELECT 1 FROM lab_result r WHERE r.test_no = m.test_no AND r.report_item_code = :report_item_code)", "report_item_code", clsLabTestResultQry.strReportItemCode),
                 ReadLabTestApply);
-            foreach (IHDLabTestApply clsLabTestApply in clsFound)
+            foreach (IHDLabTestApply clsLabTestApply in clsList)
             {
                 Fill(clsLabTestApply.clsListLabTestItem, LabSqlWhere("SELECT * FROM lab_result", "ORDER BY print_order, item_no",
                     "test_no = :test_no", "test_no", clsLabTestApply.strTestNo, "report_item_code = :report_item_code", "report_item_code", clsLabTestResultQry.strReportItemCode),
@@ -362,8 +358,6 @@ namespace DataDeal.IHDCheckDeal
                         strPrintContext = ReadString(clsRow, "print_context")
                     });
             }
-            clsList.Clear();
-            clsList.AddRange(clsFound);
             return nCount;
         }
 

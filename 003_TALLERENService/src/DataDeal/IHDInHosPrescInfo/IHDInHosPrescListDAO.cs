@@ -28,9 +28,7 @@ namespace DataDeal.IHDInHosPrescInfo
             {
                 clsQuery.SetParameterList("visit_ids", nListVisitId);
             }
-            clsList.Clear();
-            IHDInHosPrescList listPresc = new IHDInHosPrescList();
-            int nCount = Fill(listPresc, clsQuery, clsRow => new IHDInHosPresc
+            int nCount = Fill(clsList, clsQuery, clsRow => new IHDInHosPresc
             {
                 strPrescNo = ReadString(clsRow, "presc_no"), strOrderNo = ReadString(clsRow, "order_no"), strPatientId = ReadString(clsRow, "patient_id"), nVisitId = ReadInt(clsRow, "visit_id"),
                 dtPrescDate = ReadDateTime(clsRow, "presc_date"), nPrescType = ReadInt(clsRow, "presc_type"), strPrescAttr = ReadString(clsRow, "presc_attr"), nPrescSource = ReadInt(clsRow, "presc_source"),
@@ -38,7 +36,7 @@ namespace DataDeal.IHDInHosPrescInfo
                 strExecuteStatus = ReadString(clsRow, "execute_status"), strDispensary = ReadString(clsRow, "dispensary"), strDispensaryName = ReadString(clsRow, "dispensary_name"),
                 strDianose = ReadString(clsRow, "dianose"), strMemo = ReadString(clsRow, "memo"), clsListPrescItem = new IHDInHosPrescItemList()
             });
-            foreach (IHDInHosPresc clsInHosPresc in listPresc)
+            foreach (IHDInHosPresc clsInHosPresc in clsList)
             {
                 Fill(clsInHosPresc.clsListPrescItem, Sql("SELECT * FROM doct_drug_presc_detail WHERE presc_no = :presc_no ORDER BY item_no").SetParam("presc_no", clsInHosPresc.strPrescNo),
                     clsRow => new IHDInHosPrescItem
@@ -48,7 +46,6 @@ namespace DataDeal.IHDInHosPrescInfo
                         strPackageUnits = ReadString(clsRow, "package_units"), dQuantity = ReadDouble(clsRow, "quantity"), dDosage = ReadDouble(clsRow, "dosage"),
                         strDosageUnits = ReadString(clsRow, "dosage_units"), strAdministration = ReadString(clsRow, "administration"), strFrequency = ReadString(clsRow, "frequency")
                     });
-                clsList.Add(clsInHosPresc);
             }
             return nCount;
         }

@@ -152,8 +152,7 @@ namespace DataDeal.IHDIntegView
             {
                 clsQuery.SetParam("visit_date", clsActIndexQry.VisitDate);
             }
-            ActIndexList clsFound = new ActIndexList();
-            int nCount = Fill(clsFound, clsQuery, clsRow =>
+            int nCount = Fill(clsList, clsQuery, clsRow =>
             {
                 IntegViewActIndex clsIntegViewActIndex = new IntegViewActIndex();
                 clsIntegViewActIndex.SerialNo = ReadLong(clsRow, "serial_no") ?? 0;
@@ -176,7 +175,7 @@ namespace DataDeal.IHDIntegView
             if (nCount > 0)
             {
                 Dictionary<long, IntegViewActIndex> dict = new Dictionary<long, IntegViewActIndex>();
-                clsFound.ForEach(clsActIndex => dict[clsActIndex.SerialNo] = clsActIndex);
+                clsList.ForEach(clsActIndex => dict[clsActIndex.SerialNo] = clsActIndex);
                 ISQLQuery clsDepictQuery = Sql("SELECT serial_no, depict FROM act_index_depict WHERE serial_no IN (:serials) ORDER BY serial_no, depict_no");
                 clsDepictQuery.SetParameterList("serials", new List<long>(dict.Keys));
                 foreach (System.Collections.IDictionary clsRow in Select(clsDepictQuery))
@@ -184,8 +183,6 @@ namespace DataDeal.IHDIntegView
                     dict[ReadLong(clsRow, "serial_no").Value].ActDepictList.Add(ReadString(clsRow, "depict"));
                 }
             }
-            clsList.Clear();
-            clsList.AddRange(clsFound);
             return nCount;
         }
 

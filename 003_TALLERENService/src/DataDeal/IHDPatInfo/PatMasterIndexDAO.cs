@@ -640,11 +640,8 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int SearchPatDiagnosis(IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
-            IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
-            AddDiagnosis(listRead, clsOutPatInfoQry);
-            clsList.Clear();
-            clsList.AddRange(listRead);
+            int nRows = Fill(clsList, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
+            AddDiagnosis(clsList, clsOutPatInfoQry);
             return nRows;
         }
 
@@ -653,11 +650,8 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int SearchPatDiagnosis(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
-            IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
-            AddDiagnosis(listRead, clsOutPatInfoQry);
-            clsList.Clear();
-            clsList.AddRange(listRead);
+            int nRows = Fill(clsList, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
+            AddDiagnosis(clsList, clsOutPatInfoQry);
             return nRows;
         }
 
@@ -666,11 +660,8 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int SearchPatOutHospitalOperation(IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
-            IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
-            AddOperation(listRead);
-            clsList.Clear();
-            clsList.AddRange(listRead);
+            int nRows = Fill(clsList, OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_ORDER), clsRow => ReadOutPatInfo(clsRow));
+            AddOperation(clsList);
             return nRows;
         }
 
@@ -679,11 +670,8 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int SearchPatOutHospitalOperation(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, IHDOutPatInfoQry clsOutPatInfoQry, ref IHDOutPatInfoList clsList)
         {
-            IHDOutPatInfoList listRead = new IHDOutPatInfoList();
-            int nRows = Fill(listRead, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
-            AddOperation(listRead);
-            clsList.Clear();
-            clsList.AddRange(listRead);
+            int nRows = Fill(clsList, Page(OutPatQuery(OUT_PAT_SELECT, clsOutPatInfoQry, OUT_PAT_PAGE), nPageIndex, nPageSize, nRecordCount, ref nPageCount), clsRow => ReadOutPatInfo(clsRow));
+            AddOperation(clsList);
             return nRows;
         }
 
@@ -856,57 +844,7 @@ namespace DataDeal.IHDPatInfo
         /// </summary>
         public int GetPatBasicInfo(IHDPatBasicQry clsPatBasicQry, ref IHDPatBasicInfoList clsListPatBasicInfo)
         {
-            StringBuilder sb = new StringBuilder("SELECT * FROM pat_master_index WHERE 1 = 1");
-            if (clsPatBasicQry.strInpNo != null)
-            {
-                sb.Append(" AND inp_no = :inp_no");
-            }
-            if (clsPatBasicQry.strPatientId != null)
-            {
-                sb.Append(" AND patient_id = :patient_id");
-            }
-            if (clsPatBasicQry.strName != null)
-            {
-                sb.Append(" AND name = :name");
-            }
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
-            {
-                sb.Append(" AND sex IN (:sexes)");
-            }
-            if (clsPatBasicQry.dtDateofBirthFrom != null)
-            {
-                sb.Append(" AND date_of_birth >= :birth_from");
-            }
-            if (clsPatBasicQry.dtDateofBirthTo != null)
-            {
-                sb.Append(" AND date_of_birth <= :birth_to");
-            }
-            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY patient_id").ToString());
-            if (clsPatBasicQry.strInpNo != null)
-            {
-                clsQuery.SetParam("inp_no", clsPatBasicQry.strInpNo);
-            }
-            if (clsPatBasicQry.strPatientId != null)
-            {
-                clsQuery.SetParam("patient_id", clsPatBasicQry.strPatientId);
-            }
-            if (clsPatBasicQry.strName != null)
-            {
-                clsQuery.SetParam("name", clsPatBasicQry.strName);
-            }
-            if (clsPatBasicQry.strListSex != null && clsPatBasicQry.strListSex.Count > 0)
-            {
-                clsQuery.SetParameterList("sexes", clsPatBasicQry.strListSex);
-            }
-            if (clsPatBasicQry.dtDateofBirthFrom != null)
-            {
-                clsQuery.SetParam("birth_from", clsPatBasicQry.dtDateofBirthFrom);
-            }
-            if (clsPatBasicQry.dtDateofBirthTo != null)
-            {
-                clsQuery.SetParam("birth_to", clsPatBasicQry.dtDateofBirthTo);
-            }
-            return Fill(clsListPatBasicInfo, clsQuery, clsRow => ReadPatBasicInfo(clsRow));
+            return Fill(clsListPatBasicInfo, PatBasicQuery("SELECT m.* FROM pat_master_index m", clsPatBasicQry, " ORDER BY m.patient_id"), clsRow => ReadPatBasicInfo(clsRow));
         }
 
         /// <summary>
