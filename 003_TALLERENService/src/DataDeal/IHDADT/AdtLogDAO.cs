@@ -147,10 +147,19 @@ namespace DataDeal.IHDADT
         public int SearchInAdtLog(string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd,
             ref IHDPatAdtLogDiagList clsListPatAdtLog)
         {
-            StringBuilder sb = new StringBuilder("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis"
+            return Fill(clsListPatAdtLog, WardLogQuery("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis"
                 + " FROM adt_log l JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id"
-                + " LEFT JOIN pat_master_index m ON m.patient_id = l.patient_id"
-                + " WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
+                + " LEFT JOIN pat_master_index m ON m.patient_id = l.patient_id", " ORDER BY l.log_date_time", strWardCode, strDeptCode, eListAction, dtStart, dtEnd),
+                clsRow => ReadPatAdtLogDiag(clsRow));
+        }
+
+        /// <summary>
+        /// 病区/科室时间段内的 ADT 日志查询（日志表别名 l）：strSelectFrom 给出列与表，可限病区、科室与动作，strTail 接在条件之后
+        /// </summary>
+        internal ISQLQuery WardLogQuery(string strSelectFrom, string strTail, string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction,
+            DateTime dtStart, DateTime dtEnd)
+        {
+            StringBuilder sb = new StringBuilder(strSelectFrom + " WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
             if (strWardCode != null)
             {
                 sb.Append(" AND l.ward_code = :ward_code");
@@ -163,7 +172,7 @@ namespace DataDeal.IHDADT
             {
                 sb.Append(" AND l.action IN (:actions)");
             }
-            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.log_date_time").ToString());
+            ISQLQuery clsQuery = Sql(sb.Append(strTail).ToString());
             clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
             if (strWardCode != null)
             {
@@ -177,7 +186,7 @@ namespace DataDeal.IHDADT
             {
                 clsQuery.SetParameterList("actions", Actions(eListAction));
             }
-            return Fill(clsListPatAdtLog, clsQuery, clsRow => ReadPatAdtLogDiag(clsRow));
+            return clsQuery;
         }
 
         /// <summary>

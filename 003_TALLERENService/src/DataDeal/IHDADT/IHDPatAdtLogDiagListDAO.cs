@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Text;
 using NHibernate;
 using TALLEREN.DataModel;
 
@@ -19,38 +17,12 @@ namespace DataDeal.IHDADT
         public int GetPatDiagAdtLog(string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd,
             ref IHDPatAdtLogDiagList clsListPatAdtLogDiag)
         {
-            StringBuilder sb = new StringBuilder("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis,"
+            return Fill(clsListPatAdtLogDiag, new AdtLogDAO(m_clsSession).WardLogQuery("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis,"
                 + " g.diagnosis_type, g.diag_desc FROM adt_log l LEFT JOIN pat_master_index m ON m.patient_id = l.patient_id"
                 + " LEFT JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id"
-                + " JOIN diagnosis g ON g.patient_id = l.patient_id AND g.visit_id = l.visit_id"
-                + " WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
-            if (strWardCode != null)
-            {
-                sb.Append(" AND l.ward_code = :ward_code");
-            }
-            if (strDeptCode != null)
-            {
-                sb.Append(" AND l.dept_code = :dept_code");
-            }
-            if (eListAction != null && eListAction.Count > 0)
-            {
-                sb.Append(" AND l.action IN (:actions)");
-            }
-            ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY l.log_date_time, g.diagnosis_type, g.diag_no").ToString());
-            clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
-            if (strWardCode != null)
-            {
-                clsQuery.SetParam("ward_code", strWardCode);
-            }
-            if (strDeptCode != null)
-            {
-                clsQuery.SetParam("dept_code", strDeptCode);
-            }
-            if (eListAction != null && eListAction.Count > 0)
-            {
-                clsQuery.SetParameterList("actions", eListAction.Select(eValue => (int)eValue).ToList());
-            }
-            return Fill(clsListPatAdtLogDiag, clsQuery, clsRow => AdtLogDAO.ReadPatAdtLogDiag(clsRow));
+                + " JOIN diagnosis g ON g.patient_id = l.patient_id AND g.visit_id = l.visit_id",
+                " ORDER BY l.log_date_time, g.diagnosis_type, g.diag_no", strWardCode, strDeptCode, eListAction, dtStart, dtEnd),
+                clsRow => AdtLogDAO.ReadPatAdtLogDiag(clsRow));
         }
     }
 }

@@ -73,50 +73,13 @@ namespace DataDeal.IHDUserAdmin
                 .SetParam("patient_id", strPatientID).SetParam("visit_id", nVisitID)));
         }
 
-        private static string AdtWhere(StringBuilder sb, string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction)
-        {
-            sb.Append(" WHERE l.log_date_time >= :dt_start AND l.log_date_time <= :dt_end");
-            if (strWardCode != null)
-            {
-                sb.Append(" AND l.ward_code = :ward_code");
-            }
-            if (strDeptCode != null)
-            {
-                sb.Append(" AND l.dept_code = :dept_code");
-            }
-            if (eListAction != null && eListAction.Count > 0)
-            {
-                sb.Append(" AND l.action IN (:actions)");
-            }
-            return sb.ToString();
-        }
-
-        private static ISQLQuery AdtParams(ISQLQuery clsQuery, string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd)
-        {
-            clsQuery.SetParam("dt_start", dtStart).SetParam("dt_end", dtEnd);
-            if (strWardCode != null)
-            {
-                clsQuery.SetParam("ward_code", strWardCode);
-            }
-            if (strDeptCode != null)
-            {
-                clsQuery.SetParam("dept_code", strDeptCode);
-            }
-            if (eListAction != null && eListAction.Count > 0)
-            {
-                clsQuery.SetParameterList("actions", eListAction.Select(eValue => (int)eValue).ToList());
-            }
-            return clsQuery;
-        }
-
         /// <summary>
         /// 病区/科室时间段内某性别病人的 ADT 日志条数
         /// </summary>
         public int GetPatAdtLogCount(string strWardCode, string strDeptCode, string strSex, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd)
         {
-            StringBuilder sb = new StringBuilder("SELECT COUNT(*) FROM adt_log l JOIN pat_master_index m ON m.patient_id = l.patient_id");
-            string strSql = AdtWhere(sb, strWardCode, strDeptCode, eListAction) + (strSex != null ? " AND m.sex = :sex" : "");
-            ISQLQuery clsQuery = AdtParams(Sql(strSql), strWardCode, strDeptCode, eListAction, dtStart, dtEnd);
+            ISQLQuery clsQuery = new AdtLogDAO(m_clsSession).WardLogQuery("SELECT COUNT(*) FROM adt_log l JOIN pat_master_index m ON m.patient_id = l.patient_id",
+                strSex != null ? " AND m.sex = :sex" : "", strWardCode, strDeptCode, eListAction, dtStart, dtEnd);
             if (strSex != null)
             {
                 clsQuery.SetParam("sex", strSex);
@@ -129,12 +92,10 @@ namespace DataDeal.IHDUserAdmin
         /// </summary>
         public int GetPatAdtLog(string strWardCode, string strDeptCode, IHDEnumPatStatusChgList eListAction, DateTime dtStart, DateTime dtEnd, ref IHDPatAdtLogDiagList clsListPatAdtLogDiag)
         {
-            StringBuilder sb = new StringBuilder("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis"
+            return Fill(clsListPatAdtLogDiag, new AdtLogDAO(m_clsSession).WardLogQuery("SELECT l.patient_id, l.log_date_time, l.action, m.name, m.identity, h.bed_no, h.diagnosis"
                 + " FROM adt_log l LEFT JOIN pat_master_index m ON m.patient_id = l.patient_id"
-                + " LEFT JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id");
-            ISQLQuery clsQuery = AdtParams(Sql(AdtWhere(sb, strWardCode, strDeptCode, eListAction) + " ORDER BY l.log_date_time"),
-                strWardCode, strDeptCode, eListAction, dtStart, dtEnd);
-            return Fill(clsListPatAdtLogDiag, clsQuery, clsRow => AdtLogDAO.ReadPatAdtLogDiag(clsRow));
+                + " LEFT JOIN pats_in_hospital h ON h.patient_id = l.patient_id AND h.visit_id = l.visit_id", " ORDER BY l.log_date_time",
+                strWardCode, strDeptCode, eListAction, dtStart, dtEnd), clsRow => AdtLogDAO.ReadPatAdtLogDiag(clsRow));
         }
 
         /// <summary>
