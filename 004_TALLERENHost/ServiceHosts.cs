@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using System.Threading;
 using TALLEREN.Service;
 
 namespace TALLEREN.Host
@@ -62,6 +63,9 @@ namespace TALLEREN.Host
         public static List<ServiceHost> Open(string strBaseAddress)
         {
             List<ServiceHost> listHost = new List<ServiceHost>();
+            // Mono: each listener loop (endpoint and help page) holds a pool worker while it waits, so with the default minimum
+            // the first request waits about a minute for the pool to grow past them; hence workers at hand and no help page.
+            ThreadPool.SetMinThreads(200, 200);
             foreach (Type tService in Services())
             {
                 ServiceHost clsHost = new ServiceHost(tService, Address(strBaseAddress, tService));
@@ -70,6 +74,7 @@ namespace TALLEREN.Host
                     clsHost.AddServiceEndpoint(tContract, Binding(), "");
                 }
                 clsHost.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+                clsHost.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageEnabled = false;
                 // One instance a call, as IIS gives a sessionless binding; Mono otherwise builds it before the call's headers are readable.
                 clsHost.Description.Behaviors.Find<ServiceBehaviorAttribute>().InstanceContextMode = InstanceContextMode.PerCall;
                 clsHost.Open();
