@@ -909,48 +909,47 @@ namespace TALLEREN.Service
                         }
                         else
                         {
-                            // This retiring copy keeps the old number. Its other fields are built
-                            // from the new order's data, not from the old appointment just read.
-                            lsPatExamMaster.chLocalIDClass = clsPatExamOrder.chLocalIDClass;
-                            lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = clsPatExamOrder.dtDateOfBirth;
-                            lsPatExamMaster.clsPatBasicInfo.strBirthPlace = clsPatExamOrder.strBirthPlace;
-                            lsPatExamMaster.clsPatBasicInfo.strChargeType = clsPatExamOrder.strChargeType;
-                            lsPatExamMaster.clsPatBasicInfo.strIdentity = clsPatExamOrder.strIdentity;
-                            lsPatExamMaster.clsPatBasicInfo.strMailingAddress = clsPatExamOrder.strMailingAddress;
-                            lsPatExamMaster.clsPatBasicInfo.strName = clsPatExamOrder.strName;
-                            lsPatExamMaster.clsPatBasicInfo.strNamePhonetic = clsPatExamOrder.strNamePhonetic;
-                            lsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = clsPatExamOrder.strPhoneNumber;
-                            lsPatExamMaster.clsPatBasicInfo.strSex = clsPatExamOrder.strSex;
-                            lsPatExamMaster.clsPatBasicInfo.strZipCode = clsPatExamOrder.strZipCode;
-                            lsPatExamMaster.dCharges = clsPatExamOrder.dCharges;
-                            lsPatExamMaster.dCosts = clsPatExamOrder.dCosts;
-                            lsPatExamMaster.dtReqDateTime = clsPatExamOrder.dtReqDateTime;
-                            lsPatExamMaster.dtScheduledDate = clsPatExamOrder.dtScheduledDate;
-                            lsPatExamMaster.dtVisitDate = clsPatExamOrder.dtVisitDate;
-                            lsPatExamMaster.eExamMode = clsPatExamOrder.eExamMode;
-                            lsPatExamMaster.ePriorityIndicator = clsPatExamOrder.ePriorityIndicator;
+                            // The retiring copy is the old appointment, under the old number.
+                            lsPatExamMaster.chLocalIDClass = lsPatExamOrder.chLocalIDClass;
+                            lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = lsPatExamOrder.dtDateOfBirth;
+                            lsPatExamMaster.clsPatBasicInfo.strBirthPlace = lsPatExamOrder.strBirthPlace;
+                            lsPatExamMaster.clsPatBasicInfo.strChargeType = lsPatExamOrder.strChargeType;
+                            lsPatExamMaster.clsPatBasicInfo.strIdentity = lsPatExamOrder.strIdentity;
+                            lsPatExamMaster.clsPatBasicInfo.strMailingAddress = lsPatExamOrder.strMailingAddress;
+                            lsPatExamMaster.clsPatBasicInfo.strName = lsPatExamOrder.strName;
+                            lsPatExamMaster.clsPatBasicInfo.strNamePhonetic = lsPatExamOrder.strNamePhonetic;
+                            lsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = lsPatExamOrder.strPhoneNumber;
+                            lsPatExamMaster.clsPatBasicInfo.strSex = lsPatExamOrder.strSex;
+                            lsPatExamMaster.clsPatBasicInfo.strZipCode = lsPatExamOrder.strZipCode;
+                            lsPatExamMaster.dCharges = lsPatExamOrder.dCharges;
+                            lsPatExamMaster.dCosts = lsPatExamOrder.dCosts;
+                            lsPatExamMaster.dtReqDateTime = lsPatExamOrder.dtReqDateTime;
+                            lsPatExamMaster.dtScheduledDate = lsPatExamOrder.dtScheduledDate;
+                            lsPatExamMaster.dtVisitDate = lsPatExamOrder.dtVisitDate;
+                            lsPatExamMaster.eExamMode = lsPatExamOrder.eExamMode;
+                            lsPatExamMaster.ePriorityIndicator = lsPatExamOrder.ePriorityIndicator;
                             lsPatExamMaster.eResultStatus = IHDEnumResultStatus.emIHDExamStatus;
-                            lsPatExamMaster.nVisitID = clsPatExamOrder.nVisitID;
-                            lsPatExamMaster.nVisitNo = clsPatExamOrder.nVisitNo;
-                            lsPatExamMaster.strClinDiag = clsPatExamOrder.strClinDiag;
-                            lsPatExamMaster.strClinSymp = clsPatExamOrder.strClinSymp;
-                            lsPatExamMaster.strExamClass = clsPatExamOrder.strExamClass;
-                            lsPatExamMaster.strExamGroup = clsPatExamOrder.strExamGroup;
+                            lsPatExamMaster.nVisitID = lsPatExamOrder.nVisitID;
+                            lsPatExamMaster.nVisitNo = lsPatExamOrder.nVisitNo;
+                            lsPatExamMaster.strClinDiag = lsPatExamOrder.strClinDiag;
+                            lsPatExamMaster.strClinSymp = lsPatExamOrder.strClinSymp;
+                            lsPatExamMaster.strExamClass = lsPatExamOrder.strExamClass;
+                            lsPatExamMaster.strExamGroup = lsPatExamOrder.strExamGroup;
                             lsPatExamMaster.strExamNo = strOldExamNo;
-                            lsPatExamMaster.strExamReason = clsPatExamOrder.strExamReason;
-                            lsPatExamMaster.strExamSubClass = clsPatExamOrder.strExamSubClass;
-                            lsPatExamMaster.strNotice = clsPatExamOrder.strNotice;
-                            lsPatExamMaster.strPatientID = clsPatExamOrder.strPatientID;
-                            lsPatExamMaster.strPatientLocalID = clsPatExamOrder.strPatientLocalID;
-                            lsPatExamMaster.ePatientSource = clsPatExamOrder.ePatientSource;
-                            lsPatExamMaster.strPerformedBy = clsPatExamOrder.strPerformedBy;
-                            lsPatExamMaster.strPhysSign = clsPatExamOrder.strPhysSign;
-                            lsPatExamMaster.strRelevantDiag = clsPatExamOrder.strRelevantDiag;
-                            lsPatExamMaster.strRelevantLabTest = clsPatExamOrder.strRelevantLabTest;
-                            lsPatExamMaster.strReqDept = clsPatExamOrder.strReqDept;
-                            lsPatExamMaster.strReqMemo = clsPatExamOrder.strReqMemo;
-                            lsPatExamMaster.strReqPhysician = clsPatExamOrder.strReqPhysician;
-                            lsPatExamMaster.strFacility = clsPatExamOrder.strFacility;
+                            lsPatExamMaster.strExamReason = lsPatExamOrder.strExamReason;
+                            lsPatExamMaster.strExamSubClass = lsPatExamOrder.strExamSubClass;
+                            lsPatExamMaster.strNotice = lsPatExamOrder.strNotice;
+                            lsPatExamMaster.strPatientID = lsPatExamOrder.strPatientID;
+                            lsPatExamMaster.strPatientLocalID = lsPatExamOrder.strPatientLocalID;
+                            lsPatExamMaster.ePatientSource = lsPatExamOrder.ePatientSource;
+                            lsPatExamMaster.strPerformedBy = lsPatExamOrder.strPerformedBy;
+                            lsPatExamMaster.strPhysSign = lsPatExamOrder.strPhysSign;
+                            lsPatExamMaster.strRelevantDiag = lsPatExamOrder.strRelevantDiag;
+                            lsPatExamMaster.strRelevantLabTest = lsPatExamOrder.strRelevantLabTest;
+                            lsPatExamMaster.strReqDept = lsPatExamOrder.strReqDept;
+                            lsPatExamMaster.strReqMemo = lsPatExamOrder.strReqMemo;
+                            lsPatExamMaster.strReqPhysician = lsPatExamOrder.strReqPhysician;
+                            lsPatExamMaster.strFacility = lsPatExamOrder.strFacility;
                             // Insert before delete inside the transaction, so a failed delete
                             // rolls back and the appointment is restored.
                             examMasterRules.InsertPatExamMaster(lsPatExamMaster);

@@ -134,10 +134,8 @@ namespace TALLEREN.Service
                         IHDOrderCost clsOrderCost = new IHDOrderCost();
                         clsOrderCost.strPatientID = order.strPatientID;
                         clsOrderCost.nVisitID = order.nVisitID;
-                        // Costs are matched on the query order number and sub-number, not on
-                        // nOrderNo and nOrderSubNo as in DeleteOrderList.
-                        clsOrderCost.nOrderNo = order.nQueryOrderNo;
-                        clsOrderCost.nOrderSubNo = order.nQueryOrderSubNo;
+                        clsOrderCost.nOrderNo = order.nOrderNo;
+                        clsOrderCost.nOrderSubNo = order.nOrderSubNo;
                         pIRuleOrdersCosts.DeleteOrderCost(clsOrderCost);
                     }
                 }

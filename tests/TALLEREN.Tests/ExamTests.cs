@@ -410,7 +410,7 @@ namespace TALLEREN.Tests
         {
             ClearExams();
             T.Sql("INSERT INTO exam_master (exam_no, patient_id, result_status, technician) VALUES ('M1', 'P1', @p0, NULL), ('M2', 'P1', @p0, 'T9'), ('M3', 'P1', @p0, NULL)", (int)IHDEnumResultStatus.SCHEDULED);
-            T.Sql("INSERT INTO exam_appoints (exam_no, patient_id, name, result_status) VALUES ('A1', 'P1', 'Li', 48), ('A2', 'P1', 'Li', 48)");
+            T.Sql("INSERT INTO exam_appoints (exam_no, patient_id, name, result_status, exam_class, req_date_time) VALUES ('A1', 'P1', 'Li', 48, NULL, NULL), ('A2', 'P1', 'Old', 48, 'XRAY', '2026-06-02')");
             IExamService c = T.Client<IExamService>(typeof(ExamService));
             IHDActIndexInfoList acts = new IHDActIndexInfoList();
             Assert.Equal(0, c.CancelPatExamOrder("M1", Acts("x"), ref acts));
@@ -425,9 +425,9 @@ namespace TALLEREN.Tests
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'M2' AND result_status = @p0", (int)IHDEnumResultStatus.APPLY_CANCELED));
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'N1' AND req_dept = 'D1' AND technician IS NULL AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
             Assert.Equal(1, Count("exam_items WHERE exam_no = 'N1'"));
-            // An appointment replaced: it is retired under its own number, the new order stored once.
+            // An appointment replaced: it is retired with its own data under its own number, the new order stored once.
             Assert.Equal(0, c.UpdatePatExamOrder("A2", Order("N2", "CT1")));
-            Assert.Equal(1, Count("exam_master WHERE exam_no = 'A2' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
+            Assert.Equal(1, Count("exam_master WHERE exam_no = 'A2' AND name = 'Old' AND exam_class = 'XRAY' AND req_date_time = '2026-06-02' AND result_status = @p0", (int)IHDEnumResultStatus.CANCEL_PERFORM));
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'N2' AND result_status = @p0", (int)IHDEnumResultStatus.APPLYING));
             Assert.Equal(1, Count("exam_master WHERE exam_no = 'N2'"));
             Assert.Equal(0, Count("exam_appoints WHERE exam_no = 'A2'"));

@@ -147,9 +147,10 @@ namespace TALLEREN.Tests
             double dPay = -1, dCharge = -1;
             Assert.Equal(0, clsRegister.GetPrePay("P1", ref dPay, ref dCharge));
             Assert.Equal(new[] { 150.5, 12 }, new[] { dPay, dCharge });
+            dPay = -1;
             dCharge = -1;
             Assert.Equal(0, clsRegister.GetPrePay("P3", ref dPay, ref dCharge));
-            Assert.Equal(0, dCharge);
+            Assert.Equal(new double[] { 0, 0 }, new[] { dPay, dCharge });
         }
 
         [Fact]

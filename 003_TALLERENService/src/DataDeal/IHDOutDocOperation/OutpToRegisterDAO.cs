@@ -41,11 +41,11 @@ namespace DataDeal.IHDOutDocOperation
         }
 
         /// <summary>
-        /// 病人已收的预交金合计
+        /// 病人已收的预交金合计，没有为 0
         /// </summary>
         public int GetOutpPrepayRcpt(string strPatCode, ref double dTotalPayment)
         {
-            return ScalarDouble(Sql("SELECT SUM(amount) FROM outp_prepay_rcpt WHERE patient_id = :patient_id").SetParam("patient_id", strPatCode), ref dTotalPayment);
+            return ScalarDouble(Sql("SELECT COALESCE(SUM(amount), 0) FROM outp_prepay_rcpt WHERE patient_id = :patient_id").SetParam("patient_id", strPatCode), ref dTotalPayment);
         }
 
         /// <summary>
