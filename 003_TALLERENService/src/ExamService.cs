@@ -405,6 +405,54 @@ namespace TALLEREN.Service
         #endregion
 
         /// <summary>
+        /// 检查检验预约申请单移入检查主表时的字段：不同于新建申请单，strInpNo、clsPatBasicInfo.strPatientID 和 strTreatProcess 不复制
+        /// </summary>
+        private void CopyAppointToMaster(IHDPatExamOrder clsAppoint, IHDPatExamMaster clsPatExamMaster)
+        {
+            clsPatExamMaster.chLocalIDClass = clsAppoint.chLocalIDClass;
+            clsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = clsAppoint.dtDateOfBirth;
+            clsPatExamMaster.clsPatBasicInfo.strBirthPlace = clsAppoint.strBirthPlace;
+            clsPatExamMaster.clsPatBasicInfo.strChargeType = clsAppoint.strChargeType;
+            clsPatExamMaster.clsPatBasicInfo.strIdentity = clsAppoint.strIdentity;
+            clsPatExamMaster.clsPatBasicInfo.strMailingAddress = clsAppoint.strMailingAddress;
+            clsPatExamMaster.clsPatBasicInfo.strName = clsAppoint.strName;
+            clsPatExamMaster.clsPatBasicInfo.strNamePhonetic = clsAppoint.strNamePhonetic;
+            clsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = clsAppoint.strPhoneNumber;
+            clsPatExamMaster.clsPatBasicInfo.strSex = clsAppoint.strSex;
+            clsPatExamMaster.clsPatBasicInfo.strZipCode = clsAppoint.strZipCode;
+            clsPatExamMaster.dCharges = clsAppoint.dCharges;
+            clsPatExamMaster.dCosts = clsAppoint.dCosts;
+            clsPatExamMaster.dtReqDateTime = clsAppoint.dtReqDateTime;
+            clsPatExamMaster.dtScheduledDate = clsAppoint.dtScheduledDate;
+            clsPatExamMaster.dtVisitDate = clsAppoint.dtVisitDate;
+            clsPatExamMaster.eExamMode = clsAppoint.eExamMode;
+            clsPatExamMaster.ePriorityIndicator = clsAppoint.ePriorityIndicator;
+            // The moved row is stored with emIHDExamStatus, not the emIHDCancellation a master row gets.
+            clsPatExamMaster.eResultStatus = IHDEnumResultStatus.emIHDExamStatus;
+            clsPatExamMaster.nVisitID = clsAppoint.nVisitID;
+            clsPatExamMaster.nVisitNo = clsAppoint.nVisitNo;
+            clsPatExamMaster.strClinDiag = clsAppoint.strClinDiag;
+            clsPatExamMaster.strClinSymp = clsAppoint.strClinSymp;
+            clsPatExamMaster.strExamClass = clsAppoint.strExamClass;
+            clsPatExamMaster.strExamGroup = clsAppoint.strExamGroup;
+            clsPatExamMaster.strExamNo = clsAppoint.strExamNo;
+            clsPatExamMaster.strExamReason = clsAppoint.strExamReason;
+            clsPatExamMaster.strExamSubClass = clsAppoint.strExamSubClass;
+            clsPatExamMaster.strNotice = clsAppoint.strNotice;
+            clsPatExamMaster.strPatientID = clsAppoint.strPatientID;
+            clsPatExamMaster.strPatientLocalID = clsAppoint.strPatientLocalID;
+            clsPatExamMaster.ePatientSource = clsAppoint.ePatientSource;
+            clsPatExamMaster.strPerformedBy = clsAppoint.strPerformedBy;
+            clsPatExamMaster.strPhysSign = clsAppoint.strPhysSign;
+            clsPatExamMaster.strRelevantDiag = clsAppoint.strRelevantDiag;
+            clsPatExamMaster.strRelevantLabTest = clsAppoint.strRelevantLabTest;
+            clsPatExamMaster.strReqDept = clsAppoint.strReqDept;
+            clsPatExamMaster.strReqMemo = clsAppoint.strReqMemo;
+            clsPatExamMaster.strReqPhysician = clsAppoint.strReqPhysician;
+            clsPatExamMaster.strFacility = clsAppoint.strFacility;
+        }
+
+        /// <summary>
         /// 作废检查检验申请单
         /// </summary>
         /// <param name="strExamNo">检查检验申请单号</param>
@@ -446,50 +494,8 @@ namespace TALLEREN.Service
                         else
                         {
                             // The appointment is moved into the master table so the cancelled
-                            // order keeps a record there. Unlike the insert path, strInpNo,
-                            // clsPatBasicInfo.strPatientID and strTreatProcess are not copied.
-                            lsPatExamMaster.chLocalIDClass = lsPatExamOrder.chLocalIDClass;
-                            lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = lsPatExamOrder.dtDateOfBirth;
-                            lsPatExamMaster.clsPatBasicInfo.strBirthPlace = lsPatExamOrder.strBirthPlace;
-                            lsPatExamMaster.clsPatBasicInfo.strChargeType = lsPatExamOrder.strChargeType;
-                            lsPatExamMaster.clsPatBasicInfo.strIdentity = lsPatExamOrder.strIdentity;
-                            lsPatExamMaster.clsPatBasicInfo.strMailingAddress = lsPatExamOrder.strMailingAddress;
-                            lsPatExamMaster.clsPatBasicInfo.strName = lsPatExamOrder.strName;
-                            lsPatExamMaster.clsPatBasicInfo.strNamePhonetic = lsPatExamOrder.strNamePhonetic;
-                            lsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = lsPatExamOrder.strPhoneNumber;
-                            lsPatExamMaster.clsPatBasicInfo.strSex = lsPatExamOrder.strSex;
-                            lsPatExamMaster.clsPatBasicInfo.strZipCode = lsPatExamOrder.strZipCode;
-                            lsPatExamMaster.dCharges = lsPatExamOrder.dCharges;
-                            lsPatExamMaster.dCosts = lsPatExamOrder.dCosts;
-                            lsPatExamMaster.dtReqDateTime = lsPatExamOrder.dtReqDateTime;
-                            lsPatExamMaster.dtScheduledDate = lsPatExamOrder.dtScheduledDate;
-                            lsPatExamMaster.dtVisitDate = lsPatExamOrder.dtVisitDate;
-                            lsPatExamMaster.eExamMode = lsPatExamOrder.eExamMode;
-                            lsPatExamMaster.ePriorityIndicator = lsPatExamOrder.ePriorityIndicator;
-                            // The moved row is stored with emIHDExamStatus, not emIHDCancellation.
-                            // This status differs from the one set on the update path above.
-                            lsPatExamMaster.eResultStatus = IHDEnumResultStatus.emIHDExamStatus;
-                            lsPatExamMaster.nVisitID = lsPatExamOrder.nVisitID;
-                            lsPatExamMaster.nVisitNo = lsPatExamOrder.nVisitNo;
-                            lsPatExamMaster.strClinDiag = lsPatExamOrder.strClinDiag;
-                            lsPatExamMaster.strClinSymp = lsPatExamOrder.strClinSymp;
-                            lsPatExamMaster.strExamClass = lsPatExamOrder.strExamClass;
-                            lsPatExamMaster.strExamGroup = lsPatExamOrder.strExamGroup;
-                            lsPatExamMaster.strExamNo = lsPatExamOrder.strExamNo;
-                            lsPatExamMaster.strExamReason = lsPatExamOrder.strExamReason;
-                            lsPatExamMaster.strExamSubClass = lsPatExamOrder.strExamSubClass;
-                            lsPatExamMaster.strNotice = lsPatExamOrder.strNotice;
-                            lsPatExamMaster.strPatientID = lsPatExamOrder.strPatientID;
-                            lsPatExamMaster.strPatientLocalID = lsPatExamOrder.strPatientLocalID;
-                            lsPatExamMaster.ePatientSource = lsPatExamOrder.ePatientSource;
-                            lsPatExamMaster.strPerformedBy = lsPatExamOrder.strPerformedBy;
-                            lsPatExamMaster.strPhysSign = lsPatExamOrder.strPhysSign;
-                            lsPatExamMaster.strRelevantDiag = lsPatExamOrder.strRelevantDiag;
-                            lsPatExamMaster.strRelevantLabTest = lsPatExamOrder.strRelevantLabTest;
-                            lsPatExamMaster.strReqDept = lsPatExamOrder.strReqDept;
-                            lsPatExamMaster.strReqMemo = lsPatExamOrder.strReqMemo;
-                            lsPatExamMaster.strReqPhysician = lsPatExamOrder.strReqPhysician;
-                            lsPatExamMaster.strFacility = lsPatExamOrder.strFacility;
+                            // order keeps a record there.
+                            CopyAppointToMaster(lsPatExamOrder, lsPatExamMaster);
                             // The insert comes before the delete. If the delete then fails, the
                             // rollback restores the appointment and no data is lost.
                             examMasterRules.InsertPatExamMaster(lsPatExamMaster);//删除检查记录，先插入到检查总表中
@@ -568,48 +574,7 @@ namespace TALLEREN.Service
                     }
                     else
                     {
-                        // The same field copy as the non-integration cancel path, which also
-                        // leaves strInpNo, the basic-info patient ID and strTreatProcess unset.
-                        lsPatExamMaster.chLocalIDClass = lsPatExamOrder.chLocalIDClass;
-                        lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = lsPatExamOrder.dtDateOfBirth;
-                        lsPatExamMaster.clsPatBasicInfo.strBirthPlace = lsPatExamOrder.strBirthPlace;
-                        lsPatExamMaster.clsPatBasicInfo.strChargeType = lsPatExamOrder.strChargeType;
-                        lsPatExamMaster.clsPatBasicInfo.strIdentity = lsPatExamOrder.strIdentity;
-                        lsPatExamMaster.clsPatBasicInfo.strMailingAddress = lsPatExamOrder.strMailingAddress;
-                        lsPatExamMaster.clsPatBasicInfo.strName = lsPatExamOrder.strName;
-                        lsPatExamMaster.clsPatBasicInfo.strNamePhonetic = lsPatExamOrder.strNamePhonetic;
-                        lsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = lsPatExamOrder.strPhoneNumber;
-                        lsPatExamMaster.clsPatBasicInfo.strSex = lsPatExamOrder.strSex;
-                        lsPatExamMaster.clsPatBasicInfo.strZipCode = lsPatExamOrder.strZipCode;
-                        lsPatExamMaster.dCharges = lsPatExamOrder.dCharges;
-                        lsPatExamMaster.dCosts = lsPatExamOrder.dCosts;
-                        lsPatExamMaster.dtReqDateTime = lsPatExamOrder.dtReqDateTime;
-                        lsPatExamMaster.dtScheduledDate = lsPatExamOrder.dtScheduledDate;
-                        lsPatExamMaster.dtVisitDate = lsPatExamOrder.dtVisitDate;
-                        lsPatExamMaster.eExamMode = lsPatExamOrder.eExamMode;
-                        lsPatExamMaster.ePriorityIndicator = lsPatExamOrder.ePriorityIndicator;
-                        lsPatExamMaster.eResultStatus = IHDEnumResultStatus.emIHDExamStatus;
-                        lsPatExamMaster.nVisitID = lsPatExamOrder.nVisitID;
-                        lsPatExamMaster.nVisitNo = lsPatExamOrder.nVisitNo;
-                        lsPatExamMaster.strClinDiag = lsPatExamOrder.strClinDiag;
-                        lsPatExamMaster.strClinSymp = lsPatExamOrder.strClinSymp;
-                        lsPatExamMaster.strExamClass = lsPatExamOrder.strExamClass;
-                        lsPatExamMaster.strExamGroup = lsPatExamOrder.strExamGroup;
-                        lsPatExamMaster.strExamNo = lsPatExamOrder.strExamNo;
-                        lsPatExamMaster.strExamReason = lsPatExamOrder.strExamReason;
-                        lsPatExamMaster.strExamSubClass = lsPatExamOrder.strExamSubClass;
-                        lsPatExamMaster.strNotice = lsPatExamOrder.strNotice;
-                        lsPatExamMaster.strPatientID = lsPatExamOrder.strPatientID;
-                        lsPatExamMaster.strPatientLocalID = lsPatExamOrder.strPatientLocalID;
-                        lsPatExamMaster.ePatientSource = lsPatExamOrder.ePatientSource;
-                        lsPatExamMaster.strPerformedBy = lsPatExamOrder.strPerformedBy;
-                        lsPatExamMaster.strPhysSign = lsPatExamOrder.strPhysSign;
-                        lsPatExamMaster.strRelevantDiag = lsPatExamOrder.strRelevantDiag;
-                        lsPatExamMaster.strRelevantLabTest = lsPatExamOrder.strRelevantLabTest;
-                        lsPatExamMaster.strReqDept = lsPatExamOrder.strReqDept;
-                        lsPatExamMaster.strReqMemo = lsPatExamOrder.strReqMemo;
-                        lsPatExamMaster.strReqPhysician = lsPatExamOrder.strReqPhysician;
-                        lsPatExamMaster.strFacility = lsPatExamOrder.strFacility;
+                        CopyAppointToMaster(lsPatExamOrder, lsPatExamMaster);
                         // Insert before delete, so a failure between the two leaves the caller's
                         // transaction able to roll back with the appointment intact.
                         examMasterRules.InsertPatExamMaster(lsPatExamMaster);//删除检查记录，先插入到检查总表中
@@ -910,46 +875,7 @@ namespace TALLEREN.Service
                         else
                         {
                             // The retiring copy is the old appointment, under the old number.
-                            lsPatExamMaster.chLocalIDClass = lsPatExamOrder.chLocalIDClass;
-                            lsPatExamMaster.clsPatBasicInfo.dtDateOfBirth = lsPatExamOrder.dtDateOfBirth;
-                            lsPatExamMaster.clsPatBasicInfo.strBirthPlace = lsPatExamOrder.strBirthPlace;
-                            lsPatExamMaster.clsPatBasicInfo.strChargeType = lsPatExamOrder.strChargeType;
-                            lsPatExamMaster.clsPatBasicInfo.strIdentity = lsPatExamOrder.strIdentity;
-                            lsPatExamMaster.clsPatBasicInfo.strMailingAddress = lsPatExamOrder.strMailingAddress;
-                            lsPatExamMaster.clsPatBasicInfo.strName = lsPatExamOrder.strName;
-                            lsPatExamMaster.clsPatBasicInfo.strNamePhonetic = lsPatExamOrder.strNamePhonetic;
-                            lsPatExamMaster.clsPatBasicInfo.strPhoneNumberHome = lsPatExamOrder.strPhoneNumber;
-                            lsPatExamMaster.clsPatBasicInfo.strSex = lsPatExamOrder.strSex;
-                            lsPatExamMaster.clsPatBasicInfo.strZipCode = lsPatExamOrder.strZipCode;
-                            lsPatExamMaster.dCharges = lsPatExamOrder.dCharges;
-                            lsPatExamMaster.dCosts = lsPatExamOrder.dCosts;
-                            lsPatExamMaster.dtReqDateTime = lsPatExamOrder.dtReqDateTime;
-                            lsPatExamMaster.dtScheduledDate = lsPatExamOrder.dtScheduledDate;
-                            lsPatExamMaster.dtVisitDate = lsPatExamOrder.dtVisitDate;
-                            lsPatExamMaster.eExamMode = lsPatExamOrder.eExamMode;
-                            lsPatExamMaster.ePriorityIndicator = lsPatExamOrder.ePriorityIndicator;
-                            lsPatExamMaster.eResultStatus = IHDEnumResultStatus.emIHDExamStatus;
-                            lsPatExamMaster.nVisitID = lsPatExamOrder.nVisitID;
-                            lsPatExamMaster.nVisitNo = lsPatExamOrder.nVisitNo;
-                            lsPatExamMaster.strClinDiag = lsPatExamOrder.strClinDiag;
-                            lsPatExamMaster.strClinSymp = lsPatExamOrder.strClinSymp;
-                            lsPatExamMaster.strExamClass = lsPatExamOrder.strExamClass;
-                            lsPatExamMaster.strExamGroup = lsPatExamOrder.strExamGroup;
-                            lsPatExamMaster.strExamNo = strOldExamNo;
-                            lsPatExamMaster.strExamReason = lsPatExamOrder.strExamReason;
-                            lsPatExamMaster.strExamSubClass = lsPatExamOrder.strExamSubClass;
-                            lsPatExamMaster.strNotice = lsPatExamOrder.strNotice;
-                            lsPatExamMaster.strPatientID = lsPatExamOrder.strPatientID;
-                            lsPatExamMaster.strPatientLocalID = lsPatExamOrder.strPatientLocalID;
-                            lsPatExamMaster.ePatientSource = lsPatExamOrder.ePatientSource;
-                            lsPatExamMaster.strPerformedBy = lsPatExamOrder.strPerformedBy;
-                            lsPatExamMaster.strPhysSign = lsPatExamOrder.strPhysSign;
-                            lsPatExamMaster.strRelevantDiag = lsPatExamOrder.strRelevantDiag;
-                            lsPatExamMaster.strRelevantLabTest = lsPatExamOrder.strRelevantLabTest;
-                            lsPatExamMaster.strReqDept = lsPatExamOrder.strReqDept;
-                            lsPatExamMaster.strReqMemo = lsPatExamOrder.strReqMemo;
-                            lsPatExamMaster.strReqPhysician = lsPatExamOrder.strReqPhysician;
-                            lsPatExamMaster.strFacility = lsPatExamOrder.strFacility;
+                            CopyAppointToMaster(lsPatExamOrder, lsPatExamMaster);
                             // Insert before delete inside the transaction, so a failed delete
                             // rolls back and the appointment is restored.
                             examMasterRules.InsertPatExamMaster(lsPatExamMaster);
