@@ -188,7 +188,21 @@ namespace TALLEREN.DataModel
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Combines the type name and the same fields that Equals compares.
+            System.Type t = this.GetType();
+            int nHash = t.Name.GetHashCode();
+            System.Reflection.FieldInfo[] fieldInfo = t.GetFields(
+                System.Reflection.BindingFlags.DeclaredOnly |
+                System.Reflection.BindingFlags.Instance |
+                System.Reflection.BindingFlags.Static |
+                System.Reflection.BindingFlags.Public |
+                System.Reflection.BindingFlags.NonPublic);
+            foreach (System.Reflection.FieldInfo fi in fieldInfo)
+            {
+                object o = fi.GetValue(this);
+                nHash = unchecked(nHash * 31 + (o == null ? 0 : o.GetHashCode()));
+            }
+            return nHash;
         }
 
     }
