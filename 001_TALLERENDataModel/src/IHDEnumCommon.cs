@@ -418,8 +418,9 @@ namespace TALLEREN.DataModel
         MODIFY_NEW_ORDER = 9,//医嘱-->修改新开医嘱
         /// <summary>
         /// This member has no explicit value, so it takes 10, one more than MODIFY_NEW_ORDER. It
-        /// also carries no EnumMember.
+        /// carries EnumMember like the others.
         /// </summary>
+        [EnumMember]
         DELETE_NEW_ORDER,
         /// <summary>
         /// The value is set to 11 explicitly, so it stays right after the implicit 10 above.
