@@ -6,7 +6,7 @@ namespace TALLEREN.DataModel
     /// <summary>
     /// 医嘱增加、修改、删除的对应方式
     /// </summary>
-    [CollectionDataContract]
+    [DataContract]
     public class IHDPriceListChangeInfo : IHDBaseInfo
     {
         #region Property
