@@ -1553,7 +1553,7 @@ namespace TALLEREN.DataModel
         /// 天数查询
         /// </summary>
         [EnumMember]
-        SEARCH_MIQUERY = 179,
+        SEARCH_MIQUERY = 180,
 
         /// <summary>
         ///   个人工作量  -3925
