@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
 using TALLEREN.DataModel;
 using System.ServiceModel;
 using TALLEREN.ActCommon.ActLog;
@@ -19,6 +21,52 @@ namespace TALLEREN.IHDASAccess
         {
             return new ActIndexServiceClient();
         } 
+        /// <summary>
+        /// 限定反序列化时允许的类型
+        /// </summary>
+        private sealed class ActIndexListBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                {
+                    throw new SerializationException("不允许的类型: " + typeName);
+                }
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return IsAllowed(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    Type def = type.GetGenericTypeDefinition();
+                    if (def != typeof(List<>) && def != typeof(Nullable<>) && !IsModelType(def))
+                    {
+                        return false;
+                    }
+                    foreach (Type arg in type.GetGenericArguments())
+                    {
+                        if (!IsAllowed(arg))
+                        {
+                            return false;
+                        }
+                    }
+                    return true;
+                }
+                return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || IsModelType(type);
+            }
+
+            private static bool IsModelType(Type type)
+            {
+                return type.Assembly == typeof(IHDActIndexInfoList).Assembly || type.Assembly == typeof(IHDActIndexInfo).Assembly;
+            }
+        }
         /// <summary>
         /// 启动病历并掉起病历书写界面时进行的操作 
         /// </summary>
@@ -454,6 +502,7 @@ namespace TALLEREN.IHDASAccess
                 mStream.Write(bData, 0, bData.Length);
                 mStream.Position = 0;
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                bFormatter.Binder = new ActIndexListBinder();
                 return bFormatter.Deserialize(mStream) as IHDActIndexInfoList;
             }
             catch (Exception ex)
