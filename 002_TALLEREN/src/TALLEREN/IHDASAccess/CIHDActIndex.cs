@@ -90,6 +90,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
             }
@@ -147,6 +149,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -206,6 +210,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -241,6 +247,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -278,6 +286,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -315,6 +325,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -351,6 +363,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -389,6 +403,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -429,6 +445,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -466,6 +484,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;

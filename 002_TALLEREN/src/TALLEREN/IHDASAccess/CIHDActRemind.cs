@@ -40,6 +40,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -76,6 +78,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -115,6 +119,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -154,6 +160,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
@@ -197,6 +205,8 @@ namespace TALLEREN.IHDASAccess
                     catch (Exception ex)
                     {
                         AgainConnect(ex, i);
+                        client.Abort();
+                        client = GetInstance();
                     }
                 }
                 return nRet;
