@@ -1002,11 +1002,12 @@ namespace TALLEREN.Service
                         // plan.
                         clsFollowupVisitItemsRules.DeleteFollowupVisitPlanItem(clsFollowupVisitPlan.strPlanNo);
 
-                        // In this branch the items keep whatever strPlanNo they arrived with.
-                        // Their plan number is not overwritten from the plan.
+                        // In this branch each item is stamped with the plan's number so that it
+                        // links to the plan being updated.
                         foreach (IHDFollowupVisitPlanItem clsFollowupVisitPlanItem in clsFollowupVisitPlan.clsListFollowupVisitPlanItem)
                         {
                             clsFollowupVisitPlanItemTMP = clsFollowupVisitPlanItem;
+                            clsFollowupVisitPlanItemTMP.strPlanNo = clsFollowupVisitPlan.strPlanNo;
                          
                             clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItemTMP);
                         }

@@ -763,10 +763,11 @@ namespace TALLEREN.Service
                         // again. Items missing from the list are therefore removed.
                         clsFollowupVisitItemsRules.DeleteFollowupVisitPlanItem(clsFollowupVisitPlan.strPlanNo);
 
-                        // These items are not stamped with a plan number here, so each one must
-                        // already carry strPlanNo. An empty list leaves the plan with no items.
+                        // Each item is stamped with the plan's number so that it links to the plan
+                        // being updated. An empty list leaves the plan with no items.
                         foreach (IHDFollowupVisitPlanItem clsFollowupVisitPlanItem in clsFollowupVisitPlan.clsListFollowupVisitPlanItem)
                         {
+                            clsFollowupVisitPlanItem.strPlanNo = clsFollowupVisitPlan.strPlanNo;
                             clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItem);
                         }
                     }

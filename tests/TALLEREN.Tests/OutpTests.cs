@@ -597,7 +597,7 @@ namespace TALLEREN.Tests
             string strPlanNo = p.strPlanNo;
             p.strPlanSubject = "sugar";
             p.clsListFollowupVisitPlanItem = L<IHDFollowupVisitPlanItemList, Item>(new Item { strPlanNo = strPlanNo, nPlanItemNo = 1 },
-                new Item { strPlanNo = strPlanNo, nPlanItemNo = 3 });
+                new Item { nPlanItemNo = 3 });
             Assert.Equal(0, c.SaveFollowupVisitPlan(ref p));
             IHDFollowupVisitPlanList plans = new IHDFollowupVisitPlanList();
             IHDFollowupVisitPlanQry q = new IHDFollowupVisitPlanQry { strPatientId = "P1", bQryItems = true };
