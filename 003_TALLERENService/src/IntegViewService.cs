@@ -508,7 +508,7 @@ namespace TALLEREN.Service
                             actIndexQry.HospitalCodeNotInclude = LocalHospitalCode;
                             actIndexQry.HospitalCode = LocalHospitalCode;
                             actIndexQry.HospitalName = LocalHospitalName;
-                            GetEMRDBAccess(session).SearchActIndex(actIndexQry, ref actIndexList);
+                            GetEMRDBAccess(session).SearchActIndex(actIndexQry, ref tempActIndexList);
                             // 去除本院？
                             int nActIndexListCount = tempActIndexList.Count;
                             for (int i = 0; i < nActIndexListCount; ++i)
