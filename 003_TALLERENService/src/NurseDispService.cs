@@ -1083,14 +1083,17 @@ namespace TALLEREN.Service
                     int nRet = 0;
                     VitalSignsRecRules rules = new VitalSignsRecRules(new VitalSignsRecDAO(session));
                     rules.SetValidate(new VitalSignsRecValidate());
-                    // Deletes the day before the recording date as well as the date itself. This
-                    // matches GetPatVitalSignsRecListByPatientList, which reads the stool and
-                    // enema counts from the previous day. A save can therefore carry both days'
-                    // rows without leaving duplicates behind.
-                    rules.DeletePatVitalSignsRec(strPatID, nVisitID, dtRecordingDate.AddDays(-1));
+                    // Deletes each re-sent row, then the whole recording date. This matches
+                    // GetPatVitalSignsRecListByPatientList, which reads the stool and enema
+                    // counts from the previous day. A save can therefore carry both days' rows
+                    // without leaving duplicates behind or losing other previous-day rows.
+                    foreach (IHDVitalSignsRec clsResentRec in clsListVitalSignsRec)
+                    {
+                        rules.DeletePatVitalSignsRec(clsResentRec);
+                    }
                     rules.DeletePatVitalSignsRec(strPatID, nVisitID, dtRecordingDate);
-                    // Only deleted rows are replaced. If the list holds a row dated outside those
-                    // two days, it is inserted next to whatever is already stored there.
+                    // Only deleted rows are replaced. A row dated outside the recording date
+                    // replaces only its own stored copy.
                     foreach (IHDVitalSignsRec clsVitalSignsRec in clsListVitalSignsRec)
                     {
                         rules.InsertPatVitalSignsRec(clsVitalSignsRec);

@@ -66,19 +66,20 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.GetPatVitalSignsRecListByPatientList(q, ref list));
             Assert.Equal(4, list.Count);
 
-            // save: the day and the day before are replaced; save with deletes; update only inserts
+            // save: the day is replaced and the day before keeps the rows not sent again; save with deletes; update only inserts
             Assert.Equal(0, c.SavePatVitalSignsRec("P1", 1, DAY, new IHDVitalSignsRecList { Sign("P1", DAY, 8, "体温", 36.8) }, NO_ACT, ref act));
             list = new IHDVitalSignsRecList();
             c.GetPatVitalSignsRecListByDate("P1", 1, DAY.AddDays(-2), DAY, ref list);
-            Assert.Equal(new[] { "P1/8/体温=36.5", "P1/10/体温=36.8" }, Signs(list));
+            Assert.Equal(new[] { "P1/8/体温=36.5", "P1/9/大便次数=2", "P1/10/体温=36.8" }, Signs(list));
             Assert.Equal(0, c.SaveVitalSignsRec(new IHDVitalSignsRecList { Sign("P1", DAY, 12, "脉搏", 80) },
                 new IHDVitalSignsRecList { new IHDVitalSignsRec { strPatientID = "P1", nVisitID = 1, strVitalSigns = "体温" } }, NO_ACT, ref act));
             Assert.Equal(0, c.UpdatePatVitalSignsRec(new IHDVitalSignsRecList { Sign("P1", DAY, 12, "脉搏", 80) }, NO_ACT, ref act));
             list = new IHDVitalSignsRecList();
             c.GetPatVitalSignsRecListByDate("P1", 1, DAY.AddDays(-2), DAY, ref list);
-            Assert.Equal(new[] { "P1/10/脉搏=80", "P1/10/脉搏=80" }, Signs(list));
+            Assert.Equal(new[] { "P1/9/大便次数=2", "P1/10/脉搏=80", "P1/10/脉搏=80" }, Signs(list));
             Assert.Equal(0, c.DeletePatVitalSignsRecByEntity(new IHDVitalSignsRec { strPatientID = "P1", strVitalSigns = "脉搏" }));
             Assert.Equal(0, c.DeletePatVitalSignsRec("P2", 1, DAY.AddHours(5)));
+            Assert.Equal(0, c.DeletePatVitalSignsRec("P1", 1, DAY.AddDays(-1)));
             Assert.Equal(1, c.GetPatVitalSignsRecList(new IHDVitalSignsQry(), ref list));
 
             // vital signs with customised signs: the return value is the number of customised signs found
