@@ -268,6 +268,7 @@ namespace TALLEREN.Service
         public int InsertOrderList(ref IHDOrderAndCostList clsListOrderAndCost)
         {
             ISession session = NHibernateDatabaseFactory.GetISession();
+            ITransaction transaction = session.BeginTransaction();
             try
             {
                 StartSW();
@@ -286,12 +287,15 @@ namespace TALLEREN.Service
                         ordersCostsRules.InsertOrderCosts(item);
                     }
                 }
+                transaction.Commit();
+                intRes = (int)IHDEnumReturn.OK;
                 StopSW("IHDClinic.IHDWSExam.GetPatMaxDocOrderNo");
                 return intRes;
             }
             catch (Exception e)
             {
                 AddErrorLog(e);
+                transaction.Rollback();
                 throw new System.Exception(e.TargetSite.ToString(), e);
             }
             finally
@@ -604,6 +608,7 @@ namespace TALLEREN.Service
                 }
                 StopSW("IHDClinic.IHDWSExam.InsertHuanyaoRec");
                 transaction.Commit();
+                intRes = (int)IHDEnumReturn.OK;
                 return intRes;
             }
             catch (Exception e)

@@ -154,7 +154,7 @@ namespace TALLEREN.Tests
             oc2.clsOrder.nBillingAttr = 3;
             oc2.clsListOrderCost = new IHDOrderCostList();
             IHDOrderAndCostList list = new IHDOrderAndCostList { oc, oc2 };
-            Assert.Equal(1, c.InsertOrderList(ref list));
+            Assert.Equal(0, c.InsertOrderList(ref list));
             Assert.Equal(2, Count("orders_costs", "order_no = 1"));
 
             IHDOrderList found = new IHDOrderList();
@@ -508,7 +508,7 @@ namespace TALLEREN.Tests
             IHDOrderSheetImage l2 = new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, eOrderSheetType = IHDEnumOrderSheetType.REPEAT_ORDER, nPageNo = 2, nLineNo = 1, nOrderNo = 9, nOrderSubNo = 1 };
             Assert.Equal(0, c.InsertOrderSheetImage(new IHDOrderSheetImageList { l1, l2 }));
             IHDOrderSheetImageQry q = new IHDOrderSheetImageQry { strPatientId = "P8", nVisitID = 1, nPageNo = 2 };
-            Assert.Equal(1, c.SaveOrdersSheetImage(q, new IHDOrderSheetImageList { l2, new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, nPageNo = 2, nLineNo = 2 } }));
+            Assert.Equal(0, c.SaveOrdersSheetImage(q, new IHDOrderSheetImageList { l2, new IHDOrderSheetImage { strPatientId = "P8", nVisitID = 1, nPageNo = 2, nLineNo = 2 } }));
             IHDOrderSheetImageList lines = new IHDOrderSheetImageList();
             Assert.Equal(0, c.SearchOrderSheetImage(q, ref lines));
             Assert.Equal(new int?[] { 1, 2 }, lines.ConvertAll(x => x.nLineNo));
