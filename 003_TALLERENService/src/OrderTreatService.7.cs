@@ -205,6 +205,7 @@ namespace TALLEREN.Service
 
                     // 序号钝化处理 Begin
                     int nSN = 1;
+                    IHDOrderCostList clsTmpListOrderCost = new IHDOrderCostList();
                     foreach (IHDClinicItemPrice clsItemPrice in clsTmpClinicItemPriceList)
                     {
                         IHDOrderCost clsItemOrderCost = new IHDOrderCost();
@@ -229,12 +230,13 @@ namespace TALLEREN.Service
                         }
 
                         clsListOrderCost.Add(clsItemOrderCost);
+                        clsTmpListOrderCost.Add(clsItemOrderCost);
                     }
                     // 序号钝化处理 End
 
                     IHDOrderAndCost orderAndCost = new IHDOrderAndCost();
                     orderAndCost.clsOrder = clsOrder;
-                    orderAndCost.clsListOrderCost.AddRange(clsListOrderCost);
+                    orderAndCost.clsListOrderCost.AddRange(clsTmpListOrderCost);
                     clsListOrderAndCost.Add(orderAndCost);
                 }
                 // 用计费类获取医嘱计费详单 End
@@ -334,6 +336,7 @@ namespace TALLEREN.Service
                         iCount = 0;
                     }
                     IHDOrderList clsOrderList;
+                    int iRemoteCount = 0;
                     // The remote database is queried only when the remote access setting equals
                     // "TRUE", in any letter case.
                     if (IHDWSBase.m_strRemoteAccess.ToUpper() == "TRUE")
@@ -346,15 +349,16 @@ namespace TALLEREN.Service
                             OrdersRules clsDROrdersRules = new OrdersRules(drordersDAO);
                             clsDROrdersRules.SetValidate(new OrdersValidate());
                             clsOrderList = new IHDOrderList();
-                            iCount = clsDROrdersRules.SearchOrderList(clsOrderQryRemote, ref clsOrderList);
+                            iRemoteCount = clsDROrdersRules.SearchOrderList(clsOrderQryRemote, ref clsOrderList);
                             // Remote results are appended after the local ones in the same output
                             // list.
                             clsListOrder.AddRange(clsOrderList);
                         }
                         else
                         {
-                            iCount = 0;
+                            iRemoteCount = 0;
                         }
+                        iCount += iRemoteCount;
                     }
 
                 }

@@ -291,8 +291,9 @@ namespace TALLEREN.Tests
             IHDOrder upd = Ord(2, 1, "新");
             IHDOrderCosts costs = new IHDOrderCosts { clsOrderCostQry = new IHDOrderCostQry { strPatientID = "P8", nVisitID = 1, nOrderNo = 2, nOrderSubNo = 1 }, clsListOrderCost = new IHDOrderCostList { Cost(2, 1, "NEW") } };
             IHDOrderAndCostList result = new IHDOrderAndCostList();
-            Assert.Equal(0, c.NurseSaveExecutedOrders("W1", new IHDOrderList { n }, new IHDOrderList { upd }, new IHDOrderCostsList { costs }, ref result));
+            Assert.Equal(0, c.NurseSaveExecutedOrders("W1", new IHDOrderList { n, Ord(0, 0, "换药") }, new IHDOrderList { upd }, new IHDOrderCostsList { costs }, ref result));
             Assert.Equal(3, result[0].clsOrder.nOrderNo);
+            Assert.Equal(new[] { 4 }, result[1].clsListOrderCost.ConvertAll(x => (int)x.nOrderNo));
             Assert.Equal("08,16", result[0].clsOrder.strPerformSchedule);
             Assert.Equal(2, Count("orders_costs", "order_no = 3"));
             Assert.Equal(1, Count("orders", "order_no = 2 AND order_text = '新'"));
