@@ -325,7 +325,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                // nRet is never changed, so a successful call returns 1.
+                // nRet is set to 0 once both deletes succeed.
                 int nRet = 1;
                 GroupOrderMasterRules pIR = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
                 pIR.SetValidate(new GroupOrderMasterValidate());
@@ -338,6 +338,7 @@ namespace TALLEREN.Service
                 pIR2.DeleteGroupOrderItem(strGroupOrderID);
 
                 StopSW("IHDClinic.IHDWSExam.DeleteGroupOrder");
+                nRet = 0;
                 tx.Commit();
 
                 return nRet;

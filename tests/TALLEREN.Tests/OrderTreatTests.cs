@@ -412,7 +412,7 @@ namespace TALLEREN.Tests
             mine = new IHDGroupOrderList();
             c.GetUserGroupOrderList("u1", ref mine);
             Assert.Empty(mine);
-            Assert.Equal(1, c.DeleteGroupOrder(strID));
+            Assert.Equal(0, c.DeleteGroupOrder(strID));
             groups = new IHDGroupOrderList();
             Assert.Equal(1, c.GetGroupOrderList("D1", ref groups));
             Assert.Contains("strTitle", T.Fault(() => c.GetGroupOrderID("D1", null, ref strFound)));
