@@ -770,6 +770,7 @@ namespace TALLEREN.Service
                                     if (clsRoleOfUserInfo.nPriority != null && clsRoleOfUserInfo.nPriority < nMaxPri)
                                     {
                                         clsCurrentUserInfo.clsCruuentLoginRole = clsRoleOfUserInfo;
+                                        nMaxPri = (int)clsRoleOfUserInfo.nPriority;
                                     }
                                 }
                             }
@@ -788,6 +789,7 @@ namespace TALLEREN.Service
                                     if (clsRoleOfUserInfo.nPriority != null && clsRoleOfUserInfo.nPriority < nMaxPri)
                                     {
                                         clsCurrentUserInfo.clsCruuentLoginRole = clsRoleOfUserInfo;
+                                        nMaxPri = (int)clsRoleOfUserInfo.nPriority;
                                     }
                                 }
                             }

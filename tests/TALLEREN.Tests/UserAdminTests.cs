@@ -185,6 +185,11 @@ namespace TALLEREN.Tests
             cur = new IHDCurrentUserInfo();
             Assert.Equal(0, As(c, "U2", "C1", () => c.GetCurrentUserInfo(ref cur)));
             Assert.Equal("Ward nurse", cur.clsCruuentLoginRole.strRoleName);
+            // no nurse or scribe role on a clinical computer: the role of the highest priority (lowest number)
+            T.Sql("INSERT INTO users (user_id, db_user, user_name, dept_code) VALUES ('U4', 'SUN', 'Sun Li', '02'); INSERT INTO user_vs_role (user_id, role_id, dept_code, primary_role) VALUES ('U4', 2, 'W2', false), ('U4', 1, '01', true)");
+            cur = new IHDCurrentUserInfo();
+            Assert.Equal(0, As(c, "U4", "C1", () => c.GetCurrentUserInfo(ref cur)));
+            Assert.Equal("Ward nurse", cur.clsCruuentLoginRole.strRoleName);
             cur = new IHDCurrentUserInfo();
             Assert.Equal(1, As(c, "U3", "C1", () => c.GetCurrentUserInfo(ref cur)));
             Assert.Contains("strComputerID", T.Fault(() => As(c, "U1", null, () => c.GetCurrentUserInfo(ref cur))));
