@@ -1,4 +1,4 @@
--- Hospital-to-insurance code lists and inpatient receipt fee classes (DataDeal.CIHDDictAdmin, issue 9)
+-- Hospital-to-insurance code lists and inpatient receipt fee classes (DataDeal.CIHDDictAdmin)
 CREATE TABLE IF NOT EXISTS bzdm_vs_ybdm (
     charge_type varchar,
     dm varchar,

@@ -1,4 +1,4 @@
--- Inpatient bills, prices and price coefficients, charge temps, medical costs, bill templates, settlements (DataDeal.IHDChargeInfo, issue 9)
+-- Inpatient bills, prices and price coefficients, charge temps, medical costs, bill templates, settlements (DataDeal.IHDChargeInfo)
 CREATE TABLE IF NOT EXISTS inp_bill_detail (
     patient_id varchar(20),
     visit_id integer,

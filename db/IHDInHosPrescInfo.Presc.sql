@@ -1,4 +1,4 @@
--- Inpatient prescriptions and their drafts (DataDeal.IHDInHosPrescInfo, issue 9)
+-- Inpatient prescriptions and their drafts (DataDeal.IHDInHosPrescInfo)
 CREATE TABLE IF NOT EXISTS doct_drug_presc_master ();
 ALTER TABLE doct_drug_presc_master ADD COLUMN IF NOT EXISTS presc_no varchar,
     ADD COLUMN IF NOT EXISTS order_no varchar,

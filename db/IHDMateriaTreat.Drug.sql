@@ -1,4 +1,4 @@
--- Drug dictionary, stock, information, dispensing and incompatibilities (DataDeal.IHDMateriaTreat, issue 9)
+-- Drug dictionary, stock, information, dispensing and incompatibilities (DataDeal.IHDMateriaTreat)
 CREATE TABLE IF NOT EXISTS drug_dict (
     drug_code varchar,
     drug_name varchar,
