@@ -32,20 +32,8 @@ namespace TALLEREN.Service
         private void InsertOrderAndCostListRun(ISession session, IHDDocOrderPatInfoList clsListDocOrderPatInfo, string strStorageCode
             , IHDClinicItemPriceList clsAllClinicItemPrice, IHDClinicItemList clsAllClinicItem,IHDClinicItemPriceList clsAllDrugItemPrice,ref IHDOrderAndCostList clsListOrderAndCost)
         {
-            DoctorOrderRules docOrderRules = new DoctorOrderRules(new DoctorOrderDAO(session));
-            docOrderRules.SetValidate(new DoctorOrderValidate());
-
             ordersCostsRules ordersCostsRules = new ordersCostsRules(new OrdersCostsDAO(session));
             ordersCostsRules.SetValidate(new OrdersCostsValidate());
-
-            DosageUnitsDictRules dosageUnitsDictRules = new DosageUnitsDictRules(new DosageUnitsDictDAO(session));
-            dosageUnitsDictRules.SetValidate(new DosageUnitsDictValidate());
-
-            SearchListRules searchListRules = new SearchListRules(new SearchListDAO(session));
-            searchListRules.SetValidate(new SearchListValidate());
-
-            ClinicItemNameDictRules clinicItemNameDictRules = new ClinicItemNameDictRules(new ClinicItemNameDictDAO(session));
-            clinicItemNameDictRules.SetValidate(new ClinicItemNameDictValidate());
 
             DosageUnitsDictRules DosageUnitsDictRules = new DosageUnitsDictRules(new DosageUnitsDictDAO(session));
             DosageUnitsDictRules.SetValidate(new DosageUnitsDictValidate());

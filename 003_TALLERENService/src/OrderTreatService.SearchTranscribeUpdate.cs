@@ -236,12 +236,6 @@ namespace TALLEREN.Service
                 DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrder = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
                 clsDoctorOrder.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
 
-                DataDeal.IHDDoctorOrderPrice.ordersCostsRules clsordersCosts = new DataDeal.IHDDoctorOrderPrice.ordersCostsRules(new DataDeal.IHDDoctorOrderPrice.OrdersCostsDAO(session));
-                clsordersCosts.SetValidate(new DataDeal.IHDDoctorOrderPrice.OrdersCostsValidate());
-
-                DataDeal.CIHDDictAdmin.DosageUnitsDictRules clsDosageUnitsDictRules = new DataDeal.CIHDDictAdmin.DosageUnitsDictRules(new DataDeal.CIHDDictAdmin.DosageUnitsDictDAO(session));
-                clsDosageUnitsDictRules.SetValidate(new DataDeal.CIHDDictAdmin.DosageUnitsDictValidate());
-
                 DataDeal.IHDDoctorOrderPrice.SearchListRules clsSearchListRules = new DataDeal.IHDDoctorOrderPrice.SearchListRules(new DataDeal.IHDDoctorOrderPrice.SearchListDAO(session));
                 clsSearchListRules.SetValidate(new DataDeal.IHDDoctorOrderPrice.SearchListValidate());
 

@@ -96,10 +96,6 @@ namespace TALLEREN.Service
             pIRuleOrdersCosts.SetValidate(new OrdersCostsValidate());
             IRemindRules iRemind = new RemindRules(new RemindDAO(session));
             iRemind.SetValidate(new RemindValidate());
-            SearchListRules pIRSearchList = new SearchListRules(new SearchListDAO(session));
-            pIRSearchList.SetValidate(new SearchListValidate());
-            IClinicItemRules iRuleItem = new IHDClinicItemRules(new IHDClinicItemDAO(session));
-            iRuleItem.SetValidate(new IHDClinicItemValidate());
             /// 医嘱执行类
             OrdersRules pIROrderExec = new OrdersRules(new OrdersDAO(session));
             pIROrderExec.SetValidate(new OrdersValidate());
@@ -537,16 +533,6 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                OrdersRules pIR = new OrdersRules(new OrdersDAO(session));
-                pIR.SetValidate(new OrdersValidate());
-                /// <summary>
-                /// 医嘱计费表
-                /// hbms_order_cost表的实体类对象查询规则类
-                /// </summary>
-                ordersCostsRules pIRuleOrderCosts = new ordersCostsRules(new OrdersCostsDAO(session));
-                pIRuleOrderCosts.SetValidate(new OrdersCostsValidate());
-                PatMasterIndexRules pIRuleMasterIndex = new PatMasterIndexRules(new PatMasterIndexDAO(session));
-                pIRuleMasterIndex.SetValidate(new PatMasterIndexValidate());
                 PatsInHospitalRules pIRuleInPat = new PatsInHospitalRules(new PatsInHospitalDAO(session));
                 pIRuleInPat.SetValidate(new PatsInHospitalValidate());
                 AdtLogRules pIRuleADTLog = new AdtLogRules(new AdtLogDAO(session));
