@@ -38,12 +38,12 @@ namespace TALLEREN.Service
                 // Stays 1 when the list is empty, so an empty request reports 1 rather than 0.
                 int nRet = 1;
 
-                IGroupOrderMasterRules pIR = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
-                pIR.SetValidate(new GroupOrderMasterValidate());
+                IGroupOrderMasterRules clsGroupOrderMasterRules = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new GroupOrderMasterValidate());
                 int nSucCount = 0;
                 foreach (string strGroupOrderID in lstGroupOrderID)
                 {
-                    pIR.AddUserGroupOrder(strDBUser, strGroupOrderID);
+                    clsGroupOrderMasterRules.AddUserGroupOrder(strDBUser, strGroupOrderID);
                     nSucCount++;
                 }
 
@@ -89,16 +89,16 @@ namespace TALLEREN.Service
             // the single transaction opened further down.
             ISession session = NHibernateDatabaseFactory.GetISession();
             /// 医嘱规则类
-            IDoctorOrderRules iRuleDoctorOrder = new DoctorOrderRules(new DoctorOrderDAO(session));
-            iRuleDoctorOrder.SetValidate(new DoctorOrderValidate());
+            IDoctorOrderRules clsDoctorOrderRules = new DoctorOrderRules(new DoctorOrderDAO(session));
+            clsDoctorOrderRules.SetValidate(new DoctorOrderValidate());
             /// 医嘱费用类
-            ordersCostsRules pIRuleOrdersCosts = new ordersCostsRules(new OrdersCostsDAO(session));
-            pIRuleOrdersCosts.SetValidate(new OrdersCostsValidate());
-            IRemindRules iRemind = new RemindRules(new RemindDAO(session));
-            iRemind.SetValidate(new RemindValidate());
+            ordersCostsRules clsOrdersCostsRules = new ordersCostsRules(new OrdersCostsDAO(session));
+            clsOrdersCostsRules.SetValidate(new OrdersCostsValidate());
+            IRemindRules clsRemindRules = new RemindRules(new RemindDAO(session));
+            clsRemindRules.SetValidate(new RemindValidate());
             /// 医嘱执行类
-            OrdersRules pIROrderExec = new OrdersRules(new OrdersDAO(session));
-            pIROrderExec.SetValidate(new OrdersValidate());
+            OrdersRules clsOrdersRules = new OrdersRules(new OrdersDAO(session));
+            clsOrdersRules.SetValidate(new OrdersValidate());
             // From here on, any exception rolls back the order, cost, remind and index writes
             // together.
             ITransaction tx = session.BeginTransaction();
@@ -111,12 +111,12 @@ namespace TALLEREN.Service
                 // the re-inserts do not meet a row left from the old copy.
                 foreach (IHDDocOrder docOrder in clsListDocOrder)
                 {
-                    iRuleDoctorOrder.DeleteDoctorOrder(docOrder);
+                    clsDoctorOrderRules.DeleteDoctorOrder(docOrder);
                 }
 
                 foreach (IHDDocOrder docOrder in clsListDocOrder)
                 {
-                    iRuleDoctorOrder.InsertDoctorOrder(docOrder);
+                    clsDoctorOrderRules.InsertDoctorOrder(docOrder);
                 }
 
                 // New orders are removed outright with their charges. Existing orders go through
@@ -125,14 +125,14 @@ namespace TALLEREN.Service
                 {
                     foreach(IHDOrder order in clsListOrder)
                     {
-                        pIROrderExec.DeleteOrder(order);
+                        clsOrdersRules.DeleteOrder(order);
                         // 删除费用
                         IHDOrderCost clsOrderCost = new IHDOrderCost();
                         clsOrderCost.strPatientID = order.strPatientID;
                         clsOrderCost.nVisitID = order.nVisitID;
                         clsOrderCost.nOrderNo = order.nOrderNo;
                         clsOrderCost.nOrderSubNo = order.nOrderSubNo;
-                        pIRuleOrdersCosts.DeleteOrderCost(clsOrderCost);
+                        clsOrdersCostsRules.DeleteOrderCost(clsOrderCost);
                     }
                 }
                 else
@@ -169,7 +169,7 @@ namespace TALLEREN.Service
                         // Skips the delete call when no entry qualified.
                         if (clsListRemind.Count > 0)
                         {
-                            iRemind.DeleteRemindList(clsListRemind);
+                            clsRemindRules.DeleteRemindList(clsListRemind);
                         }
 
                         // Old reminds are keyed by strQryIndex2, but the new ones are keyed by
@@ -193,9 +193,9 @@ namespace TALLEREN.Service
                             Int64 lRemindID = 0;
                             // Each remind draws its own id before insert. For three entries that
                             // means three fetches and three inserts.
-                            iRemind.FetchNewRemindID(ref lRemindID);
+                            clsRemindRules.FetchNewRemindID(ref lRemindID);
                             clsRemind.lRemindID = lRemindID;
-                            iRemind.InsertRemind(clsRemind);
+                            clsRemindRules.InsertRemind(clsRemind);
                         }
                     }
 
@@ -222,7 +222,7 @@ namespace TALLEREN.Service
                         }
                         if (clsListRemind.Count > 0)
                         {
-                            iRemind.DeleteRemindList(clsListRemind);
+                            clsRemindRules.DeleteRemindList(clsListRemind);
                         }
                         foreach (IHDActIndexTemp clsActIndexTemp in clsListActIndexTemp)
                         {
@@ -245,9 +245,9 @@ namespace TALLEREN.Service
                             clsRemind.nDeleteFlag = 0;
                             clsRemind.strRemindUserName = clsActIndexTemp.strIndex3;
                             Int64 lRemindID = 0;
-                            iRemind.FetchNewRemindID(ref lRemindID);
+                            clsRemindRules.FetchNewRemindID(ref lRemindID);
                             clsRemind.lRemindID = lRemindID;
-                            iRemind.InsertRemind(clsRemind);
+                            clsRemindRules.InsertRemind(clsRemind);
                         }
                     }
                 }
@@ -290,11 +290,11 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                IDoctorOrderRules pIR = new DoctorOrderRules(new DoctorOrderDAO(session));
-                pIR.SetValidate(new DoctorOrderValidate());
+                IDoctorOrderRules clsDoctorOrderRules = new DoctorOrderRules(new DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new DoctorOrderValidate());
                 foreach (IHDDocOrder clsDocOrder in clsListDocOrder)
                 {
-                    pIR.DeleteDoctorOrder(clsDocOrder);
+                    clsDoctorOrderRules.DeleteDoctorOrder(clsDocOrder);
                 }
                 // Returns 0 whenever no exception occurs, including for an empty list.
                 nRet = 0;
@@ -323,15 +323,15 @@ namespace TALLEREN.Service
                 StartSW();
                 // nRet is set to 0 once both deletes succeed.
                 int nRet = 1;
-                GroupOrderMasterRules pIR = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
-                pIR.SetValidate(new GroupOrderMasterValidate());
-                GroupOrderItemsRules pIR2 = new GroupOrderItemsRules(new GroupOrderItemsDAO(session));
-                pIR2.SetValidate(new GroupOrderItemsValidate());
+                GroupOrderMasterRules clsGroupOrderMasterRules = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new GroupOrderMasterValidate());
+                GroupOrderItemsRules clsGroupOrderItemsRules = new GroupOrderItemsRules(new GroupOrderItemsDAO(session));
+                clsGroupOrderItemsRules.SetValidate(new GroupOrderItemsValidate());
 
                 // The master row and its item rows are deleted under one transaction. If either
                 // delete throws, both are rolled back.
-                pIR.DeleteGroupOrder(strGroupOrderID);
-                pIR2.DeleteGroupOrderItem(strGroupOrderID);
+                clsGroupOrderMasterRules.DeleteGroupOrder(strGroupOrderID);
+                clsGroupOrderItemsRules.DeleteGroupOrderItem(strGroupOrderID);
 
                 StopSW("IHDClinic.IHDWSExam.DeleteGroupOrder");
                 nRet = 0;
@@ -359,10 +359,10 @@ namespace TALLEREN.Service
             {
                 StartSW();
                 int nRet = 1;
-                HuanyaoRecRules pIR = new HuanyaoRecRules(new HuanyaoRecDAO(session));
-                pIR.SetValidate(new HuanyaoRecValidate());
+                HuanyaoRecRules clsHuanyaoRecRules = new HuanyaoRecRules(new HuanyaoRecDAO(session));
+                clsHuanyaoRecRules.SetValidate(new HuanyaoRecValidate());
 
-                pIR.DeleteHuanyaoRec(clsHuanyaoRecQry);
+                clsHuanyaoRecRules.DeleteHuanyaoRec(clsHuanyaoRecQry);
 
                 StopSW("IHDClinic.IHDWSExam.DeleteHuanyaoRec");
                 nRet = 0;
@@ -393,15 +393,15 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                OrdersRules pIR = new OrdersRules(new OrdersDAO(session));
-                pIR.SetValidate(new OrdersValidate());
+                OrdersRules clsOrdersRules = new OrdersRules(new OrdersDAO(session));
+                clsOrdersRules.SetValidate(new OrdersValidate());
 
-                ordersCostsRules pIRuleOrderCosts = new ordersCostsRules(new OrdersCostsDAO(session));
-                pIRuleOrderCosts.SetValidate(new OrdersCostsValidate());
+                ordersCostsRules clsOrdersCostsRules = new ordersCostsRules(new OrdersCostsDAO(session));
+                clsOrdersCostsRules.SetValidate(new OrdersCostsValidate());
 
                 foreach (IHDOrder clsOrder in clsListOrder)
                 {
-                    pIR.DeleteOrder(clsOrder);
+                    clsOrdersRules.DeleteOrder(clsOrder);
 
                     // 删除费用
                     IHDOrderCost clsOrderCost = new IHDOrderCost();
@@ -410,7 +410,7 @@ namespace TALLEREN.Service
                     clsOrderCost.nOrderNo = clsOrder.nOrderNo;
                     // Costs are matched on the order's own number and sub-number.
                     clsOrderCost.nOrderSubNo = clsOrder.nOrderSubNo;
-                    pIRuleOrderCosts.DeleteOrderCosts(clsOrderCost);
+                    clsOrdersCostsRules.DeleteOrderCosts(clsOrderCost);
 
                     // Counts up from 1, so success returns 1 plus the number of orders. For
                     // example, 3 orders return 4 and an empty list returns 1.
@@ -448,10 +448,10 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                OrderSheetImageRules pIR = new OrderSheetImageRules(new OrderSheetImageDAO(session));
-                pIR.SetValidate(new OrderSheetImageValidate());
+                OrderSheetImageRules clsOrderSheetImageRules = new OrderSheetImageRules(new OrderSheetImageDAO(session));
+                clsOrderSheetImageRules.SetValidate(new OrderSheetImageValidate());
 
-                pIR.DeleteOrdersSheetImage(clsOrderSheetImageQry);
+                clsOrderSheetImageRules.DeleteOrdersSheetImage(clsOrderSheetImageQry);
                 StopSW("IHDClinic.IHDWSExam.DeleteOrdersSheetImage");
                 nRet = 0;
                 tx.Commit();
@@ -483,12 +483,12 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                IGroupOrderMasterRules pIR = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
-                pIR.SetValidate(new GroupOrderMasterValidate());
+                IGroupOrderMasterRules clsGroupOrderMasterRules = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new GroupOrderMasterValidate());
 
                 foreach (string strGroupOrderID in lstGroupOrderID)
                 {
-                    pIR.DeleteUserGroupOrder(strDBUser, strGroupOrderID);
+                    clsGroupOrderMasterRules.DeleteUserGroupOrder(strDBUser, strGroupOrderID);
                     nRet++;
                }
                 // This overwrites the count, so any call that does not throw returns 0.
@@ -533,10 +533,10 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                PatsInHospitalRules pIRuleInPat = new PatsInHospitalRules(new PatsInHospitalDAO(session));
-                pIRuleInPat.SetValidate(new PatsInHospitalValidate());
-                AdtLogRules pIRuleADTLog = new AdtLogRules(new AdtLogDAO(session));
-                pIRuleADTLog.SetValidate(new AdtLogValidate());
+                PatsInHospitalRules clsPatsInHospitalRules = new PatsInHospitalRules(new PatsInHospitalDAO(session));
+                clsPatsInHospitalRules.SetValidate(new PatsInHospitalValidate());
+                AdtLogRules clsAdtLogRules = new AdtLogRules(new AdtLogDAO(session));
+                clsAdtLogRules.SetValidate(new AdtLogValidate());
 
                 // Executed orders are saved first. A later failure for a patient still rolls these
                 // updates back.
@@ -553,8 +553,8 @@ namespace TALLEREN.Service
                     // These stay Unknown only when neither condition nor nursing class is given.
                     // In that case the log block below is not entered either, because it requires
                     // ePatCondition.
-                    IHDEnumPatientStatus? nPreviousePatCondition = IHDEnumPatientStatus.Unknown;
-                    IHDEnumPatientStatus? nNewPatCondition = IHDEnumPatientStatus.Unknown;
+                    IHDEnumPatientStatus? ePreviousPatCondition = IHDEnumPatientStatus.Unknown;
+                    IHDEnumPatientStatus? eNewPatCondition = IHDEnumPatientStatus.Unknown;
                     IHDInPatBasicInfo clsInPatBasicInfo = new IHDInPatBasicInfo();
                     // The in-hospital record is read and written only when at least one of the two
                     // fields is supplied.
@@ -563,13 +563,13 @@ namespace TALLEREN.Service
                     {
                         IHDInPatQry clsQry = new IHDInPatQry();
                         clsQry.strPatientID = clsPatConditionNursing.strPatientID;
-                        nRet = pIRuleInPat.GetInPatBasicInfo(clsQry, ref clsInPatBasicInfo);
+                        nRet = clsPatsInHospitalRules.GetInPatBasicInfo(clsQry, ref clsInPatBasicInfo);
                         // A patient not found in hospital aborts the whole call and rolls back
                         // every change made so far, including those for earlier patients.
                         if (nRet <= 0)
                             throw new IHDWSException(clsPatConditionNursing.strPatientID + "病人不是在院病人");
-                        nPreviousePatCondition = clsInPatBasicInfo.ePatCondition;
-                        nNewPatCondition = clsPatConditionNursing.ePatCondition;
+                        ePreviousPatCondition = clsInPatBasicInfo.ePatCondition;
+                        eNewPatCondition = clsPatConditionNursing.ePatCondition;
 
                         // A null field keeps the stored value. For example, sending only a nursing
                         // class leaves the condition unchanged.
@@ -583,7 +583,7 @@ namespace TALLEREN.Service
                             clsInPatBasicInfo.eNursingClass = clsPatConditionNursing.eNursingClass;
                         }
 
-                        nRet = pIRuleInPat.UpdateInPatBasicInfo(clsInPatBasicInfo);
+                        nRet = clsPatsInHospitalRules.UpdateInPatBasicInfo(clsInPatBasicInfo);
                         if (nRet <= 0)
                             throw new IHDWSException(clsPatConditionNursing.strPatientID + "病人不是在院病人");
                     }
@@ -591,14 +591,14 @@ namespace TALLEREN.Service
                     // A change in nursing class alone never writes an ADT log.
                     if (clsPatConditionNursing.ePatCondition != null)
                     {
-                        if (nPreviousePatCondition != nNewPatCondition)
+                        if (ePreviousPatCondition != eNewPatCondition)
                         {
                             // Leaving a serious state writes one log row, and entering one writes
                             // another. A change from CriticallyIll to Dangerous writes both: first
                             // StatusCompositeToDanger, then StatusTransToDanger. A change between
                             // two non-serious states writes nothing.
-                            if (nPreviousePatCondition == IHDEnumPatientStatus.CriticallyIll
-                                || nPreviousePatCondition == IHDEnumPatientStatus.Dangerous)
+                            if (ePreviousPatCondition == IHDEnumPatientStatus.CriticallyIll
+                                || ePreviousPatCondition == IHDEnumPatientStatus.Dangerous)
                             {
                                 /// 插入病情转危险记录
                                 IHDPatAdtLog clsPatADTLog = new IHDPatAdtLog();
@@ -609,7 +609,7 @@ namespace TALLEREN.Service
                                 clsPatADTLog.dtLogDateTime = clsPatConditionNursing.dtLogDateTime;
                                 clsPatADTLog.strWardCode = clsInPatBasicInfo.strWardCode;
                                 clsPatADTLog.strDeptCode = clsInPatBasicInfo.strDeptCode;
-                                switch (nPreviousePatCondition)
+                                switch (ePreviousPatCondition)
                                 {
                                     case IHDEnumPatientStatus.CriticallyIll:
                                         clsPatADTLog.eAction = IHDEnumPatStatusChg.StatusCompositeToDanger;
@@ -621,10 +621,10 @@ namespace TALLEREN.Service
 
                                 // Both log rows use the ward and department read before the
                                 // update, which this method does not change.
-                                pIRuleADTLog.InsertPatAdtLog(clsPatADTLog);
+                                clsAdtLogRules.InsertPatAdtLog(clsPatADTLog);
                             }
-                            if (nNewPatCondition == IHDEnumPatientStatus.CriticallyIll
-                                || nNewPatCondition == IHDEnumPatientStatus.Dangerous)
+                            if (eNewPatCondition == IHDEnumPatientStatus.CriticallyIll
+                                || eNewPatCondition == IHDEnumPatientStatus.Dangerous)
                             {
                                 /// 插入病情转危险记录
                                 IHDPatAdtLog clsPatADTLog = new IHDPatAdtLog();
@@ -633,7 +633,7 @@ namespace TALLEREN.Service
                                 clsPatADTLog.dtLogDateTime = clsPatConditionNursing.dtLogDateTime;
                                 clsPatADTLog.strWardCode = clsInPatBasicInfo.strWardCode;
                                 clsPatADTLog.strDeptCode = clsInPatBasicInfo.strDeptCode;
-                                switch (nNewPatCondition)
+                                switch (eNewPatCondition)
                                 {
                                     case IHDEnumPatientStatus.CriticallyIll:
                                         clsPatADTLog.eAction = IHDEnumPatStatusChg.StatusTransToComposite;
@@ -643,7 +643,7 @@ namespace TALLEREN.Service
                                         break;
                                 }
 
-                                pIRuleADTLog.InsertPatAdtLog(clsPatADTLog);
+                                clsAdtLogRules.InsertPatAdtLog(clsPatADTLog);
                             }
                         }
                     }
@@ -693,13 +693,13 @@ namespace TALLEREN.Service
                 // Only the count from the last query checked decides the return value.
                 int nCount = 0;
 
-                IDoctorOrderRules pIR = new DoctorOrderRules(new DoctorOrderDAO(session));
-                pIR.SetValidate(new DoctorOrderValidate());
+                IDoctorOrderRules clsDoctorOrderRules = new DoctorOrderRules(new DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new DoctorOrderValidate());
                 foreach(IHDExistOrderQry existOrderQry in clsListExistDocOrderQry)
                 {
                     // bExists is overwritten on every pass, so after the loop it reflects the last
                     // query checked.
-                    nCount = pIR.ExistDocOrder(existOrderQry, ref bExists);
+                    nCount = clsDoctorOrderRules.ExistDocOrder(existOrderQry, ref bExists);
                     if (!bExists)
                     {
                         exceptOrder = existOrderQry;
@@ -742,11 +742,11 @@ namespace TALLEREN.Service
                 int nRet = 1;
                 int nCount = 0;
 
-                OrdersRules pIR = new OrdersRules(new OrdersDAO(session));
-                pIR.SetValidate(new OrdersValidate());
+                OrdersRules clsOrdersRules = new OrdersRules(new OrdersDAO(session));
+                clsOrdersRules.SetValidate(new OrdersValidate());
                 foreach (IHDExistOrderQry existOrderQry in clsListExistOrderQry)
                 {
-                    nCount = pIR.ExistOrder(existOrderQry, ref bExists);
+                    nCount = clsOrdersRules.ExistOrder(existOrderQry, ref bExists);
                     if (!bExists)
                     {
                         break;
@@ -787,14 +787,14 @@ namespace TALLEREN.Service
                 int nRet = 1;
 
                 /// 医嘱规则类
-                DoctorOrderRules pIR = new DoctorOrderRules(new DoctorOrderDAO(session));
-                pIR.SetValidate(new DoctorOrderValidate());
+                DoctorOrderRules clsDoctorOrderRules = new DoctorOrderRules(new DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new DoctorOrderValidate());
                 // Each number is fetched separately. For example, nCount 5 means five fetches and
                 // five appended ids.
                 for (int i = 0; i < nCount; ++i)
                 {
                     Int64 lId = 0;
-                    pIR.FetchNewDocOrderSerialNo(ref lId);
+                    clsDoctorOrderRules.FetchNewDocOrderSerialNo(ref lId);
                     lstDocOrderSerialNo.Add(lId);
                 }
 
@@ -831,10 +831,10 @@ namespace TALLEREN.Service
                 StartSW();
                 int nRet = 1;
 
-                GroupOrderMasterRules pIR = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
-                pIR.SetValidate(new GroupOrderMasterValidate());
+                GroupOrderMasterRules clsGroupOrderMasterRules = new GroupOrderMasterRules(new GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new GroupOrderMasterValidate());
 
-                pIR.FetchNewGroupOrderID(ref strGroupOrderID);
+                clsGroupOrderMasterRules.FetchNewGroupOrderID(ref strGroupOrderID);
 
                 nRet = 0;
 
