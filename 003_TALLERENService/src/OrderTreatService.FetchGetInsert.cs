@@ -21,22 +21,22 @@ namespace TALLEREN.Service
         /// </summary>
         public int FetchOrdersSerialNos(int nCount, ref List<long> lstOrderSerialNo)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session1);
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session);
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(dao);
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
                 // Each number is fetched by its own call in turn, so asking for 3 makes three
                 // calls and adds three values to the caller's list; zero or a negative count adds
                 // none.
                 for (int i = 0; i < nCount; i++)
                 {
                     long nOrderSerialNo = 0;
-                    obj1.FetchNewOrderSerialNo(ref nOrderSerialNo);
+                    clsOrdersRules.FetchNewOrderSerialNo(ref nOrderSerialNo);
                     // Numbers are appended to the list the caller passed in; the list is not
                     // cleared first.
                     lstOrderSerialNo.Add(nOrderSerialNo);
@@ -52,19 +52,19 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
+                AddErrorLog(e);
                 // Every failure reaches the caller as a new Exception whose message is the failing
                 // method's signature, with the first exception kept as the inner one; the
                 // stopwatch is left running when this path is taken.
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
                 // The session is only disconnected, not closed or disposed, on both the success
                 // and the failure path.
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -73,16 +73,16 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetDefautSchedule(string strFreqDesc, ref string strDefautSchedule)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session1);
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
-                obj1.GetDefautSchedule(strFreqDesc, ref strDefautSchedule);
+                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session);
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(dao);
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                clsOrdersRules.GetDefautSchedule(strFreqDesc, ref strDefautSchedule);
                 // Success is 0 whenever the lookup does not throw, whether or not a schedule was
                 // found.
                 nRet = 0;
@@ -91,14 +91,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -108,16 +108,16 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetDefautSchedule1(string strFreqDesc, string strAdministration, ref string strDefautSchedule)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session1);
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
-                obj1.GetDefautSchedule(strFreqDesc, strAdministration, ref strDefautSchedule);
+                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session);
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(dao);
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                clsOrdersRules.GetDefautSchedule(strFreqDesc, strAdministration, ref strDefautSchedule);
                 nRet = 0;
                 // The timing is logged under the same name as GetDefautSchedule, so the two calls
                 // cannot be told apart in the timing log.
@@ -126,14 +126,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -142,30 +142,30 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetGroupOrderID(string strDeptCode, string strTitle, ref string strGroupOrderID)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session1);
-                IHDOrdersTreat.GroupOrderMasterRules obj1 = new IHDOrdersTreat.GroupOrderMasterRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
-                obj1.GetGroupOrderID(strDeptCode, strTitle, ref strGroupOrderID);
+                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session);
+                IHDOrdersTreat.GroupOrderMasterRules clsGroupOrderMasterRules = new IHDOrdersTreat.GroupOrderMasterRules(dao);
+                clsGroupOrderMasterRules.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
+                clsGroupOrderMasterRules.GetGroupOrderID(strDeptCode, strTitle, ref strGroupOrderID);
                 nRet = 0;
                 StopSW("IHDClinic.IHDWSExam.GetGroupOrderID");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -174,16 +174,16 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetGroupOrderItemList(string strGroupOrderID, ref IHDGroupOrderItemList clsListGroupOrderItem)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session1);
-                IHDOrdersTreat.GroupOrderMasterRules obj1 = new IHDOrdersTreat.GroupOrderMasterRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
-                int nlstRet = obj1.GetGroupOrderItemList(strGroupOrderID, ref clsListGroupOrderItem);
+                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session);
+                IHDOrdersTreat.GroupOrderMasterRules clsGroupOrderMasterRules = new IHDOrdersTreat.GroupOrderMasterRules(dao);
+                clsGroupOrderMasterRules.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
+                int nlstRet = clsGroupOrderMasterRules.GetGroupOrderItemList(strGroupOrderID, ref clsListGroupOrderItem);
                 // The result is 0 only when the lookup reports at least one item; an empty
                 // template returns 1, the same value as the start state.
                 if (nlstRet > 0)
@@ -195,14 +195,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -212,17 +212,17 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetGroupOrderList(string strDeptCode, ref IHDGroupOrderList clsListGroupOrder)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
 
-                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session1);
-                IHDOrdersTreat.GroupOrderMasterRules obj1 = new IHDOrdersTreat.GroupOrderMasterRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
-                int nlstRet = obj1.GetGroupOrderList(strDeptCode, ref clsListGroupOrder);
+                IHDOrdersTreat.GroupOrderMasterDAO dao = new IHDOrdersTreat.GroupOrderMasterDAO(session);
+                IHDOrdersTreat.GroupOrderMasterRules clsGroupOrderMasterRules = new IHDOrdersTreat.GroupOrderMasterRules(dao);
+                clsGroupOrderMasterRules.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
+                int nlstRet = clsGroupOrderMasterRules.GetGroupOrderList(strDeptCode, ref clsListGroupOrder);
                 if (nlstRet > 0)
                 {
                     nRet = 0;
@@ -233,14 +233,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -255,16 +255,16 @@ namespace TALLEREN.Service
 
             ref int nOrderCount)                  //换药医嘱数量
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.DoctorOrderDAO dao = new IHDOrdersTreat.DoctorOrderDAO(session1);
-                IHDOrdersTreat.DoctorOrderRules obj1 = new IHDOrdersTreat.DoctorOrderRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
-                obj1.GetHuanyaoCount(strPatientId, nVisitId, nRepeatIndicator, strOrderCode, ref nOrderCount);
+                IHDOrdersTreat.DoctorOrderDAO dao = new IHDOrdersTreat.DoctorOrderDAO(session);
+                IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new IHDOrdersTreat.DoctorOrderRules(dao);
+                clsDoctorOrderRules.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
+                clsDoctorOrderRules.GetHuanyaoCount(strPatientId, nVisitId, nRepeatIndicator, strOrderCode, ref nOrderCount);
                 // A count of zero gives 1, so the return value says whether any dressing-change
                 // orders exist rather than whether the call worked.
                 if (nOrderCount > 0)
@@ -276,14 +276,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -294,18 +294,18 @@ namespace TALLEREN.Service
             IHDHuanyaoRecQry clsHuanyaoRecQry,    //查询条件
             ref IHDHuanyaoRecList list)           //换药查询主记录
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.HuanyaoRecDAO dao = new IHDOrdersTreat.HuanyaoRecDAO(session1);
-                IHDOrdersTreat.HuanyaoRecRules obj1 = new IHDOrdersTreat.HuanyaoRecRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
+                IHDOrdersTreat.HuanyaoRecDAO dao = new IHDOrdersTreat.HuanyaoRecDAO(session);
+                IHDOrdersTreat.HuanyaoRecRules clsHuanyaoRecRules = new IHDOrdersTreat.HuanyaoRecRules(dao);
+                clsHuanyaoRecRules.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
                 // The return value comes from the count call on the rules object; the list is
                 // filled through the same call, and 0 means the count was above zero.
-                int nlstRet = obj1.GetHuanyaoRecCount(clsHuanyaoRecQry, ref list);
+                int nlstRet = clsHuanyaoRecRules.GetHuanyaoRecCount(clsHuanyaoRecQry, ref list);
                 if (nlstRet > 0)
                 {
                     nRet = 0;
@@ -315,14 +315,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -333,16 +333,16 @@ namespace TALLEREN.Service
              IHDHuanyaoRecQry clsHuanyaoRecQry,    //查询条件
              ref int nCount)                          //换药查询主记录数量
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.HuanyaoRecDAO dao = new IHDOrdersTreat.HuanyaoRecDAO(session1);
-                IHDOrdersTreat.HuanyaoRecRules obj1 = new IHDOrdersTreat.HuanyaoRecRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
-                obj1.GetHuanyaoRecCount(clsHuanyaoRecQry, ref  nCount);
+                IHDOrdersTreat.HuanyaoRecDAO dao = new IHDOrdersTreat.HuanyaoRecDAO(session);
+                IHDOrdersTreat.HuanyaoRecRules clsHuanyaoRecRules = new IHDOrdersTreat.HuanyaoRecRules(dao);
+                clsHuanyaoRecRules.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
+                clsHuanyaoRecRules.GetHuanyaoRecCount(clsHuanyaoRecQry, ref  nCount);
                 // Returns 0 only when at least one record matches; no match gives 1.
                 if (nCount > 0)
                 {
@@ -351,14 +351,14 @@ namespace TALLEREN.Service
                 StopSW("IHDClinic.IHDWSExam.GetHuanyaoRecCount");
                 return nRet;
             }
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -371,16 +371,16 @@ namespace TALLEREN.Service
 
             ref IHDInpPrescList clsListInpPresc)  //医生医嘱
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.InpPrescDAO dao = new IHDOrdersTreat.InpPrescDAO(session1);
-                IHDOrdersTreat.InpPrescRules obj1 = new IHDOrdersTreat.InpPrescRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.InpPrescValidate());
-                int nlstRet = obj1.GetInpPresc(strPatientId, nVisitId, ref clsListInpPresc);
+                IHDOrdersTreat.InpPrescDAO dao = new IHDOrdersTreat.InpPrescDAO(session);
+                IHDOrdersTreat.InpPrescRules clsInpPrescRules = new IHDOrdersTreat.InpPrescRules(dao);
+                clsInpPrescRules.SetValidate(new IHDOrdersTreat.InpPrescValidate());
+                int nlstRet = clsInpPrescRules.GetInpPresc(strPatientId, nVisitId, ref clsListInpPresc);
                 // 0 means at least one prescription was returned; an empty result gives 1.
                 if (nlstRet > 0)
                 {
@@ -391,14 +391,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -409,16 +409,16 @@ namespace TALLEREN.Service
             IHDMedicalWordRecQry clsMedicalWordRecQry,    //准备查询的药物
             ref IHDMedicalWordRecList lstMedicalWordRec)  //查询出来的常用药物
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDMedicalWordTreat.MedicalWordRecDAO dao = new IHDMedicalWordTreat.MedicalWordRecDAO(session1);
-                IHDMedicalWordTreat.MedicalWordRecRules obj1 = new IHDMedicalWordTreat.MedicalWordRecRules(dao);
-                obj1.SetValidate(new IHDMedicalWordTreat.MedicalWordRecValidate());
-                int nlstRet = obj1.GetMedicalWordRecList(clsMedicalWordRecQry, ref lstMedicalWordRec);
+                IHDMedicalWordTreat.MedicalWordRecDAO dao = new IHDMedicalWordTreat.MedicalWordRecDAO(session);
+                IHDMedicalWordTreat.MedicalWordRecRules clsMedicalWordRecRules = new IHDMedicalWordTreat.MedicalWordRecRules(dao);
+                clsMedicalWordRecRules.SetValidate(new IHDMedicalWordTreat.MedicalWordRecValidate());
+                int nlstRet = clsMedicalWordRecRules.GetMedicalWordRecList(clsMedicalWordRecQry, ref lstMedicalWordRec);
                 // 0 means at least one common phrase matched the query; none gives 1.
                 if (nlstRet > 0)
                 {
@@ -429,14 +429,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -447,16 +447,16 @@ namespace TALLEREN.Service
                                          int nVisitID,
                                          ref int nOrderNo)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.DoctorOrderDAO dao = new IHDOrdersTreat.DoctorOrderDAO(session1);
-                IHDOrdersTreat.DoctorOrderRules obj1 = new IHDOrdersTreat.DoctorOrderRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
-                obj1.GetPatMaxDocOrderNo(strPatID, nVisitID, ref nOrderNo);
+                IHDOrdersTreat.DoctorOrderDAO dao = new IHDOrdersTreat.DoctorOrderDAO(session);
+                IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new IHDOrdersTreat.DoctorOrderRules(dao);
+                clsDoctorOrderRules.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
+                clsDoctorOrderRules.GetPatMaxDocOrderNo(strPatID, nVisitID, ref nOrderNo);
                 // The call returns 0 whenever the lookup does not throw; the caller has to read
                 // nOrderNo to learn what was found.
                 nRet = 0;
@@ -465,14 +465,14 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -483,30 +483,30 @@ namespace TALLEREN.Service
                                          int nVisitID,
                                          ref int nOrderNo)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session1);
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
-                obj1.GetPatMaxOrderNo(strPatID, nVisitID, ref nOrderNo);
+                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session);
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(dao);
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                clsOrdersRules.GetPatMaxOrderNo(strPatID, nVisitID, ref nOrderNo);
                 nRet = 0;
                 StopSW("IHDClinic.IHDWSExam.GetPatMaxOrderNo");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -519,32 +519,32 @@ namespace TALLEREN.Service
                                   IHDOrderRepeatIndicatorList clsListRepeatIndicator,
                                   ref int nCount)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session1);
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(dao);
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                IHDOrdersTreat.OrdersDAO dao = new IHDOrdersTreat.OrdersDAO(session);
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(dao);
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
                 // nRet stays 1 here on success, unlike the similar calls that return 0, so callers
                 // of this method cannot use 0 as the success value.
-                obj1.GetPatOrderCount(strPatID, nVisitID, clsListStatus, clsListRepeatIndicator, ref nCount);
+                clsOrdersRules.GetPatOrderCount(strPatID, nVisitID, clsListStatus, clsListRepeatIndicator, ref nCount);
 
                 StopSW("IHDClinic.IHDWSExam.GetPatOrderCount");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -553,31 +553,31 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetScheduleDefaut(string strFreqDesc, ref string strDefautSchedule)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.OrdersRules obj1 = new IHDOrdersTreat.OrdersRules(new IHDOrdersTreat.OrdersDAO(session1));
-                obj1.SetValidate(new IHDOrdersTreat.OrdersValidate());
+                IHDOrdersTreat.OrdersRules clsOrdersRules = new IHDOrdersTreat.OrdersRules(new IHDOrdersTreat.OrdersDAO(session));
+                clsOrdersRules.SetValidate(new IHDOrdersTreat.OrdersValidate());
                 // This also returns 1 on success and logs its timing under the GetDefautSchedule
                 // name.
-                obj1.GetDefautSchedule(strFreqDesc, ref strDefautSchedule);
+                clsOrdersRules.GetDefautSchedule(strFreqDesc, ref strDefautSchedule);
 
                 StopSW("IHDClinic.IHDWSExam.GetDefautSchedule");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -586,31 +586,31 @@ namespace TALLEREN.Service
         /// </summary>
         public int GetUserGroupOrderList(string strDBUser, ref IHDGroupOrderList lstGroupOrder)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.GroupOrderMasterRules obj1 = new IHDOrdersTreat.GroupOrderMasterRules(new IHDOrdersTreat.GroupOrderMasterDAO(session1));
-                obj1.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
+                IHDOrdersTreat.GroupOrderMasterRules clsGroupOrderMasterRules = new IHDOrdersTreat.GroupOrderMasterRules(new IHDOrdersTreat.GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
                 // The return value is always 1 when no exception is thrown, whatever the list
                 // holds.
-                obj1.GetUserGroupOrderList(strDBUser, ref lstGroupOrder);
+                clsGroupOrderMasterRules.GetUserGroupOrderList(strDBUser, ref lstGroupOrder);
 
                 StopSW("IHDClinic.IHDWSExam.GetUserGroupOrderList");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -619,27 +619,27 @@ namespace TALLEREN.Service
         /// </summary>
         public int InsertDoctorOrderList(ref IHDDocOrderList clsListDocOrder)
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
             // The transaction begins before the try, so a failure opening it reaches the caller
             // without an error log entry; every Save below runs on this same session so the commit
             // or rollback covers the whole list at once.
-            ITransaction tran1 = session1.BeginTransaction();
+            ITransaction transaction = session.BeginTransaction();
 
             try
             {
                 StartSW();
                 int nRet = 1;
 
-                IHDOrdersTreat.DoctorOrderRules objRule = new IHDOrdersTreat.DoctorOrderRules(new IHDOrdersTreat.DoctorOrderDAO(session1));
-                objRule.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
+                IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new IHDOrdersTreat.DoctorOrderRules(new IHDOrdersTreat.DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new IHDOrdersTreat.DoctorOrderValidate());
                 foreach (IHDDocOrder clsDocOrder in clsListDocOrder)
                 {
                     // Each order is saved in the list's order with the same rules object and
                     // session, so the validator set above applies to every item.
-                    objRule.Save(clsDocOrder);
+                    clsDoctorOrderRules.Save(clsDocOrder);
                 }
 
-                tran1.Commit();
+                transaction.Commit();
                 // The timing of this save is logged under the GetPatMaxDocOrderNo name, so the
                 // timing log mixes it with that lookup.
                 StopSW("IHDClinic.IHDWSExam.GetPatMaxDocOrderNo");
@@ -647,17 +647,17 @@ namespace TALLEREN.Service
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
+                AddErrorLog(e);
                 // Rolling back here undoes every order already saved in this call, so the caller
                 // sees all of the list stored or none of it, never a partial list.
-                tran1.Rollback();
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                transaction.Rollback();
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -668,49 +668,49 @@ namespace TALLEREN.Service
             IHDGroupOrder clsGroupOrder,                   //准备保存的医嘱组套主记录
             IHDGroupOrderItemList clsListGroupOrderItem)   //组套医嘱列表
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
             // The template master row and all of its item rows share this one transaction, so a
             // failing item also discards the master saved before it.
-            ITransaction tran1 = session1.BeginTransaction();
+            ITransaction transaction = session.BeginTransaction();
 
             try
             {
                 StartSW();
                 int nRet = 1;
 
-                IHDOrdersTreat.GroupOrderMasterRules objRule1 = new IHDOrdersTreat.GroupOrderMasterRules(new IHDOrdersTreat.GroupOrderMasterDAO(session1));
-                objRule1.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
+                IHDOrdersTreat.GroupOrderMasterRules clsGroupOrderMasterRules = new IHDOrdersTreat.GroupOrderMasterRules(new IHDOrdersTreat.GroupOrderMasterDAO(session));
+                clsGroupOrderMasterRules.SetValidate(new IHDOrdersTreat.GroupOrderMasterValidate());
 
-                IHDOrdersTreat.GroupOrderItemsRules objRule2 = new IHDOrdersTreat.GroupOrderItemsRules(new IHDOrdersTreat.GroupOrderItemsDAO(session1));
-                objRule2.SetValidate(new IHDOrdersTreat.GroupOrderItemsValidate());
+                IHDOrdersTreat.GroupOrderItemsRules clsGroupOrderItemsRules = new IHDOrdersTreat.GroupOrderItemsRules(new IHDOrdersTreat.GroupOrderItemsDAO(session));
+                clsGroupOrderItemsRules.SetValidate(new IHDOrdersTreat.GroupOrderItemsValidate());
 
                 // The master is saved before its items, and the loop keeps the caller's list
                 // order; any change to this order changes the order of the writes inside the
                 // transaction.
-                objRule1.Save(clsGroupOrder);
+                clsGroupOrderMasterRules.Save(clsGroupOrder);
                 foreach (IHDGroupOrderItem clsGroupOrderItem in clsListGroupOrderItem)
                 {
-                    objRule2.Save(clsGroupOrderItem);
+                    clsGroupOrderItemsRules.Save(clsGroupOrderItem);
                 }
                 // The timer stops before the commit here, so the logged time leaves out the commit
                 // itself, while the other save methods time it in.
                 StopSW("IHDClinic.IHDWSExam.GetPatMaxDocOrderNo");
-                tran1.Commit();
+                transaction.Commit();
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
+                AddErrorLog(e);
                 // The error log is written before the rollback, so the entry is recorded even if
                 // the rollback itself throws and replaces the original exception.
-                tran1.Rollback();
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                transaction.Rollback();
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
 
@@ -720,36 +720,36 @@ namespace TALLEREN.Service
         public int InsertHuanyaoRec(
             IHDHuanyaoRecList clsListHuanyaoRec)            //将要保存的换药列表
         {
-            ISession session1 = NHibernateDatabaseFactory.GetISession();
+            ISession session = NHibernateDatabaseFactory.GetISession();
             // The whole list is saved as one transaction; an empty list commits nothing and still
             // returns 1.
-            ITransaction tran1 = session1.BeginTransaction();
+            ITransaction transaction = session.BeginTransaction();
 
             try
             {
                 StartSW();
                 int nRet = 1;
-                IHDOrdersTreat.HuanyaoRecRules objRule = new IHDOrdersTreat.HuanyaoRecRules(new IHDOrdersTreat.HuanyaoRecDAO(session1));
-                objRule.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
+                IHDOrdersTreat.HuanyaoRecRules clsHuanyaoRecRules = new IHDOrdersTreat.HuanyaoRecRules(new IHDOrdersTreat.HuanyaoRecDAO(session));
+                clsHuanyaoRecRules.SetValidate(new IHDOrdersTreat.HuanyaoRecValidate());
                 foreach (IHDHuanyaoRec clsHuanyaoRec in clsListHuanyaoRec)
                 {
-                    objRule.Save(clsHuanyaoRec);
+                    clsHuanyaoRecRules.Save(clsHuanyaoRec);
                 }
-                tran1.Commit();
+                transaction.Commit();
                 StopSW("IHDClinic.IHDWSExam.InsertHuanyaoRec");
                 return nRet;
 
             }
 
-            catch (System.Exception e1)
+            catch (System.Exception e)
             {
-                AddErrorLog(e1);
-                tran1.Rollback();
-                throw new Exception(e1.TargetSite.ToString(), e1);
+                AddErrorLog(e);
+                transaction.Rollback();
+                throw new Exception(e.TargetSite.ToString(), e);
             }
             finally
             {
-                session1.Disconnect();
+                session.Disconnect();
             }
         }
     }
