@@ -25,20 +25,20 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
                 DataDeal.IHDOrdersTreat.OrdersRules clsOrdersRules = new DataDeal.IHDOrdersTreat.OrdersRules(new DataDeal.IHDOrdersTreat.OrdersDAO(session));
                 clsOrdersRules.SetValidate(new DataDeal.IHDOrdersTreat.OrdersValidate());
 
-                int k = clsOrdersRules.SearchOrderLabelList(clsOrderLabelQry, ref listOrderLabelInfo);
+                int nCount = clsOrdersRules.SearchOrderLabelList(clsOrderLabelQry, ref listOrderLabelInfo);
                 // The rules layer returns the number of rows found; any positive count maps to
                 // return code 0, and no rows leave 1.
-                if (k > 0)
+                if (nCount > 0)
                 {
-                    i = 0;
+                    nRet = 0;
                 }
                 StopSW("IHDClinic.IHDWSExam.SearchOrderLabelList");
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -66,20 +66,20 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
                 DataDeal.IHDOrdersTreat.OrdersRules clsOrdersRules = new DataDeal.IHDOrdersTreat.OrdersRules(new DataDeal.IHDOrdersTreat.OrdersDAO(session));
                 clsOrdersRules.SetValidate(new DataDeal.IHDOrdersTreat.OrdersValidate());
                 // The session is cleared before searching so results are read from the database
                 // and not from objects cached in the session.
                 session.Clear();
-                int k = clsOrdersRules.SearchOrderList(clsOrderQry, ref clsListOrder);
-                if (k > 0)
+                int nCount = clsOrdersRules.SearchOrderList(clsOrderQry, ref clsListOrder);
+                if (nCount > 0)
                 {
-                    i = 0;
+                    nRet = 0;
                 }
                 StopSW("IHDClinic.IHDWSExam.SearchOrderList");
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -108,20 +108,20 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
-                DataDeal.IHDOrdersTreat.OrderSheetImageRules clsOrders = new DataDeal.IHDOrdersTreat.OrderSheetImageRules(new DataDeal.IHDOrdersTreat.OrderSheetImageDAO(session));
-                clsOrders.SetValidate(new DataDeal.IHDOrdersTreat.OrderSheetImageValidate());
+                DataDeal.IHDOrdersTreat.OrderSheetImageRules clsOrderSheetImageRules = new DataDeal.IHDOrdersTreat.OrderSheetImageRules(new DataDeal.IHDOrdersTreat.OrderSheetImageDAO(session));
+                clsOrderSheetImageRules.SetValidate(new DataDeal.IHDOrdersTreat.OrderSheetImageValidate());
 
-                int k = clsOrders.SearchOrderSheetImage(clsOrderSheetImageQry, ref clsListOrderSheetImage);
+                int nCount = clsOrderSheetImageRules.SearchOrderSheetImage(clsOrderSheetImageQry, ref clsListOrderSheetImage);
 
 
-                if (k > 0)
+                if (nCount > 0)
                 {
-                    i = 0;
+                    nRet = 0;
                 }
                 StopSW("IHDClinic.IHDWSExam.SearchOrderSheetImage");
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -146,20 +146,20 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
-                DataDeal.IHDOrdersTreat.OrderSheetImageRules clsOrders = new DataDeal.IHDOrdersTreat.OrderSheetImageRules(new DataDeal.IHDOrdersTreat.OrderSheetImageDAO(session));
-                clsOrders.SetValidate(new DataDeal.IHDOrdersTreat.OrderSheetImageValidate());
+                DataDeal.IHDOrdersTreat.OrderSheetImageRules clsOrderSheetImageRules = new DataDeal.IHDOrdersTreat.OrderSheetImageRules(new DataDeal.IHDOrdersTreat.OrderSheetImageDAO(session));
+                clsOrderSheetImageRules.SetValidate(new DataDeal.IHDOrdersTreat.OrderSheetImageValidate());
 
-                int k = clsOrders.SearchOrderSheetImageData(clsOrderSheetImageDataQry, ref clsListOrderSheetImageData);
+                int nCount = clsOrderSheetImageRules.SearchOrderSheetImageData(clsOrderSheetImageDataQry, ref clsListOrderSheetImageData);
 
 
-                if (k > 0)
+                if (nCount > 0)
                 {
-                    i = 0;
+                    nRet = 0;
                 }
                 StopSW("IHDClinic.IHDWSExam.SearchOrderSheetImageData");
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -188,7 +188,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
                 DataDeal.IHDOrdersTreat.PatReminderRecRules clsPatReminderRecRules = new DataDeal.IHDOrdersTreat.PatReminderRecRules(new DataDeal.IHDOrdersTreat.PatReminderRecDAO(session));
                 clsPatReminderRecRules.SetValidate(new DataDeal.IHDOrdersTreat.PatReminderRecValidate());
@@ -196,10 +196,10 @@ namespace TALLEREN.Service
                 clsPatReminderRecRules.SearchReminderRec(strPatientID, nVisitID, ref clsReminderRecList);
 
                 // The return code is 0 whether or not any reminder was found.
-                i = 0;
+                nRet = 0;
 
                 StopSW("IHDClinic.IHDWSExam.SearchReminderRec");
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -231,16 +231,16 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
-                DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrder = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
-                clsDoctorOrder.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
+                DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
 
                 DataDeal.IHDDoctorOrderPrice.SearchListRules clsSearchListRules = new DataDeal.IHDDoctorOrderPrice.SearchListRules(new DataDeal.IHDDoctorOrderPrice.SearchListDAO(session));
                 clsSearchListRules.SetValidate(new DataDeal.IHDDoctorOrderPrice.SearchListValidate());
 
-                DataDeal.IHDConfigAdmin.IHDClinicItemRules clsClinicItem = new DataDeal.IHDConfigAdmin.IHDClinicItemRules(new DataDeal.IHDConfigAdmin.IHDClinicItemDAO(session));
-                clsClinicItem.SetValidate(new DataDeal.IHDConfigAdmin.IHDClinicItemValidate());
+                DataDeal.IHDConfigAdmin.IHDClinicItemRules clsClinicItemRules = new DataDeal.IHDConfigAdmin.IHDClinicItemRules(new DataDeal.IHDConfigAdmin.IHDClinicItemDAO(session));
+                clsClinicItemRules.SetValidate(new DataDeal.IHDConfigAdmin.IHDClinicItemValidate());
 
                 DataDeal.IHDOrdersTreat.OrdersRules clsOrdersRules = new DataDeal.IHDOrdersTreat.OrdersRules(new DataDeal.IHDOrdersTreat.OrdersDAO(session));
                 clsOrdersRules.SetValidate(new DataDeal.IHDOrdersTreat.OrdersValidate());
@@ -287,7 +287,7 @@ namespace TALLEREN.Service
                             }
                         }
                         //向转抄医师医嘱临时表里保存临时数据
-                        clsDoctorOrder.InsertDocOrderTemp(newDocOrder);
+                        clsDoctorOrderRules.InsertDocOrderTemp(newDocOrder);
                     }
 
                     // 获取门诊项目价格信息列表
@@ -295,19 +295,19 @@ namespace TALLEREN.Service
                     clsSearchListRules.GetClinicItemPriceList(ref clsClinicItemPriceList);
 
                     //药品改为一级药理分类查询并获取门诊药品项目价格信息列表
-                    List<string> clsDrugItemClass = new List<string>();
+                    List<string> listDrugOrderCode = new List<string>();
                     // One order code is collected per new order, so duplicates are passed as they
                     // stand to the drug price lookup.
                     foreach (IHDDocOrderPatInfo patInfo in clsListDocNewOrderPatInfo)
                     {
-                        clsDrugItemClass.Add(patInfo.clsDocOrder.strOrderCode);
+                        listDrugOrderCode.Add(patInfo.clsDocOrder.strOrderCode);
                     }
                     IHDClinicItemPriceList clsDrugItemPriceList = new IHDClinicItemPriceList();
-                    clsSearchListRules.GetDrugItemPriceList(clsDrugItemClass, ref clsDrugItemPriceList);
+                    clsSearchListRules.GetDrugItemPriceList(listDrugOrderCode, ref clsDrugItemPriceList);
 
                     //获取门诊项目列表
                     IHDClinicItemList clsClinicItemList = new IHDClinicItemList();
-                    clsClinicItem.GetClinicItemList(ref clsClinicItemList);
+                    clsClinicItemRules.GetClinicItemList(ref clsClinicItemList);
 
                     IHDOrderAndCostList clsOrderAndCostList = new IHDOrderAndCostList();
 
@@ -383,7 +383,7 @@ namespace TALLEREN.Service
                     // related keys filled above are saved with them.
                     if (clsListDocOrder.Count > 0)
                     {
-                        clsDoctorOrder.UpdateDoctorOrder1(clsListDocOrder);
+                        clsDoctorOrderRules.UpdateDoctorOrder1(clsListDocOrder);
                     }
                 }
                 #endregion
@@ -399,7 +399,7 @@ namespace TALLEREN.Service
                     {
                         // 更新医师医嘱(IHDDocOrder)的字段
                         stoppedDocOrderPatInfo.clsDocOrder.eOrderStatus = IHDEnumOrderStatus.Executed;
-                        clsDoctorOrder.Update(stoppedDocOrderPatInfo.clsDocOrder);
+                        clsDoctorOrderRules.Update(stoppedDocOrderPatInfo.clsDocOrder);
 
                         //作废医嘱服务只能处理非停嘱的普通药品医嘱，该医嘱必定是医令
                         //执行作废医嘱服务
@@ -479,14 +479,14 @@ namespace TALLEREN.Service
                 // order keys; it is written before commit, inside the try.
                 ActServiceAccess.Instance.WriteActIndex(clsListActIndexTemp);
 
-                i = 0;
+                nRet = 0;
                 // The timing label names SearchReminderRec although this method transcribes
                 // orders.
                 StopSW("IHDClinic.IHDWSExam.SearchReminderRec");
                 // Commit happens only after every step succeeds; the catch rolls back all order,
                 // cost, reminder and index changes.
                 tran.Commit();
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -519,7 +519,7 @@ namespace TALLEREN.Service
                         throw new IHDWSException("clsDocOrder不能为空");
 
 
-                    int i = 1;//函数返回码
+                    int nRet = 1;//函数返回码
 
                     DataDeal.IHDMedicalWordTreat.MedicalWordRecRules clsMedicalWordRecRules = new DataDeal.IHDMedicalWordTreat.MedicalWordRecRules(new DataDeal.IHDMedicalWordTreat.MedicalWordRecDAO(session));
                     clsMedicalWordRecRules.SetValidate(new DataDeal.IHDMedicalWordTreat.MedicalWordRecValidate());
@@ -542,13 +542,13 @@ namespace TALLEREN.Service
                     DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
                     clsDoctorOrderRules.UpdateDoctorOrder(clsDocOrder);
 
-                    i = 0;
+                    nRet = 0;
                     // Commit comes before StopSW, so a timing failure after commit would still
                     // roll back only an already committed transaction.
                     tran.Commit();
 
                     StopSW("IHDNurse.IHDWSOrderDisp.UpdateDoctorOrderAddMedicalWord");
-                    return i;
+                    return nRet;
                 }
                 catch (Exception e)
                 {
@@ -580,10 +580,10 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int i = 1;//函数返回码
+                int nRet = 1;//函数返回码
 
-                DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrder = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
-                clsDoctorOrder.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
+                DataDeal.IHDOrdersTreat.DoctorOrderRules clsDoctorOrderRules = new DataDeal.IHDOrdersTreat.DoctorOrderRules(new DataDeal.IHDOrdersTreat.DoctorOrderDAO(session));
+                clsDoctorOrderRules.SetValidate(new DataDeal.IHDOrdersTreat.DoctorOrderValidate());
 
                 DataDeal.IHDOrdersTreat.OrdersRules clsOrdersRules = new DataDeal.IHDOrdersTreat.OrdersRules(new DataDeal.IHDOrdersTreat.OrdersDAO(session));
                 clsOrdersRules.SetValidate(new DataDeal.IHDOrdersTreat.OrdersValidate());
@@ -594,7 +594,7 @@ namespace TALLEREN.Service
                 // clsListDocOrder must not be null; a null list throws here and rolls back.
                 if (clsListDocOrder.Count > 0)
                 {
-                    clsDoctorOrder.UpdateDoctorOrder1(clsListDocOrder);
+                    clsDoctorOrderRules.UpdateDoctorOrder1(clsListDocOrder);
                 }
 
                 IHDRemindList clsRemindList = new IHDRemindList();
@@ -641,12 +641,12 @@ namespace TALLEREN.Service
 
                 ActServiceAccess.Instance.WriteActIndex(clsListActIndexTemp);
 
-                i = 0;
+                nRet = 0;
                 // The timing label names DeleteOrderList although this method updates doctor
                 // orders.
                 StopSW("IHDClinic.IHDWSExam.DeleteOrderList");
                 tran.Commit();
-                return i;
+                return nRet;
             }
             catch (Exception e)
             {
