@@ -38,8 +38,8 @@ namespace TALLEREN.Service
                 ordersRules.SetValidate(new OrdersValidate());
                 IHDDoctorOrderPrice.ordersCostsRules ordersCostsRules = new IHDDoctorOrderPrice.ordersCostsRules(new IHDDoctorOrderPrice.OrdersCostsDAO(session));
                 ordersCostsRules.SetValidate(new IHDDoctorOrderPrice.OrdersCostsValidate());
-                CIHDDictAdmin.DosageUnitsDictRules DosageUnitsDictRules = new CIHDDictAdmin.DosageUnitsDictRules(new CIHDDictAdmin.DosageUnitsDictDAO(session));
-                DosageUnitsDictRules.SetValidate(new CIHDDictAdmin.DosageUnitsDictValidate());
+                CIHDDictAdmin.DosageUnitsDictRules dosageUnitsDictRules = new CIHDDictAdmin.DosageUnitsDictRules(new CIHDDictAdmin.DosageUnitsDictDAO(session));
+                dosageUnitsDictRules.SetValidate(new CIHDDictAdmin.DosageUnitsDictValidate());
 
 
 
@@ -58,7 +58,7 @@ namespace TALLEREN.Service
 
                 //获取药剂量单位列表
                 TALLEREN.DataModel.LANNEVELDosageUnitList clsListDosageUnit = new IHDDosageUnitList();
-                DosageUnitsDictRules.GetDosageUnit(ref clsListDosageUnit);
+                dosageUnitsDictRules.GetDosageUnit(ref clsListDosageUnit);
 
                 foreach (IHDDocOrderPatInfo info in clsListDocOrderPatInfo)
                 {

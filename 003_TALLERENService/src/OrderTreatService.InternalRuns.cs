@@ -35,8 +35,8 @@ namespace TALLEREN.Service
             ordersCostsRules ordersCostsRules = new ordersCostsRules(new OrdersCostsDAO(session));
             ordersCostsRules.SetValidate(new OrdersCostsValidate());
 
-            DosageUnitsDictRules DosageUnitsDictRules = new DosageUnitsDictRules(new DosageUnitsDictDAO(session));
-            DosageUnitsDictRules.SetValidate(new DosageUnitsDictValidate());
+            DosageUnitsDictRules dosageUnitsDictRules = new DosageUnitsDictRules(new DosageUnitsDictDAO(session));
+            dosageUnitsDictRules.SetValidate(new DosageUnitsDictValidate());
 
             OrdersRules ordersRules = new OrdersRules(new OrdersDAO(session));
             ordersRules.SetValidate(new OrdersValidate());
@@ -61,7 +61,7 @@ namespace TALLEREN.Service
             IHDDosageUnitList clsAllDosageUnits = new IHDDosageUnitList();
             // Dosage units, default schedules and billing policies are loaded once and reused for
             // every row.
-            DosageUnitsDictRules.GetDosageUnit(ref clsAllDosageUnits);
+            dosageUnitsDictRules.GetDosageUnit(ref clsAllDosageUnits);
 
             // 用药频率对应执行时机
             IHDPerfromDefautScheduleList clsAllPerformSchedule = new IHDPerfromDefautScheduleList();

@@ -375,7 +375,7 @@ namespace TALLEREN.Service
         //对于计价，需要知道的就是应该取收费编码中心的哪个项目的价格
         //1. 首先如果医嘱的药品编码、药品所在库房，有对照关系存在，则直接以这个为准，并且把药品所在库房下的剂量单位当做医嘱的剂量单位处理。
         private void GetOrderCosts(NHibernate.ISession session, IHDOrder clsOrder, string strStorageCode,
-            IHDClinicItemList clsListClinicItem, int nExamBilling, int nLabTestBilling, IHDClinicItemPriceList clsDurgClinicItemPrice, ref IHDClinicItemPriceList clsListClinicItemPrice
+            IHDClinicItemList clsListClinicItem, int nExamBilling, int nLabTestBilling, IHDClinicItemPriceList clsListDrugItemPrice, ref IHDClinicItemPriceList clsListClinicItemPrice
             , ref int nBillingAttr, IHDDosageUnitList clsListDosageUnit)
         {
             IHDEnumClinicItemClass enumClinicItemClass = (IHDEnumClinicItemClass)clsOrder.eOrderClass.Value;
@@ -415,7 +415,7 @@ namespace TALLEREN.Service
                 {
                     if (enumClinicItemClass == IHDEnumClinicItemClass.SQDrugItems)
                     {
-                        this.SetUnitAndAmount(session, clsOrder, strStorageCode, clsDurgClinicItemPrice, ref clsListClinicItemPrice,
+                        this.SetUnitAndAmount(session, clsOrder, strStorageCode, clsListDrugItemPrice, ref clsListClinicItemPrice,
                                               ref nBillingAttr, clsListDosageUnit);
                     }
                     else
@@ -635,7 +635,7 @@ namespace TALLEREN.Service
         /// The candidate packs come from drug price rows supplied by the caller, not from stock. A
         /// row missing its spec, drug unit, dose unit or dose per unit is ignored.
         /// </summary>
-        private void SetUnitAndAmount(NHibernate.ISession session, IHDOrder clsOrder, string strStorageCode, IHDClinicItemPriceList clsDurgClinicItemPrice,
+        private void SetUnitAndAmount(NHibernate.ISession session, IHDOrder clsOrder, string strStorageCode, IHDClinicItemPriceList clsListDrugItemPrice,
                                       ref IHDClinicItemPriceList clsListClinicItemPrice, ref int nBillingAttr, IHDDosageUnitList clsListDosageUnit)
         {
             IHDDrugStockQry qryDrugStock;
@@ -678,7 +678,7 @@ namespace TALLEREN.Service
                     IHDDosageInfoList clsDosageInfoList = new IHDDosageInfoList();
                     //剂量数从药品的最小剂量单位换算过来
                     if (string.IsNullOrEmpty(clsClinicItemPrice.strChargeItemCode)) continue;
-                    foreach (IHDClinicItemPrice clsDrugClinicItemPrice in clsDurgClinicItemPrice)
+                    foreach (IHDClinicItemPrice clsDrugClinicItemPrice in clsListDrugItemPrice)
                     {
                         if (string.IsNullOrEmpty(clsDrugClinicItemPrice.strItemSpec)) continue;
                         if (string.IsNullOrEmpty(clsDrugClinicItemPrice.strDrugUnits)) continue;
