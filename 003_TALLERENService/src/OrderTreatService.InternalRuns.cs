@@ -251,37 +251,34 @@ namespace TALLEREN.Service
                 IHDClinicItemPriceList temClinicItemPrice = new IHDClinicItemPriceList();
                 foreach (IHDClinicItemPrice itemPrice in clsAllClinicItemPrice)
                 {
-                    IHDClinicItemPrice tmpItemPrice = (IHDClinicItemPrice)itemPrice;
-                    if (tmpItemPrice.strPatientID == info.clsPatBasicInfo.strPatientID &&
-                        tmpItemPrice.nVisitID == info.clsDocOrder.nVisitID &&
-                        tmpItemPrice.nOrderNo == info.clsDocOrder.nOrderNo &&
-                        tmpItemPrice.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
+                    if (itemPrice.strPatientID == info.clsPatBasicInfo.strPatientID &&
+                        itemPrice.nVisitID == info.clsDocOrder.nVisitID &&
+                        itemPrice.nOrderNo == info.clsDocOrder.nOrderNo &&
+                        itemPrice.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
                     {
-                        temClinicItemPrice.Add((IHDClinicItemPrice)tmpItemPrice);
+                        temClinicItemPrice.Add(itemPrice);
                     }
                 }
                 IHDClinicItemList temClinicItem = new IHDClinicItemList();
-                foreach (IHDClinicItem ClinicItem in clsAllClinicItem)
+                foreach (IHDClinicItem clinicItem in clsAllClinicItem)
                 {
-                    IHDClinicItem tmpItem = (IHDClinicItem)ClinicItem;
-                    if (tmpItem.strPatientID == info.clsPatBasicInfo.strPatientID &&
-                        tmpItem.nVisitID == info.clsDocOrder.nVisitID &&
-                        tmpItem.nOrderNo == info.clsDocOrder.nOrderNo &&
-                        tmpItem.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
+                    if (clinicItem.strPatientID == info.clsPatBasicInfo.strPatientID &&
+                        clinicItem.nVisitID == info.clsDocOrder.nVisitID &&
+                        clinicItem.nOrderNo == info.clsDocOrder.nOrderNo &&
+                        clinicItem.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
                     {
-                        temClinicItem.Add((IHDClinicItem)tmpItem);
+                        temClinicItem.Add(clinicItem);
                     }
                 }
                 IHDClinicItemPriceList temItemDrug = new IHDClinicItemPriceList();
                 foreach (IHDClinicItemPrice itemPrice in clsAllDrugItemPrice)
                 {
-                    IHDClinicItemPrice tmpItemPrice = (IHDClinicItemPrice)itemPrice;
-                    if (tmpItemPrice.strPatientID == info.clsPatBasicInfo.strPatientID &&
-                        tmpItemPrice.nVisitID == info.clsDocOrder.nVisitID &&
-                        tmpItemPrice.nOrderNo == info.clsDocOrder.nOrderNo &&
-                        tmpItemPrice.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
+                    if (itemPrice.strPatientID == info.clsPatBasicInfo.strPatientID &&
+                        itemPrice.nVisitID == info.clsDocOrder.nVisitID &&
+                        itemPrice.nOrderNo == info.clsDocOrder.nOrderNo &&
+                        itemPrice.nOrderSubNo == info.clsDocOrder.nOrderSubNo)
                     {
-                        temItemDrug.Add((IHDClinicItemPrice)tmpItemPrice);
+                        temItemDrug.Add(itemPrice);
                     }
                 }
                 // GetOrderCosts may change billingAttr and the price list; 3 stays when it leaves
@@ -316,13 +313,13 @@ namespace TALLEREN.Service
                     clsOrderCost.nOrderSubNo = clsOrderAndCost.clsOrder.nOrderSubNo;
                     // Only the first character of the charge item class string is used;
                     // Convert.ToChar throws if the string is null or longer than one character.
-                    clsOrderCost.eChargeItemClass = (IHDEnumChargeItemClass?)Convert.ToChar(((string)((IHDClinicItemPrice)itemPrice).strChargeItemClass));
-                    clsOrderCost.strItemName = ((string)((IHDClinicItemPrice)itemPrice).strPriceItemName);
-                    clsOrderCost.strItemSpec = ((string)((IHDClinicItemPrice)itemPrice).strChargeItemSpec);
-                    clsOrderCost.strUnits = ((string)((IHDClinicItemPrice)itemPrice).strUnits);
-                    clsOrderCost.strItemCode = ((string)((IHDClinicItemPrice)itemPrice).strChargeItemCode);
+                    clsOrderCost.eChargeItemClass = (IHDEnumChargeItemClass?)Convert.ToChar(itemPrice.strChargeItemClass);
+                    clsOrderCost.strItemName = itemPrice.strPriceItemName;
+                    clsOrderCost.strItemSpec = itemPrice.strChargeItemSpec;
+                    clsOrderCost.strUnits = itemPrice.strUnits;
+                    clsOrderCost.strItemCode = itemPrice.strChargeItemCode;
                     // Amount is taken from an integer count, and null stays null.
-                    clsOrderCost.dAmount = ((int?)((IHDClinicItemPrice)itemPrice).nAmounts) == null ? null : (double?)((int?)((IHDClinicItemPrice)itemPrice).nAmounts);
+                    clsOrderCost.dAmount = itemPrice.nAmounts;
                     // Any amount over 9999.9999 aborts the whole save with the bed label and order
                     // text in the message; a null amount passes this check.
                     if (clsOrderCost.dAmount > 9999.9999)
@@ -331,13 +328,13 @@ namespace TALLEREN.Service
                         // when an amount is too large.
                         throw new IHDWSException(info.clsBedInfo.strBedLabel + "床患者的医嘱" + clsOrderAndCost.clsOrder.strOrderText + "剂量过大!");
                     }
-                    clsOrderAndCost.clsListOrderCost.Add((IHDOrderCost)clsOrderCost);
+                    clsOrderAndCost.clsListOrderCost.Add(clsOrderCost);
                     // Each cost is added both to its own order pair and to the flat list used for
                     // the batch insert.
-                    clsAllOrderCostList.Add((IHDOrderCost)clsOrderCost);
+                    clsAllOrderCostList.Add(clsOrderCost);
                 }
-                clsListOrderAndCost.Add((IHDOrderAndCost)clsOrderAndCost);
-                clsAllOrderList.Add((IHDOrder)clsOrderAndCost.clsOrder);
+                clsListOrderAndCost.Add(clsOrderAndCost);
+                clsAllOrderList.Add(clsOrderAndCost.clsOrder);
             }
             // Orders are inserted before costs and only when non-empty; an input with no cost rows
             // inserts orders only.

@@ -288,7 +288,7 @@ namespace TALLEREN.Service
                         try
                         {
                             //针对要查询的数据库进行分组
-                            string strIndex1 = Convert.ToString(clsActInfoindex.strIndex1);
+                            string strIndex1 = clsActInfoindex.strIndex1;
                             // strIndex1 holds "orderNo|subNo". For example, "12|1" gives order 12,
                             // sub number 1.
                             if (strIndex1.Length > 0)

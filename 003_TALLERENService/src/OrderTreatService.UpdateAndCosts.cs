@@ -586,7 +586,7 @@ namespace TALLEREN.Service
                         }
                         //基本单位必须一致
                         if (!clsDosageUnitTemp.strbaseUnit.Equals(clsDosageUnit.strbaseUnit)) continue;
-                        double dDosePerQuantity = (double)clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
+                        double dDosePerQuantity = clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
                         // A zero dose per pack would make the division below meaningless, so such
                         // a candidate is skipped.
                         if (dDosePerQuantity == 0) continue;
@@ -711,7 +711,7 @@ namespace TALLEREN.Service
                         }
                         //基本单位必须一致
                         if (!clsDosageUnitTemp.strbaseUnit.Equals(clsDosageUnit.strbaseUnit)) continue;
-                        double dDosePerQuantity = (double)clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
+                        double dDosePerQuantity = clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
                         if (dDosePerQuantity == 0) continue;
                         double dQuantity = dDoseQuantityTemp / dDosePerQuantity;
                         //以浮点数进行细微数值比较的时候要注意这里的有些规则需要进行特殊处理，例如：2.999999和3，两者相差1*10-6，在数学上是方程的。
