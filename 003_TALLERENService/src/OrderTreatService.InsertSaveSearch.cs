@@ -645,19 +645,16 @@ namespace TALLEREN.Service
                 //因IE处理如果删除数据为空不能传空数组。所以住院病人医生工作站没有清空医生备注，只有删除了数据。
                 ReminderRecRules.DeleteReminderRec(strPatientID, nVisitID);
 
-                IHDReminderRec clsReminderRec;
                 // Stored notes are cleared for every patient visit named in the list before any
                 // note is saved, so a visit listed twice keeps all of its sent notes.
-                foreach (IHDReminderRec item in clsReminderRecList)
+                foreach (IHDReminderRec clsReminderRec in clsReminderRecList)
                 {
-                    clsReminderRec = item;
                     ReminderRecRules.DeleteReminderRec(clsReminderRec.strPatientID, clsReminderRec.nVisitID);
                 }
                 // All saves come after all deletes, so a later delete cannot remove a note saved
                 // earlier in this call.
-                foreach (IHDReminderRec item in clsReminderRecList)
+                foreach (IHDReminderRec clsReminderRec in clsReminderRecList)
                 {
-                    clsReminderRec = item;
                     ReminderRecRules.Save(clsReminderRec);
                 }
 

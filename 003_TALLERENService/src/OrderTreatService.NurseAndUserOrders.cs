@@ -61,7 +61,6 @@ namespace TALLEREN.Service
             SystemPolicyDAO systemPolicyDao = new SystemPolicyDAO(session);
             SystemPolicyRule systemPolicyRules = new SystemPolicyRule(systemPolicyDao);
             systemPolicyRules.SetValidate(new SystemPolicyValidater());
-            IHDOrder clsOrder;
 
             if (clsListOrderInsert.Count > 0)
             {
@@ -72,9 +71,8 @@ namespace TALLEREN.Service
                 // 取得医嘱起始号  Begin
                 clsOrdersRules.GetPatMaxOrderNo(clsListOrderInsert[0].strPatientID, clsListOrderInsert[0].nVisitID.Value, ref nPatOrderNo);
                 // 取得医嘱起始号  End
-                foreach (IHDOrder clsTmpOrder in clsListOrderInsert)
+                foreach (IHDOrder clsOrder in clsListOrderInsert)
                 {
-                    clsOrder = clsTmpOrder;
                     // These checks run after numbering has already started for the earlier orders.
                     // Any order without a patient ID or visit ID aborts the whole batch.
                     if (String.IsNullOrEmpty(clsOrder.strPatientID))
@@ -155,18 +153,16 @@ namespace TALLEREN.Service
                 IHDOrderCostList clsListOrderCost = new IHDOrderCostList();
 
                 // 一条一条医嘱计费
-                foreach (IHDOrder clsTmpOrder in clsListOrderInsert)
+                foreach (IHDOrder clsOrder in clsListOrderInsert)
                 {
-                    clsOrder = clsTmpOrder;
                     IHDClinicItemPriceList clsTmpClinicItemPriceList = new IHDClinicItemPriceList();
                     // 病人就诊 医嘱ID相符的项目价格集合
                     foreach (IHDClinicItemPrice clsItemPrice in clsClinicItemPriceList)
                     {
-                        IHDClinicItemPrice clsTmpItemPrice = clsItemPrice;
-                        if (clsTmpItemPrice.strPatientID == clsOrder.strPatientID && clsTmpItemPrice.nVisitID == clsOrder.nVisitID
-                            && clsTmpItemPrice.nOrderNo == clsOrder.nOrderNo && clsTmpItemPrice.nOrderSubNo == clsOrder.nOrderSubNo)
+                        if (clsItemPrice.strPatientID == clsOrder.strPatientID && clsItemPrice.nVisitID == clsOrder.nVisitID
+                            && clsItemPrice.nOrderNo == clsOrder.nOrderNo && clsItemPrice.nOrderSubNo == clsOrder.nOrderSubNo)
                         {
-                            clsTmpClinicItemPriceList.Add(clsTmpItemPrice);
+                            clsTmpClinicItemPriceList.Add(clsItemPrice);
                         }
 
                     }
@@ -186,11 +182,10 @@ namespace TALLEREN.Service
                     // 病人就诊 医嘱ID相符的药品项目价格集合
                     foreach (IHDClinicItemPrice clsItemPrice in clsDrugItemPriceList)
                     {
-                        IHDClinicItemPrice clsTmpItemPrice = clsItemPrice;
-                        if (clsTmpItemPrice.strPatientID == clsOrder.strPatientID && clsTmpItemPrice.nVisitID == clsOrder.nVisitID
-                            && clsTmpItemPrice.nOrderNo == clsOrder.nOrderNo && clsTmpItemPrice.nOrderSubNo == clsOrder.nOrderSubNo)
+                        if (clsItemPrice.strPatientID == clsOrder.strPatientID && clsItemPrice.nVisitID == clsOrder.nVisitID
+                            && clsItemPrice.nOrderNo == clsOrder.nOrderNo && clsItemPrice.nOrderSubNo == clsOrder.nOrderSubNo)
                         {
-                            clsTmpDrugItemPriceList.Add(clsTmpItemPrice);
+                            clsTmpDrugItemPriceList.Add(clsItemPrice);
                         }
 
                     }

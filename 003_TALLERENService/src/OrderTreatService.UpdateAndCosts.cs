@@ -475,9 +475,8 @@ namespace TALLEREN.Service
             }
             else
             {
-                foreach (IHDDosageUnit objDosageUnit in clsListDosageUnit)
+                foreach (IHDDosageUnit clsDosageUnit in clsListDosageUnit)
                 {
-                    IHDDosageUnit clsDosageUnit = objDosageUnit;
                     if (clsDosageUnit.strDosageUnits.Equals(clsOrder.strDosageUnits))
                     {
                         // The order dose is converted into the base unit with the matching unit's
@@ -573,20 +572,18 @@ namespace TALLEREN.Service
                     double dDosePerUnitTemp2 = -1;
                     foreach (IHDDosageInfo clsDosageInfo in clsDosageInfoList)
                     {
-                        IHDDosageInfo clsDosageInfoTemp = clsDosageInfo;
                         IHDDosageUnit clsDosageUnit = new IHDDosageUnit();
                         foreach (IHDDosageUnit objDosageUnit in clsListDosageUnit)
                         {
-                            IHDDosageUnit clsDosageUnitTemp2 = objDosageUnit;
-                            if (clsDosageUnitTemp2.strDosageUnits.Equals(clsDosageInfoTemp.strDosageUnits))
+                            if (objDosageUnit.strDosageUnits.Equals(clsDosageInfo.strDosageUnits))
                             {
-                                clsDosageUnit = clsDosageUnitTemp2;
+                                clsDosageUnit = objDosageUnit;
                                 break;
                             }
                         }
                         //基本单位必须一致
                         if (!clsDosageUnitTemp.strbaseUnit.Equals(clsDosageUnit.strbaseUnit)) continue;
-                        double dDosePerQuantity = clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
+                        double dDosePerQuantity = clsDosageInfo.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
                         // A zero dose per pack would make the division below meaningless, so such
                         // a candidate is skipped.
                         if (dDosePerQuantity == 0) continue;
@@ -609,8 +606,8 @@ namespace TALLEREN.Service
                         {
                             dQuantityTemp = dRemainQuantity;
                             dDosePerUnitTemp2 = dDosePerQuantity;
-                            clsClinicItemPrice.strChargeItemSpec = clsDosageInfoTemp.strChargeItemSpec;
-                            clsClinicItemPrice.strUnits = clsDosageInfoTemp.strUnits;
+                            clsClinicItemPrice.strChargeItemSpec = clsDosageInfo.strChargeItemSpec;
+                            clsClinicItemPrice.strUnits = clsDosageInfo.strUnits;
                             clsClinicItemPrice.nAmounts = nRetAmount;
                             bIsNoMatch = false;
                         }
@@ -653,9 +650,8 @@ namespace TALLEREN.Service
             }
             else
             {
-                foreach (IHDDosageUnit objDosageUnit in clsListDosageUnit)
+                foreach (IHDDosageUnit clsDosageUnit in clsListDosageUnit)
                 {
-                    IHDDosageUnit clsDosageUnit = objDosageUnit;
                     if (clsDosageUnit.strDosageUnits.Equals(clsOrder.strDosageUnits))
                     {
                         dDoseQuantityTemp = clsOrder.dDosage.Value * (double)clsDosageUnit.decConversionRatio.Value;
@@ -698,20 +694,18 @@ namespace TALLEREN.Service
                     double dDosePerUnitTemp = -1;
                     foreach (IHDDosageInfo clsDosageInfo in clsDosageInfoList)
                     {
-                        IHDDosageInfo clsDosageInfoTemp = clsDosageInfo;
                         IHDDosageUnit clsDosageUnit = new IHDDosageUnit();
                         foreach (IHDDosageUnit objDosageUnit in clsListDosageUnit)
                         {
-                            IHDDosageUnit clsDosageUnitTemp2 = objDosageUnit;
-                            if (clsDosageUnitTemp2.strDosageUnits.Equals(clsDosageInfoTemp.strDosageUnits))
+                            if (objDosageUnit.strDosageUnits.Equals(clsDosageInfo.strDosageUnits))
                             {
-                                clsDosageUnit = clsDosageUnitTemp2;
+                                clsDosageUnit = objDosageUnit;
                                 break;
                             }
                         }
                         //基本单位必须一致
                         if (!clsDosageUnitTemp.strbaseUnit.Equals(clsDosageUnit.strbaseUnit)) continue;
-                        double dDosePerQuantity = clsDosageInfoTemp.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
+                        double dDosePerQuantity = clsDosageInfo.dDosePerUnits.Value * (double)clsDosageUnit.decConversionRatio.Value;
                         if (dDosePerQuantity == 0) continue;
                         double dQuantity = dDoseQuantityTemp / dDosePerQuantity;
                         //以浮点数进行细微数值比较的时候要注意这里的有些规则需要进行特殊处理，例如：2.999999和3，两者相差1*10-6，在数学上是方程的。
@@ -723,8 +717,8 @@ namespace TALLEREN.Service
                         {
                             dQuantityTemp = dRemainQuantity;
                             dDosePerUnitTemp = dDosePerQuantity;
-                            clsClinicItemPrice.strChargeItemSpec = clsDosageInfoTemp.strChargeItemSpec;
-                            clsClinicItemPrice.strUnits = clsDosageInfoTemp.strUnits;
+                            clsClinicItemPrice.strChargeItemSpec = clsDosageInfo.strChargeItemSpec;
+                            clsClinicItemPrice.strUnits = clsDosageInfo.strUnits;
                             clsClinicItemPrice.nAmounts = nRetAmount;
                             bIsNoMatch = false;
                         }
