@@ -339,7 +339,7 @@ namespace TALLEREN.Service
                         //查询远程数据库
                         if (clsOrderQryRemote.clsListOrderNoAndOrderSubNo.Count > 0)
                         {
-                            drsession = NHibernateDatabaseFactory.GetISession("DBTwo");
+                            drsession = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBtwo);
                             OrdersDAO drordersDAO = new OrdersDAO(drsession);
                             OrdersRules clsDROrdersRules = new OrdersRules(drordersDAO);
                             clsDROrdersRules.SetValidate(new OrdersValidate());
