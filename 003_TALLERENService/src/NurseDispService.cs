@@ -177,9 +177,9 @@ namespace TALLEREN.Service
                     this.StartSW();
 
                     int nRet = 0;
-                    VitalSignsRecRules ruels = new VitalSignsRecRules(new VitalSignsRecDAO(session));
-                    ruels.SetValidate(new VitalSignsRecValidate());
-                    ruels.DeletePatVitalSignsRec(clsVitalSignsRec);
+                    VitalSignsRecRules rules = new VitalSignsRecRules(new VitalSignsRecDAO(session));
+                    rules.SetValidate(new VitalSignsRecValidate());
+                    rules.DeletePatVitalSignsRec(clsVitalSignsRec);
                     tx.Commit();
                     nRet = 0;
                     this.StopSW("IHDNurse.IHDWSNurseDisp.DeletePatVitalSignsRec");
@@ -683,9 +683,9 @@ namespace TALLEREN.Service
                     rules.SetValidate(new CriticaltendPlanTemplateValidate());
                     // Deletes are applied before saves. Items without nSerialNo get a fetched
                     // number, and every item then goes through InsertCriticalTendPlanTemplate.
-                    foreach (int clsCTPT in lstDelTemplateSerialNo)
+                    foreach (int nDelTemplateSerialNo in lstDelTemplateSerialNo)
                     {
-                        rules.DeleteCriticalTendPlanTemplate(clsCTPT);
+                        rules.DeleteCriticalTendPlanTemplate(nDelTemplateSerialNo);
                     }
                     foreach (IHDCriticalTendPlanTemplate clsCTPT in clsListCTPT)
                     {
@@ -1614,7 +1614,6 @@ namespace TALLEREN.Service
             {
                 this.StartSW();
                 int nRet = 1;
-                int b = 0;
                 // The second session is opened only when remote access is switched on. Nothing
                 // below uses it, but it is still disconnected in finally.
                 if (m_strRemoteAccess.ToUpper() == "TRUE")
@@ -1629,9 +1628,9 @@ namespace TALLEREN.Service
                 // minimum date to both lookups.
                 clsVitalSignQry.dtRecordingDateFrom = clsVitalSignActQry.dtActTimeFrom.GetValueOrDefault();
                 clsVitalSignQry.dtRecordingDateTo = clsVitalSignActQry.dtActTimeTo.GetValueOrDefault();
-                // The count of standard records is kept in b and not used. The return value comes
+                // The count of standard records is not used. The return value comes
                 // only from the customised-sign lookup.
-                b = rules.GetPatVitalSignsRecList(clsVitalSignQry, ref clsListVitalSignsRec);
+                rules.GetPatVitalSignsRecList(clsVitalSignQry, ref clsListVitalSignsRec);
                 IHDVitalSignsRecList clsTmpListVitalSignsRec = new IHDVitalSignsRecList();
                 CustomizeSignInfoRules rule = new CustomizeSignInfoRules(new CustomizeSignInfoDAO(session));
                 rule.SetValidate(new CustomizeSignInfoValidate());
