@@ -755,19 +755,17 @@ namespace TALLEREN.Service
                             clsRank.clsDeliverRankMaster.lSerialNo = lSerialId;
                             foreach (IHDDeliverRankItems clsRankItem in clsRank.clsListDeliverRankItem)
                             {
-                                IHDDeliverRankItems rankItm = clsRankItem;
-                                if (rankItm == null)
+                                if (clsRankItem == null)
                                 {
                                     throw new IHDWSInvalidParamExp("clsDeliverRank.clsListDeliverRankItem.clsRankItems不允许为NULL");
                                 }
-                                rankItm.lRelatedSerialNo = lSerialId;
+                                clsRankItem.lRelatedSerialNo = lSerialId;
                             }
                             //保存待产级别表单主表信息
                             drmrule.InsertDeliverRankMaster(clsRank.clsDeliverRankMaster);
                             foreach (IHDDeliverRankItems clsRankItem in clsRank.clsListDeliverRankItem)
                             {
-                                IHDDeliverRankItems rankItm = clsRankItem;
-                                driRule.InsertDeliverRankItems(rankItm);
+                                driRule.InsertDeliverRankItems(clsRankItem);
                             }
                         }
                         else
@@ -778,8 +776,7 @@ namespace TALLEREN.Service
                             driRule.DeleteDeliverRankItems(clsRank.clsDeliverRankMaster.lSerialNo.Value);
                             foreach (IHDDeliverRankItems clsRankItem in clsRank.clsListDeliverRankItem)
                             {
-                                IHDDeliverRankItems rankItm = clsRankItem;
-                                driRule.InsertDeliverRankItems(rankItm);
+                                driRule.InsertDeliverRankItems(clsRankItem);
                             }
                         }
                     }
@@ -1027,28 +1024,24 @@ namespace TALLEREN.Service
                     long lSerialNo;
                     foreach (long orderSerialNo in lstSerialNo)
                     {
-                        lSerialNo = orderSerialNo;
-                        rules.DeleteNurseOrder(lSerialNo);
+                        rules.DeleteNurseOrder(orderSerialNo);
                     }
-                    IHDNursingOrder clsNursingOrder;
                     // Updated orders are written with InsertNursingOrder under their existing
                     // numbers. Deletes run first, so an order listed both for deletion and for
                     // update is removed and then written again.
                     foreach (IHDNursingOrder order in clsListUpdateNursingOrder)
                     {
-                        clsNursingOrder = order;
-                        rules.InsertNursingOrder(clsNursingOrder);
+                        rules.InsertNursingOrder(order);
                     }
                     // Every order in the insert list gets a newly fetched serial number,
                     // overwriting any value it already had. The caller sees the new numbers
                     // through the ref list.
                     foreach (IHDNursingOrder order in clsListInsertNursingOrder)
                     {
-                        clsNursingOrder = order;
                         lSerialNo = 0;
                         rules.FetchNursingOrderSerialNo(ref lSerialNo);
-                        clsNursingOrder.lSeiralNo = lSerialNo;
-                        rules.InsertNursingOrder(clsNursingOrder);
+                        order.lSeiralNo = lSerialNo;
+                        rules.InsertNursingOrder(order);
                     }
                     tx.Commit();
                     nRet = 0;
@@ -1170,17 +1163,14 @@ namespace TALLEREN.Service
                     int nRet = 0;
                     VitalSignsRecRules rules = new VitalSignsRecRules(new VitalSignsRecDAO(session));
                     rules.SetValidate(new VitalSignsRecValidate());
-                    IHDVitalSignsRec clsVitalSignsRec;
                     // Deletes run before inserts, so a record listed in both lists ends up stored.
                     foreach (IHDVitalSignsRec dltvitalSignsRec in clsListDeleteVitalSignsRec)
                     {
-                        clsVitalSignsRec = dltvitalSignsRec;
-                        rules.DeletePatVitalSignsRec(clsVitalSignsRec);
+                        rules.DeletePatVitalSignsRec(dltvitalSignsRec);
                     }
                     foreach (IHDVitalSignsRec vitalSignsRec in clsListVitalSignsRec)
                     {
-                        clsVitalSignsRec = vitalSignsRec;
-                        rules.InsertPatVitalSignsRec(clsVitalSignsRec);
+                        rules.InsertPatVitalSignsRec(vitalSignsRec);
                     }
                     ActServiceAccess.Instance.WriteActIndex(clsListActIndexTemp);
                     tx.Commit();
@@ -1359,8 +1349,8 @@ namespace TALLEREN.Service
                     clsInPatQry = new IHDInPatQry();
                     clsInPatQry.strPatientID = clsPatVisitRef.strPatientID;
                     clsInPatInfo = new IHDInPatBasicInfo();
-                    // nResult and clsInPatInfo are not read after this call.
-                    int nResult = pmiRules.GetInPatBasicInfo(clsInPatQry, ref clsInPatInfo);
+                    // The return value and clsInPatInfo are not read after this call.
+                    pmiRules.GetInPatBasicInfo(clsInPatQry, ref clsInPatInfo);
                     IHDEnumPatStatusChgList enumlist = new IHDEnumPatStatusChgList();
                     IHDPatAdtLogList adtloglist = new IHDPatAdtLogList();
                     enumlist.Add(IHDEnumPatStatusChg.EnumPatStatusChg_Admission);
@@ -1760,9 +1750,7 @@ namespace TALLEREN.Service
                 nDeadPatNum = 0;
                 IHDPatAdtLogList adtLogList = new IHDPatAdtLogList();
                 IHDEnumPatStatusChgList enumlist = new IHDEnumPatStatusChgList();
-                IHDEnumPatStatusChg typeTemp = new IHDEnumPatStatusChg();
-                typeTemp = IHDEnumPatStatusChg.EnumPatStatusChg_Ending;
-                enumlist.Add(typeTemp);
+                enumlist.Add(IHDEnumPatStatusChg.EnumPatStatusChg_Ending);
                 // The death count is summed over every department mapped to the ward. If the ward
                 // maps to no department, the count stays 0.
                 for (int i = 0; i < DeptCodeList.Count; i++)
