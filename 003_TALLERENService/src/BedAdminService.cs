@@ -29,18 +29,18 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful = 1;
+                int nRet = 1;
                 DAOBase dao = new BedRecDAO(iSession);
                 BedRecValidate validate = new BedRecValidate();
                 BedRecRules rule = new BedRecRules(dao);
                 rule.SetValidate(validate);
                 int n = rule.GetBedPatInfoList(strWardCode, ref clsListBedPatInfo);
                 if (n > 0)
-                    bSuccessful = 0;
+                    nRet = 0;
                 else
-                    bSuccessful = 1;
+                    nRet = 1;
                 StopSW("IHDNurse.IHDWSBedAdmin.GetBedPatInfoList");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -60,15 +60,15 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful;
+                int nRet;
                 DAOBase dao = new BedRecDAO(iSession);
                 BedRecValidate validate = new BedRecValidate();
                 BedRecRules rule = new BedRecRules(dao);
                 rule.SetValidate(validate);
                 rule.GetBedCount(clsBedInfoQry, ref nBedCnt);
-                bSuccessful = 0;
+                nRet = 0;
                 StopSW("IHDNurse.IHDWSBedAdmin.GetBedCount");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -88,15 +88,15 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful;
+                int nRet;
                 DAOBase dao = new BedRecDAO(iSession);
                 BedRecValidate validate = new BedRecValidate();
                 BedRecRules rule = new BedRecRules(dao);
                 rule.SetValidate(validate);
                 rule.GetBedPatCount(clsBedInfoQry, ref nBedCnt);
-                bSuccessful = 0;
+                nRet = 0;
                 StopSW("IHDNurse.IHDWSBedAdmin.GetBedCount");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -116,7 +116,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful = 1;
+                int nRet = 1;
                 DAOBase dao = new BedRecDAO(iSession);
                 BedRecValidate validate = new BedRecValidate();
                 
@@ -124,11 +124,11 @@ namespace TALLEREN.Service
                 rule.SetValidate(validate);
                 int n = rule.SearchBedInfoList(clsBedInfoQry, ref clsListBedInfo);
                 if (n > 0)
-                    bSuccessful = 0;
+                    nRet = 0;
                 else
-                    bSuccessful = 1;
+                    nRet = 1;
                 StopSW("IHDNurse.IHDWSBedAdmin.SearchBedInfoList");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -151,7 +151,7 @@ namespace TALLEREN.Service
                 try
                 {
                     StartSW();
-                    int bSuccessful;
+                    int nRet;
                     DAOBase dao = new BedRecDAO(iSession);
                     BedRecValidate validate = new BedRecValidate();
                     BedRecRules rule = new BedRecRules(dao);
@@ -160,17 +160,17 @@ namespace TALLEREN.Service
                     int n = rule.UpdateBedInfo(clsBedInfo);
                     if (n > 0)
                     {
-                        bSuccessful = 0;
+                        nRet = 0;
                         iTransaction.Commit();
                     }
                     else
                     {
-                        bSuccessful = 1;
+                        nRet = 1;
                         iTransaction.Rollback();
                     }
 
                     StopSW("IHDNurse.IHDWSBedAdmin.UpdateBedInfo");
-                    return bSuccessful;
+                    return nRet;
                 }
 
                 catch (Exception e)
@@ -197,18 +197,18 @@ namespace TALLEREN.Service
                 try
                 {
                     StartSW();
-                    int bSuccessful;
+                    int nRet;
                     DAOBase dao = new BedRecDAO(iSession);
                     BedRecValidate validate = new BedRecValidate();
                     BedRecRules rule = new BedRecRules(dao);
                     rule.SetValidate(validate);
 
                     rule.InsertBed(clsBedInfo);
-                    bSuccessful = 0;
+                    nRet = 0;
 
                     iTransaction.Commit();
                     StopSW("IHDNurse.IHDWSBedAdmin.InsertBed");
-                    return bSuccessful;
+                    return nRet;
                 }
                 catch (Exception e)
                 {
@@ -234,18 +234,18 @@ namespace TALLEREN.Service
                 try
                 {
                     StartSW();
-                    int bSuccessful;
+                    int nRet;
                     DAOBase dao = new BedRecDAO(iSession);
                     BedRecValidate validate = new BedRecValidate();
                     BedRecRules rule = new BedRecRules(dao);
                     rule.SetValidate(validate);
 
                     rule.DeleteBed(clsBedInfo.nBedNo.Value, clsBedInfo.strWardCode);
-                    bSuccessful = 0;
+                    nRet = 0;
 
                     iTransaction.Commit();
                     StopSW("IHDNurse.IHDWSBedAdmin.DeleteBed");
-                    return bSuccessful;
+                    return nRet;
                 }
                 catch (Exception e)
                 {
@@ -273,7 +273,7 @@ namespace TALLEREN.Service
                 try
                 {
                     StartSW();
-                    int bSuccessful;
+                    int nRet;
 
                     DAOBase DaoBeds = new BedRecDAO(iSession);
                     BedRecValidate ValidateBeds = new BedRecValidate();
@@ -298,13 +298,12 @@ namespace TALLEREN.Service
 
                     int i = 0;
                     IHDBedInfo[] aryBed = new IHDBedInfo[2];
-                    foreach (IHDChangeBed var in clsListChanegBed)
+                    foreach (IHDChangeBed clsChangeBed in clsListChanegBed)
                     {
 
 
-                        IHDChangeBed clsChanegBed = (IHDChangeBed)var;
-                        if (clsChanegBed.strWardCode == null
-                            || clsChanegBed.strWardCode == String.Empty)
+                        if (clsChangeBed.strWardCode == null
+                            || clsChangeBed.strWardCode == String.Empty)
                         {
                             throw new IHDWSInvalidParamExp("IHDChangeBed.strWardCode不能为空");
                         }
@@ -312,15 +311,15 @@ namespace TALLEREN.Service
 
 
                         IHDBedInfoQry clsBedInfoQry = new IHDBedInfoQry();
-                        clsBedInfoQry.nBedNo = clsChanegBed.nBedNo;
-                        clsBedInfoQry.strWardCode = clsChanegBed.strWardCode;
+                        clsBedInfoQry.nBedNo = clsChangeBed.nBedNo;
+                        clsBedInfoQry.strWardCode = clsChangeBed.strWardCode;
 
 
                         IHDBedInfoList clsListBedInfo = new IHDBedInfoList();
                         int n = RuleBeds.SearchBedInfoList(clsBedInfoQry, ref clsListBedInfo);
                         if (n == 0)
                         {
-                            throw new IHDWSInvalidParamExp(clsChanegBed.strWardCode + "病区" + clsChanegBed.nBedNo + "病床不存在!");
+                            throw new IHDWSInvalidParamExp(clsChangeBed.strWardCode + "病区" + clsChangeBed.nBedNo + "病床不存在!");
                         }
                         aryBed[i] = clsListBedInfo[0];
                         i = i + 1;
@@ -331,12 +330,11 @@ namespace TALLEREN.Service
                     {
                         IHDInPatBasicInfo[] aryInpatInfo = new IHDInPatBasicInfo[clsListChanegBed.Count];
                         int j = 0;
-                        foreach (IHDChangeBed var in clsListChanegBed)
+                        foreach (IHDChangeBed clsChangeBed in clsListChanegBed)
                         {
-                            IHDChangeBed clsChanegBed = (IHDChangeBed)var;
                             IHDInPatQry clsQry = new IHDInPatQry();
-                            clsQry.nBedNo = clsChanegBed.nBedNo;
-                            clsQry.strWardCode = clsChanegBed.strWardCode;
+                            clsQry.nBedNo = clsChangeBed.nBedNo;
+                            clsQry.strWardCode = clsChangeBed.strWardCode;
 
                             IHDInPatBasicInfo clsInfo = new IHDInPatBasicInfo();
                             RulePat.GetInPatBasicInfo(clsQry, ref clsInfo);
@@ -348,9 +346,8 @@ namespace TALLEREN.Service
                         aryInpatInfo[0].nBedNo = clsListChanegBed[1].nBedNo;
                         aryInpatInfo[1].nBedNo = clsListChanegBed[0].nBedNo;
 
-                        foreach (IHDInPatBasicInfo var in aryInpatInfo)
+                        foreach (IHDInPatBasicInfo clsInfo in aryInpatInfo)
                         {
-                            IHDInPatBasicInfo clsInfo = (IHDInPatBasicInfo)var;
                             RuleInpatInfo.UpdateInPatBasicInfo(clsInfo);
 
                         }
@@ -363,9 +360,8 @@ namespace TALLEREN.Service
                         aryBed[0].chBedStatus = '1';
                         aryBed[1].chBedStatus = '0';
 
-                        foreach (IHDBedInfo var in aryBed)
+                        foreach (IHDBedInfo clsBedInfo in aryBed)
                         {
-                            IHDBedInfo clsBedInfo = (IHDBedInfo)var;
                             RuleBeds.UpdateBedInfo(clsBedInfo);
                         }
 
@@ -388,9 +384,8 @@ namespace TALLEREN.Service
                         aryBed[1].chBedStatus = '1';
                         aryBed[0].chBedStatus = '0';
 
-                        foreach (IHDBedInfo var in aryBed)
+                        foreach (IHDBedInfo clsBedInfo in aryBed)
                         {
-                            IHDBedInfo clsBedInfo = (IHDBedInfo)var;
                             RuleBeds.UpdateBedInfo(clsBedInfo);
                         }
 
@@ -413,11 +408,11 @@ namespace TALLEREN.Service
                     }
 
 
-                    bSuccessful = 0;
+                    nRet = 0;
 
                     iTransaction.Commit();
                     StopSW("IHDNurse.IHDWSBedAdmin.ChangeBed");
-                    return bSuccessful;
+                    return nRet;
                 }
                 catch (Exception e)
                 {
@@ -442,7 +437,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful = 1;
+                int nRet = 1;
                 DAOBase dao = new BedRecDAO(iSession);
                 BedRecValidate validate = new BedRecValidate();
                 BedRecRules rule = new BedRecRules(dao);
@@ -478,11 +473,11 @@ namespace TALLEREN.Service
                 ruleDiag.GetInHospitalPatDiagnosis(clsDiagQry, ref clsListPatDiagnosis);
 
                 if (n > 0)
-                    bSuccessful = 0;
+                    nRet = 0;
                 else
-                    bSuccessful = 1;
+                    nRet = 1;
                 StopSW("IHDNurse.IHDWSBedAdmin.GetBedPatInfoList");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
@@ -504,7 +499,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int bSuccessful = 1;
+                int nRet = 1;
 
 
 
@@ -604,12 +599,12 @@ namespace TALLEREN.Service
                 clsMRInfo.clsListPatDiagnosis.AddRange(clsClsPatDiagnosisList);
                 clsMRInfo.clsListRemindCaption.AddRange(clsClsRemindCaption);
 
-                bSuccessful = 0;
+                nRet = 0;
 
 
 
                 StopSW("IHDNurse.IHDWSBedAdmin.DoctorLogin");
-                return bSuccessful;
+                return nRet;
             }
             catch (Exception e)
             {
