@@ -63,7 +63,7 @@ namespace TALLEREN.Service
 
                     this.StopSW("IHDInpat.IHDWSPresc.SaveInHosPresc");
 
-                    return ((int)retCode);
+                    return retCode;
 
                 }
                 catch (Exception excp)
@@ -123,7 +123,7 @@ namespace TALLEREN.Service
 
                 this.StopSW("IHDInpat.IHDWSPresc.DeleteInHosPresc");
 
-                return ((int)retCode);
+                return retCode;
 
             }
             catch (Exception excp)
@@ -167,7 +167,7 @@ namespace TALLEREN.Service
 
                 this.StopSW("IHDClinic.IHDWSTest.SearchInpPresc");
 
-                return ((int)retCode);
+                return retCode;
 
             }
             catch (Exception excp)
@@ -201,7 +201,7 @@ namespace TALLEREN.Service
 
                 this.StopSW("IHDClinic.IHDWSExam.FetchNewInHosPrescID");
 
-                return ((int)retCode);
+                return retCode;
 
             }
             catch (Exception excp)
@@ -235,7 +235,7 @@ namespace TALLEREN.Service
 
                 this.StopSW("IHDClinic.IHDWSExam.SearchPatsInfoByPID");
 
-                return ((int)retCode);
+                return retCode;
 
             }
             catch (Exception excp)
@@ -268,7 +268,7 @@ namespace TALLEREN.Service
 
                 this.StopSW("IHDClinic.IHDWSExam.SearchPatsInfoByInpNo");
 
-                return ((int)retCode);
+                return retCode;
 
             }
             catch (Exception excp)
