@@ -105,12 +105,11 @@ namespace TALLEREN.Service
                 DrugPrescDetailTempRules clsIHDDrugPrescDetailTempRules = new DrugPrescDetailTempRules(new DrugPrescDetailTempDAO(session));
                 clsIHDDrugPrescDetailTempRules.SetValidate(new DrugPrescDetailTempValidate());
                 
-                int updatecode = 0;
                 foreach (string strID in strListPrescNo)
                 {
                     // Voiding only sets status 'D'. The prescription row itself is kept, while its
                     // drafts below are deleted.
-                    updatecode = clsIHDDoctDrugPrescMasterRules.UpdateInHosPrescStatus(strID, 'D');
+                    clsIHDDoctDrugPrescMasterRules.UpdateInHosPrescStatus(strID, 'D');
                 }
                 // Drafts for the whole list are cleared at once, after every status change and in
                 // the same transaction. A failure here also rolls back the statuses.
