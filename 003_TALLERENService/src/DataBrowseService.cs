@@ -29,17 +29,17 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_intGetExamMasterItemList = 1;
+                int nRet = 1;
                 DataDeal.IHDDataView.ExamMasterItemsDAO objDal = new DataDeal.IHDDataView.ExamMasterItemsDAO(Session);
                 DataDeal.IHDDataView.ExamMasterItemsRules objBll = new DataDeal.IHDDataView.ExamMasterItemsRules(objDal);
                 objBll.SetValidate(new DataDeal.IHDDataView.ExamMasterItemsValidate());
                 int i = objBll.GetExamMasterItemList(clsExamMasterItemQry, ref clsExamMasterItemsList);
                 if (i > 0)
                 {
-                    m_intGetExamMasterItemList = 0;
+                    nRet = 0;
                 }
                 StopSW("ActService.DataBrowseService.GetExamMasterItemList");
-                return m_intGetExamMasterItemList;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -75,7 +75,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_intGetExamMasterItemDataList = 1;
+                int nRet = 1;
                 if ((clsExamMasterItemDataQry.eQryDate == IHDEnumQryDate.EXAM_MASTER_ITEM_DATA))
                 {
                     GetExamMasterItemDataList(session, clsExamMasterItemDataQry, ref clsListExamMasterItemData);
@@ -86,10 +86,10 @@ namespace TALLEREN.Service
                 }
                 if ((clsListExamMasterItemData.Count > 0))
                 {
-                    m_intGetExamMasterItemDataList = 0;
+                    nRet = 0;
                 }
                 StopSW("ActService.DataBrowseService.GetExamMasterItemDataList");
-                return m_intGetExamMasterItemDataList;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_GetExamMasterItemReportList = 1;
+                int nRet = 1;
                 DataDeal.IHDExamInfo.ExamMasterDAO oExamMasterDal = new DataDeal.IHDExamInfo.ExamMasterDAO(session);
                 DataDeal.IHDExamInfo.ExamMasterRules oExamMasterBLL = new DataDeal.IHDExamInfo.ExamMasterRules(oExamMasterDal);
                 oExamMasterBLL.SetValidate(new DataDeal.IHDExamInfo.ExamMasterValidate());
@@ -218,10 +218,10 @@ namespace TALLEREN.Service
                             oItem.strPwd = oSecondMedia.strUserPWD;
                         }
                     }
-                    m_GetExamMasterItemReportList = 0;
+                    nRet = 0;
                 }
                 StopSW("ActService.DataBrowseService.GetExamMasterItemReportList");
-                return m_GetExamMasterItemReportList;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -244,14 +244,14 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_intGetPatMedDataList = 1;
+                int nRet = 1;
                 GetPatExamDataList(session, strPatientID, strExamNo, ref clsListPatMedData);
                 if ((clsListPatMedData != null && clsListPatMedData.Count > 0))
                 {
-                    m_intGetPatMedDataList = 0;
+                    nRet = 0;
                 }
                 StopSW("ActService.DataBrowseService.GetPatMedDataList");
-                return m_intGetPatMedDataList;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -343,7 +343,6 @@ namespace TALLEREN.Service
         /// </summary>
         private IHDOperationItemDataList isCompare(IHDOperationItemDataList clsListOperationItemData)
         {
-            IHDOperationItemDataList clsNewOperationItemData = clsListOperationItemData;
             int count = clsListOperationItemData.Count - 1;
             for (int i = count; i >= 0; i--)
             {
@@ -351,12 +350,12 @@ namespace TALLEREN.Service
                 {
                     if (clsListOperationItemData[i].strFirstPath == clsListOperationItemData[j].strFirstPath)
                     {
-                        clsNewOperationItemData.RemoveAt(i);
+                        clsListOperationItemData.RemoveAt(i);
                         break;
                     }
                 }
             }
-            return clsNewOperationItemData;
+            return clsListOperationItemData;
         }
 
         /// <summary>
@@ -370,7 +369,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_intGetDicomSettingInfo = 1;
+                int nRet = 1;
                 DataDeal.IHDDataView.DicomSettingInfoDAO objDal = new DataDeal.IHDDataView.DicomSettingInfoDAO(session);
                 DataDeal.IHDDataView.DicomSettingInfoRules objBll = new DataDeal.IHDDataView.DicomSettingInfoRules(objDal);
                 objBll.SetValidate(new DataDeal.IHDDataView.DicomSettingInfoValidate());
@@ -378,9 +377,9 @@ namespace TALLEREN.Service
                 ClientInfo objClientInfo = new ClientInfo();
                 int i = objBll.GetDicomSettingInfo(objClientInfo.IP, ref clsDicomSettingInfo);
                 if (i > 0)
-                    m_intGetDicomSettingInfo = 0;
+                    nRet = 0;
                 StopSW("ActService.DataBrowseService.GetDicomSettingInfo");
-                return m_intGetDicomSettingInfo;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -405,7 +404,7 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_intSearchCareReport = 1;
+                int nRet = 1;
                 DataDeal.IHDCareTreat.CareReportDAO objDal = new DataDeal.IHDCareTreat.CareReportDAO(session);
                 DataDeal.IHDCareTreat.CareReportRules objBll = new DataDeal.IHDCareTreat.CareReportRules(objDal);
                 objBll.SetValidate(new DataDeal.IHDCareTreat.CareReportValidate());
@@ -423,10 +422,10 @@ namespace TALLEREN.Service
                         oItem.strSecondMediaName = oSecondMediaInfo.strMediaType;
                         oItem.strSecondPath = GetAbsolutePath(oItem.strSecondPath, oSecondMediaInfo);
                     }
-                    m_intSearchCareReport = 0;
+                    nRet = 0;
                 }
                 StopSW("ActService.DataBrowseService.SearchCareReport");
-                return m_intSearchCareReport;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -446,14 +445,14 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int strImportHistoryData = 1;
+                int nRet = 1;
                 DataDeal.IHDEventIndex.ActIndexDAO dal = new DataDeal.IHDEventIndex.ActIndexDAO(session);
                 DataDeal.IHDEventIndex.ActIndexRules bll = new DataDeal.IHDEventIndex.ActIndexRules(dal);
                 bll.SetValidate(new DataDeal.IHDEventIndex.ActIndexValidate());
-                int i = bll.ImportHistoryData(strPatientID);
-                strImportHistoryData = 0;
+                bll.ImportHistoryData(strPatientID);
+                nRet = 0;
                 StopSW("ActService.DataBrowseService.ImportHistoryData");
-                return strImportHistoryData;
+                return nRet;
             }
             catch (Exception ex)
             {
