@@ -194,24 +194,24 @@ namespace TALLEREN.Service
                     {
                         IHDMediaInfo oFirstMedia = GetMediaInfo(session, oItem.strFirstMediaType, ref clsListMediaInfo);
                         IHDMediaInfo oSecondMedia = GetMediaInfo(session, oItem.strSecondMediaType, ref clsListMediaInfo);
-                        if (oFirstMedia.strMediaType == "FTP")
+                        if (oFirstMedia.strMediaType == IHDWSConst.MEDIATYPE_FTP)
                         {
                             oItem.strFirstMediaType = oFirstMedia.strMediaType;
                             oItem.strFirstPath = GetAbsolutePath(oItem.strFirstPath, oFirstMedia);
                         }
-                        else if (oFirstMedia.strMediaType == "NETSHARE")
+                        else if (oFirstMedia.strMediaType == IHDWSConst.MEDIATYPE_NETSHARE)
                         {
                             oItem.strFirstMediaType = oFirstMedia.strMediaType;
                             oItem.strUserName = oFirstMedia.strUserName;
                             oItem.strPwd = oFirstMedia.strUserPWD;
                         }
 
-                        if (oSecondMedia.strMediaType == "FTP")
+                        if (oSecondMedia.strMediaType == IHDWSConst.MEDIATYPE_FTP)
                         {
                             oItem.strSecondMediaType = oSecondMedia.strMediaType;
                             oItem.strSecondPath = GetAbsolutePath(oItem.strSecondPath, oSecondMedia);
                         }
-                        else if (oSecondMedia.strMediaType == "NETSHARE")
+                        else if (oSecondMedia.strMediaType == IHDWSConst.MEDIATYPE_NETSHARE)
                         {
                             oItem.strSecondMediaType = oSecondMedia.strMediaType;
                             oItem.strUserName = oSecondMedia.strUserName;
@@ -321,7 +321,7 @@ namespace TALLEREN.Service
                         }
                         else
                         {
-                            if ((oMediaInfo.strMediaType == "NETSHARE"))
+                            if ((oMediaInfo.strMediaType == IHDWSConst.MEDIATYPE_NETSHARE))
                             {
                                 strPath = string.Format("{0};{1};{2};{3};{4}", item.strStudyUID, clsListExamItemData[i].strSeriesNO, clsListExamItemData[i].strInstanceNO, clsListExamItemData[i].strSopinsTanceUID, clsExamItemData.strFirstPath);
                             }
