@@ -27,15 +27,15 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                int m_GetDictInfo = 1;
+                int nRet = 1;
                 DataDeal.IHDConfigAdmin.IHDDictAndLengthDAO objDal = new DataDeal.IHDConfigAdmin.IHDDictAndLengthDAO(session);
                 DataDeal.IHDConfigAdmin.IHDDictAndLengthRules objBll = new DataDeal.IHDConfigAdmin.IHDDictAndLengthRules(objDal);
                 objBll.SetValidate(new DataDeal.IHDConfigAdmin.IHDDictAndLengthValidate());
                 int i = objBll.GetDictInfo(strTableName, ref clsListDictInfo);
                 if (i > 0)
-                    m_GetDictInfo = 0;
+                    nRet = 0;
                 StopSW("DataSyncService.DataSyncService.GetDictInfo");
-                return m_GetDictInfo;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -62,7 +62,7 @@ namespace TALLEREN.Service
                 try
                 {
                     StartSW();
-                    int m_UpdateDictInfo = 1;
+                    int nRet = 1;
                     DataDeal.IHDConfigAdmin.IHDDictAndLengthDAO objDal = new DataDeal.IHDConfigAdmin.IHDDictAndLengthDAO(session);
                     DataDeal.IHDConfigAdmin.IHDDictAndLengthRules objBll = new DataDeal.IHDConfigAdmin.IHDDictAndLengthRules(objDal);
                     objBll.SetValidate(new DataDeal.IHDConfigAdmin.IHDDictAndLengthValidate());
@@ -71,10 +71,10 @@ namespace TALLEREN.Service
                     {
                         objBll.InsertTable(strTableName, obj);
                     }
-                    m_UpdateDictInfo = 0;
+                    nRet = 0;
                     tx.Commit();
                     StopSW("DataSyncService.DataSyncService.UpdateDictInfo");
-                    return m_UpdateDictInfo;
+                    return nRet;
                 }
                 catch (Exception ex)
                 {
