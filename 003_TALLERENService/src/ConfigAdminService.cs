@@ -1000,7 +1000,7 @@ namespace TALLEREN.Service
             {
                 StartSW();
 
-                bool nManageReturn = false;
+                bool bUpdateAvailable = false;
 
                 AppUpdateRules rules = new AppUpdateRules(new AppUpdateDAO(session));
                 rules.SetValidate(new AppUpdateValidate());
@@ -1010,12 +1010,12 @@ namespace TALLEREN.Service
                 {
                     if (string.Compare(strOldVer, strNewVer, true) != 0)
                     {
-                        nManageReturn = true;
+                        bUpdateAvailable = true;
                     }
                 }
 
                 StopSW("CommService.ConfigAdminService.IsUpdateAvailable");
-                return nManageReturn;
+                return bUpdateAvailable;
             }
             catch (Exception e)
             {
@@ -1035,7 +1035,7 @@ namespace TALLEREN.Service
             {
                 StartSW();
 
-                bool nManageReturn = true;
+                bool bManageReturn = true;
 
                 UpdateHistoryRules rules = new UpdateHistoryRules(new UpdateHistoryDAO(session));
                 rules.SetValidate(new UpdateHistoryValidate());
@@ -1046,7 +1046,7 @@ namespace TALLEREN.Service
                 rules.InsertUpdateHistory(strAppName, strClientIP, strOldVer, strNewVer);
 
                 StopSW("CommService.ConfigAdminService.LogUpdateResult");
-                return nManageReturn;
+                return bManageReturn;
             }
             catch (Exception e)
             {
