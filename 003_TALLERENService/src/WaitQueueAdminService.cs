@@ -219,13 +219,13 @@ namespace TALLEREN.Service
                     // clsClinicMaster.nAge keeps its incoming value.
                     int ret= iPatMasterIndexRules.GetInPatBasicInfo(clsInPatQry, ref clsInPatBasicInCur);
 
-                    int strChargeTypeDicID = 0;
+                    int nChargeTypeDictID = 0;
                     if (clsIHDPatBasicInfoList.Count > 0)
                     {
                         if (clsIHDPatBasicInfoList[0].strChargeType != null && clsIHDPatBasicInfoList[0].strChargeType != string.Empty)
                         {
-                            // strChargeTypeDicID is filled here but not used later in this method.
-                            clsChargeTypeDictRules.GetChargeTypeByName(clsIHDPatBasicInfoList[0].strChargeType, ref strChargeTypeDicID);//根据名称查费用类型数字
+                            // nChargeTypeDictID is filled here but not used later in this method.
+                            clsChargeTypeDictRules.GetChargeTypeByName(clsIHDPatBasicInfoList[0].strChargeType, ref nChargeTypeDictID);//根据名称查费用类型数字
                         }
                         clsClinicMaster.strNamePhonetic = clsIHDPatBasicInfoList[0].strNamePhonetic;
                         if (ret>0)
