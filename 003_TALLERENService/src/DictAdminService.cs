@@ -2155,13 +2155,13 @@ namespace TALLEREN.Service
                 OfficialDrugCatalogRules objOfficialDrugCatalogRules = new OfficialDrugCatalogRules(objOfficialDrugCatalogDAO);
                 objOfficialDrugCatalogRules.SetValidate(new OfficialDrugCatalogValidate());
 
-                // '\0' marks "not set". If the charge type lookup leaves strMedType alone, the
+                // '\0' marks "not set". If the charge type lookup leaves chMedType alone, the
                 // test below for '3' fails and bCheckDrug is set to false.
-                char strMedType = '\0';
-                int objRes = objChargeTypeDictRules.GetCheckDrug(clsZFBLAndConstrainQry.strChargeType, ref strMedType);
+                char chMedType = '\0';
+                int objRes = objChargeTypeDictRules.GetCheckDrug(clsZFBLAndConstrainQry.strChargeType, ref chMedType);
 
                 //1.医保项目对码（根据院内药物编码、收费项目与数据字典费别做对照处理）
-                if (objRes == 1 && strMedType == '3')
+                if (objRes == 1 && chMedType == '3')
                 {
                     IHDBZDMVSYBDMList clsBZDMVSYBDMList = new IHDBZDMVSYBDMList();
                     // The return value of this call is not checked. bCheckDrug becomes true even
@@ -2178,10 +2178,10 @@ namespace TALLEREN.Service
                 //2.医保甲乙分类
                 if (clsZFBLAndConstrainQry.bCheckYBApply == true)
                 {
-                    char strYBApply = '\0';
-                    objDrugNameDictRules.GetYBApply(clsZFBLAndConstrainQry.strDrugCode, ref strYBApply);
+                    char chYBApply = '\0';
+                    objDrugNameDictRules.GetYBApply(clsZFBLAndConstrainQry.strDrugCode, ref chYBApply);
                     // Only '1' counts as true. The '\0' default and any other value give false.
-                    if (strYBApply == '1')
+                    if (chYBApply == '1')
                         clsZFBLAndConstrain.bYBApply = true;
                     else
                         clsZFBLAndConstrain.bYBApply = false;
