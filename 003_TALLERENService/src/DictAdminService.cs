@@ -107,11 +107,10 @@ namespace TALLEREN.Service
                 List<string> strListInfectIndicator = new List<string>();
                 int objRes = objDiagnosisDictRules.GetDiagnosisInfectIndicator(strDiagnosisCode, ref strListInfectIndicator);
                 
-                string[] strInfectIndicator = strListInfectIndicator.ToArray();
                 // Any single entry equal to "9" makes the result true and stops the scan. Empty,
                 // null or other values make it false only until a "9" is found. For example, ["",
                 // "2", "9"] gives true, and ["9", ""] also gives true because of the break.
-                foreach (string strInfect in strInfectIndicator)
+                foreach (string strInfect in strListInfectIndicator)
                 {
                     if (string.IsNullOrEmpty(strInfect))
                         bInfectIndicator = false;
@@ -170,10 +169,9 @@ namespace TALLEREN.Service
                 // matched is different.
                 int objRes = objDiagnosisDictRules.GetDiagnosisInfectIndicator(strDiagnosisCode, ref strListInfectIndicator);
 
-                string[] strInfectIndicator = strListInfectIndicator.ToArray();
                 // The first entry equal to "8" sets the result true and stops the scan. An empty
                 // list leaves the caller's value unchanged.
-                foreach (string strInfect in strInfectIndicator)
+                foreach (string strInfect in strListInfectIndicator)
                 {
                     if (string.IsNullOrEmpty(strInfect))
                         bInfectIndicator = false;
@@ -2191,7 +2189,7 @@ namespace TALLEREN.Service
                 if (clsZFBLAndConstrainQry.bCheckConstrain == true)
                 {
                     List<string> strListMedType = new List<string>();
-                    int objResInform = objIHDListDrugSpecRules.GetDrugStockCount(clsZFBLAndConstrainQry.strDrugCode,clsZFBLAndConstrainQry.strStorage,ref strListMedType);
+                    objIHDListDrugSpecRules.GetDrugStockCount(clsZFBLAndConstrainQry.strDrugCode,clsZFBLAndConstrainQry.strStorage,ref strListMedType);
                     // A restriction is looked up only when exactly one medical type is found for
                     // the drug in this storage. Zero types or several types clear both the flag
                     // and the message.
