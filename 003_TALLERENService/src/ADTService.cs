@@ -261,24 +261,24 @@ namespace TALLEREN.Service
                         IHDInPatQry clsInPatQry = new IHDInPatQry();
                         clsInPatQry.strPatientID = clsTransferInfo.strPatientID;
 
-                        IHDInPatBasicInfo clsInPatBaicInfo = new IHDInPatBasicInfo();
+                        IHDInPatBasicInfo clsInPatBasicInfo = new IHDInPatBasicInfo();
                         // The in-hospital row is found by patient ID only, so one active row per
                         // patient is assumed.
-                        nRut = clsRulesPatMasterIndex.GetInPatBasicInfo(clsInPatQry, ref clsInPatBaicInfo);
+                        nRut = clsRulesPatMasterIndex.GetInPatBasicInfo(clsInPatQry, ref clsInPatBasicInfo);
                         if (nRut > 0)
                         {
-                            clsInPatBaicInfo.nBedNo = clsTransferInfo.nBedNo;
-                            clsInPatBaicInfo.dtAdmWardDateTime = clsTransferInfo.dtAdmWardDateTime;
-                            clsInPatBaicInfo.eNursingClass = clsTransferInfo.eNursingClass;
-                            clsInPatBaicInfo.strDoctorInCharge = clsTransferInfo.strDoctorInCharge;
-                            clsInPatBaicInfo.ePatCondition = clsTransferInfo.ePatientCondition;
-                            clsInPatBaicInfo.strWardCode = clsTransferInfo.strWardCode;
-                            clsInPatBaicInfo.strDeptCode = clsTransferInfo.strDeptCode;
-                            clsInPatBaicInfo.strDiagnosis = clsTransferInfo.strDiagnosis;
-                            clsInPatBaicInfo.dtOperatingDate = clsTransferInfo.dtOpertingDate;
-                            nRut = clsRulesPatsInHospital.UpdateInPatBasicInfo(clsInPatBaicInfo);
+                            clsInPatBasicInfo.nBedNo = clsTransferInfo.nBedNo;
+                            clsInPatBasicInfo.dtAdmWardDateTime = clsTransferInfo.dtAdmWardDateTime;
+                            clsInPatBasicInfo.eNursingClass = clsTransferInfo.eNursingClass;
+                            clsInPatBasicInfo.strDoctorInCharge = clsTransferInfo.strDoctorInCharge;
+                            clsInPatBasicInfo.ePatCondition = clsTransferInfo.ePatientCondition;
+                            clsInPatBasicInfo.strWardCode = clsTransferInfo.strWardCode;
+                            clsInPatBasicInfo.strDeptCode = clsTransferInfo.strDeptCode;
+                            clsInPatBasicInfo.strDiagnosis = clsTransferInfo.strDiagnosis;
+                            clsInPatBasicInfo.dtOperatingDate = clsTransferInfo.dtOpertingDate;
+                            nRut = clsRulesPatsInHospital.UpdateInPatBasicInfo(clsInPatBasicInfo);
                             if (!(nRut > 0))
-                                throw new IHDWSException(clsInPatBaicInfo.strPatientID + "病人不在在院病人表中!");
+                                throw new IHDWSException(clsInPatBasicInfo.strPatientID + "病人不在在院病人表中!");
                         }
                         else
                         {
@@ -769,25 +769,25 @@ namespace TALLEREN.Service
                         IHDInPatQry clsInPatQry = new IHDInPatQry();
                         clsInPatQry.strPatientID = clsTransferInfo.strPatientID;
 
-                        IHDInPatBasicInfo clsInPatBaicInfo = new IHDInPatBasicInfo();
-                        nRut = clsRulesPatMasterIndex.GetInPatBasicInfo(clsInPatQry, ref clsInPatBaicInfo);
+                        IHDInPatBasicInfo clsInPatBasicInfo = new IHDInPatBasicInfo();
+                        nRut = clsRulesPatMasterIndex.GetInPatBasicInfo(clsInPatQry, ref clsInPatBasicInfo);
                         if (nRut > 0)
                         {
-                            clsInPatBaicInfo.strDiagnosis = clsTransferInfo.strDiagnosis;
-                            clsInPatBaicInfo.eNursingClass = clsTransferInfo.eNursingClass;
-                            clsInPatBaicInfo.ePatCondition = clsTransferInfo.ePatientCondition;
-                            clsInPatBaicInfo.dtOperatingDate = clsTransferInfo.dtOpertingDate;
-                            clsInPatBaicInfo.strDeptCode = clsTransferInfo.strDeptCode;
-                            clsInPatBaicInfo.strWardCode = clsTransferInfo.strWardCode;
-                            clsInPatBaicInfo.nBedNo = clsTransferInfo.nBedNo;
-                            clsInPatBaicInfo.dtAdmWardDateTime = clsTransferInfo.dtAdmWardDateTime;
-                            clsInPatBaicInfo.strDoctorInCharge = clsTransferInfo.strDoctorInCharge;
+                            clsInPatBasicInfo.strDiagnosis = clsTransferInfo.strDiagnosis;
+                            clsInPatBasicInfo.eNursingClass = clsTransferInfo.eNursingClass;
+                            clsInPatBasicInfo.ePatCondition = clsTransferInfo.ePatientCondition;
+                            clsInPatBasicInfo.dtOperatingDate = clsTransferInfo.dtOpertingDate;
+                            clsInPatBasicInfo.strDeptCode = clsTransferInfo.strDeptCode;
+                            clsInPatBasicInfo.strWardCode = clsTransferInfo.strWardCode;
+                            clsInPatBasicInfo.nBedNo = clsTransferInfo.nBedNo;
+                            clsInPatBasicInfo.dtAdmWardDateTime = clsTransferInfo.dtAdmWardDateTime;
+                            clsInPatBasicInfo.strDoctorInCharge = clsTransferInfo.strDoctorInCharge;
 
                             // A row found but not updated is an error and throws, while a row not
                             // found just ends with return 1.
-                            nRut = clsRulesPatsInHospital.UpdateInPatBasicInfo(clsInPatBaicInfo);
+                            nRut = clsRulesPatsInHospital.UpdateInPatBasicInfo(clsInPatBasicInfo);
                             if (!(nRut > 0))
-                                throw new IHDWSException(clsInPatBaicInfo.strPatientID + "病人不在在院病人表中!");
+                                throw new IHDWSException(clsInPatBasicInfo.strPatientID + "病人不在在院病人表中!");
                         }
                         else
                         {
@@ -1183,14 +1183,14 @@ namespace TALLEREN.Service
                     IHDEnumPatStatusChg[] arrEnumPatStatusChg = {IHDEnumPatStatusChg.LeaveReport,
                                                                 IHDEnumPatStatusChg.LeaveHospital,
                                                                 IHDEnumPatStatusChg.LeaveByDoctorOrder};
-                    IHDEnumPatStatusChgList lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    IHDEnumPatStatusChgList listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     // The first search targets the three discharge actions written by
                     // PerformPatDischarg, so the discharge log entry is removed.
                     IHDPatAdtLog clsPatADTLog = new IHDPatAdtLog();
                     // Both log searches must run before anything is restored. Their found entries
                     // decide the restored condition and billing date further down.
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog);
                     if (nRut > 0)
                     {
                         clsRulesPatADTLog.DeletePatAdtLog(clsPatADTLog);
@@ -1203,10 +1203,10 @@ namespace TALLEREN.Service
                                                                       IHDEnumPatStatusChg.LeaveReportCanceled};
                     // The second search targets the cancelled-report actions, which discharge
                     // writes only for Discharged or NotArrived patients.
-                    lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     IHDPatAdtLog clsPatADTLog1 = new IHDPatAdtLog();
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog1);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog1);
                     if (nRut > 0)
                     {
                         clsRulesPatADTLog.DeletePatAdtLog(clsPatADTLog1);
@@ -1232,10 +1232,10 @@ namespace TALLEREN.Service
 
 
                     //获取预交款的总额
-                    double dbl预交款 = 0;
+                    double dPrepayments = 0;
                     // Prepayment is summed per patient, while charges are summed per patient and
                     // visit.
-                    clsRulesPrepaymentRcpt.GetPrepaymentRcptAmount(strPatID, ref dbl预交款);
+                    clsRulesPrepaymentRcpt.GetPrepaymentRcptAmount(strPatID, ref dPrepayments);
 
 
 
@@ -1279,7 +1279,7 @@ namespace TALLEREN.Service
                     clsPatInfo.dtAdmissionDateTime = clsPatVisitInfo.dtAdmissionDateTime;
                     clsPatInfo.dtAdmWardDateTime = clsPatTransferInfo.dtAdmissionDateTime;
                     clsPatInfo.strDoctorInCharge = clsPatVisitInfo.strDoctorInCharge;
-                    clsPatInfo.dPrepayments = dbl预交款;
+                    clsPatInfo.dPrepayments = dPrepayments;
                     clsPatInfo.dTotalCharges = dblCharge;
                     clsPatInfo.dTotalCosts = dblCost;
                     // The condition restored here comes from the second log search (ReportCanceled
@@ -1425,12 +1425,12 @@ namespace TALLEREN.Service
                     //删除这两个状态的记录
                     IHDEnumPatStatusChg[] arrEnumPatStatusChg = {IHDEnumPatStatusChg.Enter,
                                                                 IHDEnumPatStatusChg.Transfer};
-                    IHDEnumPatStatusChgList lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    IHDEnumPatStatusChgList listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     IHDPatAdtLog clsPatADTLog = new IHDPatAdtLog();
                     // Only the single entry returned by each search is deleted, one for
                     // Enter/Transfer and one for the cancelled-order actions.
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog);
                     if (nRut > 0)
                     {
                         clsRulesPatADTLog.DeletePatAdtLog(clsPatADTLog);
@@ -1442,10 +1442,10 @@ namespace TALLEREN.Service
                     //删除这两个状态的记录
                     arrEnumPatStatusChg = new IHDEnumPatStatusChg[] { IHDEnumPatStatusChg.TransCmdCancelled,
                                                                       IHDEnumPatStatusChg.LeaveCmdCancelled};
-                    lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     IHDPatAdtLog clsPatADTLog1 = new IHDPatAdtLog();
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog1);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog1);
                     if (nRut > 0)
                     {
                         clsRulesPatADTLog.DeletePatAdtLog(clsPatADTLog1);
@@ -1623,10 +1623,10 @@ namespace TALLEREN.Service
                     //AdtLog表中的数据中：[出科登记]，
                     //删除该状态的记录
                     IHDEnumPatStatusChg[] arrEnumPatStatusChg ={IHDEnumPatStatusChg.InitLeaveExec};
-                    IHDEnumPatStatusChgList lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    IHDEnumPatStatusChgList listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     IHDPatAdtLog clsPatADTLog = new IHDPatAdtLog();
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog);
                     // Only one InitLeaveExec entry is removed per call. It is the one
                     // SearchPatAdtLog returns for this visit.
                     if (nRut > 0)
@@ -1639,10 +1639,10 @@ namespace TALLEREN.Service
                     //删除这两个状态的记录
                     arrEnumPatStatusChg = new IHDEnumPatStatusChg[] { IHDEnumPatStatusChg.ReportCanceled,
                                                                       IHDEnumPatStatusChg.LeaveReportCanceled};
-                    lisPatStatusChg = new IHDEnumPatStatusChgList();
-                    lisPatStatusChg.AddRange(arrEnumPatStatusChg);
+                    listPatStatusChg = new IHDEnumPatStatusChgList();
+                    listPatStatusChg.AddRange(arrEnumPatStatusChg);
                     IHDPatAdtLog clsPatADTLog1 = new IHDPatAdtLog();
-                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, lisPatStatusChg, ref clsPatADTLog1);
+                    nRut = clsRulesPatADTLog.SearchPatAdtLog(strPatID, nVisitID, listPatStatusChg, ref clsPatADTLog1);
                     if (nRut > 0)
                     {
                         clsRulesPatADTLog.DeletePatAdtLog(clsPatADTLog1);
