@@ -363,10 +363,9 @@ namespace TALLEREN.Service
                             if (!(nRut > 0))
                                 throw new IHDWSException(clsTransferInfo.strPatientID + "病人不在住院病人表中!");
 
-                            IHDPatVisitInfo clsVisitInfo = new IHDPatVisitInfo();
                             // Only the first visit row is used. The query is by patient and visit,
                             // so one row is expected.
-                            clsVisitInfo = clsVisitList[0];
+                            IHDPatVisitInfo clsVisitInfo = clsVisitList[0];
                             clsVisitInfo.strDeptAdmissionTo = clsTransferInfo.strDeptTransferredTo;
                             clsRulesPatMasterIndex.UpdatePatVisitInfo(clsVisitInfo);
                         }
@@ -479,7 +478,6 @@ namespace TALLEREN.Service
 
 
                     //获取在院病人基本信息
-                    string strDeptCode = string.Empty;
                     IHDInPatQry clsInPatQry = new IHDInPatQry();
                     clsInPatQry.strPatientID = strPatID;
                     IHDInPatBasicInfo clsInPatBasicInfo = new IHDInPatBasicInfo();
@@ -496,8 +494,6 @@ namespace TALLEREN.Service
                     //更新病人就诊记录表出院时间、出院科室名称、出院科室代码、离院方式
                     if (bDeal)
                     {
-                        strDeptCode = clsInPatBasicInfo.strDeptCode;
-
                         IHDPatVisitInfo clsPatVisitInfo = new IHDPatVisitInfo();
 
                         IHDPatVisitQry clsVisitQry = new IHDPatVisitQry();
@@ -934,7 +930,6 @@ namespace TALLEREN.Service
                     // Same pattern: a missing patient, bed or open transfer-in record gives return
                     // 1, not an exception.
                     bool bDeal = true;
-                    string strWardCode = string.Empty;
 
 
 
@@ -967,10 +962,6 @@ namespace TALLEREN.Service
 
                     if (nRut > 0)
                     {
-                        // This variable receives the department code, not the ward code, and is
-                        // not read again in this method.
-                        strWardCode = clsInPatBasicInfo.strDeptCode;
-
                         // A patient with no ward or bed cannot be transferred out, because there
                         // is no bed to free. This throws rather than returning 1.
                         if (clsInPatBasicInfo.strWardCode == null || clsInPatBasicInfo.strWardCode == string.Empty || clsInPatBasicInfo.nBedNo == null)
@@ -1215,7 +1206,6 @@ namespace TALLEREN.Service
 
 
                     //更新病人首页信息表中出院时间
-                    IHDPatVisitInfo clsPatVisitInfo = new IHDPatVisitInfo();
                     IHDPatVisitQry clsVisitQry = new IHDPatVisitQry();
                     clsVisitQry.strPatientID = strPatID;
                     clsVisitQry.nVisitID = nVisitID;
@@ -1227,7 +1217,7 @@ namespace TALLEREN.Service
                     }
                     // The visit row is needed both for the original admission time and doctor, and
                     // for clearing the discharge fields below.
-                    clsPatVisitInfo = clsPatVisitInfoList[0];
+                    IHDPatVisitInfo clsPatVisitInfo = clsPatVisitInfoList[0];
 
 
 
@@ -1466,7 +1456,6 @@ namespace TALLEREN.Service
                     {
                         throw new IHDWSException(clsInPatQry.strPatientID + "病人不在在院病人表中!");
                     }
-                    string strDept = clsInPatBasicInfo.strDeptCode;
                     // A patient without a ward or bed cannot have a transfer-in cancelled, because
                     // there is no bed to free.
                     if (clsInPatBasicInfo.strWardCode == null || clsInPatBasicInfo.strWardCode == string.Empty || clsInPatBasicInfo.nBedNo == null)
@@ -2320,25 +2309,22 @@ namespace TALLEREN.Service
                     }
 
                     //Insert new pat in dictList
-                    foreach (IHDBasicPreDischargePat dictPat in clsListAddedDischarge)
+                    foreach (IHDBasicPreDischargePat clsPreDischargePat in clsListAddedDischarge)
                     {
                         // Each added notice goes in as given. A duplicate patient is left to the
                         // rules class and the database.
-                        IHDBasicPreDischargePat pat = dictPat;
-                        clsRulesPreDischgedPats.InsertBasicPreDischargePat(pat);
+                        clsRulesPreDischgedPats.InsertBasicPreDischargePat(clsPreDischargePat);
                     }
 
                     // Update modified pat in dictList
-                    foreach (IHDBasicPreDischargePat dictPat in clsListChangedDischarge)
+                    foreach (IHDBasicPreDischargePat clsPreDischargePat in clsListChangedDischarge)
                     {
-                        IHDBasicPreDischargePat pat = dictPat;
-
-                        int nRut = clsRulesPreDischgedPats.UpdateBasicPreDischargedPats(pat);
+                        int nRut = clsRulesPreDischgedPats.UpdateBasicPreDischargedPats(clsPreDischargePat);
                         // A changed notice that matches no stored row is an error here, unlike
                         // UpdateBasicPreDischargedPats, which returns 1 without throwing.
                         if (nRut <= 0)
                         {
-                            throw new IHDWSException(pat.strPatientID + "病人更新的出院通知不存在.");
+                            throw new IHDWSException(clsPreDischargePat.strPatientID + "病人更新的出院通知不存在.");
                         }
                     }
 
