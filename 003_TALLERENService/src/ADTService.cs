@@ -2081,7 +2081,7 @@ namespace TALLEREN.Service
             {
                 // Referral and hospital-index data come from the separate "DBOne" session, not the
                 // default database.
-                ISession session = NHibernateDatabaseFactory.GetISession("DBOne");
+                ISession session = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBone);
                 using (ITransaction transaction = session.BeginTransaction())
                 {
                     try
@@ -2755,7 +2755,7 @@ namespace TALLEREN.Service
                 {
                     this.StartSW();
 
-                    session = NHibernateDatabaseFactory.GetISession("DBOne");
+                    session = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBone);
 
                     HospitalIndexRules clsRulesHospitalIndex = new HospitalIndexRules(new HospitalIndexDAO(session));
                     clsRulesHospitalIndex.SetValidate(new HospitalIndexValidate());
@@ -2801,7 +2801,7 @@ namespace TALLEREN.Service
                 {
                     this.StartSW();
 
-                    session = NHibernateDatabaseFactory.GetISession("DBOne");
+                    session = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBone);
 
                     ReferalRules clsRulesReferal = new ReferalRules(new ReferalDAO(session));
                     clsRulesReferal.SetValidate(new ReferalValidate());
@@ -2850,7 +2850,7 @@ namespace TALLEREN.Service
                 {
                     this.StartSW();
 
-                    session = NHibernateDatabaseFactory.GetISession("DBOne");
+                    session = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBone);
 
                     DeptDictRules clsRulesDeptDict = new DeptDictRules(new DeptDictDAO(session));
                     clsRulesDeptDict.SetValidate(new DeptDictValidate());
