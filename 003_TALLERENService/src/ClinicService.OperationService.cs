@@ -45,10 +45,10 @@ namespace TALLEREN.Service
                 // count. A patient with no operations returns 1 without any error.
                 int nResult = 1;
                 OperationRules clsRules = new OperationRules(clsISession);
-                int nReult = clsRules.GetPatOperInfo(strPatID,
+                int nCount = clsRules.GetPatOperInfo(strPatID,
                     nVisistID, ref clsListPatOperInfo);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -93,10 +93,10 @@ namespace TALLEREN.Service
 
                 int nResult = 1;
                 LANNEVELPatOperationInfoSummaryListRules clsRules = new LANNEVELPatOperationInfoSummaryListRules(clsISession);
-                int nReult = clsRules.GetPatOperInfoSummary(strPatID,
+                int nCount = clsRules.GetPatOperInfoSummary(strPatID,
                     nVisistID, ref clsListPatOperationInfoSummary);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -137,9 +137,9 @@ namespace TALLEREN.Service
 
                 int nResult = 1;
                 LANNEVELPatOperApplyListRules clsRules = new LANNEVELPatOperApplyListRules(clsISession);
-                int nReult = clsRules.GetOperApplyPatList(strDeptCode, strWardCode, ref clsListPatOperApply);
+                int nCount = clsRules.GetOperApplyPatList(strDeptCode, strWardCode, ref clsListPatOperApply);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -850,21 +850,21 @@ namespace TALLEREN.Service
                 int nResult = 1;
                 LANNEVELOperationExpInfoRules clsRules = new LANNEVELOperationExpInfoRules(clsISession);
 
-                int nReult = 1;
+                int nCount = 1;
                 // When bSearchSchedule is true, the schedule record is read. Otherwise the
-                // performed-operation record is read. Both branches assign nReult.
+                // performed-operation record is read. Both branches assign nCount.
                 if (bSearchSchedule)
                 {
-                    nReult = clsRules.GetOperationScheduleInfo(strPID,
+                    nCount = clsRules.GetOperationScheduleInfo(strPID,
                     nVisitID, nOperID, ref clsOperationExpInfo);
                 }
                 else 
                 {
-                    nReult = clsRules.GetOperationExpInfo(strPID, nVisitID,
+                    nCount = clsRules.GetOperationExpInfo(strPID, nVisitID,
                         nOperID, ref clsOperationExpInfo);
                 }
                     
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -905,9 +905,9 @@ namespace TALLEREN.Service
 
                 int nResult = 1;
                 OperationNameRules clsRules = new OperationNameRules(clsISession);
-                int nReult = clsRules.GetOperationInfo(strPatientId, nVisitId, ref clsOperationInfo);
+                int nCount = clsRules.GetOperationInfo(strPatientId, nVisitId, ref clsOperationInfo);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -999,12 +999,12 @@ namespace TALLEREN.Service
 
                 LANNEVELOperationReportQry clsOperationReportQry = new LANNEVELOperationReportQry();
                 clsOperationReportQry.strOperationNo = strOperationNo;
-                int nReult = clsRules.SearchOperationReport(clsOperationReportQry, 
+                int nCount = clsRules.SearchOperationReport(clsOperationReportQry, 
                     ref clsListOperationReport);
 
                 // Media lookup runs only when the search returned rows. An empty result returns 1
                 // and leaves the list as the rule left it.
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     LANNEVELMediaInfoList clsListMediaInfo = new LANNEVELMediaInfoList();
                     foreach (LANNEVELOperationReport clsOperationReport in clsListOperationReport)
@@ -1117,9 +1117,9 @@ namespace TALLEREN.Service
                 int nResult = 1;
                 OperationNameRules clsRules = new OperationNameRules(clsISession);
 
-                int nReult = clsRules.GetOperationAndScale(strPatientId, nVisitId, ref strOperation, ref strOperationScale);
+                int nCount = clsRules.GetOperationAndScale(strPatientId, nVisitId, ref strOperation, ref strOperationScale);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -1196,10 +1196,10 @@ namespace TALLEREN.Service
 
                 int nResult = 1;
                 OperationMasterRules clsRules = new OperationMasterRules(clsISession);
-                int nReult = clsRules.GetOperationMasterDate(strPatientId, nVisitId, dtStartDate,
+                int nCount = clsRules.GetOperationMasterDate(strPatientId, nVisitId, dtStartDate,
                     dtEndDate, ref dtStartDateTime);
 
-                if (nReult > 0)
+                if (nCount > 0)
                 {
                     nResult = 0;
                 }
@@ -1244,7 +1244,7 @@ namespace TALLEREN.Service
                 LANNEVELInPatQry clsInPatQry = new LANNEVELInPatQry();
 
                 LANNEVELInPatBasicInfoList clsListInPatInfo = new LANNEVELInPatBasicInfoList();
-                int nReult = clsRulesPatMasterIndex.GetInPatBasicInfoList(clsInPatQry, ref clsListInPatInfo);
+                clsRulesPatMasterIndex.GetInPatBasicInfoList(clsInPatQry, ref clsListInPatInfo);
                 
                 IHDFZOperationApplyList clsListFZOperationApply = new IHDFZOperationApplyList();
                 clsRulesFZOperationApply.GetOperationApply(bolIsNormal,ref clsListFZOperationApply);
@@ -1257,18 +1257,16 @@ namespace TALLEREN.Service
                 {
                     foreach (LANNEVELInPatBasicInfo clsInPatInfo in clsListInPatInfo)
                     {
-                        LANNEVELInPatBasicInfo clsTempInPatInfo = clsInPatInfo;
                         LANNEVELPatAndOperationInfo infoPatAndOperationInfo = new LANNEVELPatAndOperationInfo();
-                        infoPatAndOperationInfo.clsInPatBasicInfo = clsTempInPatInfo;
+                        infoPatAndOperationInfo.clsInPatBasicInfo = clsInPatInfo;
                         // Every patient is compared with every request. For example, 200 patients
                         // and 50 requests take up to 10,000 comparisons. The break keeps the first
                         // match when duplicates exist.
                         foreach (IHDFZOperationApply clsFZOperationApply in clsListFZOperationApply)
                         {
-                            IHDFZOperationApply clsTempFZOperationApply = clsFZOperationApply;
-                            if (clsTempInPatInfo.strPatientID == clsTempFZOperationApply.strPatientID && clsTempInPatInfo.nVisitID==clsTempFZOperationApply.nVisitID)
+                            if (clsInPatInfo.strPatientID == clsFZOperationApply.strPatientID && clsInPatInfo.nVisitID==clsFZOperationApply.nVisitID)
                             {
-                                infoPatAndOperationInfo.clsFZOperationApply = clsTempFZOperationApply;
+                                infoPatAndOperationInfo.clsFZOperationApply = clsFZOperationApply;
                                 break;
                             }
                         }
@@ -1280,15 +1278,13 @@ namespace TALLEREN.Service
                 {
                     foreach (IHDFZOperationApply clsFZOperationApply in clsListFZOperationApply)
                     {
-                        IHDFZOperationApply clsTempFZOperationApply = clsFZOperationApply;
                         LANNEVELPatAndOperationInfo infoPatAndOperationInfo = new LANNEVELPatAndOperationInfo();
-                        infoPatAndOperationInfo.clsFZOperationApply = clsTempFZOperationApply;
+                        infoPatAndOperationInfo.clsFZOperationApply = clsFZOperationApply;
                         foreach (LANNEVELInPatBasicInfo clsInPatInfo in clsListInPatInfo)
                         {
-                            LANNEVELInPatBasicInfo clsTempInPatInfo = clsInPatInfo;
-                            if (clsTempInPatInfo.strPatientID == clsTempFZOperationApply.strPatientID && clsTempInPatInfo.nVisitID == clsTempFZOperationApply.nVisitID)
+                            if (clsInPatInfo.strPatientID == clsFZOperationApply.strPatientID && clsInPatInfo.nVisitID == clsFZOperationApply.nVisitID)
                             {
-                                infoPatAndOperationInfo.clsInPatBasicInfo = clsTempInPatInfo;
+                                infoPatAndOperationInfo.clsInPatBasicInfo = clsInPatInfo;
                                 break;
                             }
                         }
