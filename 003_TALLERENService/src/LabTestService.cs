@@ -642,9 +642,9 @@ namespace TALLEREN.Service
 
                 // This uses the IHD-prefixed template master rules and DAO, unlike the other
                 // template methods, which use LabTestTemplateMasterRules.
-                IHDLabTestTemplateMasterRules LabTestTemplateMasterRules = new IHDLabTestTemplateMasterRules(
+                IHDLabTestTemplateMasterRules labTestTemplateMasterListRules = new IHDLabTestTemplateMasterRules(
                     new IHDLabTestTemplateMasterDAO(session));
-                int nRecordCount = LabTestTemplateMasterRules.GetLabTestTemplateMasterList(strDeptCode, ref clsListLabTestTemplateMaster);
+                int nRecordCount = labTestTemplateMasterListRules.GetLabTestTemplateMasterList(strDeptCode, ref clsListLabTestTemplateMaster);
                 if (nRecordCount > 0)
                 {
                     nResult = 0;
@@ -753,11 +753,11 @@ namespace TALLEREN.Service
                 StartSW();
                 int nResult = 1;
 
-                DataDeal.IHDPatInfo.PatsInHospitalRules PatsInHospitalRules = new DataDeal.IHDPatInfo.PatsInHospitalRules(
+                DataDeal.IHDPatInfo.PatsInHospitalRules patsInHospitalRules = new DataDeal.IHDPatInfo.PatsInHospitalRules(
                     new DataDeal.IHDPatInfo.PatsInHospitalDAO(session));
                 // Both amounts are nullable doubles set through ref. A null can come back even
                 // when the result is 0, depending on the rules layer.
-                int nRecordCount = PatsInHospitalRules.GetPrepayments(strPatientId, nVisitId,
+                int nRecordCount = patsInHospitalRules.GetPrepayments(strPatientId, nVisitId,
                                                         ref dPrepayments, ref dTotalCharge);
                 if (nRecordCount > 0) nResult = 0;
 

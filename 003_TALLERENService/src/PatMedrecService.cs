@@ -30,12 +30,12 @@ namespace TALLEREN.Service
 
                 int nResult;
 
-                OutPatMedrecRules OutPatMedrecRules = new OutPatMedrecRules(new OutPatMedrecDAO(session));
-                OutPatMedrecRules.SetValidate(new OutPatMedrecValidate());
+                OutPatMedrecRules outPatMedrecRules = new OutPatMedrecRules(new OutPatMedrecDAO(session));
+                outPatMedrecRules.SetValidate(new OutPatMedrecValidate());
 
                 // The result of the rules call is not inspected. A missing record still returns 0,
                 // and the caller must test clsOutpMedrec itself.
-                OutPatMedrecRules.GetPatMedrec(strPatientId, nOutpId, ref clsOutpMedrec);
+                outPatMedrecRules.GetPatMedrec(strPatientId, nOutpId, ref clsOutpMedrec);
 
                 // Every method in this class returns 0 whenever no exception is thrown. The return
                 // code never signals that nothing was found or nothing was changed.
