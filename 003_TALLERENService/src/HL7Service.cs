@@ -305,7 +305,7 @@ namespace TALLEREN.Service
                                 if (nRetAffectCount != 0)
                                 {
                                     // 检查状态为预约的项目个数为列表中的个数 
-                                    bool bIsPredictable = true;
+                                    bool bAllScheduled = true;
 
                                     // 循环 listItem
                                     foreach (IHDExamMasterItems item in clsListItem)
@@ -327,14 +327,14 @@ namespace TALLEREN.Service
                                         else
                                         {
                                             // 置为不可预约状态
-                                            bIsPredictable = false;
+                                            bAllScheduled = false;
                                             break;
                                         }
                                     }
 
                                     // 如果此申请单中有检查状态不为预约的项目
                                     // 将apiRetVal置为0,以使CA适配器发送拒绝修改预约信息出错消息
-                                    if (!bIsPredictable)
+                                    if (!bAllScheduled)
                                     {
                                         // Forcing the count to 0 turns one item that cannot be
                                         // rebooked into a rollback of every change in the call,
@@ -497,7 +497,7 @@ namespace TALLEREN.Service
                                 if (nRetAffectCount != 0)
                                 {
                                     // 检查状态为预约的项目个数为列表中的个数 
-                                    bool bIsPredictable = true;
+                                    bool bAllScheduled = true;
 
                                     // 循环 listItem
                                     foreach (IHDExamMasterItems item in clsListItem)
@@ -522,14 +522,14 @@ namespace TALLEREN.Service
                                         else
                                         {
                                             // 置为不可预约状态
-                                            bIsPredictable = false;
+                                            bAllScheduled = false;
                                             break;
                                         }
                                     }
 
                                     // 如果此申请单中有检查状态不为预约的项目
                                     // 将apiRetVal置为0,以使CA适配器发送拒绝修改预约信息出错消息
-                                    if (!bIsPredictable)
+                                    if (!bAllScheduled)
                                     {
                                         // A zero count here makes the call roll back and return 1,
                                         // so a partial cancel is never committed.
