@@ -333,11 +333,11 @@ namespace TALLEREN.Service
                 ISystemPolicyValidater clsSystemPolicyValidater = new SystemPolicyValidater();
                 ISystemPolicyRule clsSystemPolicyRule = new SystemPolicyRule(clsSystemPolicyDAO, clsSystemPolicyValidater);
 
-                // The interval is written into the ref parameter; nActTempInterval1 only holds the
+                // The interval is written into the ref parameter; nActTempIntervalCount only holds the
                 // rule's status.
-                int nActTempInterval1 = clsSystemPolicyRule.GetActTempInterval(ref nActTempInterval);
+                int nActTempIntervalCount = clsSystemPolicyRule.GetActTempInterval(ref nActTempInterval);
 
-                if (nActTempInterval1 > 0)
+                if (nActTempIntervalCount > 0)
                 {
                     rtn = 0;
                 }
@@ -374,11 +374,11 @@ namespace TALLEREN.Service
                 ISystemPolicyValidater clsSystemPolicyValidater = new SystemPolicyValidater();
                 ISystemPolicyRule clsSystemPolicyRule = new SystemPolicyRule(clsSystemPolicyDAO, clsSystemPolicyValidater);
 
-                // The backup interval comes back in nActBackupInterval; the status variable reuses
-                // the name from GetActTempInterval.
-                int nActTempInterval1 = clsSystemPolicyRule.GetActBackupInterval(ref nActBackupInterval);
+                // The backup interval comes back in nActBackupInterval; nActBackupIntervalCount only
+                // holds the rule's status.
+                int nActBackupIntervalCount = clsSystemPolicyRule.GetActBackupInterval(ref nActBackupInterval);
 
-                if (nActTempInterval1 > 0)
+                if (nActBackupIntervalCount > 0)
                 {
                     rtn = 0;
                 }
@@ -417,9 +417,9 @@ namespace TALLEREN.Service
                 ISystemPolicyValidater clsSystemPolicyValidater = new SystemPolicyValidater();
                 ISystemPolicyRule clsSystemPolicyRule = new SystemPolicyRule(clsSystemPolicyDAO, clsSystemPolicyValidater);
 
-                int nThreadSleepTime1 = clsSystemPolicyRule.GetThreadSleepTime(ref nThreadSleepTime);
+                int nThreadSleepTimeCount = clsSystemPolicyRule.GetThreadSleepTime(ref nThreadSleepTime);
 
-                if (nThreadSleepTime1 > 0)
+                if (nThreadSleepTimeCount > 0)
                 {
                     rtn = 0;
                 }
