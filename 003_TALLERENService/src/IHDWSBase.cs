@@ -167,7 +167,7 @@ namespace TALLEREN.Service
                     // Only an item type of 9 accepts the looked-up prices; any other type,
                     // including the initial -1 left when the lookup sets nothing, zeroes both
                     // prices and clears bIsDataExist. The return code nReturn is not checked.
-                    if (nItemType != 9)
+                    if (nItemType != IHDChargeInfoDAO.PRICED_ITEM_TYPE)
                     {
                         clsChargeItemPrice.dBasicPrice = 0;
                         clsChargeItemPrice.dPriceOut = 0;
@@ -264,23 +264,23 @@ namespace TALLEREN.Service
                     strRelativePath = strRelativePath.TrimStart(new char[] { '/' });//去掉前导'/'
                 }
 
-                if ("DICOM" == clsMedia.strMediaType)
+                if (IHDWSConst.MEDIATYPE_DICOM == clsMedia.strMediaType)
                 {
                     // Medium name, host and port form the DICOM address, with the relative path
                     // after the port.
-                    strMrfileAbsolutePath = String.Format("{0}@{1}:{2}/{3}", clsMedia.strMediaName, clsMedia.strHostName, clsMedia.strPort, strRelativePath);
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.DICOM_PATH, clsMedia.strMediaName, clsMedia.strHostName, clsMedia.strPort, strRelativePath);
                 }
-                else if ("FTP" == clsMedia.strMediaType)
+                else if (IHDWSConst.MEDIATYPE_FTP == clsMedia.strMediaType)
                 {
-                    strMrfileAbsolutePath = String.Format("ftp://{0}:{1}@{2}:{3}/{4}", clsMedia.strUserName, clsMedia.strUserPWD, clsMedia.strHostName, clsMedia.strPort, strRelativePath);
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.FTP_PATH, clsMedia.strUserName, clsMedia.strUserPWD, clsMedia.strHostName, clsMedia.strPort, strRelativePath);
                 }
-                else if ("CD" == clsMedia.strMediaType)
+                else if (IHDWSConst.MEDIATYPE_CD == clsMedia.strMediaType)
                 {
-                    strMrfileAbsolutePath = String.Format("{0}/{1}", clsMedia.strMediaName, strRelativePath);
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.CD_PATH, clsMedia.strMediaName, strRelativePath);
                 }
-                else if ("NETSHARE" == clsMedia.strMediaType)
+                else if (IHDWSConst.MEDIATYPE_NETSHARE == clsMedia.strMediaType)
                 {
-                    strMrfileAbsolutePath = String.Format(@"\\{0}\{1}", clsMedia.strHostName, strRelativePath);
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.NETSHARE_PATH, clsMedia.strHostName, strRelativePath);
                 }
             }
 
@@ -327,20 +327,20 @@ namespace TALLEREN.Service
             // empty string; there is no NETSHARE case here, unlike GetAbsolutePath.
             switch (clsDBMrFileIndex.strMediaType)
             {
-                case "FTP":
+                case IHDWSConst.MEDIATYPE_FTP:
                     // Only FTP paths get the mrfiles/mr/class/patient directories and a ".doc"
                     // extension; DICOM and CD use the stored file name alone. User name and
                     // password are embedded in the URL as stored, without escaping.
-                    strMrfileAbsolutePath = String.Format("ftp://{0}:{1}@{2}:{3}/mrfiles/mr/{4}/{5}/{6}.doc",
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.WORD_MR_FTP_PATH,
                         clsDBMrFileIndex.strUserName, clsDBMrFileIndex.strUserPwd, clsDBMrFileIndex.strHostName
                         , clsDBMrFileIndex.strPort, strClassDir, strPatientIdDir, strMrFileName);
                     break;
-                case "DICOM":
-                    strMrfileAbsolutePath = String.Format("{0}@{1}:{2}/{3}", clsDBMrFileIndex.strMediaName, clsDBMrFileIndex.strHostName
+                case IHDWSConst.MEDIATYPE_DICOM:
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.DICOM_PATH, clsDBMrFileIndex.strMediaName, clsDBMrFileIndex.strHostName
                         , clsDBMrFileIndex.strPort, strMrFileName);
                     break;
-                case "CD":
-                    strMrfileAbsolutePath = String.Format("{0}/{1}", clsDBMrFileIndex.strMediaName, strMrFileName);
+                case IHDWSConst.MEDIATYPE_CD:
+                    strMrfileAbsolutePath = String.Format(IHDWSConst.CD_PATH, clsDBMrFileIndex.strMediaName, strMrFileName);
                     break;
             }
 
