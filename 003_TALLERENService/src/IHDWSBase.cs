@@ -359,20 +359,20 @@ namespace TALLEREN.Service
         public string ShowStructToString(int nIndex, object clsObj)
         {
             StringBuilder objShowString = new StringBuilder();
-            Type objFruitType = clsObj.GetType();
+            Type objType = clsObj.GetType();
             // DeclaredOnly leaves out inherited fields; static fields are included.
-            FieldInfo[] objFruitFields = objFruitType.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Public);
-            for (int i = 0; i < objFruitFields.GetLength(0); i++)
+            FieldInfo[] aryFields = objType.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Public);
+            for (int i = 0; i < aryFields.GetLength(0); i++)
             {
-                FieldInfo objFruitField = objFruitFields[i];
-                object value = objFruitField.GetValue(clsObj);
+                FieldInfo objField = aryFields[i];
+                object value = objField.GetValue(clsObj);
                 string strValue;
                 if (null == value) strValue = "NULL";
                 else strValue = value.ToString();
                 String strTemp;
                 // An index of 0 means no prefix, so index 0 cannot itself be shown.
-                if (0 != nIndex) strTemp = String.Format("{0}\t{1} = {2}", nIndex, objFruitField.Name, strValue);
-                else strTemp = String.Format("{0} = {1}", objFruitField.Name, strValue);
+                if (0 != nIndex) strTemp = String.Format("{0}\t{1} = {2}", nIndex, objField.Name, strValue);
+                else strTemp = String.Format("{0} = {1}", objField.Name, strValue);
                 // Removes "Field" anywhere in the line, in values as well as names.
                 String strTemp2 = strTemp.Replace("Field", "");
                 objShowString.AppendLine(strTemp2);
