@@ -10,7 +10,6 @@ using TALLEREN.DataModel;
 using TALLEREN.DataModel.Exception;
 using TALLEREN.DataModel.WCF;
 using DataDeal;
-using IDAO = DataDeal.IHDUserAdmin;
 using IHDUserAdmin = DataDeal.IHDUserAdmin;
 using IHDDBUserAgent = DataDeal.IHDDBUserAgent;
 using IHDConfigAdmin = DataDeal.IHDConfigAdmin;
@@ -238,15 +237,15 @@ namespace TALLEREN.Service
                 UsersRule.SetValidate(new IHDDBUserAgent.UsersValidater());
                 string strUserID = string.Empty;
                 //执行查询语句
-                int queryNote;
-                queryNote = UsersRule.GetUserIdByDBUser(strDBUser.ToUpper(), ref strUserID);
+                int nCount;
+                nCount = UsersRule.GetUserIdByDBUser(strDBUser.ToUpper(), ref strUserID);
 
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     IHDUserAdmin.SearchListDAO SearchListDAO = new DataDeal.IHDUserAdmin.SearchListDAO(session);
                     IHDUserAdmin.SearchListRules SearchListRule = new DataDeal.IHDUserAdmin.SearchListRules(SearchListDAO);
                     SearchListRule.SetValidate(new IHDUserAdmin.SearchListValidate());
-                    queryNote = SearchListRule.GetUserInfo(strUserID, ref clsUserInfo);
+                    nCount = SearchListRule.GetUserInfo(strUserID, ref clsUserInfo);
                     IHDRoleOfUserInfo clsPriRoleOfUserInfo = new IHDRoleOfUserInfo();
                     SearchListRule.GetPrimaryRole(strUserID, ref clsPriRoleOfUserInfo);
                     if (clsPriRoleOfUserInfo.strDeptCode != null && clsPriRoleOfUserInfo.strDeptCode != string.Empty)
@@ -284,7 +283,7 @@ namespace TALLEREN.Service
                     clsUserInfo.clsRoleOfUserInfo = clsPriRoleOfUserInfo;
                 }
 
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
@@ -318,10 +317,10 @@ namespace TALLEREN.Service
                 IHDUserAdmin.SearchListDAO SearchListDAO = new DataDeal.IHDUserAdmin.SearchListDAO(session);
                 IHDUserAdmin.SearchListRules SearchListRule = new DataDeal.IHDUserAdmin.SearchListRules(SearchListDAO);
                 SearchListRule.SetValidate(new IHDUserAdmin.SearchListValidate());
-                int queryNote;
-                queryNote = SearchListRule.GetUserAppGrants(strUserID,
+                int nCount;
+                nCount = SearchListRule.GetUserAppGrants(strUserID,
                                                             ref clsListGrants);
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
@@ -363,8 +362,8 @@ namespace TALLEREN.Service
                 DeptDictRules.SetValidate(new DataDeal.CIHDDictAdmin.DeptDictValidate());
 
 
-                int queryNote;
-                queryNote = SearchListRule.GetRolesOfUser(clsWSSoapHeader.strUserID,
+                int nCount;
+                nCount = SearchListRule.GetRolesOfUser(clsWSSoapHeader.strUserID,
                                                           ref clsListRoleOfUser);
                 foreach (IHDRoleOfUserInfo clsRoleOfUser in clsListRoleOfUser)
                 {
@@ -396,7 +395,7 @@ namespace TALLEREN.Service
                         }
                     }
                 }
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
@@ -431,10 +430,10 @@ namespace TALLEREN.Service
                 IHDUserAdmin.SearchListDAO SearchListDAO = new DataDeal.IHDUserAdmin.SearchListDAO(session);
                 IHDUserAdmin.SearchListRules SearchListRule = new DataDeal.IHDUserAdmin.SearchListRules(SearchListDAO);
                 SearchListRule.SetValidate(new IHDUserAdmin.SearchListValidate());
-                int queryNote;
-                queryNote = SearchListRule.GetAllRightOfUser(clsWSSoapHeader.strUserID,
+                int nCount;
+                nCount = SearchListRule.GetAllRightOfUser(clsWSSoapHeader.strUserID,
                                                              ref clsListRight);
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
@@ -500,10 +499,10 @@ namespace TALLEREN.Service
 
                 IHDUserAdmin.ComputerRules ComputerRules = new DataDeal.IHDUserAdmin.ComputerRules(new DataDeal.IHDUserAdmin.ComputerDAO(session));
                 ComputerRules.SetValidate(new DataDeal.IHDUserAdmin.ComputerValidate());
-                int queryNote;
-                queryNote = ComputerRules.GetCurrentComputerInfo(clsWSSoapHeader.strComputerID, ref clsComputerInfo);
+                int nCount;
+                nCount = ComputerRules.GetCurrentComputerInfo(clsWSSoapHeader.strComputerID, ref clsComputerInfo);
 
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
@@ -706,7 +705,7 @@ namespace TALLEREN.Service
                 CIHDDictAdmin.DeptDictRules DeptDictRules = new DataDeal.CIHDDictAdmin.DeptDictRules(new DataDeal.CIHDDictAdmin.DeptDictDAO(session));
                 DeptDictRules.SetValidate(new DataDeal.CIHDDictAdmin.DeptDictValidate());
                 IHDRoleOfUserInfoList clsListRoleOfUser = new IHDRoleOfUserInfoList();
-                int queryNote = SearchListRule.GetRolesOfUser(clsWSSoapHeader.strUserID,
+                int nCount = SearchListRule.GetRolesOfUser(clsWSSoapHeader.strUserID,
                                                               ref clsListRoleOfUser);
                 foreach (IHDRoleOfUserInfo clsRoleOfUser in clsListRoleOfUser)
                 {
@@ -837,13 +836,13 @@ namespace TALLEREN.Service
                 StartSW();
                 int nReturn = 1;
 
-                IDAO.UsersDAO UsersDAO = new IDAO.UsersDAO(session);
-                IDAO.UsersRules UsersRule = new IDAO.UsersRules(UsersDAO);
-                UsersRule.SetValidate(new IDAO.UsersValidate());
-                int queryNote;
-                queryNote = UsersRule.GetUserByDept(strDeptCode,
+                IHDUserAdmin.UsersDAO UsersDAO = new IHDUserAdmin.UsersDAO(session);
+                IHDUserAdmin.UsersRules UsersRule = new IHDUserAdmin.UsersRules(UsersDAO);
+                UsersRule.SetValidate(new IHDUserAdmin.UsersValidate());
+                int nCount;
+                nCount = UsersRule.GetUserByDept(strDeptCode,
                                                           ref ListstrName);
-                if (queryNote > 0)
+                if (nCount > 0)
                 {
                     nReturn = 0;
                 }
