@@ -884,7 +884,6 @@ namespace TALLEREN.Service
         /// <returns>true/false</returns>
         public bool IsPharmacologicalIncompatibility(IHDDrugDictList clsListDrugDict, ref string strIncompatibilityDrugs)
         {
-            int iRet = 1;
             ISession session = NHibernateDatabaseFactory.GetISession();
             try
             {
@@ -912,12 +911,12 @@ namespace TALLEREN.Service
                             strDrugCodes += clsListDrugDict[k].strDrugCode + ";";
                             strDrugNames +=clsListDrugDict[k].strDrugName+";";
                         }
-                        int na = 0;
-                        clsDrugStockRules.GetPharmacologicalIncompatibility(strDrugCodes, ref na);
+                        int nIncompatibleCount = 0;
+                        clsDrugStockRules.GetPharmacologicalIncompatibility(strDrugCodes, ref nIncompatibleCount);
                         // The first run that matches stops both loops, so strIncompatibilityDrugs
                         // names only that one combination. It is left unchanged when nothing
                         // matches.
-                        if (na > 0)
+                        if (nIncompatibleCount > 0)
                         {
                             result = true;
                             strIncompatibilityDrugs = strDrugNames;
@@ -931,7 +930,6 @@ namespace TALLEREN.Service
                 }
                 // Returns whether a conflicting combination exists rather than a status code. The
                 // stopwatch label reuses the SearchDrugStock name.
-                iRet = 0;
                 StopSW("ClinicService.DrugService.SearchDrugStock");
                 return result;
 
