@@ -196,19 +196,19 @@ namespace TALLEREN.Service
                 this.StartSW();
                 // 1 is the default answer, meaning nothing found. It changes to 0 only when the
                 // rules report a positive count.
-                int lnReturnValue = 1;
-                OutpOrderDescRules iDoctorRules = new OutpOrderDescRules(new OutpOrderDescDAO(iSession));
-                iDoctorRules.SetValidate(new OutpOrderDescValidate());
-                int nFlag = iDoctorRules.GetOutpOrderDesc(dtVisitDate, nVisitNO, ref clsOutpOrdeDesc);
+                int nRet = 1;
+                OutpOrderDescRules clsOutpOrderDescRules = new OutpOrderDescRules(new OutpOrderDescDAO(iSession));
+                clsOutpOrderDescRules.SetValidate(new OutpOrderDescValidate());
+                int nFlag = clsOutpOrderDescRules.GetOutpOrderDesc(dtVisitDate, nVisitNO, ref clsOutpOrdeDesc);
                 // A result of 0 rows or less returns 1 without throwing. Callers must check the
                 // return value, not only catch exceptions. For example, 3 rows gives 0, and 0 rows
                 // gives 1.
                 if (nFlag > 0)
                 {
-                    lnReturnValue = 0;
+                    nRet = 0;
                 }
                 this.StopSW("OutpService.DiagTreatAdminServer.GetOutpOrderDesc");
-                return lnReturnValue;
+                return nRet;
             }
             catch (Exception ex)
             {
@@ -235,8 +235,8 @@ namespace TALLEREN.Service
                 try
                 {
                     this.StartSW();
-                    OutpOrderDescRules iDoctorRules = new OutpOrderDescRules(new OutpOrderDescDAO(iSession));
-                    iDoctorRules.SetValidate(new OutpOrderDescValidate());
+                    OutpOrderDescRules clsOutpOrderDescRules = new OutpOrderDescRules(new OutpOrderDescDAO(iSession));
+                    clsOutpOrderDescRules.SetValidate(new OutpOrderDescValidate());
                     // Both rule objects share one session and one transaction, so reading the
                     // database date and inserting happen in the same unit of work.
                     SystemPolicyRules iSystem = new SystemPolicyRules(new SystemPolicyDAO(iSession));
@@ -250,7 +250,7 @@ namespace TALLEREN.Service
                     clsOutpOrderDesc.dtVisitDate = dtSysDate;
                     // The insert must follow the date stamp. Swapping these lines would store the
                     // caller's date instead.
-                    iDoctorRules.InsertOutpOrderDesc(clsOutpOrderDesc);
+                    clsOutpOrderDescRules.InsertOutpOrderDesc(clsOutpOrderDesc);
                     tx.Commit();
                     this.StopSW("OutpService.DiagTreatAdminServer.InsertOutpOrderDesc");
                     return 0;
@@ -283,17 +283,17 @@ namespace TALLEREN.Service
                 this.StartSW();
                 // 0 means at least one storage row matched the charge type name. 1 means none did,
                 // and no exception is raised in that case.
-                int lnReturnValue = 1;
-                IHDOutpPrescStorageRules iDoctorRules = new IHDOutpPrescStorageRules(new IHDOutpPrescStorageDAO(iSession));
-                iDoctorRules.SetValidate(new IHDOutpPrescStorageValidate());
+                int nRet = 1;
+                IHDOutpPrescStorageRules clsOutpPrescStorageRules = new IHDOutpPrescStorageRules(new IHDOutpPrescStorageDAO(iSession));
+                clsOutpPrescStorageRules.SetValidate(new IHDOutpPrescStorageValidate());
                 // The list is returned through ref. Only the count decides the return code.
-                int nRes = iDoctorRules.SearchOutpPrescStorage(strChargeTypeName, ref clsListOutpPrescStorage);
+                int nRes = clsOutpPrescStorageRules.SearchOutpPrescStorage(strChargeTypeName, ref clsListOutpPrescStorage);
                 if (nRes > 0)
                 {
-                    lnReturnValue = 0;
+                    nRet = 0;
                 }
                 this.StopSW("OutpService.DiagTreatAdminServer.SearchOutpPrescStorage");
-                return lnReturnValue;
+                return nRet;
             }
             catch (Exception ex)
             {
