@@ -148,7 +148,7 @@ namespace TALLEREN.Service
         public int InsertPatExamOrder(IHDPatExamOrder clsPatExamOrder, IHDActIndexTempList clsListActIndexTemp, ref IHDActIndexInfoList clsListActIndex)
         {
             ISession session = NHibernateDatabaseFactory.GetISession();
-            using (ITransaction transactoin = session.BeginTransaction())
+            using (ITransaction transaction = session.BeginTransaction())
             {
                 try
                 {
@@ -232,13 +232,13 @@ namespace TALLEREN.Service
                     // nRet becomes 0 only after every insert has returned, and just before Commit.
                     // Any exception skips it and goes to Rollback.
                     nRet = 0;
-                    transactoin.Commit();
+                    transaction.Commit();
                     StopSW("IHDClinic.IHDWSExam.InsertPatExamOrder");
                     return nRet;
                 }
                 catch (Exception ex)
                 {
-                    transactoin.Rollback();
+                    transaction.Rollback();
                     AddErrorLog(ex);
                     throw (new Exception(ex.TargetSite.ToString(), ex));
                 }
