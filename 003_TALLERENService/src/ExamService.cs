@@ -44,19 +44,19 @@ namespace TALLEREN.Service
                 // The master query's row count is kept in result but does not change the returned
                 // code.
                 int result = clsRules.GetPatExamMasterList(clsPatExamQry, ref clsListPatExam);
-                IHDPatExamList pel = new IHDPatExamList();
+                IHDPatExamList clsListPatExamAppoint = new IHDPatExamList();
 
                 // The appointment rows are read into a separate list so their status can be set
                 // before they join the caller's list.
-                result += clsListRules.GetPatExamAppointsList(clsPatExamQry, ref pel);
-                foreach (IHDPatExam pe in pel)
+                result += clsListRules.GetPatExamAppointsList(clsPatExamQry, ref clsListPatExamAppoint);
+                foreach (IHDPatExam clsPatExam in clsListPatExamAppoint)
                 {
                     // Rows from the appointment table carry no status of their own here, so each
                     // is marked as an application. This lets the client tell pending requests from
                     // recorded exams.
-                    pe.eResultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
+                    clsPatExam.eResultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
                 }
-                clsListPatExam.AddRange(pel);
+                clsListPatExam.AddRange(clsListPatExamAppoint);
 
                 StopSW("IHDClinic.IHDWSExam.GetPatExamList");
                 return nRet;
@@ -263,46 +263,46 @@ namespace TALLEREN.Service
             // of billing lines written, not a status code.
             if (clsPatExamOrder.clsListExamItem.Count > 0)
             {
-                IHDExamBillItemsListRules BillItemsListclsRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
-                BillItemsListclsRules.SetValidate(new IHDExamBillItemsListValidate());
+                IHDExamBillItemsListRules clsBillItemsListRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
+                clsBillItemsListRules.SetValidate(new IHDExamBillItemsListValidate());
 
-                ExamBillItemsRules BillItemsclsRules = new ExamBillItemsRules(new ExamBillItemsDAO(session));
-                BillItemsclsRules.SetValidate(new ExamBillItemsValidate());
+                ExamBillItemsRules clsBillItemsRules = new ExamBillItemsRules(new ExamBillItemsDAO(session));
+                clsBillItemsRules.SetValidate(new ExamBillItemsValidate());
                 // One exam item can map to several fee items. Every fee row found for the item
                 // code is copied into a billing line, so an order with 2 items of 3 fee rows each
                 // writes 6 lines.
                 foreach (IHDPatExamItem peItem in clsPatExamOrder.clsListExamItem)
                 {
-                    IHDExamBillItemsList lesBillItemsList = new IHDExamBillItemsList();
+                    IHDExamBillItemsList clsListBillItems = new IHDExamBillItemsList();
                     // The list is fresh for each item so fee rows from one item code do not carry
                     // into the next.
-                    BillItemsListclsRules.SearchPatExamBillItemsByItemCode(peItem.strExamItemCode,ref lesBillItemsList);
-                    foreach(IHDExamBillItems lesBillItems in lesBillItemsList)
+                    clsBillItemsListRules.SearchPatExamBillItemsByItemCode(peItem.strExamItemCode,ref clsListBillItems);
+                    foreach(IHDExamBillItems clsBillItems in clsListBillItems)
                     {                        
                         // The fee rows act as templates. Order, item and patient identifiers are
                         // stamped onto each one before it is inserted as a patient billing line.
-                        lesBillItems.strExamNo=clsPatExamOrder.strExamNo;
-                        lesBillItems.nExamItemNo=peItem.nExamItemNo;
-                        lesBillItems.strPatientID=clsPatExamOrder.strPatientID;
-                        lesBillItems.nVisitID = clsPatExamOrder.nVisitID;
-                        lesBillItems.strOrderedBy= clsPatExamOrder.strReqDept;//开单科室；
+                        clsBillItems.strExamNo=clsPatExamOrder.strExamNo;
+                        clsBillItems.nExamItemNo=peItem.nExamItemNo;
+                        clsBillItems.strPatientID=clsPatExamOrder.strPatientID;
+                        clsBillItems.nVisitID = clsPatExamOrder.nVisitID;
+                        clsBillItems.strOrderedBy= clsPatExamOrder.strReqDept;//开单科室；
                         //首次的科室
-                        lesBillItems.strPerformedBy = clsPatExamOrder.strPerformedBy;//执行科室；
+                        clsBillItems.strPerformedBy = clsPatExamOrder.strPerformedBy;//执行科室；
                         //待定的科室
-                        lesBillItems.dCharges = lesBillItems.dCosts.GetValueOrDefault() * lesBillItems.dAmount.GetValueOrDefault();//计费金额；
+                        clsBillItems.dCharges = clsBillItems.dCosts.GetValueOrDefault() * clsBillItems.dAmount.GetValueOrDefault();//计费金额；
                         //计费金额=单价×数量
-                        lesBillItems.dtBillDateTime = clsPatExamOrder.dtReqDateTime;//计费日期；
+                        clsBillItems.dtBillDateTime = clsPatExamOrder.dtReqDateTime;//计费日期；
                         //检查/检验申请日期lsPatExamOrder.dtReqDateTime
-                        lesBillItems.nVerifiedIndicator = 0;//核实标志 0--未核实 1--核实
+                        clsBillItems.nVerifiedIndicator = 0;//核实标志 0--未核实 1--核实
 
                         // Reassigning dCosts must stay after the dCharges line. dCharges reads
                         // dCosts as the unit price; if the order were swapped it would be
                         // multiplied by the amount twice. Example: unit 12.5 and amount 2 give
                         // dCharges 25 and dCosts 25. A null price or amount counts as 0, which
                         // gives 0.
-                        lesBillItems.dCosts = lesBillItems.dCosts.GetValueOrDefault() * lesBillItems.dAmount.GetValueOrDefault();                        
+                        clsBillItems.dCosts = clsBillItems.dCosts.GetValueOrDefault() * clsBillItems.dAmount.GetValueOrDefault();                        
                         //价格 =单价*数量                        
-                        BillItemsclsRules.InsertExamBillItems(lesBillItems);
+                        clsBillItemsRules.InsertExamBillItems(clsBillItems);
                         // Counts every line inserted across all items.
                         nRet++;
                     }                    
@@ -320,38 +320,38 @@ namespace TALLEREN.Service
             // No items means no lines and a return of 0. The callers ignore the count.
             if (clsPatExamOrder.clsListExamItem.Count > 0)
             {
-                IHDExamBillItemsListRules BillItemsListclsRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
-                BillItemsListclsRules.SetValidate(new IHDExamBillItemsListValidate());
+                IHDExamBillItemsListRules clsBillItemsListRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
+                clsBillItemsListRules.SetValidate(new IHDExamBillItemsListValidate());
 
-                ExamBillItemsRules BillItemsclsRules = new ExamBillItemsRules(new ExamBillItemsDAO(session));
-                BillItemsclsRules.SetValidate(new ExamBillItemsValidate());
+                ExamBillItemsRules clsBillItemsRules = new ExamBillItemsRules(new ExamBillItemsDAO(session));
+                clsBillItemsRules.SetValidate(new ExamBillItemsValidate());
                 foreach (IHDPatExamItem peItem in clsPatExamOrder.clsListExamItem)
                 {
-                    IHDExamBillItemsList lesBillItemsList = new IHDExamBillItemsList();
+                    IHDExamBillItemsList clsListBillItems = new IHDExamBillItemsList();
                     // Fee rows are looked up by item code on the caller's session. They are
                     // therefore read inside the caller's transaction.
-                    BillItemsListclsRules.SearchPatExamBillItemsByItemCode(peItem.strExamItemCode, ref lesBillItemsList);
-                    foreach (IHDExamBillItems lesBillItems in lesBillItemsList)
+                    clsBillItemsListRules.SearchPatExamBillItemsByItemCode(peItem.strExamItemCode, ref clsListBillItems);
+                    foreach (IHDExamBillItems clsBillItems in clsListBillItems)
                     {
-                        lesBillItems.strExamNo = clsPatExamOrder.strExamNo;
-                        lesBillItems.nExamItemNo = peItem.nExamItemNo;
-                        lesBillItems.strPatientID = clsPatExamOrder.strPatientID;
-                        lesBillItems.nVisitID = clsPatExamOrder.nVisitID;
-                        lesBillItems.strOrderedBy = clsPatExamOrder.strReqDept;//开单科室；
+                        clsBillItems.strExamNo = clsPatExamOrder.strExamNo;
+                        clsBillItems.nExamItemNo = peItem.nExamItemNo;
+                        clsBillItems.strPatientID = clsPatExamOrder.strPatientID;
+                        clsBillItems.nVisitID = clsPatExamOrder.nVisitID;
+                        clsBillItems.strOrderedBy = clsPatExamOrder.strReqDept;//开单科室；
                         //首次的科室
-                        lesBillItems.strPerformedBy = clsPatExamOrder.strPerformedBy;//执行科室；
+                        clsBillItems.strPerformedBy = clsPatExamOrder.strPerformedBy;//执行科室；
                         //待定的科室
-                        lesBillItems.dCharges = lesBillItems.dCosts.GetValueOrDefault() * lesBillItems.dAmount.GetValueOrDefault();//计费金额；
+                        clsBillItems.dCharges = clsBillItems.dCosts.GetValueOrDefault() * clsBillItems.dAmount.GetValueOrDefault();//计费金额；
                         //计费金额=单价×数量
-                        lesBillItems.dtBillDateTime = clsPatExamOrder.dtReqDateTime;//计费日期；
+                        clsBillItems.dtBillDateTime = clsPatExamOrder.dtReqDateTime;//计费日期；
                         //检查/检验申请日期lsPatExamOrder.dtReqDateTime
-                        lesBillItems.nVerifiedIndicator = 0;//核实标志 0--未核实 1--核实
+                        clsBillItems.nVerifiedIndicator = 0;//核实标志 0--未核实 1--核实
 
                         // dCosts now holds the line total, the same value as dCharges. Example: 40
                         // × 3 gives 120 in both.
-                        lesBillItems.dCosts = lesBillItems.dCosts.GetValueOrDefault() * lesBillItems.dAmount.GetValueOrDefault();
+                        clsBillItems.dCosts = clsBillItems.dCosts.GetValueOrDefault() * clsBillItems.dAmount.GetValueOrDefault();
                         //价格 =单价*数量                        
-                        BillItemsclsRules.InsertExamBillItems(lesBillItems);
+                        clsBillItemsRules.InsertExamBillItems(clsBillItems);
                         // The count is returned to the caller; the transactional callers discard
                         // it.
                         nRet++;
@@ -379,9 +379,9 @@ namespace TALLEREN.Service
             try
             {
                 StartSW();
-                IHDExamBillItemsListRules BillItemsListclsRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
-                BillItemsListclsRules.SetValidate(new IHDExamBillItemsListValidate());
-                int result = BillItemsListclsRules.GetExamBillItemsCostsByItemCode(strExamItemCode, ref dCosts);
+                IHDExamBillItemsListRules clsBillItemsListRules = new IHDExamBillItemsListRules(new IHDExamBillItemsListDAO(session));
+                clsBillItemsListRules.SetValidate(new IHDExamBillItemsListValidate());
+                int result = clsBillItemsListRules.GetExamBillItemsCostsByItemCode(strExamItemCode, ref dCosts);
                 if (result > 0)
                 {
                     nRet = 0;
@@ -687,11 +687,11 @@ namespace TALLEREN.Service
                             {
 
                                 IHDPatExamAppointList lePatExamAppointList = new IHDPatExamAppointList();
-                                int appointtCount = 0;
+                                int nAppointPageCount = 0;
                                 // The appointment query gets the same page index and size as the
                                 // master query. So one page can hold up to twice nPageSize rows,
                                 // for example 20 + 20 when nPageSize is 20.
-                                result += clsRules.SearchAppoints(nPageIndex, nPageSize, nRecordCount, ref appointtCount, clsExamAppointQry, ref lePatExamAppointList);
+                                result += clsRules.SearchAppoints(nPageIndex, nPageSize, nRecordCount, ref nAppointPageCount, clsExamAppointQry, ref lePatExamAppointList);
                                 foreach (IHDPatExamAppoint appoint in lePatExamAppointList)
                                 {
                                     appoint.eReultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
@@ -699,7 +699,7 @@ namespace TALLEREN.Service
                                 clsListPatExamAppoint.AddRange(lePatExamAppointList);
                                 // The two page counts are added. Example: 3 master pages and 2
                                 // appointment pages report 5.
-                                nPageCount += appointtCount;
+                                nPageCount += nAppointPageCount;
                             }
                         }
                     }
@@ -708,15 +708,15 @@ namespace TALLEREN.Service
 
 
                         IHDPatExamAppointList lePatExamAppointList = new IHDPatExamAppointList();
-                        int appointtCount = 0;
-                        result += clsRules.SearchAppoints(nPageIndex, nPageSize, nRecordCount, ref appointtCount, clsExamAppointQry, ref lePatExamAppointList);
+                        int nAppointPageCount = 0;
+                        result += clsRules.SearchAppoints(nPageIndex, nPageSize, nRecordCount, ref nAppointPageCount, clsExamAppointQry, ref lePatExamAppointList);
                         foreach (IHDPatExamAppoint appoint in lePatExamAppointList)
                         {
                             appoint.eReultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
                         }
                         clsListPatExamAppoint.AddRange(lePatExamAppointList);
                         // The same page-count sum applies when no status filter is given.
-                        nPageCount += appointtCount;
+                        nPageCount += nAppointPageCount;
                     }
                 }
 
@@ -801,11 +801,11 @@ namespace TALLEREN.Service
                 }
                 else
                 {
-                    ExamAppointsRules appoiintRules = new ExamAppointsRules(new ExamAppointsDAO(session));
-                    appoiintRules.SetValidate(new ExamAppointsValidate());
+                    ExamAppointsRules appointRules = new ExamAppointsRules(new ExamAppointsDAO(session));
+                    appointRules.SetValidate(new ExamAppointsValidate());
                     // Only existence is checked. Any pending appointment reports
                     // emIHDExamApplyStatus.
-                    result = appoiintRules.ExistExamAppoint(strExamNo);
+                    result = appointRules.ExistExamAppoint(strExamNo);
                     if (result > 0)
                     {
                         eResultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
@@ -1465,17 +1465,17 @@ namespace TALLEREN.Service
                 // m comparisons.
                 foreach (string strExamNo in clsListExamNo)
                 {
-                    bool lbNoExist = true;
-                    foreach (IHDExamResultStatusInfo s1 in clsListExamResultStatusInfo)
+                    bool bNotFound = true;
+                    foreach (IHDExamResultStatusInfo clsResultStatusInfo in clsListExamResultStatusInfo)
                     {
                         // The comparison is exact and case-sensitive.
-                        if (s1.strExamNo == strExamNo)
+                        if (clsResultStatusInfo.strExamNo == strExamNo)
                         {
-                            lbNoExist = false;
+                            bNotFound = false;
                             break;
                         }
                     }
-                    if (lbNoExist)
+                    if (bNotFound)
                     {
                         examNoList.Add(strExamNo);
                     }
