@@ -759,42 +759,42 @@ namespace TALLEREN.Service
                 doc.XmlResolver = null;
                 doc.Load(strFileName);
                 string xpath = "config/db/connect";
-                System.Xml.XmlNodeList noteList = doc.SelectNodes(xpath);
-                for (int i = 0; i < noteList.Count; ++i)
+                System.Xml.XmlNodeList nodeList = doc.SelectNodes(xpath);
+                for (int i = 0; i < nodeList.Count; ++i)
                 {
-                    System.Xml.XmlNode note = noteList[i];
-                    if (null == note) { continue; }
-                    System.Xml.XmlAttribute attribute = note.Attributes["name"];
+                    System.Xml.XmlNode node = nodeList[i];
+                    if (null == node) { continue; }
+                    System.Xml.XmlAttribute attribute = node.Attributes["name"];
                     if (null == attribute) { continue; }
                     if (0 == string.Compare(attribute.Value, "ehr", true))
                     {
                         DBInfo ehr = new DBInfo();
-                        LoadDBInfo(note, ehr);
+                        LoadDBInfo(node, ehr);
                     }
                     else if (0 == string.Compare(attribute.Value, "emr", true))
                     {
                         DBInfo emr = new DBInfo();
-                        LoadDBInfo(note, emr);
+                        LoadDBInfo(node, emr);
                     }
                 }
 
                 // 获得运行模式
                 xpath = "config/mode";
-                noteList = doc.SelectNodes(xpath);
+                nodeList = doc.SelectNodes(xpath);
                 // Every matching mode node is applied in order, so the last one wins. Any text
                 // other than EHR_ONLY or EMR_AND_EHR, compared ignoring case, falls back to
                 // EMR_ONLY. If there is no mode node at all, the mode stays as it was before.
-                for (int i = 0; i < noteList.Count; ++i)
+                for (int i = 0; i < nodeList.Count; ++i)
                 {
-                    System.Xml.XmlNode note = noteList[i];
-                    if (null == note) { continue; }
+                    System.Xml.XmlNode node = nodeList[i];
+                    if (null == node) { continue; }
                     // 如果配置为"EHR_ONLY"
-                    if (0 == string.Compare(note.InnerText, "EHR_ONLY", true))
+                    if (0 == string.Compare(node.InnerText, "EHR_ONLY", true))
                     {
                         SetDBMode(DBMode.EHR_ONLY);
                     }
                     // 如果配置为"EMR_AND_EHR"
-                    else if (0 == string.Compare(note.InnerText, "EMR_AND_EHR", true))
+                    else if (0 == string.Compare(node.InnerText, "EMR_AND_EHR", true))
                     {
                         SetDBMode(DBMode.EMR_AND_EHR);
                     }
@@ -807,26 +807,26 @@ namespace TALLEREN.Service
 
                 // 本院代码
                 xpath = "config/hospital/code";
-                noteList = doc.SelectNodes(xpath);
+                nodeList = doc.SelectNodes(xpath);
                 // If several code nodes exist, the last one wins. If there are none, the value set
                 // at construction is kept.
-                for (int i = 0; i < noteList.Count; ++i)
+                for (int i = 0; i < nodeList.Count; ++i)
                 {
-                    System.Xml.XmlNode note = noteList[i];
-                    if (null == note) { continue; }
-                    SetLocalHospitalCode(note.InnerText);
+                    System.Xml.XmlNode node = nodeList[i];
+                    if (null == node) { continue; }
+                    SetLocalHospitalCode(node.InnerText);
                 }
 
                 // 本院名称
                 xpath = "config/hospital/name";
-                noteList = doc.SelectNodes(xpath);
+                nodeList = doc.SelectNodes(xpath);
                 // If several name nodes exist, the last one wins. If there are none, the value set
                 // at construction is kept.
-                for (int i = 0; i < noteList.Count; ++i)
+                for (int i = 0; i < nodeList.Count; ++i)
                 {
-                    System.Xml.XmlNode note = noteList[i];
-                    if (null == note) { continue; }
-                    SetLocalHospitalName(note.InnerText);
+                    System.Xml.XmlNode node = nodeList[i];
+                    if (null == node) { continue; }
+                    SetLocalHospitalName(node.InnerText);
                 }
             }
             catch (Exception exp)
@@ -843,16 +843,16 @@ namespace TALLEREN.Service
         /// <summary>
         /// 加载档案数据库视图参数
         /// </summary>
-        /// <param name="note"></param>
+        /// <param name="node"></param>
         /// <param name="dbInfo"></param>
         /// <returns></returns>
-        private int LoadDBInfo(System.Xml.XmlNode note, DBInfo dbInfo)
+        private int LoadDBInfo(System.Xml.XmlNode node, DBInfo dbInfo)
         {
-            if (note == null || null == dbInfo) { return -1; }
-            int childCount = note.ChildNodes.Count;
+            if (node == null || null == dbInfo) { return -1; }
+            int childCount = node.ChildNodes.Count;
             for (int i = 0; i < childCount; ++i)
             {
-                System.Xml.XmlNode child = note.ChildNodes[i];
+                System.Xml.XmlNode child = node.ChildNodes[i];
                 if (null == child) { continue; }
                 // Child names are matched ignoring case. Unknown children are ignored, and
                 // repeated ones overwrite earlier values.
