@@ -406,9 +406,8 @@ namespace TALLEREN.Service
                     }
                     // Inpatient rows are marked "1" and get a discharge time and a diagnosis.
                     // Clinic rows below are marked "0" and have neither.
-                    foreach (IHDVisitInfo info in clsListVisitInfo)
+                    foreach (IHDVisitInfo clsVisitInfo in clsListVisitInfo)
                     {
-                        IHDVisitInfo clsVisitInfo = info;
                         IHDPatVisitRecord clsPatVisitRec = new IHDPatVisitRecord();
                         clsPatVisitRec.dtAdmissionDateTime = clsVisitInfo.dtVisitDateTime;
                         clsPatVisitRec.dtDischargeDateTime = clsVisitInfo.dtDischargeDateTime;
@@ -424,9 +423,8 @@ namespace TALLEREN.Service
                         clsPatVisitRec.strPatientID = strPatientID;
                         clsListPatVisitRecordLastTime.Add(clsPatVisitRec);
                     }
-                    foreach (IHDVisitInfo info in clsListClinicVisitInfo)
+                    foreach (IHDVisitInfo clsClinicVisitInfo in clsListClinicVisitInfo)
                     {
-                        IHDVisitInfo clsClinicVisitInfo = info;
                         IHDPatVisitRecord clsPatVisitRec = new IHDPatVisitRecord();
                         clsPatVisitRec.dtAdmissionDateTime = clsClinicVisitInfo.dtVisitDateTime;
                         clsPatVisitRec.nVisitIDNO = clsClinicVisitInfo.nVisitID;
@@ -441,13 +439,12 @@ namespace TALLEREN.Service
                     // visit number, admission time and hospital code. When mode "2" runs, index
                     // rows win and local copies of the same visit are dropped. Exists is a linear
                     // scan per row, so the merge costs n×m comparisons.
-                    foreach (IHDPatVisitRecord info in clsListPatVisitRecordLastTime)
+                    foreach (IHDPatVisitRecord clsPatVisitRec in clsListPatVisitRecordLastTime)
                     {
-                        IHDPatVisitRecord info1 = info;
-                        if (!clsListPatVisitRec.Exists(prod => prod.strPatientID == info1.strPatientID && prod.nVisitIDNO == info1.nVisitIDNO &&
-                            prod.dtAdmissionDateTime == info1.dtAdmissionDateTime && prod.strHospitalCode == info1.strHospitalCode))
+                        if (!clsListPatVisitRec.Exists(prod => prod.strPatientID == clsPatVisitRec.strPatientID && prod.nVisitIDNO == clsPatVisitRec.nVisitIDNO &&
+                            prod.dtAdmissionDateTime == clsPatVisitRec.dtAdmissionDateTime && prod.strHospitalCode == clsPatVisitRec.strHospitalCode))
                         {
-                            clsListPatVisitRec.Add(info1);
+                            clsListPatVisitRec.Add(clsPatVisitRec);
                         }
                     }
                 }
@@ -565,8 +562,7 @@ namespace TALLEREN.Service
                             // new row.
                             if (nStatus1 != 0)
                             {
-                                IHDPatTransferInfo clsPatTransferInfoOld = new IHDPatTransferInfo();
-                                clsPatTransferInfoOld = clsListPatTransferInfo[0];
+                                IHDPatTransferInfo clsPatTransferInfoOld = clsListPatTransferInfo[0];
                                 // A fresh object is built rather than editing row [0] in place,
                                 // because the rules call needs both the old key values and the new
                                 // values. Every field except the admission time is copied
@@ -1147,13 +1143,12 @@ namespace TALLEREN.Service
                     //Add
                     foreach (IHDMediaLibraryInfo mLibInfo in clsInsertMediaLibInfoList)
                     {
-                        IHDMediaLibraryInfo mLibInfo1 = mLibInfo;
                         long lSerialNO = 0;
                         // A serial number is fetched for each item just before its insert. The
                         // inserts are not batched, so each one costs two database round trips.
                         rMediaLibraryRules.FetchMediaLibrarySerialNo(ref lSerialNO);
-                        mLibInfo1.nSerialNO = lSerialNO;
-                        rMediaLibraryRules.InsertMediaLibrary(mLibInfo1);
+                        mLibInfo.nSerialNO = lSerialNO;
+                        rMediaLibraryRules.InsertMediaLibrary(mLibInfo);
                     }
 
                     //Delete
@@ -1164,8 +1159,7 @@ namespace TALLEREN.Service
                     //Update
                     foreach (IHDMediaLibraryInfo mLibInfo in clsUpdateMediaLibInfoList)
                     {
-                        IHDMediaLibraryInfo mLibInfo1 = mLibInfo;
-                        rMediaLibraryRules.UpdateMediaLibrary(mLibInfo1);
+                        rMediaLibraryRules.UpdateMediaLibrary(mLibInfo);
                     }
                     // Success is reported whenever no exception occurs. The rules' results for
                     // each insert, delete and update are not checked.
@@ -1704,9 +1698,9 @@ namespace TALLEREN.Service
             {
                 this.StartSW();
                 int iRet = 1;
-                PatMasterIndexRules rmpatMasterIndxRules = new PatMasterIndexRules(new PatMasterIndexDAO(session));
-                rmpatMasterIndxRules.SetValidate(new PatMasterIndexValidate());
-                int nStatus = rmpatMasterIndxRules.GetPatUnitInContractInfo(strPatientId, ref strUnitInContract);
+                PatMasterIndexRules rPatMasterIndexRules = new PatMasterIndexRules(new PatMasterIndexDAO(session));
+                rPatMasterIndexRules.SetValidate(new PatMasterIndexValidate());
+                int nStatus = rPatMasterIndexRules.GetPatUnitInContractInfo(strPatientId, ref strUnitInContract);
                 if(nStatus>0)
                 {
                     iRet = 0;
