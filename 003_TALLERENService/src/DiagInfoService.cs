@@ -481,7 +481,6 @@ namespace TALLEREN.Service
                     #region 病案首页就诊信息保存
                     PatMasterIndexRules modelPatMasterRule = new PatMasterIndexRules(new PatMasterIndexDAO(session));
                     modelPatMasterRule.SetValidate(new PatMasterIndexValidate());
-                    int nRetValue = 0;
                     // Each section below runs only when its bit is set in eSummarySaveFlag, so
                     // several sections can be saved in one call by combining flags. If a bit is
                     // set but its argument is null, the code throws and the whole save rolls back,
@@ -489,7 +488,7 @@ namespace TALLEREN.Service
                     if ((eSummarySaveFlag & IHDEnumSummarySaveFlag.Height) == IHDEnumSummarySaveFlag.Height)
                     {
                         if (clsPatVisitInfo != null)
-                            nRetValue = modelPatMasterRule.UpdatePatVisitInfo(clsPatVisitInfo);
+                            modelPatMasterRule.UpdatePatVisitInfo(clsPatVisitInfo);
                         else
                             throw new IHDWSException("clsPatVisitInfo不能为null");
                     }
@@ -593,9 +592,8 @@ namespace TALLEREN.Service
                             clsPatOperInfo.strPatientID = strPatientID;
                             clsPatOperInfo.nVisitID = nVisitID;
                             iHDOperationRule.DeletePatOperInfo(clsPatOperInfo);
-                            OperationRules iHDOperationRule2 = new OperationRules(session);
                             foreach (IHDPatOperationInfo clsTempPatOperInfo in clsListPatOperInfo)
-                                iHDOperationRule2.InsertPatOperInfo(clsTempPatOperInfo);
+                                iHDOperationRule.InsertPatOperInfo(clsTempPatOperInfo);
                         }
                         else
                         {
