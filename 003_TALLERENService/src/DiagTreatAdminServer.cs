@@ -801,19 +801,14 @@ namespace TALLEREN.Service
                         clsOutpTreatRecRules.DeleteOutpTreat(clsOutpTreat.strSerialNO, clsOutpTreat.nItemNO.Value);
                     }
 
-                    IHDOutpPresc clsOutpPrescTMP;
                     foreach (IHDOutpPresc clsOutpPresc in clsListOutpPresc_Delete)
                     {
-                        // The loop variable is copied into a shared local that the update loop
-                        // below also uses.
-                        clsOutpPrescTMP = clsOutpPresc;
-
                         // A null nItemNO aborts the whole save, and the treatment deletes already
                         // done are rolled back.
-                        if (!clsOutpPrescTMP.nItemNO.HasValue)
+                        if (!clsOutpPresc.nItemNO.HasValue)
                             throw new IHDWSException("clsOutpPresc.nItemNO不允许为NULL");
 
-                        clsOutpPrescRules.DeleteOutpPresc(clsOutpPrescTMP.strSerialNO, clsOutpPrescTMP.nItemNO.Value);
+                        clsOutpPrescRules.DeleteOutpPresc(clsOutpPresc.strSerialNO, clsOutpPresc.nItemNO.Value);
                     }
 
                     // Prescriptions are inserted before treatments, and both after all deletes.
@@ -838,8 +833,7 @@ namespace TALLEREN.Service
                     // transaction.
                     foreach (IHDOutpPresc clsOutpPresc in clsListOutpPresc_Update)
                     {
-                        clsOutpPrescTMP = clsOutpPresc;
-                        nRet = clsOutpPrescRules.UpdateOutpPresc(clsOutpPrescTMP);
+                        nRet = clsOutpPrescRules.UpdateOutpPresc(clsOutpPresc);
 
                         // Unlike UpdateOutpPresc, a missing row throws here. The catch block then
                         // rolls back everything this call has done, including the deletes and
@@ -847,7 +841,7 @@ namespace TALLEREN.Service
                         if (nRet <= 0)
                         {
                             throw new Exception("未查到门诊处方信息数据。" +
-                                "SERIAL_NO: " + clsOutpPrescTMP.strSerialNO + ", ITEM_NO: " + clsOutpPrescTMP.nItemNO.ToString());
+                                "SERIAL_NO: " + clsOutpPresc.strSerialNO + ", ITEM_NO: " + clsOutpPresc.nItemNO.ToString());
                         }
                     }
 
@@ -966,7 +960,6 @@ namespace TALLEREN.Service
                     clsFollowupVisitItemsRules.SetValidate(new FollowupVisitItemsValidate());
 
                     string strPlanNo;
-                    IHDFollowupVisitPlanItem clsFollowupVisitPlanItemTMP;
                     // An empty or null plan number means a new plan. Any other value means an
                     // update to that existing plan.
                     if (string.IsNullOrEmpty(clsFollowupVisitPlan.strPlanNo))
@@ -985,10 +978,9 @@ namespace TALLEREN.Service
                         // plan just inserted.
                         foreach (IHDFollowupVisitPlanItem clsFollowupVisitPlanItem in clsFollowupVisitPlan.clsListFollowupVisitPlanItem)
                         {
-                            clsFollowupVisitPlanItemTMP = clsFollowupVisitPlanItem;
-                            clsFollowupVisitPlanItemTMP.strPlanNo = strPlanNo;
+                            clsFollowupVisitPlanItem.strPlanNo = strPlanNo;
 
-                            clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItemTMP);
+                            clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItem);
                         }
 
                     }
@@ -1006,10 +998,9 @@ namespace TALLEREN.Service
                         // links to the plan being updated.
                         foreach (IHDFollowupVisitPlanItem clsFollowupVisitPlanItem in clsFollowupVisitPlan.clsListFollowupVisitPlanItem)
                         {
-                            clsFollowupVisitPlanItemTMP = clsFollowupVisitPlanItem;
-                            clsFollowupVisitPlanItemTMP.strPlanNo = clsFollowupVisitPlan.strPlanNo;
+                            clsFollowupVisitPlanItem.strPlanNo = clsFollowupVisitPlan.strPlanNo;
                          
-                            clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItemTMP);
+                            clsFollowupVisitItemsRules.InsertFollowupVisitPlanItem(clsFollowupVisitPlanItem);
                         }
                     }
 

@@ -605,11 +605,10 @@ namespace TALLEREN.Service
 						if(!clsOutpTreat.nItemNO.HasValue) throw new IHDWSException("clsOutptreat.nItemNO不允许为NULL");
                         rulesTreat.DeleteOutpTreat(clsOutpTreat.strSerialNO, (int)clsOutpTreat.nItemNO);
                     }
-                    foreach (IHDOutpPresc clsPresc in clsListOutpPresc_Delete)
+                    foreach (IHDOutpPresc clsOutpPresc in clsListOutpPresc_Delete)
                     {
-                        IHDOutpPresc objOutpPresc = clsPresc;
-						if(!objOutpPresc.nItemNO.HasValue) throw new IHDWSException("clsOutpPresc.nItemNO不允许为NULL");
-                        rulesPresc.DeleteOutpPresc(objOutpPresc.strSerialNO, (int)objOutpPresc.nItemNO);
+						if(!clsOutpPresc.nItemNO.HasValue) throw new IHDWSException("clsOutpPresc.nItemNO不允许为NULL");
+                        rulesPresc.DeleteOutpPresc(clsOutpPresc.strSerialNO, (int)clsOutpPresc.nItemNO);
                     }
 
                     // Inserts run after the deletes and before the updates. None of the three
@@ -631,13 +630,12 @@ namespace TALLEREN.Service
                     }
                     foreach (IHDOutpPresc clsOutpPresc in clsListOutpPresc_Update)
                     {
-                        IHDOutpPresc objOutpPresc = clsOutpPresc;
-                        nRetCode = rulesPresc.UpdateOutpPresc(objOutpPresc);
+                        nRetCode = rulesPresc.UpdateOutpPresc(clsOutpPresc);
                         // Unlike UpdateOutpPresc, an update that matches no row throws here. The
                         // whole save rolls back, and the message gives the serial and item number.
                         if (nRetCode <= 0)
                         {
-                            throw new Exception("未查到门诊处方信息数据。SERIAL_NO: " + objOutpPresc.strSerialNO + ", ITEM_NO: " + objOutpPresc.nItemNO.ToString());
+                            throw new Exception("未查到门诊处方信息数据。SERIAL_NO: " + clsOutpPresc.strSerialNO + ", ITEM_NO: " + clsOutpPresc.nItemNO.ToString());
                         }
                     }
                     foreach (IHDOutpTreat clsOutpTreat in clsListOutpTreat_Update)
