@@ -1204,13 +1204,12 @@ namespace TALLEREN.Service
                     IHDInpBillZFBLLList clsInpBillZFBLLList = new IHDInpBillZFBLLList();
                     // The per-row return value is unused; only whether the ratio list is empty
                     // matters.
-                    int nReturn = clsIHDChargeInfoRules.GetInpBillZFBL(clsInpBillZfblQuyL, strChargeType, ref clsInpBillZFBLLList);
+                    clsIHDChargeInfoRules.GetInpBillZFBL(clsInpBillZfblQuyL, strChargeType, ref clsInpBillZFBLLList);
                     if (clsInpBillZFBLLList.Count > 0)
                     {                        
-                        IHDInpBillZFBLL[] clsInpBillZFBLLArray = clsInpBillZFBLLList.ToArray();
                         // If either the cost or the ratio is null, the nullable arithmetic makes
                         // dNum null, and it stays null for every later row.
-                        dNum = dNum + clsInpBillZfblQuyL.dCosts * clsInpBillZFBLLArray[0].dZFBL / 100;
+                        dNum = dNum + clsInpBillZfblQuyL.dCosts * clsInpBillZFBLLList[0].dZFBL / 100;
                     }
                     //未匹配成功项目，并且为自费的(我们做过处理，匹配不成功的项目ZFBL默认为100，自费项目吧!)                    
                     else 
