@@ -548,7 +548,7 @@ namespace TALLEREN.Service
                 bloodTransfusionRules.SetValidate(new DataDeal.IHDBloodTreat.BloodTransfusionValidate());
                 // The row count is ignored here. Success is decided by whether the rules layer
                 // left a non-null object in clsBloodTransfusion.
-                int nLine = bloodTransfusionRules.GetBloodTransfusion(strPatID, nVisitID, ref clsBloodTransfusion);
+                bloodTransfusionRules.GetBloodTransfusion(strPatID, nVisitID, ref clsBloodTransfusion);
                 // Because this checks the ref argument, a non-null object passed in by the caller
                 // also gives 0 when the rules layer leaves it untouched.
                 if (clsBloodTransfusion != null)
