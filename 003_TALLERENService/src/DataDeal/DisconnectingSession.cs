@@ -43,9 +43,9 @@ namespace DataDeal
                 object objRet = clsCall.MethodBase.Invoke(m_clsSession, args);
                 return new ReturnMessage(objRet, args, args.Length, clsCall.LogicalCallContext, clsCall);
             }
-            catch (TargetInvocationException e)
+            catch (TargetInvocationException ex)
             {
-                return new ReturnMessage(e.InnerException, clsCall);
+                return new ReturnMessage(ex.InnerException, clsCall);
             }
         }
     }

@@ -32,13 +32,13 @@ namespace DataDeal.CIHDDictAdmin
         /// <summary>
         /// 费别的医保对码类型
         /// </summary>
-        public int GetCheckDrug(string strChargeType, ref char strMedType)
+        public int GetCheckDrug(string strChargeType, ref char chMedType)
         {
             IList<IDictionary> list = Select(Sql("SELECT med_type FROM charge_type_dict WHERE charge_type_name = :name").SetParam("name", strChargeType));
-            char? ch = list.Count > 0 ? ReadChar(list[0], "med_type") : null;
-            if (ch != null)
+            char? chValue = list.Count > 0 ? ReadChar(list[0], "med_type") : null;
+            if (chValue != null)
             {
-                strMedType = ch.Value;
+                chMedType = chValue.Value;
             }
             return list.Count;
         }

@@ -21,10 +21,10 @@ namespace DataDeal.CIHDDictAdmin
         /// <summary>
         /// 费别的医保对码类型，费别必填
         /// </summary>
-        public int GetCheckDrug(string strChargeType, ref char strMedType)
+        public int GetCheckDrug(string strChargeType, ref char chMedType)
         {
             m_clsValidate.CheckRequired(strChargeType, "strChargeType");
-            return m_clsDAO.GetCheckDrug(strChargeType, ref strMedType);
+            return m_clsDAO.GetCheckDrug(strChargeType, ref chMedType);
         }
 
         /// <summary>

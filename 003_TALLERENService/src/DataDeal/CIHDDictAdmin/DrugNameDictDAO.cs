@@ -15,13 +15,13 @@ namespace DataDeal.CIHDDictAdmin
         /// <summary>
         /// 药品的医保甲乙类标志
         /// </summary>
-        public int GetYBApply(string strDrugCode, ref char strYBApply)
+        public int GetYBApply(string strDrugCode, ref char chYBApply)
         {
             IList<IDictionary> list = Select(Sql("SELECT yb_apply FROM drug_name_dict WHERE drug_code = :code").SetParam("code", strDrugCode));
-            char? ch = list.Count > 0 ? ReadChar(list[0], "yb_apply") : null;
-            if (ch != null)
+            char? chValue = list.Count > 0 ? ReadChar(list[0], "yb_apply") : null;
+            if (chValue != null)
             {
-                strYBApply = ch.Value;
+                chYBApply = chValue.Value;
             }
             return list.Count;
         }

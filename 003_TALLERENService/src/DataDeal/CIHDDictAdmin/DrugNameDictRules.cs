@@ -12,10 +12,10 @@ namespace DataDeal.CIHDDictAdmin
         /// <summary>
         /// 药品的医保甲乙类标志，药品编码必填
         /// </summary>
-        public int GetYBApply(string strDrugCode, ref char strYBApply)
+        public int GetYBApply(string strDrugCode, ref char chYBApply)
         {
             m_clsValidate.CheckRequired(strDrugCode, "strDrugCode");
-            return m_clsDAO.GetYBApply(strDrugCode, ref strYBApply);
+            return m_clsDAO.GetYBApply(strDrugCode, ref chYBApply);
         }
     }
 }

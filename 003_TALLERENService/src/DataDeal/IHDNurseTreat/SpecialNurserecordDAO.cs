@@ -153,9 +153,9 @@ namespace DataDeal.IHDNurseTreat
         /// <summary>
         /// 医嘱的一行（orders 行的映射在 OrdersDAO.FillOrder）
         /// </summary>
-        private static IHDOrder ReadOrder(IDictionary dictRow)
+        private static IHDOrder ReadOrder(IDictionary clsRow)
         {
-            return DataDeal.IHDOrdersTreat.OrdersDAO.FillOrder(dictRow, new IHDOrder());
+            return DataDeal.IHDOrdersTreat.OrdersDAO.FillOrder(clsRow, new IHDOrder());
         }
 
         /// <summary>

@@ -73,10 +73,10 @@ namespace DataDeal.IHDRank
                 IHDDeliverRank clsDeliverRank = new IHDDeliverRank();
                 clsDeliverRank.clsDeliverRankMaster = DeliverRankMasterDAO.ReadDeliverRankMaster(clsRow);
                 clsDeliverRank.clsListDeliverRankItem = new IHDDeliverRankItemList();
-                ISQLQuery si = Sql("SELECT * FROM deliver_rank_items i WHERE i.related_serial_no = :serial_no" + sbItem + " ORDER BY i.item_no, i.item_sub_no")
+                ISQLQuery clsItemQuery = Sql("SELECT * FROM deliver_rank_items i WHERE i.related_serial_no = :serial_no" + sbItem + " ORDER BY i.item_no, i.item_sub_no")
                     .SetParam("serial_no", clsDeliverRank.clsDeliverRankMaster.lSerialNo);
-                SetItemConditions(si, clsRankQry);
-                Fill(clsDeliverRank.clsListDeliverRankItem, si, DeliverRankItemsDAO.ReadDeliverRankItems);
+                SetItemConditions(clsItemQuery, clsRankQry);
+                Fill(clsDeliverRank.clsListDeliverRankItem, clsItemQuery, DeliverRankItemsDAO.ReadDeliverRankItems);
                 return clsDeliverRank;
             });
         }
