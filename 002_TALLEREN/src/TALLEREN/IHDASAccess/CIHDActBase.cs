@@ -80,10 +80,10 @@ namespace TALLEREN.IHDASAccess
         /// 重连方法
         /// </summary>
         /// <param name="ex">异常</param>
-        /// <param name="i">循环变量</param>
-        internal void AgainConnect(Exception ex,int i)
+        /// <param name="nAttempt">循环变量</param>
+        internal void AgainConnect(Exception ex,int nAttempt)
         {
-            if (Config.bAgainConnect && i < Config.nConnectCount - 1)
+            if (Config.bAgainConnect && nAttempt < Config.nConnectCount - 1)
             {
                 if (ex.Message.Contains("ORA-12571")
                     || ex.Message.Contains("ORA-02399")

@@ -196,15 +196,15 @@ namespace TALLEREN.IHDASAccess
         private string GetValue(string strName)
         {
             string strValue = string.Empty;
-            XmlDocument xDoc = new XmlDocument();
-            xDoc.XmlResolver = null;
+            XmlDocument clsXmlDoc = new XmlDocument();
+            clsXmlDoc.XmlResolver = null;
             try
             {
-                xDoc.Load(m_strConfigPath);
-                XmlNode n = xDoc.SelectSingleNode("/configuration/applicationSettings/IHDWSAccess.Properties.Settings/setting[@name='"+strName+"']");
-                if (n != null)
+                clsXmlDoc.Load(m_strConfigPath);
+                XmlNode clsNode = clsXmlDoc.SelectSingleNode("/configuration/applicationSettings/IHDWSAccess.Properties.Settings/setting[@name='"+strName+"']");
+                if (clsNode != null)
                 {
-                    strValue = n.InnerText;
+                    strValue = clsNode.InnerText;
                 }
                 return strValue;
             }
@@ -221,15 +221,15 @@ namespace TALLEREN.IHDASAccess
         private string GetKey(string strKey)
         {
             string strValue = string.Empty;
-            XmlDocument xDoc = new XmlDocument();
-            xDoc.XmlResolver = null;
+            XmlDocument clsXmlDoc = new XmlDocument();
+            clsXmlDoc.XmlResolver = null;
             try
             {
-                xDoc.Load(m_strConfigPath);
-                XmlElement n = (XmlElement)xDoc.SelectSingleNode("/configuration/appSettings/add[@key='" + strKey + "']");
-                if (n != null)
+                clsXmlDoc.Load(m_strConfigPath);
+                XmlElement clsElement = (XmlElement)clsXmlDoc.SelectSingleNode("/configuration/appSettings/add[@key='" + strKey + "']");
+                if (clsElement != null)
                 {
-                    strValue = n.GetAttribute("value");
+                    strValue = clsElement.GetAttribute("value");
                 }
                 return strValue;
             }

@@ -511,19 +511,19 @@ namespace TALLEREN.IHDASAccess
             {
                 return new IHDActIndexInfoList();
             }
-            byte[] bData = objActData as byte[];
-            if (bData == null || bData.Length <= 0)
+            byte[] btsData = objActData as byte[];
+            if (btsData == null || btsData.Length <= 0)
             {
                 return new IHDActIndexInfoList();
             }
-            System.IO.MemoryStream mStream = new System.IO.MemoryStream();
+            System.IO.MemoryStream clsStream = new System.IO.MemoryStream();
             try
             {
-                mStream.Write(bData, 0, bData.Length);
-                mStream.Position = 0;
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                bFormatter.Binder = new ActIndexListBinder();
-                return bFormatter.Deserialize(mStream) as IHDActIndexInfoList;
+                clsStream.Write(btsData, 0, btsData.Length);
+                clsStream.Position = 0;
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter clsFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                clsFormatter.Binder = new ActIndexListBinder();
+                return clsFormatter.Deserialize(clsStream) as IHDActIndexInfoList;
             }
             catch (Exception ex)
             {
@@ -532,8 +532,8 @@ namespace TALLEREN.IHDASAccess
             }
             finally
             {
-                mStream.Close();
-                mStream.Dispose();
+                clsStream.Close();
+                clsStream.Dispose();
             }
         }
     }
