@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using NHibernate;
 using TALLEREN.DataModel;
 
@@ -17,11 +18,11 @@ namespace DataDeal.CIHDDictAdmin
         public int GetMediaInfoByMediaName(string strMediaName, out IHDMediaInfo clsMediaInfo)
         {
             clsMediaInfo = new IHDMediaInfo();
-            IList list = Select(Sql("SELECT media_name, media_type, host_name, port, user_name, user_pwd FROM media_dict WHERE media_name = :media_name")
-                .SetParam("media_name", strMediaName)) as IList;
+            IList<IDictionary> list = Select(Sql("SELECT media_name, media_type, host_name, port, user_name, user_pwd FROM media_dict WHERE media_name = :media_name")
+                .SetParam("media_name", strMediaName));
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 clsMediaInfo.strMediaName = ReadString(clsRow, "media_name");
                 clsMediaInfo.strMediaType = ReadString(clsRow, "media_type");
                 clsMediaInfo.strHostName = ReadString(clsRow, "host_name");

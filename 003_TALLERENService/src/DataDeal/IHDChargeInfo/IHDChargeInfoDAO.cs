@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Text;
 using NHibernate;
 using TALLEREN.DataModel;
@@ -25,17 +26,17 @@ namespace DataDeal.IHDChargeInfo
         public int CalcChargePrice(string strChargeType, IHDEnumChargeItemClass eItemClass, string strItemCode, string strItemSpec,
             string strUnits, ref double dPriceBase, ref double dPriceOut, ref int nItemType)
         {
-            IList list = Select(Sql("SELECT p.price, COALESCE(s.price_coeff_numerator, 1) AS numerator, COALESCE(s.price_coeff_denominator, 1) AS denominator"
+            IList<IDictionary> list = Select(Sql("SELECT p.price, COALESCE(s.price_coeff_numerator, 1) AS numerator, COALESCE(s.price_coeff_denominator, 1) AS denominator"
                 + " FROM price_list p LEFT JOIN charge_price_schedule s ON s.charge_type = :charge_type"
                 + " WHERE p.item_class = :item_class AND p.item_code = :item_code AND p.item_spec = :item_spec AND p.units = :units"
                 + " AND p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)")
                 .SetParam("charge_type", strChargeType).SetParam("item_class", ((char)(int)eItemClass).ToString()).SetParam("item_code", strItemCode)
-                .SetParam("item_spec", strItemSpec).SetParam("units", strUnits)) as IList;
+                .SetParam("item_spec", strItemSpec).SetParam("units", strUnits));
             if (list.Count == 0)
             {
                 return 0;
             }
-            IDictionary clsRow = (IDictionary)list[0];
+            IDictionary clsRow = list[0];
             dPriceBase = ReadDouble(clsRow, "price").Value;
             dPriceOut = dPriceBase * ReadDouble(clsRow, "numerator").Value / ReadDouble(clsRow, "denominator").Value;
             nItemType = PRICED_ITEM_TYPE;
@@ -203,10 +204,10 @@ namespace DataDeal.IHDChargeInfo
                 {
                     clsQuery.SetParam("units", clsCurPrice.strUnits);
                 }
-                IList list = Select(clsQuery) as IList;
+                IList<IDictionary> list = Select(clsQuery);
                 if (list.Count > 0)
                 {
-                    ReadCurPrice((IDictionary)list[0], clsCurPrice);
+                    ReadCurPrice(list[0], clsCurPrice);
                     nFound++;
                 }
             }
@@ -270,11 +271,11 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         public int GetDeptDischargeCosts(IHDDeptDischargeCostsQry clsDeptDischargeCostsQry, ref IHDDeptDischargeCosts clsDeptDischargeCosts)
         {
-            IList list = Select(SettleQuery("SELECT d.dept_name, SUM(s.total_costs - s.total_charges) AS reduced_costs, SUM(s.total_charges) AS charges"
-                + FROM_SETTLE, clsDeptDischargeCostsQry, " GROUP BY d.dept_name")) as IList;
+            IList<IDictionary> list = Select(SettleQuery("SELECT d.dept_name, SUM(s.total_costs - s.total_charges) AS reduced_costs, SUM(s.total_charges) AS charges"
+                + FROM_SETTLE, clsDeptDischargeCostsQry, " GROUP BY d.dept_name"));
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 clsDeptDischargeCosts.strDeptDischargeFromName = ReadString(clsRow, "dept_name");
                 clsDeptDischargeCosts.dReducedCosts = ReadDouble(clsRow, "reduced_costs");
                 clsDeptDischargeCosts.dCharges = ReadDouble(clsRow, "charges");
@@ -373,10 +374,10 @@ namespace DataDeal.IHDChargeInfo
             {
                 clsQuery.SetParam("visit_id", nVisitID);
             }
-            IList list = Select(clsQuery) as IList;
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 dPrepay = ReadDouble(clsRow, "prepayments") ?? 0;
                 dTotalCharges = ReadDouble(clsRow, "total_charges");
                 dSelfCharges = ReadDouble(clsRow, "self_charges");

@@ -132,9 +132,9 @@ namespace DataDeal.IHDChargeInfo
         public int GetPatOperationItemNo(string strPatientId, int nVisitId, string strPerformBy, string strDeptCode,
             ref int nPreOperationItemNo, ref int nAfterOperationItemNo)
         {
-            IDictionary clsRow = (IDictionary)((IList)Select(Sql("SELECT MIN(item_no) FILTER (WHERE performed_by = :perform_by) AS pre_no,"
+            IDictionary clsRow = Select(Sql("SELECT MIN(item_no) FILTER (WHERE performed_by = :perform_by) AS pre_no,"
                 + " MAX(item_no) FILTER (WHERE performed_by = :dept_code) AS after_no FROM inp_bill_detail WHERE patient_id = :patient_id AND visit_id = :visit_id")
-                .SetParam("perform_by", strPerformBy).SetParam("dept_code", strDeptCode).SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId)))[0];
+                .SetParam("perform_by", strPerformBy).SetParam("dept_code", strDeptCode).SetParam("patient_id", strPatientId).SetParam("visit_id", nVisitId))[0];
             if (ReadInt(clsRow, "pre_no") == null || ReadInt(clsRow, "after_no") == null)
             {
                 return 0;
@@ -146,7 +146,7 @@ namespace DataDeal.IHDChargeInfo
 
         private int SumCosts(ISQLQuery clsQuery, ref double? dCosts)
         {
-            dCosts = ReadDouble((IDictionary)((IList)Select(clsQuery))[0], "costs");
+            dCosts = ReadDouble(Select(clsQuery)[0], "costs");
             return dCosts == null ? 0 : 1;
         }
 

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using NHibernate;
 using TALLEREN.DataModel;
 
@@ -16,10 +17,10 @@ namespace DataDeal.IHDInHosPrescInfo
 
         private int ReadInpPat(ISQLQuery clsQuery, IHDInpPatInfo clsInpPatInfo)
         {
-            IList list = Select(clsQuery) as IList;
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 int nInpNo;
                 clsInpPatInfo.strPatientId = ReadString(clsRow, "patient_id");
                 clsInpPatInfo.nInpNo = int.TryParse(ReadString(clsRow, "inp_no"), out nInpNo) ? nInpNo : (int?)null;

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using NHibernate;
 using TALLEREN.DataModel;
 
@@ -16,10 +17,10 @@ namespace DataDeal.IHDMateriaTreat
         /// </summary>
         public int GetDrugInfo(string strDrugCode, ref IHDDrugInfo clsDrugInfo)
         {
-            IList list = Select(Sql("SELECT * FROM drug_info WHERE drug_code = :drug_code").SetParam("drug_code", strDrugCode)) as IList;
+            IList<IDictionary> list = Select(Sql("SELECT * FROM drug_info WHERE drug_code = :drug_code").SetParam("drug_code", strDrugCode));
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 clsDrugInfo.strDrugCode = ReadString(clsRow, "drug_code");
                 clsDrugInfo.strDrugName = ReadString(clsRow, "drug_name");
                 clsDrugInfo.strDrugEName = ReadString(clsRow, "drug_e_name");

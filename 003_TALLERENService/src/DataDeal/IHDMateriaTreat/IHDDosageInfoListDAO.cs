@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using NHibernate;
 
 namespace DataDeal.IHDMateriaTreat
@@ -16,12 +17,12 @@ namespace DataDeal.IHDMateriaTreat
         public int GetDrugDictByDrugCodeAndFirmID(string strDrugCode, string strDrugSpecAndFirmID, ref string strUnits,
             ref string strDoseUnits, ref double? dDosePerUnits)
         {
-            IList list = Select(Sql("SELECT units, dose_units, dose_per_unit FROM drug_dict WHERE drug_code = :drug_code"
+            IList<IDictionary> list = Select(Sql("SELECT units, dose_units, dose_per_unit FROM drug_dict WHERE drug_code = :drug_code"
                 + " AND left(:spec_firm, length(drug_spec)) = drug_spec ORDER BY length(drug_spec) DESC LIMIT 1")
-                .SetParam("drug_code", strDrugCode).SetParam("spec_firm", strDrugSpecAndFirmID)) as IList;
+                .SetParam("drug_code", strDrugCode).SetParam("spec_firm", strDrugSpecAndFirmID));
             if (list.Count > 0)
             {
-                IDictionary clsRow = (IDictionary)list[0];
+                IDictionary clsRow = list[0];
                 strUnits = ReadString(clsRow, "units");
                 strDoseUnits = ReadString(clsRow, "dose_units");
                 dDosePerUnits = ReadDouble(clsRow, "dose_per_unit");

@@ -895,12 +895,12 @@ namespace DataDeal.IHDPatInfo
             {
                 clsQuery.SetParam("bed_no", clsInPatQry.nBedNo);
             }
-            IList list = Select(clsQuery) as IList;
+            IList<IDictionary> list = Select(clsQuery);
             if (list.Count == 0)
             {
                 return 0;
             }
-            clsInPatBasicInfo = ReadInPatBasicInfo((IDictionary)list[0]);
+            clsInPatBasicInfo = ReadInPatBasicInfo(list[0]);
             return list.Count;
         }
     }
