@@ -25,7 +25,7 @@ namespace DataDeal.CIHDDictAdmin
             }
             return Fill(clsListPrice, clsQuery, clsRow => new IHDRISCurrentPrice
             {
-                eChargeItemClass = ReadChar(clsRow, "item_class").HasValue ? (IHDEnumChargeItemClass?)(int)ReadChar(clsRow, "item_class").Value : null,
+                eChargeItemClass = ReadChar(clsRow, "item_class").HasValue ? (IHDEnumChargeItemClass?)ReadChar(clsRow, "item_class").Value : null,
                 strItemCode = ReadString(clsRow, "item_code"),
                 strItemName = ReadString(clsRow, "item_name"),
                 strItemSpec = ReadString(clsRow, "item_spec"),

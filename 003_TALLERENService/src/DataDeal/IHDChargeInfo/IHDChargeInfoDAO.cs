@@ -30,7 +30,7 @@ namespace DataDeal.IHDChargeInfo
                 + " FROM price_list p LEFT JOIN charge_price_schedule s ON s.charge_type = :charge_type"
                 + " WHERE p.item_class = :item_class AND p.item_code = :item_code AND p.item_spec = :item_spec AND p.units = :units"
                 + " AND p.start_date <= LOCALTIMESTAMP AND (p.stop_date IS NULL OR p.stop_date > LOCALTIMESTAMP)")
-                .SetParam("charge_type", strChargeType).SetParam("item_class", ((char)(int)eItemClass).ToString()).SetParam("item_code", strItemCode)
+                .SetParam("charge_type", strChargeType).SetParam("item_class", ((char)eItemClass).ToString()).SetParam("item_code", strItemCode)
                 .SetParam("item_spec", strItemSpec).SetParam("units", strUnits));
             if (list.Count == 0)
             {
@@ -48,7 +48,7 @@ namespace DataDeal.IHDChargeInfo
         /// </summary>
         internal static string ItemClass(IHDEnumChargeItemClass? eItemClass)
         {
-            return eItemClass == null ? null : ((char)(int)eItemClass.Value).ToString();
+            return eItemClass == null ? null : ((char)eItemClass.Value).ToString();
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace DataDeal.IHDChargeInfo
         internal static IHDEnumChargeItemClass? ReadItemClass(IDictionary clsRow, string strColumn)
         {
             char? ch = ReadChar(clsRow, strColumn);
-            return ch == null ? (IHDEnumChargeItemClass?)null : (IHDEnumChargeItemClass)(int)ch.Value;
+            return ch == null ? (IHDEnumChargeItemClass?)null : (IHDEnumChargeItemClass)ch.Value;
         }
 
         /// <summary>

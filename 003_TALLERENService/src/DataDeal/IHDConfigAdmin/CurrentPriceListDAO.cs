@@ -20,10 +20,10 @@ namespace DataDeal.IHDConfigAdmin
         public int GetCurrentPrice(IHDEnumChargeItemClass eChargeItemClass, string strItemCode, ref IHDChargeItemPriceList clsListChargeItemPrice)
         {
             return Fill(clsListChargeItemPrice, Sql("SELECT item_class, item_code, item_spec, units, price FROM price_list WHERE item_class = :item_class AND item_code = :item_code"
-                + CURRENT + " ORDER BY item_spec, units").SetParam("item_class", ((char)(int)eChargeItemClass).ToString()).SetParam("item_code", strItemCode), clsRow =>
+                + CURRENT + " ORDER BY item_spec, units").SetParam("item_class", ((char)eChargeItemClass).ToString()).SetParam("item_code", strItemCode), clsRow =>
             {
                 IHDChargeItemPrice cls = new IHDChargeItemPrice();
-                cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)ReadChar(clsRow, "item_class").Value;
+                cls.eChargeItemClass = (IHDEnumChargeItemClass)ReadChar(clsRow, "item_class").Value;
                 cls.strItemCode = ReadString(clsRow, "item_code");
                 cls.strItemSpec = ReadString(clsRow, "item_spec");
                 cls.strUnits = ReadString(clsRow, "units");
@@ -68,7 +68,7 @@ namespace DataDeal.IHDConfigAdmin
             ISQLQuery clsQuery = Sql(sb.Append(" ORDER BY item_class, item_code, item_spec, units").ToString());
             if (clsPriceItemQry.eChargeItemClass != null)
             {
-                clsQuery.SetParam("item_class", ((char)(int)clsPriceItemQry.eChargeItemClass.Value).ToString());
+                clsQuery.SetParam("item_class", ((char)clsPriceItemQry.eChargeItemClass.Value).ToString());
             }
             if (clsPriceItemQry.strItemCode != null)
             {
@@ -101,7 +101,7 @@ namespace DataDeal.IHDConfigAdmin
 
         private static IHDPriceItem ReadPriceItem(IDictionary clsRow, IHDPriceItem cls)
         {
-            cls.eChargeItemClass = (IHDEnumChargeItemClass)(int)ReadChar(clsRow, "item_class").Value;
+            cls.eChargeItemClass = (IHDEnumChargeItemClass)ReadChar(clsRow, "item_class").Value;
             cls.strItemCode = ReadString(clsRow, "item_code");
             cls.strItemSpec = ReadString(clsRow, "item_spec");
             cls.strUnits = ReadString(clsRow, "units");
