@@ -142,8 +142,7 @@ namespace DataDeal.IHDOrdersTreat
         /// </summary>
         public int InsertGroupOrderItem(IHDGroupOrderItem clsGroupOrderItem)
         {
-            GroupOrderItemsRules clsItemsRules = new GroupOrderItemsRules(new GroupOrderItemsDAO(m_clsDAO.Session));
-            return clsItemsRules.Save(clsGroupOrderItem);
+            return new GroupOrderItemsRules(new GroupOrderItemsDAO(m_clsDAO.Session)).Save(clsGroupOrderItem);
         }
 
         /// <summary>
