@@ -1608,7 +1608,7 @@ namespace TALLEREN.Service
                 // below uses it, but it is still disconnected in finally.
                 if (m_strRemoteAccess.ToUpper() == "TRUE")
                 {
-                    sessionTwo = NHibernateDatabaseFactory.GetISession("DBTwo");
+                    sessionTwo = NHibernateDatabaseFactory.GetISession(IHDWSConst.strDBtwo);
                 }
                 VitalSignsRecRules rules = new VitalSignsRecRules(new VitalSignsRecDAO(session));
                 rules.SetValidate(new VitalSignsRecValidate());
