@@ -80,17 +80,11 @@ namespace TALLEREN.DataModel
         internal string ToString(int nIndex)
         {
             System.Text.StringBuilder r = new System.Text.StringBuilder();
-            Type t = this.GetType();
             // DeclaredOnly returns only fields declared on the runtime type itself, so fields of a
             // base class between it and IHDBaseInfo are not printed. The names are the private
             // backing fields, such as m_lActID, not the property names. Static fields are included
             // too.
-            System.Reflection.FieldInfo[] fieldInfo = t.GetFields(
-                System.Reflection.BindingFlags.DeclaredOnly |
-                System.Reflection.BindingFlags.Instance | 
-                System.Reflection.BindingFlags.Static | 
-                System.Reflection.BindingFlags.Public | 
-                System.Reflection.BindingFlags.NonPublic);
+            System.Reflection.FieldInfo[] fieldInfo = GetDeclaredFields();
             // Field order follows what reflection returns, which the runtime does not promise to
             // keep stable.
             for (int n = 0; n < fieldInfo.GetLength(0); n++)
@@ -149,15 +143,9 @@ namespace TALLEREN.DataModel
             {
                 return false;
             }
-            // Uses the same flags as ToString, so inherited fields are not compared and static
+            // Uses the same fields as ToString, so inherited fields are not compared and static
             // fields are.
-            System.Type t = this.GetType();
-            System.Reflection.FieldInfo[] fieldInfo = t.GetFields(
-                System.Reflection.BindingFlags.DeclaredOnly |
-                System.Reflection.BindingFlags.Instance |
-                System.Reflection.BindingFlags.Static |
-                System.Reflection.BindingFlags.Public |
-                System.Reflection.BindingFlags.NonPublic);
+            System.Reflection.FieldInfo[] fieldInfo = GetDeclaredFields();
             foreach (System.Reflection.FieldInfo fi in fieldInfo)
             {
                 // Nullable fields box to their underlying value or to null. Nullable DateTime
@@ -189,20 +177,28 @@ namespace TALLEREN.DataModel
         public override int GetHashCode()
         {
             // Combines the type name and the same fields that Equals compares.
-            System.Type t = this.GetType();
-            int nHash = t.Name.GetHashCode();
-            System.Reflection.FieldInfo[] fieldInfo = t.GetFields(
-                System.Reflection.BindingFlags.DeclaredOnly |
-                System.Reflection.BindingFlags.Instance |
-                System.Reflection.BindingFlags.Static |
-                System.Reflection.BindingFlags.Public |
-                System.Reflection.BindingFlags.NonPublic);
+            int nHash = this.GetType().Name.GetHashCode();
+            System.Reflection.FieldInfo[] fieldInfo = GetDeclaredFields();
             foreach (System.Reflection.FieldInfo fi in fieldInfo)
             {
                 object o = fi.GetValue(this);
                 nHash = unchecked(nHash * 31 + (o == null ? 0 : o.GetHashCode()));
             }
             return nHash;
+        }
+
+        /// <summary>
+        /// The fields that ToString prints and Equals and GetHashCode compare: those declared on
+        /// the runtime type itself, instance and static, public and non-public.
+        /// </summary>
+        private System.Reflection.FieldInfo[] GetDeclaredFields()
+        {
+            return this.GetType().GetFields(
+                System.Reflection.BindingFlags.DeclaredOnly |
+                System.Reflection.BindingFlags.Instance |
+                System.Reflection.BindingFlags.Static |
+                System.Reflection.BindingFlags.Public |
+                System.Reflection.BindingFlags.NonPublic);
         }
 
     }
