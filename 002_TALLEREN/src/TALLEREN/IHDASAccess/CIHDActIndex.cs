@@ -64,7 +64,7 @@ namespace TALLEREN.IHDASAccess
 
             private static bool IsModelType(Type type)
             {
-                return type.Assembly == typeof(IHDActIndexInfoList).Assembly || type.Assembly == typeof(IHDActIndexInfo).Assembly;
+                return type.Assembly == typeof(IHDActIndexInfoList).Assembly;
             }
         }
         /// <summary>
