@@ -4,8 +4,8 @@ namespace TALLEREN.DataModel
 
     #region IHD数据集合
     /// <summary>
-    /// A list of records that prints one numbered block per element. Every element must derive from
-    /// IHDBaseInfo, or ToString throws when it reaches that element.
+    /// A list of records that prints one numbered block per element. An element that does not
+    /// derive from IHDBaseInfo, such as a bed number, prints as its number and value.
     /// </summary>
     [Serializable]
     [System.Runtime.Serialization.CollectionDataContract]
@@ -27,16 +27,14 @@ namespace TALLEREN.DataModel
             foreach (Type t in this)
             {
                 // The element type is not constrained, so the check happens per element at print
-                // time. Elements before a bad one have already been formatted when the exception
-                // is thrown.
+                // time. IHDBedNoList holds integers, which print as "1.3".
                 if (t is IHDBaseInfo)
                 {
                     r.AppendLine((t as IHDBaseInfo).ToString(nIndex));
                 }
                 else
                 {
-                    throw new Exception(string.Format(
-                        "LIST对象内的元素类型不是IHDBaseInfo，请检查{0}类的声明！", t));
+                    r.AppendLine(string.Format("{0}.{1}", nIndex, t));
                 }
                 // Counts every element, so the third element prints with the prefix "3.".
                 nIndex++;
