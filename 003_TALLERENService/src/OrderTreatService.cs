@@ -411,12 +411,10 @@ namespace TALLEREN.Service
                     // Costs are matched on the order's own number and sub-number.
                     clsOrderCost.nOrderSubNo = clsOrder.nOrderSubNo;
                     clsOrdersCostsRules.DeleteOrderCosts(clsOrderCost);
-
-                    // Counts up from 1, so success returns 1 plus the number of orders. For
-                    // example, 3 orders return 4 and an empty list returns 1.
-                    nRet++;
                 }
                 
+                // Success returns 0, as the other delete methods do, including for an empty list.
+                nRet = 0;
                 // Commit happens before the timing stop. An error in StopSW after this point would
                 // hit a Rollback on an already committed transaction.
                 tx.Commit();
