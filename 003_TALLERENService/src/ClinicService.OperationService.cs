@@ -303,20 +303,22 @@ namespace TALLEREN.Service
                 else
                 {
                     clsListScheduledPatOperationOrder = new LANNEVELPatOperationOrderList();
+                    int nPerformedCount = 0;
 
                     if (clsPatOperQry.eListOperResultStatus.Contains(LANNEVELEnumOperationResultStatus.Performed))
                     {
                         //获取已经执行的手术申请单
                         clsRules.SearchPatOperOrder(nPageIndex, nPageSize, nRecordCount, ref nPageCount,
                             clsPatOperQry, ref clsListPatOperOrder);
+                        clsRules.SearchPatOperOrderCount(clsPatOperQry, ref nPerformedCount);
                     }
                     if (clsPatOperQry.eListOperResultStatus.Contains(LANNEVELEnumOperationResultStatus.Scheduled) ||
                         clsPatOperQry.eListOperResultStatus.Contains(LANNEVELEnumOperationResultStatus.Cancelled))
                     {
-                        // Both queries get the same page index and size, and the same nPageCount
-                        // by ref. When both run, whatever the schedule query leaves in nPageCount
-                        // is what the caller receives.
-                        clsRules.SearchSchedulePatOperOrder(nPageIndex, nPageSize, nRecordCount, ref nPageCount,
+                        // The pages run over the performed orders, then the scheduled ones, so
+                        // this page's scheduled orders continue after the nPerformedCount performed
+                        // ones. Both queries give nPageCount from the same nRecordCount.
+                        clsRules.SearchSchedulePatOperOrder(nPageIndex, nPageSize, nRecordCount, ref nPageCount, nPerformedCount,
                             clsPatOperQry, ref clsListScheduledPatOperationOrder);
                     }
                     clsListPatOperOrder.AddRange(clsListScheduledPatOperationOrder);
@@ -668,6 +670,7 @@ namespace TALLEREN.Service
                 else
                 {
                     clsListScheduledOperation = new LANNEVELOperationList();
+                    int nPerformedCount = 0;
 
                     if ((clsPatOperQry.eListOperResultStatus == null) ||
                         (clsPatOperQry.eListOperResultStatus.Count <= 0) ||
@@ -676,15 +679,16 @@ namespace TALLEREN.Service
                         //获取已经执行的手术申请单
                         clsRules.GetPatOperOrderList(nPageIndex, nPageSize, nRecordCount, ref nPageCount,
                             clsPatOperQry, ref clsListOperation);
+                        new LANNEVELPatOperationOrderListRules(clsISession).SearchPatOperOrderCount(clsPatOperQry, ref nPerformedCount);
                     }
                     if ((clsPatOperQry.eListOperResultStatus == null) ||
                         (clsPatOperQry.eListOperResultStatus.Count <= 0) ||
                         (clsPatOperQry.eListOperResultStatus.Contains(LANNEVELEnumOperationResultStatus.Scheduled)) ||
                         (clsPatOperQry.eListOperResultStatus.Contains(LANNEVELEnumOperationResultStatus.Cancelled)))
                     {
-                        // The same page settings and nPageCount go to both queries. When both run,
-                        // the schedule query's value of nPageCount is the one returned.
-                        clsRules.GetPatScheduleOperOrderList(nPageIndex, nPageSize, nRecordCount, ref nPageCount,
+                        // The scheduled operations of this page continue after the nPerformedCount
+                        // performed ones. Both queries give nPageCount from the same nRecordCount.
+                        clsRules.GetPatScheduleOperOrderList(nPageIndex, nPageSize, nRecordCount, ref nPageCount, nPerformedCount,
                             clsPatOperQry, ref clsListScheduledOperation);
                     }
 

@@ -19,15 +19,15 @@ namespace DataDeal.IHDOperationTreat
         /// </summary>
         public int GetPatOperOrderList(int nPageIndex, int nPageSize, IHDPatOperationQry clsPatOperationQry, ref IHDOperationList clsList)
         {
-            return SearchOperation(false, clsPatOperationQry, nPageIndex, nPageSize, "t.schedule_date_time, t.patient_id, t.visit_id, t.oper_id", clsList, (clsRow, clsOperation) => clsOperation);
+            return SearchOperation(false, clsPatOperationQry, nPageIndex, nPageSize, 0, "t.schedule_date_time, t.patient_id, t.visit_id, t.oper_id", clsList, (clsRow, clsOperation) => clsOperation);
         }
 
         /// <summary>
-        /// 手术预约（全部或一页）
+        /// 手术预约（全部或一页；页内排在 nPrecedingCount 个已执行的手术之后）
         /// </summary>
-        public int GetPatScheduleOperOrderList(int nPageIndex, int nPageSize, IHDPatOperationQry clsPatOperationQry, ref IHDOperationList clsList)
+        public int GetPatScheduleOperOrderList(int nPageIndex, int nPageSize, int nPrecedingCount, IHDPatOperationQry clsPatOperationQry, ref IHDOperationList clsList)
         {
-            return SearchOperation(true, clsPatOperationQry, nPageIndex, nPageSize, "t.schedule_date_time, t.patient_id, t.visit_id, t.oper_id", clsList, (clsRow, clsOperation) => clsOperation);
+            return SearchOperation(true, clsPatOperationQry, nPageIndex, nPageSize, nPrecedingCount, "t.schedule_date_time, t.patient_id, t.visit_id, t.oper_id", clsList, (clsRow, clsOperation) => clsOperation);
         }
 
         /// <summary>
@@ -44,9 +44,10 @@ namespace DataDeal.IHDOperationTreat
         private const string SCHEDULE_TABLE = "(SELECT s.*, s.schedule_id AS oper_id FROM operation_schedule s)";
 
         /// <summary>
-        /// 查手术或手术预约（nPageIndex 为 0 时不分页），每行经 fnWrap 加入 list，返回行数
+        /// 查手术或手术预约（nPageIndex 为 0 时不分页；分页时这些行排在另一来源的 nPrecedingCount 行之后），
+        /// 每行经 fnWrap 加入 list，返回行数
         /// </summary>
-        public int SearchOperation<T>(bool bSchedule, IHDPatOperationQry clsPatOperationQry, int nPageIndex, int nPageSize, string strOrderBy,
+        public int SearchOperation<T>(bool bSchedule, IHDPatOperationQry clsPatOperationQry, int nPageIndex, int nPageSize, int nPrecedingCount, string strOrderBy,
             List<T> list, Func<IDictionary, IHDOperation, T> fnWrap)
         {
             StringBuilder sb = new StringBuilder("SELECT t.*, m.name, m.sex, m.date_of_birth, m.inp_no, h.bed_no AS pat_bed_no, h.diagnosis,"
@@ -65,7 +66,8 @@ namespace DataDeal.IHDOperationTreat
             ISQLQuery clsQuery = BindQry(Sql(sb.ToString()), clsPatOperationQry);
             if (nPageIndex > 0)
             {
-                clsQuery.SetParam("page_size", nPageSize).SetParam("page_offset", (nPageIndex - 1) * nPageSize);
+                int nStart = (nPageIndex - 1) * nPageSize - nPrecedingCount;
+                clsQuery.SetParam("page_size", Math.Max(0, Math.Min(nPageSize, nPageSize + nStart))).SetParam("page_offset", Math.Max(0, nStart));
             }
             return Fill(list, clsQuery, clsRow => fnWrap(clsRow, ReadOperation(clsRow, bSchedule)));
         }

@@ -41,18 +41,18 @@ namespace DataDeal.IHDOperationTreat
         public int GetPatScheduleOperOrderList(IHDPatOperationQry clsPatOperQry, ref IHDOperationList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
-            return m_clsDAO.GetPatScheduleOperOrderList(0, 0, clsPatOperQry, ref clsList);
+            return m_clsDAO.GetPatScheduleOperOrderList(0, 0, 0, clsPatOperQry, ref clsList);
         }
 
         /// <summary>
-        /// 手术预约的一页；nPageCount 为 nRecordCount 条按 nPageSize 分的页数
+        /// 手术预约的一页，接在 nPerformedCount 个已执行的手术之后；nPageCount 为 nRecordCount 条按 nPageSize 分的页数
         /// </summary>
-        public int GetPatScheduleOperOrderList(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount,
+        public int GetPatScheduleOperOrderList(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, int nPerformedCount,
             IHDPatOperationQry clsPatOperQry, ref IHDOperationList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
             nPageCount = PageCount(nPageSize, nRecordCount);
-            return m_clsDAO.GetPatScheduleOperOrderList(nPageIndex, nPageSize, clsPatOperQry, ref clsList);
+            return m_clsDAO.GetPatScheduleOperOrderList(nPageIndex, nPageSize, nPerformedCount, clsPatOperQry, ref clsList);
         }
 
         /// <summary>

@@ -13,12 +13,13 @@ namespace DataDeal.IHDOperationTreat
         public LANNEVELPatOperationOrderListDAO(ISession session) : base(session) { }
 
         /// <summary>
-        /// 病人的手术（bSchedule 为真时是手术预约；nPageIndex 为 0 时不分页），按 strOrderBy 排序
+        /// 病人的手术（bSchedule 为真时是手术预约；nPageIndex 为 0 时不分页；页内排在 nPrecedingCount 个已执行的手术之后），
+        /// 按 strOrderBy 排序
         /// </summary>
-        public int SearchPatOperOrder(bool bSchedule, int nPageIndex, int nPageSize, IHDPatOperationQry clsPatOperationQry, string strOrderBy,
+        public int SearchPatOperOrder(bool bSchedule, int nPageIndex, int nPageSize, int nPrecedingCount, IHDPatOperationQry clsPatOperationQry, string strOrderBy,
             ref IHDPatOperationOrderList clsList)
         {
-            return new LANNEVELOperationListDAO(m_clsSession).SearchOperation(bSchedule, clsPatOperationQry, nPageIndex, nPageSize, strOrderBy, clsList,
+            return new LANNEVELOperationListDAO(m_clsSession).SearchOperation(bSchedule, clsPatOperationQry, nPageIndex, nPageSize, nPrecedingCount, strOrderBy, clsList,
                 (clsRow, clsOperation) => ReadPatOperationOrder(clsRow, clsOperation));
         }
 

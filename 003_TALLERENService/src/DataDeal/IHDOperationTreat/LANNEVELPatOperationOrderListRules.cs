@@ -24,7 +24,7 @@ namespace DataDeal.IHDOperationTreat
         public int SearchPatOperOrder(IHDPatOperationQry clsPatOperQry, ref IHDPatOperationOrderList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
-            return m_clsDAO.SearchPatOperOrder(false, 0, 0, clsPatOperQry, ORDER_BY_DATE, ref clsList);
+            return m_clsDAO.SearchPatOperOrder(false, 0, 0, 0, clsPatOperQry, ORDER_BY_DATE, ref clsList);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace DataDeal.IHDOperationTreat
         {
             CheckQry(clsPatOperQry, clsList);
             nPageCount = LANNEVELOperationListRules.PageCount(nPageSize, nRecordCount);
-            return m_clsDAO.SearchPatOperOrder(false, nPageIndex, nPageSize, clsPatOperQry, ORDER_BY_DATE, ref clsList);
+            return m_clsDAO.SearchPatOperOrder(false, nPageIndex, nPageSize, 0, clsPatOperQry, ORDER_BY_DATE, ref clsList);
         }
 
         /// <summary>
@@ -44,18 +44,18 @@ namespace DataDeal.IHDOperationTreat
         public int SearchSchedulePatOperOrder(IHDPatOperationQry clsPatOperQry, ref IHDPatOperationOrderList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
-            return m_clsDAO.SearchPatOperOrder(true, 0, 0, clsPatOperQry, ORDER_BY_DATE, ref clsList);
+            return m_clsDAO.SearchPatOperOrder(true, 0, 0, 0, clsPatOperQry, ORDER_BY_DATE, ref clsList);
         }
 
         /// <summary>
-        /// 病人的手术预约的一页；nPageCount 为 nRecordCount 条按 nPageSize 分的页数
+        /// 病人的手术预约的一页，接在 nPerformedCount 个已执行的手术之后；nPageCount 为 nRecordCount 条按 nPageSize 分的页数
         /// </summary>
-        public int SearchSchedulePatOperOrder(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount,
+        public int SearchSchedulePatOperOrder(int nPageIndex, int nPageSize, int nRecordCount, ref int nPageCount, int nPerformedCount,
             IHDPatOperationQry clsPatOperQry, ref IHDPatOperationOrderList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
             nPageCount = LANNEVELOperationListRules.PageCount(nPageSize, nRecordCount);
-            return m_clsDAO.SearchPatOperOrder(true, nPageIndex, nPageSize, clsPatOperQry, ORDER_BY_DATE, ref clsList);
+            return m_clsDAO.SearchPatOperOrder(true, nPageIndex, nPageSize, nPerformedCount, clsPatOperQry, ORDER_BY_DATE, ref clsList);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DataDeal.IHDOperationTreat
         public int SearchOperSchedule(IHDPatOperationQry clsPatOperQry, ref IHDPatOperationOrderList clsList)
         {
             CheckQry(clsPatOperQry, clsList);
-            return m_clsDAO.SearchPatOperOrder(true, 0, 0, clsPatOperQry, ORDER_BY_ROOM, ref clsList);
+            return m_clsDAO.SearchPatOperOrder(true, 0, 0, 0, clsPatOperQry, ORDER_BY_ROOM, ref clsList);
         }
 
         /// <summary>
