@@ -41,8 +41,8 @@ namespace TALLEREN.Service
 
                 IHDPatExamAppointListRules clsListRules = new IHDPatExamAppointListRules(new IHDPatExamAppointListDAO(session));
                 clsListRules.SetValidate(new IHDPatExamAppointListValidate());
-                // The master query's row count is kept in result but does not change the returned
-                // code.
+                // The row counts of both queries add up in result; any row turns the returned code
+                // into 0.
                 int result = clsRules.GetPatExamMasterList(clsPatExamQry, ref clsListPatExam);
                 IHDPatExamList clsListPatExamAppoint = new IHDPatExamList();
 
@@ -57,6 +57,10 @@ namespace TALLEREN.Service
                     clsPatExam.eResultStatus = IHDEnumResultStatus.emIHDExamApplyStatus;
                 }
                 clsListPatExam.AddRange(clsListPatExamAppoint);
+                if (result > 0)
+                {
+                    nRet = 0;
+                }
 
                 StopSW("IHDClinic.IHDWSExam.GetPatExamList");
                 return nRet;
