@@ -358,9 +358,8 @@ namespace TALLEREN.Service
                 rPatVisitRules.SetValidate(new PatVisitValidate());
                 ClinicMasterRules rClinicMasterRules = new ClinicMasterRules(new ClinicMasterDAO(session));
                 rClinicMasterRules.SetValidate(new ClinicMasterValidate());
-                // iRetIndex is set only in the index branch. When m_strIndexAccess is "1", that
-                // branch is skipped, so iRetIndex stays 0 and the method returns 1 even if the
-                // local merge below adds records.
+                // iRetIndex counts the rows of the index branch and the local rows the merge below
+                // adds, so mode "1" also returns 0 when it finds local records.
                 int iRetIndex = 0;
                 // m_strIndexAccess chooses the sources. "0" uses only the index query, "1" uses
                 // only the local visit and clinic tables, and "2" uses both. Any other value
@@ -445,6 +444,7 @@ namespace TALLEREN.Service
                             prod.dtAdmissionDateTime == clsPatVisitRec.dtAdmissionDateTime && prod.strHospitalCode == clsPatVisitRec.strHospitalCode))
                         {
                             clsListPatVisitRec.Add(clsPatVisitRec);
+                            iRetIndex++;
                         }
                     }
                 }
