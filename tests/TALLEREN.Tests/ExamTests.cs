@@ -364,7 +364,7 @@ namespace TALLEREN.Tests
 
             IHDPatExamQry pq = new IHDPatExamQry { strPatID = "P1", eQryType = IHDEnumQryType.IN_PATIENT, nVisitID = 1 };
             IHDPatExamList exams = new IHDPatExamList();
-            Assert.Equal(1, c.GetPatExamList(pq, ref exams));
+            Assert.Equal(0, c.GetPatExamList(pq, ref exams));
             Assert.Equal(new[] { "M1", "M2", "A1" }, exams.ConvertAll(x => x.strExamNo));
             Assert.Equal(IHDEnumResultStatus.APPLYING, exams[2].eResultStatus);
             Assert.Equal("CT1", Assert.Single(exams[2].clsListPatExamItem).strExamItemCode);

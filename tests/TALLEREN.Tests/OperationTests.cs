@@ -193,8 +193,10 @@ namespace TALLEREN.Tests
             Assert.Equal(1, c.SearchPatOperOrder(0, 0, 0, ref nPageCount, Qry(), ref list));
             Assert.Empty(list);
             Assert.Equal(0, c.SearchPatOperOrder(1, 1, 3, ref nPageCount, Qry(P, IHDEnumOperationResultStatus.Cancelled), ref list));
-            Assert.Equal(new int?[] { 1, 2 }, list.ConvertAll(x => x.clsOperation.nOperID));
+            Assert.Equal(1, Assert.Single(list).clsOperation.nOperID);
             Assert.Equal(3, nPageCount);
+            Assert.Equal(0, c.SearchPatOperOrder(2, 1, 3, ref nPageCount, Qry(P, IHDEnumOperationResultStatus.Cancelled), ref list));
+            Assert.Equal(2, Assert.Single(list).clsOperation.nOperID);
             IHDPatOperationQry q = Qry(P, S);
             q.strListDeptStayed = new List<string> { "D2" };
             Assert.Equal(1, c.SearchPatOperOrder(0, 0, 0, ref nPageCount, q, ref list));
@@ -222,6 +224,8 @@ namespace TALLEREN.Tests
             IHDOperationList ops = new IHDOperationList();
             Assert.Equal(0, c.GetPatOperOrderList(0, 0, 0, ref nPageCount, Qry(null), ref ops));
             Assert.Equal(new int?[] { 1, 2, 3 }, ops.ConvertAll(x => x.nOperID));
+            Assert.Equal(0, c.GetPatOperOrderList(2, 1, 3, ref nPageCount, Qry(null), ref ops));
+            Assert.Equal(2, Assert.Single(ops).nOperID);
             Assert.Equal(0, c.GetPatOperOrderList(2, 1, 2, ref nPageCount, Qry(S), ref ops));
             Assert.Equal(3, Assert.Single(ops).nOperID);
             Assert.Equal(2, nPageCount);

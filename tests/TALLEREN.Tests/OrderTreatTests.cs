@@ -193,7 +193,7 @@ namespace TALLEREN.Tests
             Assert.Equal(0, c.SearchOrderList(q, ref found));
             Assert.Equal("1", Assert.Single(found).strOrderPerformStatus);
 
-            Assert.Equal(2, c.DeleteOrderList(new IHDOrderList { Ord(1, 1, null) }));
+            Assert.Equal(0, c.DeleteOrderList(new IHDOrderList { Ord(1, 1, null) }));
             Assert.Equal(0, Count("orders_costs", "order_no = 1"));
             Assert.Equal(1, Count("orders", "patient_id = 'P8'"));
             IHDOrder bad = Ord(2, 1, null);
@@ -335,7 +335,9 @@ namespace TALLEREN.Tests
             c.InsertOrderList(ref orders);
 
             IHDDocOrderPatInfoList dp = new IHDDocOrderPatInfoList();
-            Assert.Equal(0, c.SearchInHospitalDoctorOrderList(new IHDInHospitalDocOrderQry { strWardCode = "W1", clsListBedNo = new IHDBedNoList { 3 } }, ref dp));
+            IHDInHospitalDocOrderQry bedQry = new IHDInHospitalDocOrderQry { strWardCode = "W1", clsListBedNo = new IHDBedNoList { 3 } };
+            Assert.Contains(Environment.NewLine + "1.3" + Environment.NewLine, bedQry.ToString());
+            Assert.Equal(0, c.SearchInHospitalDoctorOrderList(bedQry, ref dp));
             Assert.Equal(2, dp.Count);
             Assert.Equal("Zhang", dp[0].clsPatBasicInfo.strName);
             Assert.Equal("+3", dp[0].clsBedInfo.strBedLabel);

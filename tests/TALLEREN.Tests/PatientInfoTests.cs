@@ -172,6 +172,20 @@ namespace TALLEREN.Tests
             Assert.Equal("0", recs[0].stringClinicOrHospitalized);
             Assert.Equal(new DateTime(2026, 2, 1), recs[0].dtAdmissionDateTime);
             Assert.Equal(1, c.GetPatVisitRecords("P1", "x", ref recs));
+            // IndexAccess "1": the local visit and clinic tables alone
+            System.Reflection.FieldInfo clsIndexAccess = typeof(IHDWSBase).GetField("m_strIndexAccess",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            clsIndexAccess.SetValue(null, "1");
+            try
+            {
+                recs = new IHDPatVisitRecordList();
+                Assert.Equal(0, c.GetPatVisitRecords("P1", null, ref recs));
+                Assert.NotEmpty(recs);
+            }
+            finally
+            {
+                clsIndexAccess.SetValue(null, "0");
+            }
 
             IHDVisitRecordList all = new IHDVisitRecordList();
             Assert.Equal(0, c.SearchVisitRecords("P1", ref all));
