@@ -175,6 +175,7 @@ namespace TALLEREN.Tests
             // IndexAccess "1": the local visit and clinic tables alone
             System.Reflection.FieldInfo clsIndexAccess = typeof(IHDWSBase).GetField("m_strIndexAccess",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object strIndexAccess = clsIndexAccess.GetValue(null);
             clsIndexAccess.SetValue(null, "1");
             try
             {
@@ -184,7 +185,7 @@ namespace TALLEREN.Tests
             }
             finally
             {
-                clsIndexAccess.SetValue(null, "0");
+                clsIndexAccess.SetValue(null, strIndexAccess);
             }
 
             IHDVisitRecordList all = new IHDVisitRecordList();
