@@ -27,7 +27,8 @@ namespace TALLEREN.DataModel
             foreach (Type t in this)
             {
                 // The element type is not constrained, so the check happens per element at print
-                // time. IHDBedNoList holds integers, which print as "1.3".
+                // time. Any other element, such as a bed number of IHDBedNoList, prints as its
+                // number and value: bed 3 in first place prints as "1.3".
                 if (t is IHDBaseInfo)
                 {
                     r.AppendLine((t as IHDBaseInfo).ToString(nIndex));
